@@ -1,0 +1,33 @@
+namespace Mivatix.Gps
+{
+    /// <summary>
+    /// Represents the mode/state of a position fix 
+    /// </summary>
+    public enum PositionFixMode
+    {
+        /// <summary>
+        /// Standard SBAS mode
+        /// </summary>
+        SBAS = 0,
+
+        /// <summary>
+        /// RTK - Real Time Kinematic position fix mode
+        /// </summary>
+        RTK = 1,
+
+        /// <summary>
+        /// OmniSTAR position fix mode
+        /// </summary>
+        OMNISTAR = 2,
+
+        /// <summary>
+        /// StarFire position fix mode
+        /// </summary>
+        STARFIRE = 3,
+
+        /// <summary>
+        /// TerraStar position fix mode
+        /// </summary>
+        TERRASTAR = 4
+    }
+}

@@ -1,0 +1,15 @@
+namespace Mivatix.Ibs
+{
+	/// <summary>
+	/// Industry group codes. They fit in three bits.
+	/// </summary>
+	public enum IG : byte
+	{
+		GLOBAL = 0,
+		ON_HIGHWAY = 1,
+		AGRICULTURE = 2,
+		CONSTRUCTION = 3,
+		MARINE = 4,
+		INDUSTRIAL = 5,
+	}
+}

@@ -1,0 +1,28 @@
+namespace Mivatix.Reg
+{
+	/// <summary>
+	/// Task status.
+	/// </summary>
+	public enum TaskStatus
+	{
+		/// <summary>
+		/// The status is unknown.
+		/// </summary>
+		Unknown = 0,
+
+		/// <summary>
+		/// The task or task source is stopped.
+		/// </summary>
+		Stopped = 1,
+
+		/// <summary>
+		/// The task or task source is recording.
+		/// </summary>
+		Recording = 2,
+
+		/// <summary>
+		/// The task or task source is pauzed.
+		/// </summary>
+		Pauzed = 3,
+	}
+}

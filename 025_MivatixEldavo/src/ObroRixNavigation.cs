@@ -1,0 +1,306 @@
+namespace Mivatix.Eldavo
+{
+using Mivatix.Ibs;
+using System;
+using Mivatix.Common;
+
+    /// <summary>
+    ///  A partner virtual terminal class representing the MIVATIX IBS Guidance Master Control Unit.
+    /// </summary>
+    public sealed class ObroRixNavigation : VehicleNavigationController
+    {
+        #region Public interface
+
+
+        // Constructor needs STU type and name number as input arguments
+        public ObroRixNavigation(IbsStuHardwareType type, UInt32 identityNumber, IbsNetworkManagement bus)
+            : base(bus)
+        {
+            // Only these five steering hardware types are accepted; any other value fails
+            // construction before any state is set or the connection handler is attached.
+            switch (type)
+            {
+                case IbsStuHardwareType.AHRS:
+                case IbsStuHardwareType.RTK:
+                case IbsStuHardwareType.HUB:
+                case IbsStuHardwareType.MSRTK:
+                case IbsStuHardwareType.NAV:
+                    break;
+                default:
+                    throw new ArgumentException("Invalid steering type");
+            }
+
+            StuType = type;
+
+            SourceAddress = 0x1C;
+            IbsNAME name = new IbsNAME
+            {
+                ManufacturerCode = (MC)317,
+                IndustryGroup = IG.Global,
+                DeviceClass = DC.GuidanceControlUnit,
+                IdentityNumber = identityNumber,
+                Function = 23,
+                FunctionInstance = 0,
+                SelfConfigurableAddress = true
+            };
+            // This overrides the initializer value: only an RTK unit claims a self-configurable
+            // address, all other types keep the fixed source address 0x1C.
+            name.SelfConfigurableAddress = StuType == IbsStuHardwareType.RTK;
+            NAME = name;
+            // The handler is attached once per instance and is never detached here, so each
+            // partner connection raises it for the lifetime of this object.
+            PartnerConnection += this.onPartnerConnection;
+
+        }
+        #endregion Public interface
+
+
+        /// <summary>
+        /// Each partner is registered only when its Has flag is set. The MCU is set up before the
+        /// IO controllers, but nothing in this method depends on that order.
+        /// </summary>
+        protected override void InitPartnerDevices()
+        {
+            InitImuPartner();
+            InitStuPartner();
+            InitMcuPartner();
+            InitIocPartner();
+            InitIoc2Partner();
+        }
+
+        private void InitImuPartner()
+        {
+            if (!HasIMU)
+            {
+                return;
+            }
+
+            IbsNAME imuNAME = new IbsNAME
+            {
+                SelfConfigurableAddress = true,
+                ManufacturerCode = (MC)317,
+                IndustryGroup = IG.Global,
+                DeviceClass = DC.GuidanceControlUnit,
+                Function = 45,
+                FunctionInstance = 0
+            };
+
+            IbsMask imuMask = new IbsMask
+            {
+                SelfConfigurableAddress = IbsMask.EXACT_MATCH,
+                ManufacturerCode = IbsMask.EXACT_MATCH,
+                IndustryGroup = IbsMask.EXACT_MATCH,
+                DeviceClass = IbsMask.EXACT_MATCH,
+                Function = IbsMask.EXACT_MATCH,
+                FunctionInstance = IbsMask.EXACT_MATCH
+            };
+
+            // The mask makes every listed field, including the self-configurable bit, an exact
+            // match, so only a device with this same NAME is accepted as the IMU.
+            myIMU = new DynamIQ(imuNAME, imuMask) { Label = "IMU-0" };
+            AddPartner((IbsPartnerDevice)myIMU);
+            myIsoBus.WriteStatusUpdate(Label, "DynamIQ partner initialized");
+        }
+
+        private void InitStuPartner()
+        {
+            if (!HasSTU)
+            {
+                return;
+            }
+
+            IbsNAME stuNAME = new IbsNAME
+            {
+                ManufacturerCode = (MC)317,
+                IndustryGroup = IG.Global,
+                DeviceClass = DC.AutoSteeringSystem,
+                Function = 16,
+                FunctionInstance = 0
+            };
+            // AHRS and HUB units appear at 0x13 and MSRTK at 0x20 as known bus devices. An RTK
+            // unit is not pre-registered and has to be found through its own address claim.
+            switch (StuType)
+            {
+                case IbsStuHardwareType.AHRS:
+                case IbsStuHardwareType.HUB:
+                    myIsoBus.BusDevices.Add(new IbsDeviceBase(stuNAME, 0x13));
+                    break;
+                case IbsStuHardwareType.MSRTK:
+                    myIsoBus.BusDevices.Add(new IbsDeviceBase(stuNAME, 0x20));
+                    break;
+                case IbsStuHardwareType.RTK:
+                    break;
+            }
+
+            // Device class and industry group are not masked, so any steering unit with this
+            // manufacturer, function 16 and instance 0 matches.
+            IbsMask stuMask = new IbsMask
+            {
+                ManufacturerCode = IbsMask.EXACT_MATCH,
+                Function = IbsMask.EXACT_MATCH,
+                FunctionInstance = IbsMask.EXACT_MATCH
+            };
+
+            mySTU = new SteeringController(stuNAME, stuMask, StuType) { Label = "STU-0" };
+            AddPartner((IbsPartnerDevice)mySTU);
+            myIsoBus.WriteStatusUpdate(Label, "Steering Controller partner initialized");
+        }
+
+
+        private void InitIocPartner()
+        {
+            if (!HasIOC)
+            {
+                return;
+            }
+
+            IbsNAME iocNAME = new IbsNAME
+            {
+                IndustryGroup = IG.Global,
+                DeviceClass = DC.IOController,
+                ManufacturerCode = (MC)317,
+                Function = 0x42,    // 66 Guidance IO
+                FunctionInstance = 0
+            };
+            IbsMask iocMask = new IbsMask
+            {
+                ManufacturerCode = IbsMask.EXACT_MATCH,
+                DeviceClass = IbsMask.EXACT_MATCH,
+                Function = IbsMask.EXACT_MATCH,
+                FunctionInstance = IbsMask.EXACT_MATCH
+            };
+
+            myIOC = new IOController(iocNAME, iocMask) { Label = "IOC-0" };
+            AddPartner((IbsPartnerDevice)myIOC);
+            myIsoBus.WriteStatusUpdate(Label, "IO Controller partner initialized");
+        }
+
+        private void InitIoc2Partner()
+        {
+            if (!HasIOC2)
+            {
+                return;
+            }
+
+            IbsNAME ioc2NAME = new IbsNAME
+            {
+                IndustryGroup = IG.Global,
+                DeviceClass = DC.IOController,
+                ManufacturerCode = (MC)317,
+                Function = 0x42,    // 66 Guidance IO
+                FunctionInstance = 2
+            };
+            // Only the second IO controller is pre-registered at a fixed address (107). The first
+            // one is left to be found on the bus.
+            myIsoBus.BusDevices.Add(new IbsDeviceBase(ioc2NAME, 107));
+
+            IbsMask iocMask = new IbsMask
+            {
+                ManufacturerCode = IbsMask.EXACT_MATCH,
+                DeviceClass = IbsMask.EXACT_MATCH,
+                Function = IbsMask.EXACT_MATCH,
+                FunctionInstance = IbsMask.EXACT_MATCH
+            };
+
+            myIOC2 = new IOController(ioc2NAME, iocMask) { Label = "IOC-2" };
+            AddPartner((IbsPartnerDevice)myIOC2);
+            myIsoBus.WriteStatusUpdate(Label, "IO Controller partner initialized");
+        }
+
+        private void InitMcuPartner()
+        {
+            if (!HasMCU)
+            {
+                return;
+            }
+
+            // All known machine controllers share source address 0x60. The ASALIFT case reuses the
+            // label "AMC", the same as SELVODEX.
+            switch (McuType)
+            {
+                case IbsMachineControllerType.SELVODEX:
+                    SelvodexMachineController amc = new SelvodexMachineController
+                    {
+                        SourceAddress = 0x60,
+                        Label = "AMC"
+                    };
+                    myIsoBus.BusDevices.Add(new IbsDeviceBase(amc.NAME, amc.SourceAddress));
+                    myMCU = amc;
+                    break;
+                case IbsMachineControllerType.DELVANO:
+                    DelvanoMachineController dmc = new DelvanoMachineController
+                    {
+                        SourceAddress = 0x60,
+                        Label = "DMC"
+                    };
+                    myIsoBus.BusDevices.Add(new IbsDeviceBase(dmc.NAME, dmc.SourceAddress));
+                    myMCU = dmc;
+                    break;
+                case IbsMachineControllerType.ASALIFT:
+                    AsaLiftMachineController alift = new AsaLiftMachineController
+                    {
+                        SourceAddress = 0x60,
+                        Label = "AMC"
+                    };
+                    myIsoBus.BusDevices.Add(new IbsDeviceBase(alift.NAME, alift.SourceAddress));
+                    myMCU = alift;
+                    break;
+                case IbsMachineControllerType.MTT:
+                    MttMachineController mtt = new MttMachineController
+                    {
+                        SourceAddress = 0x60,
+                        Label = "MMC"
+                    };
+                    myIsoBus.BusDevices.Add(new IbsDeviceBase(mtt.NAME, mtt.SourceAddress));
+                    myMCU = mtt;
+                    break;
+                default:
+                    myIsoBus.WriteStatusUpdate(Label, "Unknown Machine Controller partner");
+                    // This returns before AddPartner, so an unknown type leaves myMCU unset and
+                    // the guidance status timer is never started.
+                    return;
+            }
+
+            AddPartner((IbsPartnerDevice)myMCU);
+            myIsoBus.WriteStatusUpdate(Label, "Machine Controller partner initialized");
+        }
+
+
+
+        // Callback for partner device connection
+        private void onPartnerConnection(object sender, EventArgs e)
+        {
+            // The cast throws if the event is raised by anything that is not an IbsPartnerDevice.
+            IbsPartnerDevice partner = (IbsPartnerDevice)sender;
+
+            // Check MCU
+            if (((object)myMCU != null) && (myMCU.Equals(partner.NAME)))
+            {
+                if ((McuType == IbsMachineControllerType.SELVODEX) ||
+                    (McuType == IbsMachineControllerType.ASALIFT) ||
+                    (McuType == IbsMachineControllerType.MTT) ||
+                    (McuType == IbsMachineControllerType.DELVANO))
+                {
+                    // Each MCU connection event adds another cyclic 100 ms timer (10 Hz). Nothing
+                    // here removes an earlier one, so a reconnect can leave several timers
+                    // sending.
+                    myIsoBus.MyEventGen.Add(100, GuidanceStatus, null, TimerMode.Cyclic);
+                    myIsoBus.WriteStatusUpdate(Label, "Start sending periodic Guidance Status messages (10Hz)");
+                }
+                return;
+            }
+        }
+
+        private void GuidanceStatus(object sender, EventArgs e)
+        {
+            // Timer ticks that arrive while the bus is not ready are dropped, not queued, so no
+            // status message is sent until the bus reports ready again.
+            if (!myIsoBus.Ready)
+            {
+                return;
+            }
+            myIsoBus.Send(myMCU.GuidanceStatus());
+        }
+
+    }
+}

@@ -1,0 +1,118 @@
+using System;
+using Mivatix.Common;
+using Mivatix.Dbg;
+using Mivatix.Das;
+using Mivatix.Gps;
+using Mivatix.Field;
+
+namespace ObroRix.Classes
+{
+    public class AutonomousDriving
+    {
+        private readonly Controller appController;
+        private readonly bool autoResume;
+        private readonly bool headlandStop;
+        private readonly bool invertedSignal;
+        private readonly bool linkWithAutoSteer;
+        private bool rtkAvailable;
+        private bool autoSteerEnabled;
+
+
+        public AutonomousDriving(Controller controller)
+        {
+            appController = controller;
+            // When StopAndGo is inactive, Active stays false and SetEventHandlers subscribes to
+            // nothing.
+            if (!appController.OrSettings.ActiveMachine.StopAndGo.IsActive) return;
+
+            Active = true;
+            VehicleStopped = true;
+            autoResume = appController.OrSettings.ActiveMachine.StopAndGo.AutoResume;
+            headlandStop = appController.OrSettings.ActiveMachine.StopAndGo.HeadlandStop;
+            invertedSignal = appController.OrSettings.ActiveMachine.StopAndGo.InvertedSignal;
+            linkWithAutoSteer = appController.OrSettings.ActiveMachine.StopAndGo.LinkWithAutoSteer;
+            switch (appController.OrSettings.ActiveMachine.StopAndGo.SignalOut)
+            {
+                case SignalOutType.DO0: Channel = DO.DO0; break;
+                case SignalOutType.DO1_DO2: Channel = DO.DO5; break;
+                case SignalOutType.DO1_DO3: Channel = DO.DO4; break;
+                case SignalOutType.DO1: Channel = DO.DO1; break;
+                // An unmapped SignalOut disables the feature rather than writing to an undefined
+                // channel.
+                default: appController.OrDebug.Write("Autonomous driving can not start (invalid output channel)", EntryType.Error, EntryId.AutonomousDriving); Active = false; break;
+            }
+            if (Active) 
+            {
+                appController.OrDebug.Write("Autonomous driving initialized");
+            }
+        }
+
+        public void SetEventHandlers()
+        {
+            if (!Active) return;
+            appController.OrGPS.GpsModeChanged += new GpsModeChangedEventHandler(onGpsModeChanged);
+            ((ZoneDetector)appController.OrFields.InHeadlandDetection).ZoneReached += onHeadlandReached;
+            appController.OrNavigation.AutoSteerChanged += onAutoSteerChanged;
+        }
+
+        private void onHeadlandReached(object sender, EventArgs e)
+        {
+            if (headlandStop) Stop();
+        }
+
+        private void onGpsModeChanged(SolutionType Mode, AntennaType Antenna) 
+        {
+            // On a multi-antenna receiver both Main and Aux1 must report RtkFix; either one
+            // dropping the fix stops the vehicle.
+            rtkAvailable  = appController.OrGPS.Main.Mode == SolutionType.RtkFix;
+            if (appController.OrGPS.IsMultiAntenna)
+            {
+                rtkAvailable &= appController.OrGPS.Aux1.Mode == SolutionType.RtkFix;
+            }
+            // Losing the fix stops the vehicle on every mode change, even when it is already
+            // stopped; resuming only follows when autoResume is set.
+            if (!rtkAvailable) Stop();
+            if (rtkAvailable && autoResume) Start();
+        }
+
+        private void onAutoSteerChanged(object sender, SteeringChangedEventArgs e)
+        {
+            // Only steering instance 0 counts, and turning steering off clears the flag without
+            // stopping the vehicle.
+            autoSteerEnabled = e.Instance == 0 && e.IsSteering;
+            if (autoSteerEnabled && linkWithAutoSteer) Start();
+        }
+
+        private void Start()
+        {
+            // Start needs both an RTK fix and engaged auto steer, whichever event calls it; only
+            // Stop runs without conditions.
+            if (autoSteerEnabled && rtkAvailable)
+            {
+                // The output level is the logical run state XOR invertedSignal: with inversion,
+                // true means stop and false means run.
+                bool flag = !invertedSignal;
+                appController.OrDAC.DOut(Channel, flag);
+                // SignalOutType.DO1_DO2 maps to DO5 and is driven together with DO4, so both
+                // outputs always carry the same level; Stop repeats this pairing and must stay in
+                // step with it.
+                if (Channel == DO.DO5) appController.OrDAC.DOut(DO.DO4, flag);
+                VehicleStopped = false;
+                appController.OrDebug.Write("Autonomous driving: start");
+            }
+        }
+
+        private void Stop()
+        {
+            bool flag = invertedSignal;
+            appController.OrDAC.DOut(Channel, flag);
+            if (Channel == DO.DO5) appController.OrDAC.DOut(DO.DO4, flag);
+            VehicleStopped = true;
+            appController.OrDebug.Write("Autonomous driving: stop");
+        }
+
+        public bool Active { get; private set; }
+        public bool VehicleStopped { get; private set; }
+        private DO Channel { get; set; }
+    }
+}

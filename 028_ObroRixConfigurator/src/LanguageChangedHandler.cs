@@ -1,0 +1,7 @@
+namespace ObroRix.Configurator
+{
+    /// <summary>
+    /// Raised when the user interface language has changed
+    /// </summary>
+    public delegate void LanguageChangedHandler();
+}
