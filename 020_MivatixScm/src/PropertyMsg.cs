@@ -82,7 +82,7 @@ namespace Mivatix.Scm
                 case ScmPropertyType.SignedByte:
                     // Value must be boxed as the exact type (byte, short, int and so on). Unboxing
                     // to a different type throws.
-                    bytes = new byte[] { (byte)Value };
+                    bytes = new byte[] { this.Type == ScmPropertyType.SignedByte ? (byte)(sbyte)Value : (byte)Value };
                     break;
                 case ScmPropertyType.SignedShort:
                     bytes = System.BitConverter.GetBytes((short)Value);
@@ -113,8 +113,8 @@ namespace Mivatix.Scm
                     bytes = System.Text.Encoding.ASCII.GetBytes(valueTemp);
                     break;
             }
-            // Reversed to big-endian, applied to every type in the same way.
-            System.Array.Reverse(bytes);
+            // Reversed to big-endian; string characters keep their order, as Read takes them.
+            if (this.Type != ScmPropertyType.String) System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, valueLength);
             return buffer;
         }

@@ -53,9 +53,7 @@ namespace Mivatix.Shp
             for (i = 0;i < Polygons.Count;i++)
             {
                 Polygon p = (Polygon)Polygons[i];
-                // This assigns the first polygon's Box array itself, not a copy, so the min/max
-                // updates below write into that polygon's Box.
-                if (i == 0) box = p.Box;
+                if (i == 0) box = (double[])p.Box.Clone();
 
                 // Determine file bounding box.
                 if (p.Box[0] < box[0]) box[0] = p.Box[0];
@@ -130,9 +128,7 @@ namespace Mivatix.Shp
             for (i = 0;i < Polylines.Count;i++)
             {
                 Polyline p = (Polyline)Polylines[i];
-                // This assigns the first polyline's Box array itself, not a copy, so the updates
-                // below write into that polyline's Box.
-                if (i == 0) box = p.Box;
+                if (i == 0) box = (double[])p.Box.Clone();
 
                 // Determine file bounding box.
                 if (p.Box[0] < box[0]) box[0] = p.Box[0];
