@@ -211,11 +211,11 @@ namespace Mivatix.Cov
 
             switch (MapType)
             {
-                case CoverageType.Soln_AsensingModule:
+                case CoverageType.GPSMode:
                     DrawGpsModeMap(g);
                     break;
-                case CoverageType.Cov_APosMode:
-                case CoverageType.Cov_LastFix:
+                case CoverageType.Guidance:
+                case CoverageType.Guidance2:
                     DrawBooleanMap(g);
                     break;
                 default:

@@ -17,13 +17,13 @@ namespace Mivatix.Field
             var s = (RefLineInfo)obj;
             switch (SortMethod)
             {
-                case SortMethod.ByName:
+                case SortMethod.Name:
                     return Name.CompareTo(s.Name);
 
-                case SortMethod.ByDistance:
+                case SortMethod.Distance:
                     return Distance.CompareTo(s.Distance);
 
-                case SortMethod.ByDate:
+                case SortMethod.CreationDate:
                     return Created.CompareTo(s.Created);
             }
 

@@ -79,10 +79,10 @@ namespace Mivatix.Gfx
             // enum values, draws gray.
             switch ( OpStatus )
             {
-                case OperationStatus.TurnedOff:
+                case OperationStatus.Off:
                     fill = Color.Red;
                     break;
-                case OperationStatus.Operating:
+                case OperationStatus.On:
                     fill = Color.Lime;
                     break;
                 default:

@@ -68,7 +68,7 @@ namespace Mivatix.Gfx
             // there must be at least 2 full segments
             if (NumPoints < 4) return;
 
-            if (Type == SectionOverlapType.ExclusionOverlap)
+            if (Type == SectionOverlapType.EXCLUSION)
                 GL.Color4(exclusionColor.R, exclusionColor.G, exclusionColor.B, Alpha);
             else
                 GL.Color4(treatedColor.R, treatedColor.G, treatedColor.B, Alpha);

@@ -553,11 +553,11 @@ namespace Mivatix.Reg
             switch ((geOperationModeEnum)int.Parse(node.InnerText))
             {
                 case geOperationModeEnum.Field:
-                    return FieldType.Pass;
+                    return FieldType.Straight;
                 case geOperationModeEnum.BackAndForth:
-                    return FieldType.Lane;
+                    return FieldType.Curve;
                 case geOperationModeEnum.Spiral:
-                    return FieldType.Spiral;
+                    return FieldType.Contour;
                 default:
                     return FieldType.None;
             }
@@ -683,13 +683,13 @@ namespace Mivatix.Reg
             // An OperationMode of None leaves the KML mode at its default.
             switch (OperationMode)
             {
-                case FieldType.Pass:
+                case FieldType.Straight:
                     tmpOp.OperationMode = geOperationModeEnum.Field;
                     break;
-                case FieldType.Lane:
+                case FieldType.Curve:
                     tmpOp.OperationMode = geOperationModeEnum.BackAndForth;
                     break;
-                case FieldType.Spiral:
+                case FieldType.Contour:
                     tmpOp.OperationMode = geOperationModeEnum.Spiral;
                     break;
             }
@@ -743,9 +743,9 @@ namespace Mivatix.Reg
                 OperationInfo oi = (OperationInfo)obj;
                 switch (SortOrder)
                 {
-                    case SortMethod.alphabetical:
+                    case SortMethod.Name:
                         return Name.CompareTo(oi.Name);
-                    case SortMethod.chronological:
+                    case SortMethod.CreationDate:
                         // The operands are reversed, so chronological order puts the newest first.
                         return oi.Created.CompareTo(Created);
                     default:

@@ -258,7 +258,7 @@ namespace Mivatix.Scu {
 
 		private bool ValidateOperatingStatus(int sectionNum) {
 
-			bool isChecked = scu.Boom.Sections[sectionNum].OpStatus != OperationStatus.OK;
+			bool isChecked = scu.Boom.Sections[sectionNum].OpStatus != OperationStatus.On;
 
 			if (isChecked) {
 				ResetSectionCommandEvent(sectionNum);

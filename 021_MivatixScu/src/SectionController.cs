@@ -1234,9 +1234,9 @@ namespace Mivatix.Scu
       for (int n = 0; n < Boom.Sections.Length; n++)
       {
         // Only sections reporting Available take a command; all others keep their last command.
-        if (Boom.Sections[n].OpStatus != OperationStatus.Available)
+        if (Boom.Sections[n].OpStatus != OperationStatus.On)
           continue;
-        Boom.Sections[n].Command = OnOffStatus.Off;
+        Boom.Sections[n].Command = OnOffStatus.OFF;
         // Pending command events are cleared as well, so a queued switch does not undo this
         // command.
         BoomSectionCommandEvents[n].EventFlag = false;
@@ -1247,9 +1247,9 @@ namespace Mivatix.Scu
     {
       for (int n = 0; n < Boom.Sections.Length; n++)
       {
-        if (Boom.Sections[n].OpStatus != OperationStatus.Available)
+        if (Boom.Sections[n].OpStatus != OperationStatus.On)
           continue;
-        Boom.Sections[n].Command = OnOffStatus.On;
+        Boom.Sections[n].Command = OnOffStatus.ON;
         BoomSectionCommandEvents[n].EventFlag = false;
         BoomSectionCommandEvents[n].EventFlag_FB = false;
       }
@@ -1266,7 +1266,7 @@ namespace Mivatix.Scu
       bool sectionActive = true;
       foreach (var section in Boom.Sections)
       {
-        if (section.Status == OnOffStatus.On)
+        if (section.Status == OnOffStatus.ON)
         {
           sectionActive = false;
           break;

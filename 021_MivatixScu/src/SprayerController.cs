@@ -694,7 +694,7 @@ namespace Mivatix.Scu
         if (switchState != extMainSwitchToggle)
         {
           extMainSwitchToggle = switchState;
-          if (extMainSwitchToggle == ButtonStatus.ON)
+          if (extMainSwitchToggle == ButtonStatus.Down)
           {
             MainSwitchStatus = !MainSwitchStatus;
           }

@@ -525,7 +525,7 @@ namespace Mivatix.Scu
             for (int i = 0; i < scu.Boom.NumberOfSections; i++) {
                 // A section counts as active if either its operation status or its on/off status
                 // is ON.
-                if (scu.Boom.Sections[i].OpStatus == OperationStatus.ON ||
+                if (scu.Boom.Sections[i].OpStatus == OperationStatus.On ||
                     scu.Boom.Sections[i].Status   == OnOffStatus.ON) {
                         start = (byte)i;
                         break;
@@ -533,7 +533,7 @@ namespace Mivatix.Scu
             }
 
             for (int i = scu.Boom.NumberOfSections - 1; i >= 0; i--) {
-                if (scu.Boom.Sections[i].OpStatus == OperationStatus.ON ||
+                if (scu.Boom.Sections[i].OpStatus == OperationStatus.On ||
                     scu.Boom.Sections[i].Status   == OnOffStatus.ON) {
                     stop = (byte)i;
                     break;

@@ -90,7 +90,7 @@ namespace Mivatix.Eldavo
 
                     // Raised only on the change into Active; a release back to inactive raises no
                     // event.
-                    if (AutoSteerButtonStatus == ButtonStatus.Active && AutoSteerButtonPressed != null)
+                    if (AutoSteerButtonStatus == ButtonStatus.Down && AutoSteerButtonPressed != null)
                         AutoSteerButtonPressed(this, EventArgs.Empty);
                 }
             }

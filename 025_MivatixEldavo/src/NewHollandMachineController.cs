@@ -77,7 +77,7 @@ namespace Mivatix.Eldavo
         {
             // This is a 2-bit flag in bits 2 to 3. Any value other than On releases the button.
             var remoteEngage = (FlagStatus)((message.Data[0] >> 2) & 0x03);
-            AutoSteerButtonStatus = remoteEngage == FlagStatus.On ? ButtonStatus.Down : ButtonStatus.Default;
+            AutoSteerButtonStatus = remoteEngage == FlagStatus.ON ? ButtonStatus.Down : ButtonStatus.Default;
         }
 
         private void parseWorkingLights(IbsMessage message)
@@ -85,7 +85,7 @@ namespace Mivatix.Eldavo
             // The working lights flag is in bits 4 to 5 of byte 3. Lights on is read as night
             // mode.
             var workingLights = (FlagStatus)((message.Data[3] >> 4) & 0x03);
-            DayNightMode = workingLights == FlagStatus.On;
+            DayNightMode = workingLights == FlagStatus.ON;
         }
 
         private void parsePvedVehicleSpeed(IbsMessage message)

@@ -142,7 +142,7 @@ namespace Mivatix.Eldavo
             message.Data[4] |= (byte)((byte)Beeper << 2);
 
             // Beep just one time
-            Beeper = BeeperType.Disabled;
+            Beeper = BeeperType.Off;
 
             return message;
         }

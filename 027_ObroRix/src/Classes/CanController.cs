@@ -678,7 +678,7 @@ namespace ObroRix.Classes
             {
                for (int bi = 0; bi < mySectionController.Boom.Sections.Length; ++bi)
                {
-                  if (mySectionController.Boom.Sections[bi].Status == OnOffStatus.On)
+                  if (mySectionController.Boom.Sections[bi].Status == OnOffStatus.ON)
                   {
                      appController.ShowMessageBox("msgCloseAllSections", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                      return;

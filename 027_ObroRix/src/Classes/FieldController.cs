@@ -371,19 +371,19 @@ namespace ObroRix.Classes
                 // When the controller is not initialised or has no valid line, every output is
                 // zeroed, so steering never acts on stale errors from an earlier field.
                 InField = false;
-                TrackingErrorStatus_Main = OkayStatus.Undefined;
+                TrackingErrorStatus_Main = OkayStatus.InvalidData;
                 OffTrackError1_Main = 0;
                 OffTrackError2_Main = 0;
                 OffTrackHeading1_Main = 0;
                 OffTrackHeading2_Main = 0;
                 OffTrackHeading3_Main = 0;
-                TrackingErrorStatus_Main = OkayStatus.Unknown;
+                TrackingErrorStatus_Main = OkayStatus.InvalidData;
                 OffTrackError1_Aux1 = 0;
                 OffTrackError2_Aux1 = 0;
                 OffTrackHeading1_Aux1 = 0;
                 OffTrackHeading2_Aux1 = 0;
                 OffTrackHeading3_Aux1 = 0;
-                TrackingErrorStatus_Aux1 = OkayStatus.Unknown;
+                TrackingErrorStatus_Aux1 = OkayStatus.InvalidData;
                 return false;
             }
         }
@@ -589,11 +589,11 @@ namespace ObroRix.Classes
                 // second error, while the implement check below uses the first.
                 if ((System.Math.Abs(OffTrackError2_Main) <= (0.4 * ActiveOperation.MachineWidth) && System.Math.Abs(OffTrackHeading3_Main) <= 80))
                 {
-                    TrackingErrorStatus_Main = OkayStatus.Active;
+                    TrackingErrorStatus_Main = OkayStatus.ValidData;
                 }
                 else
                 {
-                    TrackingErrorStatus_Main = OkayStatus.Unknown;
+                    TrackingErrorStatus_Main = OkayStatus.InvalidData;
                 }
             }
             else
@@ -605,11 +605,11 @@ namespace ObroRix.Classes
                 OffTrackHeading3_Aux1 = Convert.ToSingle( offTrackHeading3 * (180 / System.Math.PI));
                 if ((System.Math.Abs(OffTrackError1_Aux1) <= (0.4 * ActiveOperation.MachineWidth) && System.Math.Abs(OffTrackHeading3_Aux1) <= 80))
                 {
-                    TrackingErrorStatus_Aux1 = OkayStatus.Active;
+                    TrackingErrorStatus_Aux1 = OkayStatus.ValidData;
                 }
                 else
                 {
-                    TrackingErrorStatus_Aux1 = OkayStatus.Unknown;
+                    TrackingErrorStatus_Aux1 = OkayStatus.InvalidData;
                 }
             }
         }
@@ -1052,10 +1052,10 @@ namespace ObroRix.Classes
                 if ((ActiveOperation.OperationMode == FieldType.Contour))
                 {
                     double areaSign = CrsDefs.SignedPolygonArea(translatedLine);
-                    PolygonDirection direction = (areaSign >= 0 ? PolygonDirection.CCW : PolygonDirection.CW);
+                    PolygonDirection direction = (areaSign >= 0 ? PolygonDirection.CounterClockwise : PolygonDirection.Clockwise);
                     if ((direction != ActiveField.Direction))
                     {
-                        if ((ActiveField.Direction == PolygonDirection.CCW))
+                        if ((ActiveField.Direction == PolygonDirection.CounterClockwise))
                         {
                             // Limits are written to both the fields and the ref outputs, so the
                             // worker can clip the sprayer range from the values seen during this

@@ -216,7 +216,7 @@ namespace ObroRix.Classes
 
                     // Update diagnostics
                     Main.AtoB = false;
-                    Main.TrackingErrorStatus = OkayStatus.Okay;
+                    Main.TrackingErrorStatus = OkayStatus.ValidData;
                     Main.LateralError = steeringError;
                     Main.HeadingError = 0.0f;
 
@@ -250,12 +250,12 @@ namespace ObroRix.Classes
                     // Check online vs fieldbased guidance
                     switch (_controller.OrFields.ActiveOperation.OperationMode)
                     {
-                        case FieldType.OnlineGuidance:
+                        case FieldType.Straight:
                             steeringError = _controller.OrFields.OffTrackError3_Main;
                             break;
 
-                        case FieldType.OfflineGuidance:
-                        case FieldType.SurveyMode:
+                        case FieldType.Curve:
+                        case FieldType.Contour:
                             steeringError = _controller.OrFields.OffTrackError2_Main;
                             break;
                     }
@@ -317,7 +317,7 @@ namespace ObroRix.Classes
                 if (this.TypeOfAux1 == GuidanceType.DrainSteering)
                 {
                     // Heigth error
-                    Aux1.TrackingErrorStatus = OkayStatus.Okay;
+                    Aux1.TrackingErrorStatus = OkayStatus.ValidData;
                     Aux1.LateralError = -_controller.OrDrainage.HeightDifference;
                     Aux1.HeadingError = 0.0f;
                     Aux1.AtoB = false;

@@ -417,7 +417,7 @@ namespace ObroRix.Classes
             if (this.SwathList[_activeSwathIndex].Points.Length < 2) return;
             // Guidance lines and locked guidance never have their swath extended.
             if (_controller.OrFields.ActiveOperation.IsGuidanceLine) return;
-            if (_controller.OrFields.ActiveOperation.OperationMode == FieldType.GuidanceLocked) return;
+            if (_controller.OrFields.ActiveOperation.OperationMode == FieldType.Contour) return;
 
             int nearestPointIndex = 0;
             if (this.SwathList[_activeSwathIndex].Points.Length > 2)
@@ -896,7 +896,7 @@ namespace ObroRix.Classes
 				BoomSections[i].Location.Y = scu.Boom.Sections[i].ERPOffset.Y;
 				BoomSections[i].Status = scu.Boom.Sections[i].Status;
 				BoomSections[i].OpStatus = scu.Boom.Sections[i].OpStatus;
-				BoomSections[i].Command = (scu.Boom.Sections[i].Command == OnOffStatus.On);
+				BoomSections[i].Command = (scu.Boom.Sections[i].Command == OnOffStatus.ON);
 			}
 		}
         private void scu_OnPolygonUpdate(uint id, SectionOverlapType type, Mivatix.Scu.PointF left, Mivatix.Scu.PointF right)
@@ -2569,7 +2569,7 @@ namespace ObroRix.Classes
 			{
 				switch (BoomSections[i].Status)
 				{
-					case OnOffStatus.On:
+					case OnOffStatus.ON:
 						GL.Color4(bgColorCmd);
 						break;
 					case OnOffStatus.Error:
@@ -2607,10 +2607,10 @@ namespace ObroRix.Classes
             {
                 switch (BoomSections[i].OpStatus)
                 {
-                    case OperationStatus.LandMark: // landmark
+                    case OperationStatus.On: // landmark
                         GL.Color4(op2);
                         break;
-                    case OperationStatus.LViolation: // left boundary violation
+                    case OperationStatus.Off: // left boundary violation
                         GL.Color4(op1);
                         break;
                     default:

@@ -64,7 +64,7 @@ namespace ObroRix.Classes
             // Theme
             if (flgSelvodex)
             {
-                settings.ActiveUser.Theme = InterfaceTheme.SELVODEX;
+                settings.ActiveUser.Theme = InterfaceTheme.Green;
                 writeLogMessage(" > Set Selvodex theme");
                 settings.ActiveUser.AutoRestoreOperation = false;
                 writeLogMessage(" > Disable Auto-restore operation");

@@ -209,7 +209,7 @@ namespace ObroRix.Classes
     /// </summary>
     public void OnOperationConfirmed()
     {
-      if (!this._controller.OrFields.ActiveOperation.IsGuidanceLine && this._controller.OrFields.ActiveOperation.OperationMode != FieldType.TrackRecorder)
+      if (!this._controller.OrFields.ActiveOperation.IsGuidanceLine && this._controller.OrFields.ActiveOperation.OperationMode != FieldType.Straight)
         return;
       this.WriteLogMessage("OnOperationConfirmed event");
       this.kmlFile = this._controller.OrFields.ActiveField.FilePath;
@@ -1784,7 +1784,7 @@ namespace ObroRix.Classes
           return false;
         if (this.Mode == RasterMode.GridFromFile)
           return this.gridFromFile != null && this.gridFromFile.Length != 0;
-        if (this._controller.OrFields.ActiveOperation.OperationMode != FieldType.TrackRecorder)
+        if (this._controller.OrFields.ActiveOperation.OperationMode != FieldType.Straight)
           return false;
         if (this._controller.OrFields.ActiveOperation.IsGuidanceLine && this.Mode != RasterMode.GridFromFile)
           return false;
@@ -1812,9 +1812,9 @@ namespace ObroRix.Classes
         this.SCM.Signal2Event = false;
         this.SCM.Signal3Event = false;
         if (this.flgEnabledState && this._controller.OrSettings.ActiveMachine.Raster.LinkToRegistration)
-          this._controller.OrTask.Mode = TaskMode.Record;
+          this._controller.OrTask.Mode = TaskMode.Manual;
         else
-          this._controller.OrTask.Mode = TaskMode.Stop;
+          this._controller.OrTask.Mode = TaskMode.AutoSave;
       }
     }
 

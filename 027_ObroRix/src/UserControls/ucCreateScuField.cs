@@ -458,7 +458,7 @@ namespace ObroRix.UserControls
             appController.OrFields.ActiveOperation.Created = DateTime.Now;
             appController.OrFields.ActiveOperation.Creator = appController.OrSettings.ActiveUser.Name;
             appController.OrFields.ActiveOperation.Name = Controller.GetResourceString("lblSpraying").ToUpper();
-            appController.OrFields.ActiveOperation.OperationMode = FieldType.Guide;
+            appController.OrFields.ActiveOperation.OperationMode = FieldType.Straight;
             appController.OrFields.ActiveOperation.ID = 1;
             appController.OrFields.ActiveOperation.ReferenceIds.Clear();
             // The operation refers to reference line 0, the only line added above.

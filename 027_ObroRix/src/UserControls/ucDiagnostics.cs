@@ -69,7 +69,7 @@ namespace ObroRix.UserControls
 
         private void ucDiagnostics_Load(object sender, EventArgs e)
         {
-            btnTab2.Enabled = appController.OrDAC.Board == BoardType.Brd_MIVATIX220 || appController.OrDAC.Board == BoardType.None || appController.OrDAC.Board == BoardType.Custom;
+            btnTab2.Enabled = appController.OrDAC.Board == BoardType.Ax10410 || appController.OrDAC.Board == BoardType.Hercules2 || appController.OrDAC.Board == BoardType.AccesIo;
             btnTab4.Enabled = appController.IsViper4PlusTerminal;
             btnRemoteSupport.Enabled = this.appController.HasInternetAccess;
             btnRemoteSupport.BackColor = this.appController.HasInternetAccess ? System.Drawing.Color.FromName("Maroon") : System.Drawing.Color.FromName("DimGray");

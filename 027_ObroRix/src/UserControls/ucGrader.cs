@@ -293,7 +293,7 @@ namespace ObroRix.UserControls
 		{
 			// A base point can only be set during a straight-line operation. initTabPage2 takes
 			// the default heading from that line as well.
-			if (appController.OrFields.ActiveOperation.OperationMode != FieldType.ftStraightLine)
+			if (appController.OrFields.ActiveOperation.OperationMode != FieldType.Straight)
 			{
                 appController.ShowMessageBox("msgInvalidFieldType", "msgStraightOperationRequired", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 				return;
@@ -509,7 +509,7 @@ namespace ObroRix.UserControls
 			{
 				// If we are navigating along a straight line, 
 				// Default to the line's heading
-				if (appController.OrFields.ActiveOperation.OperationMode == FieldType.ftStraightLine)
+				if (appController.OrFields.ActiveOperation.OperationMode == FieldType.Straight)
 				{
 					// Assumes the reference line holds at least two Cartesian points. The heading
 					// runs from the first point to the second.

@@ -353,16 +353,16 @@ namespace ObroRix.UserControls
             ObroRix.Forms.frmNumeric f;
             switch (fieldSorting)
             {
-                case SortMethod.CreatedDescending:
+                case SortMethod.CreationDate:
                     // The current sorting sets which option is preselected in the dialog. The
                     // index that comes back is mapped to a sort method, and an index outside 0–3
                     // keeps the current sorting.
                     f = new Forms.frmNumeric(options, 1, "");
                     break;
-                case SortMethod.RecentlyUsed:
+                case SortMethod.ModifiedDate:
                     f = new Forms.frmNumeric(options, 2, "");
                     break;
-                case SortMethod.ClosestFirst:
+                case SortMethod.Distance:
                     f = new Forms.frmNumeric(options, 3, "");
                     break;
                 default:
@@ -375,16 +375,16 @@ namespace ObroRix.UserControls
             switch (f.SelectedIndex)
             {
                 case 0:
-                    fieldSorting = SortMethod.NameAscending;
+                    fieldSorting = SortMethod.Name;
                     break;
                 case 1:
-                    fieldSorting = SortMethod.CreatedDescending;
+                    fieldSorting = SortMethod.CreationDate;
                     break;
                 case 2:
-                    fieldSorting = SortMethod.RecentlyUsed;
+                    fieldSorting = SortMethod.ModifiedDate;
                     break;
                 case 3:
-                    fieldSorting = SortMethod.ClosestFirst;
+                    fieldSorting = SortMethod.Distance;
                     break;
             }
             appController.OrSettings.ActiveUser.FieldSorting = fieldSorting;
@@ -460,10 +460,10 @@ namespace ObroRix.UserControls
 
                 // When there is no valid GPS fix, distance sorting falls back to name sorting.
                 // Distances are then not updated and keep their previous values.
-                if (!geoPos.IsValid && fieldSorting == SortMethod.ClosestFirst)
+                if (!geoPos.IsValid && fieldSorting == SortMethod.Distance)
                 {
                     appController.OrDebug.Write("Fields sorted by name because of invalid GPS position");
-                    fieldSorting = SortMethod.NameAscending;
+                    fieldSorting = SortMethod.Name;
                 }
 
                 foreach (FieldObject f in fields)
@@ -764,7 +764,7 @@ namespace ObroRix.UserControls
             // name.
             switch (operationSorting)
             {
-                case SortMethod.CreatedDescending:
+                case SortMethod.CreationDate:
                     f = new Forms.frmNumeric(options, 1, "");
                     break;
                 default:
@@ -777,10 +777,10 @@ namespace ObroRix.UserControls
             switch (f.SelectedIndex)
             {
                 case 0:
-                    operationSorting = SortMethod.NameAscending;
+                    operationSorting = SortMethod.Name;
                     break;
                 case 1:
-                    operationSorting = SortMethod.CreatedDescending;
+                    operationSorting = SortMethod.CreationDate;
                     break;
             }
             appController.OrSettings.ActiveUser.OperationSorting = operationSorting;
@@ -867,7 +867,7 @@ namespace ObroRix.UserControls
 
                         // An area-coverage operation needs a valid field boundary. Without one,
                         // the operation is counted as failed and left out of the list.
-                        if (oi.OperationMode == FieldType.AreaCoverage && !validContour)
+                        if (oi.OperationMode == FieldType.Contour && !validContour)
                         {
                             failedCount++;
                             appController.OrDebug.Write("Loading operation failed: Invalid field boundary");
@@ -1003,7 +1003,7 @@ namespace ObroRix.UserControls
 				// others, an offset beyond ±950 clears the operation, the reference line and the
 				// headlands, and the method returns before the headlands are rebuilt and
 				// MachineWidth is set.
-				if (!operations[selectedOperation].IsGuidanceLine && operations[selectedOperation].OperationMode != FieldType.BoundaryBuilder)
+				if (!operations[selectedOperation].IsGuidanceLine && operations[selectedOperation].OperationMode != FieldType.Curve)
                 {
                     float refLineOffsetMain = appController.OrFields.ReferenceLineOffset_Main;
                     if (Math.Abs(refLineOffsetMain) > 950)
@@ -1040,7 +1040,7 @@ namespace ObroRix.UserControls
         {
             List<Cartesian> points = new List<Cartesian>();
 
-            if (operations[selectedOperation].OperationMode == FieldType.AreaCoverage)
+            if (operations[selectedOperation].OperationMode == FieldType.Contour)
             {
                 for (int i = 0; i <= fields[selectedField].ContourIndex; i++)
                 {

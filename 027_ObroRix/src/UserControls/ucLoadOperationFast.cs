@@ -146,7 +146,7 @@ namespace ObroRix.UserControls
 
                             // Headland jobs need a valid field boundary; without one they are
                             // logged and left out rather than offered.
-                            if ( operation.OperationMode == FieldType.Headland && !validContour )
+                            if ( operation.OperationMode == FieldType.Contour && !validContour )
                             {
                                 appController.OrDebug.Write( "Loading operation failed: Invalid field boundary" );
                                 continue;
@@ -221,7 +221,7 @@ namespace ObroRix.UserControls
             // ====================================================================
             // Check if the operation is too far away to be used: -------------------
 
-            if ( operations[activeIndex].OperationMode != FieldType.Curved )
+            if ( operations[activeIndex].OperationMode != FieldType.Curve )
             {
                 float refLineOffsetMain = appController.OrFields.ReferenceLineOffset_Main;
 
@@ -265,7 +265,7 @@ namespace ObroRix.UserControls
         {
             List<Cartesian> coordinates = new List<Cartesian>();
 
-            if ( operations[activeIndex].OperationMode == FieldType.Headland )
+            if ( operations[activeIndex].OperationMode == FieldType.Contour )
             {
                 // Headland jobs join every reference line up to ContourIndex inclusive into one
                 // point list, in order.

@@ -47,7 +47,7 @@ namespace ObroRix.UserControls
                 lblArea.Text = "-";
             }
 
-            if (appController.OrFields.ActiveOperation.OperationMode == Mivatix.Common.FieldType.AB)
+            if (appController.OrFields.ActiveOperation.OperationMode == Mivatix.Common.FieldType.Straight)
             {
                 double headingDeg = Mivatix.Crs.CrsDefs.LineHeading(appController.OrFields.ReferenceLine[0], appController.OrFields.ReferenceLine[1]);
                 float heading = Convert.ToInt32(headingDeg * (180 / Math.PI) * 1000) / 1000f;
@@ -75,7 +75,7 @@ namespace ObroRix.UserControls
             
             switch (appController.OrFields.ActiveOperation.OperationMode)
             {
-                case Mivatix.Common.FieldType.AB:
+                case Mivatix.Common.FieldType.Straight:
                     lblOperationMode.Text = Controller.GetResourceString("lblStraight");
                     break;
                 case Mivatix.Common.FieldType.Curve:

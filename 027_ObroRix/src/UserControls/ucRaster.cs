@@ -78,7 +78,7 @@ namespace ObroRix.UserControls {
 		private void setUiBasedOnMode() {
 			// Skew and offset are adjusted by hand or from the border only when the mode is not
 			// MultiTopFrame; in that mode all their controls are disabled.
-			bool flgGuidanceTilted = (appController.OrRaster.Mode != RasterMode.MultiTopFrame);
+			bool flgGuidanceTilted = (appController.OrRaster.Mode != RasterMode.GridFromFile);
 			btnSkew.Enabled = flgGuidanceTilted;
 			btnSkew.BackColor = flgGuidanceTilted ? Color.FromName("Maroon") : Color.FromName("DimGray");
 			
@@ -126,7 +126,7 @@ namespace ObroRix.UserControls {
 			btnTab3.Enabled = false;
 			
 			// A non-AB operation mode has its own message; any other cause gets the generic text.
-			if (appController.OrFields.ActiveOperation.OperationMode != FieldType.AB_Straight) {
+			if (appController.OrFields.ActiveOperation.OperationMode != FieldType.Straight) {
 				lblMessage2.Text = Controller.GetResourceString("msgABrequired");
 			} else {
 				lblMessage2.Text = Controller.GetResourceString("lblUnknownError");
@@ -161,7 +161,7 @@ namespace ObroRix.UserControls {
 			string strRow, strPlant;
 			
 			// In MultiTopFrame mode there is no row, and the line number is shown from 1.
-			if (appController.OrRaster.Mode == RasterMode.MultiTopFrame) {
+			if (appController.OrRaster.Mode == RasterMode.GridFromFile) {
 				// Row = section and plant = line.
 				strRow = "-";
 				strPlant = string.Format("{0}", nrc.LineNumber + 1);
@@ -411,10 +411,10 @@ namespace ObroRix.UserControls {
 				if (appController.OrRaster.Enabled) {
 					// While the grid is on, the task mode follows the registration link set in the
 					// wizard.
-					appController.OrTask.Mode = (appController.OrSettings.ActiveMachine.Raster.LinkToRegistration ? TaskMode.Registration : TaskMode.Default);
+					appController.OrTask.Mode = (appController.OrSettings.ActiveMachine.Raster.LinkToRegistration ? TaskMode.Manual : TaskMode.AutoSave);
 				}
 
-				if (appController.OrRaster.Mode == RasterMode.MultiTopFrame) {
+				if (appController.OrRaster.Mode == RasterMode.GridFromFile) {
 					appController.OrRaster.LoadGridFromFile();
 				}
 

@@ -64,10 +64,10 @@ namespace ObroRix.UserControls
             ccbTheme.SelectedIndex = (int) appController.OrSettings.ActiveUser.Theme;
 
             //brightness control
-            var activeBrightness = (appController.OrDAC.Board == BoardType.Viper3 ||
-                                    appController.OrDAC.Board == BoardType.Viper5 ||
+            var activeBrightness = (appController.OrDAC.Board == BoardType.Christ ||
+                                    appController.OrDAC.Board == BoardType.Viper4Plus ||
                                     appController.OrDAC.Board == BoardType.Viper4 ||
-                                    appController.OrDAC.Board == BoardType.Polaris);
+                                    appController.OrDAC.Board == BoardType.ChristRevB);
             // Brightness can be adjusted only on the boards listed above. On other boards, the
             // buttons are disabled and greyed.
             btnBrightnessDecr.Enabled = activeBrightness;
@@ -76,7 +76,7 @@ namespace ObroRix.UserControls
             btnBrightnessIncr.BackColor = activeBrightness ? Color.FromName("Maroon") : Color.FromName("DimGray");
 
             //beeper volume control
-            bool activeVolume = (appController.OrDAC.Board == BoardType.Viper5 ||
+            bool activeVolume = (appController.OrDAC.Board == BoardType.Viper4Plus ||
                                  appController.OrDAC.Board == BoardType.Viper4);
             // Volume and the beeper test are available only on Viper4 and Viper5 boards.
             btnVolumeDecr.Enabled = activeVolume;
@@ -90,7 +90,7 @@ namespace ObroRix.UserControls
             txtUser.Text = appController.OrSettings.ActiveUser.Name;
 
             //OpenPort
-            if (appController.OrDAC.Board == BoardType.Viper5)
+            if (appController.OrDAC.Board == BoardType.Viper4)
             {
                 // This connection is opened for Viper5 boards only. It is closed again in the
                 // Disposed handler under the same board check.
@@ -105,7 +105,7 @@ namespace ObroRix.UserControls
         private void ucSystemConfig_Disposed(object sender, EventArgs e)
         {
             //ClosePort
-            if (appController.OrDAC.Board == BoardType.Viper5)
+            if (appController.OrDAC.Board == BoardType.Viper4)
             {
                 // This must stay paired with the ConnectFcc call in Load, which uses the same
                 // board condition.

@@ -669,37 +669,37 @@ namespace ObroRix.UserControls
         {
             switch (type)
             {
-                case ExtDevType.TeejetSi:
+                case ExtDevType.Teejet844VRC:
                     return "Teejet 844";
-                case ExtDevType.Lfi:
+                case ExtDevType.FertilizerInjector:
                     return "LFI";
-                case ExtDevType.LhAgro:
+                case ExtDevType.LH_Agro:
                     return "LH-Agro";
-                case ExtDevType.Bollenplanter:
+                case ExtDevType.Hassia:
                     return "Bollenplanter";
-                case ExtDevType.AmazoneSpreader:
+                case ExtDevType.AmazoneAmatronSpreader:
                     return "Amazone Amatron+ (spreader)";
-                case ExtDevType.AmazoneSprayer:
+                case ExtDevType.AmazoneAmatronSprayer:
                     return "Amazone Amatron+ (sprayer)";
-                case ExtDevType.AmazoneSeeder:
+                case ExtDevType.AmazoneAmatronSeeder:
                     return "Amazone Amatron+ (seeder)";
-                case ExtDevType.RavenScs4000:
+                case ExtDevType.Raven:
                     return "Raven SCS4000";
                 case ExtDevType.Miedema:
                     return "Miedema";
-                case ExtDevType.RemoteControlUnit:
+                case ExtDevType.RCU:
                     return "Remote Control Unit";
-                case ExtDevType.KuhnRauch:
+                case ExtDevType.Rauch:
                     return "Kuhn/Rauch";
                 case ExtDevType.Kverneland:
                     return "Kverneland";
-                case ExtDevType.StartecP530:
+                case ExtDevType.StartecVRC:
                     return "Startec P530";
                 case ExtDevType.Selvodex:
                     return "Selvodex Condor";
-                case ExtDevType.ZaltetixRate:
+                case ExtDevType.ZaltetixSC_FertilizerRate:
                     return $"Zaltetix ({Controller.GetResourceString("lblRate")})";
-                case ExtDevType.ZaltetixDistance:
+                case ExtDevType.ZaltetixSC_PlantDistance:
                     return $"Zaltetix ({Controller.GetResourceString("lblDistance")})";
                 default:
                     return "?";

@@ -218,10 +218,10 @@ namespace ObroRix.Wizards
             ObroRix.Forms.frmNumeric frm;
             string[] names = new string[] { Controller.GetResourceString("lblName"), Controller.GetResourceString("lblDate") };
             switch (appController.OrSettings.ActiveUser.MapSorting) {
-                case SortMethod.alphabetically:
+                case SortMethod.Name:
                     frm = new ObroRix.Forms.frmNumeric(names, 0, "");
                     break;
-                case SortMethod.date:
+                case SortMethod.CreationDate:
                     frm = new ObroRix.Forms.frmNumeric(names, 1, "");
                     break;
                 case SortMethod.None:
@@ -234,10 +234,10 @@ namespace ObroRix.Wizards
             // list is still repopulated.
             switch (frm.SelectedIndex) {
                 case 0:
-                    appController.OrSettings.ActiveUser.MapSorting = SortMethod.alphabetically;
+                    appController.OrSettings.ActiveUser.MapSorting = SortMethod.Name;
                     break;
                 case 1:
-                    appController.OrSettings.ActiveUser.MapSorting = SortMethod.date;
+                    appController.OrSettings.ActiveUser.MapSorting = SortMethod.CreationDate;
                     break;
             }
             PopulateListbox();
@@ -351,10 +351,10 @@ namespace ObroRix.Wizards
             if (shapefiles.Length > 0) {
                 if (shapefiles.Length > 1) {
                     switch (appController.OrSettings.ActiveUser.MapSorting) {
-                        case SortMethod.alphabetically:
+                        case SortMethod.Name:
                             Array.Sort(shapefiles, (FileInfo f1, FileInfo f2) => f1.Name.CompareTo(f2.Name));
                             break;
-                        case SortMethod.date:
+                        case SortMethod.CreationDate:
                             // Sorting by date puts the newest file first, because f2 is compared
                             // against f1.
                             Array.Sort(shapefiles, (FileInfo f1, FileInfo f2) => f2.LastWriteTime.CompareTo(f1.LastWriteTime));

@@ -485,19 +485,19 @@ namespace ObroRix.Wizards
         {
             switch (appController.ActiveTheme)
             {
-                case InterfaceTheme.RedTheme:
+                case InterfaceTheme.Red:
                     BackColor = Color.Red;
                     lblTitle.BackColor = Color.MistyRose;
                     pnlBackground.BackColor = Color.SeaShell;
                     break;
 
-                case InterfaceTheme.BlueTheme:
+                case InterfaceTheme.Blue:
                     BackColor = Color.SteelBlue;
                     lblTitle.BackColor = Color.LightSteelBlue;
                     pnlBackground.BackColor = Color.WhiteSmoke;
                     break;
 
-                case InterfaceTheme.GreenTheme:
+                case InterfaceTheme.Green:
                     BackColor = Color.Green;
                     lblTitle.BackColor = Color.DarkSeaGreen;
                     pnlBackground.BackColor = Color.Honeydew;

@@ -447,17 +447,17 @@ namespace ObroRix.Wizards {
         /// </summary>
         private void SetColors() {
             switch (appController.ActiveTheme) {
-                case InterfaceTheme.AgValley:
+                case InterfaceTheme.Blue:
                     BackColor = Color.SteelBlue;
                     lblTitle.BackColor = Color.LightSteelBlue;
                     pnlBackground.BackColor = Color.WhiteSmoke;
                     break;
-                case InterfaceTheme.CleanSweep:
+                case InterfaceTheme.Red:
                     BackColor = Color.Red;
                     lblTitle.BackColor = Color.MistyRose;
                     pnlBackground.BackColor = Color.SeaShell;
                     break;
-                case InterfaceTheme.TropicalToWild:
+                case InterfaceTheme.Green:
                     BackColor = Color.Green;
                     lblTitle.BackColor = Color.DarkSeaGreen;
                     pnlBackground.BackColor = Color.Honeydew;

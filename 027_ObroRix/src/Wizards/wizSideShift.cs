@@ -520,17 +520,17 @@ namespace ObroRix.Wizards
         {
             switch (appController.ActiveTheme)
             {
-                case InterfaceTheme.I208:
+                case InterfaceTheme.Blue:
                     BackColor = Color.SteelBlue;
                     lblTitle.BackColor = Color.LightSteelBlue;
                     pnlBackground.BackColor = Color.WhiteSmoke;
                     break;
-                case InterfaceTheme.I254:
+                case InterfaceTheme.Red:
                     BackColor = Color.Red;
                     lblTitle.BackColor = Color.MistyRose;
                     pnlBackground.BackColor = Color.SeaShell;
                     break;
-                case InterfaceTheme.I2630:
+                case InterfaceTheme.Green:
                     BackColor = Color.Green;
                     lblTitle.BackColor = Color.DarkSeaGreen;
                     pnlBackground.BackColor = Color.Honeydew;

@@ -241,15 +241,15 @@ namespace ObroRix.Configurator.Forms
             gpsReceivers.Add(ReceiverType.NMEA_SIMULATOR, "NMEA Simulator");
 
             fieldComputers = new System.Collections.Generic.Dictionary<BoardType, string>();
-            fieldComputers.Add(BoardType.DAC, "T010: Ax10410A");
-            fieldComputers.Add(BoardType.HER, "T021: Hercules");
-            fieldComputers.Add(BoardType.USB, "T022: Access-USB");
-            fieldComputers.Add(BoardType.BEEP, "T025: Beep-Only");
-            fieldComputers.Add(BoardType.VIP, "T040: Viper4");
-            fieldComputers.Add(BoardType.VIPPLUS, "T041: Viper4+");
-            fieldComputers.Add(BoardType.BCT, "Selvodex CC-Pilot");
-            fieldComputers.Add(BoardType.CHR, "Selvodex Christ");
-            fieldComputers.Add(BoardType.CHR2, "Selvodex Christ (revB)");
+            fieldComputers.Add(BoardType.Ax10410, "T010: Ax10410A");
+            fieldComputers.Add(BoardType.Hercules2, "T021: Hercules");
+            fieldComputers.Add(BoardType.AccesIo, "T022: Access-USB");
+            fieldComputers.Add(BoardType.RS232_BeepBeep, "T025: Beep-Only");
+            fieldComputers.Add(BoardType.Viper4, "T040: Viper4");
+            fieldComputers.Add(BoardType.Viper4Plus, "T041: Viper4+");
+            fieldComputers.Add(BoardType.CC_PILOT_XM, "Selvodex CC-Pilot");
+            fieldComputers.Add(BoardType.Christ, "Selvodex Christ");
+            fieldComputers.Add(BoardType.ChristRevB, "Selvodex Christ (revB)");
         }
 
         /// <summary>
@@ -1547,7 +1547,7 @@ namespace ObroRix.Configurator.Forms
             
             // Viper boards open the microcontroller window and Christ boards have no dialog. All
             // other boards use the DAC window.
-            if (type == BoardType.VIP || type == BoardType.VIPPLUS)
+            if (type == BoardType.Viper4 || type == BoardType.Viper4Plus)
             {
                 try
                 {
@@ -1562,7 +1562,7 @@ namespace ObroRix.Configurator.Forms
                     appController.microWindow.Show();
                 }
             }
-            else if (type == BoardType.CHR || type == BoardType.CHR2)
+            else if (type == BoardType.Christ || type == BoardType.ChristRevB)
             {
                 string cap = Controller.GetResourceString("lblInformation");
                 string msg = Controller.GetResourceString("msgFunctionNotAvailable");
@@ -1658,7 +1658,7 @@ namespace ObroRix.Configurator.Forms
 
             // Accepted formats. BCT takes exactly 9 characters with the first '-' at index 2, and
             // characters 1 and 3..8 must parse as integers, for example "A1-123456".
-            if ((BoardType)cmbDasBoard.SelectedValue == BoardType.BCT)
+            if ((BoardType)cmbDasBoard.SelectedValue == BoardType.CC_PILOT_XM)
             {
                 validSerialNumber &= (txtSerialNumber.Text.IndexOf("-") == 2);
                 validSerialNumber &= (txtSerialNumber.Text.Length == 9);
@@ -1675,7 +1675,7 @@ namespace ObroRix.Configurator.Forms
                     }
                 }
             }
-            else if ((BoardType)cmbDasBoard.SelectedValue == BoardType.CHR || (BoardType)cmbDasBoard.SelectedValue == BoardType.CHR2)
+            else if ((BoardType)cmbDasBoard.SelectedValue == BoardType.Christ || (BoardType)cmbDasBoard.SelectedValue == BoardType.ChristRevB)
             {
                 validSerialNumber &= (txtSerialNumber.Text.IndexOf("-") == 7);
                 validSerialNumber &= (txtSerialNumber.Text.Length == 11);

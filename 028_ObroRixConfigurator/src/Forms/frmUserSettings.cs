@@ -141,15 +141,15 @@ namespace ObroRix.Configurator.Forms
             }
             switch (appController.orSettings.ActiveUser.FieldSorting)
             {
-                case SortMethod.DISTANCE:
+                case SortMethod.Distance:
                     cmbFieldSorting.SelectedIndex = 0;
                     break;
 
-                case SortMethod.NAME:
+                case SortMethod.Name:
                     cmbFieldSorting.SelectedIndex = 1;
                     break;
 
-                case SortMethod.DATE:
+                case SortMethod.CreationDate:
                     cmbFieldSorting.SelectedIndex = 2;
                     break;
                 default:
@@ -159,11 +159,11 @@ namespace ObroRix.Configurator.Forms
 
             switch (appController.orSettings.ActiveUser.OperationSorting)
             {
-                case SortMethod.DATE:
+                case SortMethod.CreationDate:
                     cmbOperationSorting.SelectedIndex = 0;
                     break;
 
-                case SortMethod.NAME:
+                case SortMethod.Name:
                     cmbOperationSorting.SelectedIndex = 1;
                     break;
                 // An unknown operation sort method is shown as name (1), while an unknown field
@@ -228,23 +228,23 @@ namespace ObroRix.Configurator.Forms
             switch (cmbFieldSorting.SelectedIndex)
             {
                 case 0:
-                    appController.orSettings.ActiveUser.FieldSorting = SortMethod.DISTANCE;
+                    appController.orSettings.ActiveUser.FieldSorting = SortMethod.Distance;
                     break;
                 case 1:
-                    appController.orSettings.ActiveUser.FieldSorting = SortMethod.NAME;
+                    appController.orSettings.ActiveUser.FieldSorting = SortMethod.Name;
                     break;
                 case 2:
-                    appController.orSettings.ActiveUser.FieldSorting = SortMethod.DATE;
+                    appController.orSettings.ActiveUser.FieldSorting = SortMethod.CreationDate;
                     break;
             }
 
             switch (cmbOperationSorting.SelectedIndex)
             {
                 case 0:
-                    appController.orSettings.ActiveUser.OperationSorting = SortMethod.DATE;
+                    appController.orSettings.ActiveUser.OperationSorting = SortMethod.CreationDate;
                     break;
                 case 1:
-                    appController.orSettings.ActiveUser.OperationSorting = SortMethod.NAME;
+                    appController.orSettings.ActiveUser.OperationSorting = SortMethod.Name;
                     break;
             }
         }

@@ -171,7 +171,7 @@ namespace ObroRix.Configurator.Forms
             var refLine = new RefLineInfo();
 
             abLine.Load(node,abPath);
-            refLine.Type = FieldType.StraightLineGuidance;
+            refLine.Type = FieldType.Straight;
             refLine.ID = abLine.ID;
             refLine.Name = abLine.Name;
             refLine.Created = abLine.Created;

@@ -186,8 +186,8 @@ namespace ObroRix.Configurator.UserControls
             // Before LoadSettings there is no controller or steering object to read from.
             if (!settingsLoaded) return true;
 
-            if (appController.orSettings.ActiveMachine.Guidance.Aux == LightbarAux.SIDESHIFT ||
-                appController.orSettings.ActiveMachine.Guidance.Aux == LightbarAux.SIDESHIFT_CAN)
+            if (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPlough ||
+                appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughCan)
             {
                 if (steering != null)
                 {
@@ -417,7 +417,7 @@ namespace ObroRix.Configurator.UserControls
                 tmrUpdate.Enabled = true;
                 // The CAN flag follows the guidance auxiliary setting each time the panel is
                 // shown.
-                steering.Settings.UseCanModule = (appController.orSettings.ActiveMachine.Guidance.Aux == LightbarAux.SIDESHIFT_CAN);
+                steering.Settings.UseCanModule = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughCan);
                 if (steering.Settings.UseCanModule)
                 {
                     lblSteeringSystem.Text = "CAN";

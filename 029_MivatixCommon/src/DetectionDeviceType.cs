@@ -1,0 +1,9 @@
+namespace Mivatix.Common
+{
+    public enum DetectionDeviceType
+    {
+        Tractor,
+        Front,
+        Rear
+    }
+}

@@ -1,0 +1,8 @@
+namespace Mivatix.Common
+{
+    public enum PolygonDirection
+    {
+        Clockwise,
+        CounterClockwise
+    }
+}

@@ -1,0 +1,10 @@
+namespace Mivatix.Common
+{
+    public enum RasterReference
+    {
+        RearImplement,
+        FrontImplement,
+        AtImplement,
+        SecondAntenna
+    }
+}
