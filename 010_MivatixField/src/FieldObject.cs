@@ -822,7 +822,7 @@ namespace Mivatix.Field
                 op.Creator = creator;
                 op.TimePrimitive = new geTimeStamp(dt);
                 op.ReferenceIds = new List<int>() { id };
-                op.OperationMode = geOperationModeEnum.ABLines;
+                op.OperationMode = geOperationModeEnum.Field;
                 op.Locked = true;
                 op.Offset = 0;
                 op.SprayerOffsets = new float[1];

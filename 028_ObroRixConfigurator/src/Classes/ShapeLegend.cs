@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Xml.XPath;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using Mivatix.KML;
 using Mivatix.Shp;
 using Mivatix.Crs;
 using Mivatix.GPS;

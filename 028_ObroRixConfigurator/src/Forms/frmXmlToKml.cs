@@ -323,7 +323,7 @@ namespace ObroRix.Configurator.Forms
                             geOperation.ID = (i + 1).ToString();
                             geOperation.ReferenceIds.Add(1);
                             geOperation.Creator = "CONVERSION WIZARD";
-                            geOperation.OperationMode = geOperationModeEnum.Normal;
+                            geOperation.OperationMode = geOperationModeEnum.Field;
                             geOperation.WorkWidth = new geWorkWidth();
                             geOperation.WorkWidth.Pattern = new gePattern();
 
