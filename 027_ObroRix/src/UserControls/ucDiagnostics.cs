@@ -766,7 +766,7 @@ namespace ObroRix.UserControls
         {
             this.btnRemoteSupport.Enabled = false;
             this.btnRemoteSupport.BackColor = System.Drawing.Color.FromName("DimGray");
-            if (icc.State == eRemoteSupportState.Connected)
+            if (icc.State == eRemoteSupportState.SUPPORT_ACTIVE)
             {
                 appController.OrDebug.Write("User terminated remote support");
                 icc.StopRemoteSupport();
@@ -829,12 +829,12 @@ namespace ObroRix.UserControls
                         this.storedIccState = icc.State;
                         switch (icc.State)
                         {
-                            case eRemoteSupportState.None:
-                            case eRemoteSupportState.InvalidSession:
-                            case eRemoteSupportState.SessionRequested:
+                            case eRemoteSupportState.NO_SUPPORT_VNC_STOPPED:
+                            case eRemoteSupportState.NO_MODEM_CONNECTION:
+                            case eRemoteSupportState.SUPPORT_REQUESTED:
                                 btnRemoteSupport.Image = Controller.GetResourceBitmap("0058.png");
                                 break;
-                            case eRemoteSupportState.Connected:
+                            case eRemoteSupportState.SUPPORT_ACTIVE:
                                 btnRemoteSupport.Image = Controller.GetResourceBitmap("0056.png");
                                 break;
                             // Any state not listed above, other than Connected, gets the 0054
@@ -985,7 +985,7 @@ namespace ObroRix.UserControls
                 {
                     lblRSStatus.Text = "Connection problem!";
                 }
-                this.storedIccState = eRemoteSupportState.None;
+                this.storedIccState = eRemoteSupportState.NO_SUPPORT_VNC_STOPPED;
                 btnRemoteSupport.Image = Controller.GetResourceBitmap("0058.png");
             }
             btnRemoteSupport.Enabled = icc.IsConnected;

@@ -1,7 +1,6 @@
 namespace Mivatix.Ice
 {
 	using Thrift;
-	using Thrift.Collections;
 	using System;
 	using System.Collections.Generic;
 	using System.IO;
@@ -25,7 +24,7 @@ namespace Mivatix.Ice
 		private string fileId;
 		private bool connected = false;
 		private int serviceStatus = 0;
-		private stRemoteSupportStatus remoteSupportStatus;
+		private stRemoteSupportStatus remoteSupportStatus = new stRemoteSupportStatus();
 		private System.Threading.Thread reqThread;
 
 		public IceController()
@@ -247,7 +246,7 @@ namespace Mivatix.Ice
 					OnDiagnosticMessageReceived(false, string.Format("FT_UploadFile() = {0}", ret));
 				
                 // A return of 0 acknowledges the transfer as accepted; any other value cancels it.
-                client.FT_Ack(fi.Id, ret == 0 ? eFTAckType.ACCEPTED : eFTAckType.CANCELED);
+                client.FT_Ack(fi.Id, ret == 0 ? eFTAckType.COMPLETE : eFTAckType.CANCEL);
 
 				if(OnDiagnosticMessageReceived != null)
 					OnDiagnosticMessageReceived(false, string.Format("FT_Ack() = {0}", ret));

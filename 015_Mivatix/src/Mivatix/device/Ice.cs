@@ -1,4 +1,4 @@
-namespace mivatix.device{public partial class Ice{public partial class Processor : Thrift.TProcessor {
+public partial class Ice{public partial class Processor : Thrift.TProcessor {
     
     /// <summary>
     /// Each _Process method runs one call in the same fixed steps: read the arguments, close the
@@ -629,4 +629,4 @@ namespace mivatix.device{public partial class Ice{public partial class Processor
         oprot.Transport.Flush();
     }
 
-}}}
+}}
