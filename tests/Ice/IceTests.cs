@@ -1,0 +1,38 @@
+using System.Diagnostics;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Mivatix.Ice;
+using Xunit;
+
+namespace Tests.Ice
+{
+    public class IceTests
+    {
+        [Fact]
+        public void IceControllerReadsTheRemoteSupportStateOfTheService()
+        {
+            var handler = new IceService.IceHandler();
+            handler.requestRemoteSupport(800, 480);
+            var listener = new TcpListener(IPAddress.Loopback, 9090);
+            listener.Start();
+            new Thread(() => IceService.Program.Serve(listener, handler)) { IsBackground = true }.Start();
+            try
+            {
+                var icc = new IceController();
+                Assert.True(icc.Connect());
+                var watch = Stopwatch.StartNew();
+                while (icc.State != eRemoteSupportState.SUPPORT_ACTIVE && watch.ElapsedMilliseconds < 5000)
+                    Thread.Sleep(50);
+                Assert.Equal(eRemoteSupportState.SUPPORT_ACTIVE, icc.State);
+                Assert.Equal(handler.remoteSupportStatus().Session_id, icc.SessionId);
+                Assert.Equal("-", icc.Viewers);
+                icc.Disconnect();
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+    }
+}
