@@ -82,7 +82,7 @@ namespace Mivatix.Ibs
                     
                     CanFrame frame = message.ToCanFrame();
                     frame.TimeStamp = CanHardware.TimeOnline;
-                    frame.Direction = DirectionType.Transmit;
+                    frame.Direction = DirectionType.Tx;
                     CanHardware.Transmit(frame);
                     
                     // Sent frames are also reported through OnFrameHandler, so listeners see

@@ -26,7 +26,7 @@ namespace ObroRix.Classes
       public event EventHandler SectionControllerStatusChanged;
       public event EventHandler ImplementNavigationStatusChanged;
 
-      private const FrameType FRAME_TYPE = FrameType.InedtendedFormat;
+      private const FrameType FRAME_TYPE = FrameType.EXTENDED;
       private static byte canChannel = 1;
 
 

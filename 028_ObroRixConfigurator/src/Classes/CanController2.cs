@@ -327,7 +327,7 @@ namespace ObroRix.Configurator.Classes
             {
 
                 writeLogMessage("Module: " + appController.orSettings.ActiveSystem.CanHardware.ToString());
-                myCanCard.Initialize(devIndex, baudRate, FrameType.Extended);
+                myCanCard.Initialize(devIndex, baudRate, FrameType.EXTENDED);
                 myCanCard.BufferingCanFrames = false;
                 writeLogMessage("CAN hardware initialized");
             }

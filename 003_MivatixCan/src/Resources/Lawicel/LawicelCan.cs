@@ -11,7 +11,7 @@ namespace Mivatix.Can.Resources.Lawicel
     /// background thread polls for frames every 40 ms, and a 500 ms timer turns counted bits into
     /// Busload.
     /// </summary>
-    public class LawicelCan : sbgcan.Can.ICanHardware
+    public class LawicelCan : Mivatix.Can.ICanHardware
     {
         private uint receivedBits = 0;
         private uint transmittedBits = 0;
@@ -19,7 +19,7 @@ namespace Mivatix.Can.Resources.Lawicel
         private Thread rxThread;
         private readonly System.Timers.Timer tmrBusLoadUpdate;
 
-        readonly List<sbgcan.Can.CanFrame> canFrameBuffer = new List<sbgcan.Can.CanFrame>();
+        readonly List<Mivatix.Can.CanFrame> canFrameBuffer = new List<Mivatix.Can.CanFrame>();
 
         /// <summary>
         /// Zero means no adapter is open. Terminate, Transmit, HardwareStatus, SoftwareVersion and
@@ -32,13 +32,13 @@ namespace Mivatix.Can.Resources.Lawicel
         /// </summary>
         private byte frameType;
 
-        public event sbgcan.Can.MessageEventHandler DiagnosticMessage;
+        public event Mivatix.Can.MessageEventHandler DiagnosticMessage;
         public event EventHandler HardwareStatusChanged;
 
         public LawicelCan()
         {
             hwHandle = 0;
-            CanFrameType = sbgcan.Can.FrameType.NONE;
+            CanFrameType = Mivatix.Can.FrameType.STANDARD;
 
             tmrBusLoadUpdate = new System.Timers.Timer() { Interval = 500 };
             tmrBusLoadUpdate.Elapsed += (tmrBusLoadUpdate_Tick);
@@ -58,14 +58,14 @@ namespace Mivatix.Can.Resources.Lawicel
         }
         public byte Channel { get; private set; }
         public uint Baudrate { get; private set; }
-        public sbgcan.Can.FrameType CanFrameType { get; private set; }
-        public sbgcan.Can.CanFrameReceived CanFrameReceived { get; set; }
+        public Mivatix.Can.FrameType CanFrameType { get; private set; }
+        public Mivatix.Can.CanFrameReceived CanFrameReceived { get; set; }
         public bool BufferingCanFrames { get; set; }
-        public sbgcan.Can.CanFrame[] FrameBuffer
+        public Mivatix.Can.CanFrame[] FrameBuffer
         {
             get
             {
-                sbgcan.Can.CanFrame[] frames = null;
+                Mivatix.Can.CanFrame[] frames = null;
 
                 if (canFrameBuffer.Count > 0)
                 {
@@ -90,7 +90,7 @@ namespace Mivatix.Can.Resources.Lawicel
         }
 
 
-        public void Initialize(byte channel, uint baudrate, sbgcan.Can.FrameType MsgType)
+        public void Initialize(byte channel, uint baudrate, Mivatix.Can.FrameType MsgType)
         {
             Channel = channel;
             Baudrate = baudrate;
@@ -98,10 +98,10 @@ namespace Mivatix.Can.Resources.Lawicel
 
             switch (MsgType)
             {
-                case sbgcan.Can.FrameType.EXTENDED:
+                case Mivatix.Can.FrameType.EXTENDED:
                     frameType = 0x80;
                     break;
-                case sbgcan.Can.FrameType.STANDARD:
+                case Mivatix.Can.FrameType.STANDARD:
                     frameType = 0x80;
                     break;
                 default:
@@ -199,7 +199,7 @@ namespace Mivatix.Can.Resources.Lawicel
         }
 
 
-        public void Transmit(sbgcan.Can.CanFrame Frame)
+        public void Transmit(Mivatix.Can.CanFrame Frame)
         {
             if (hwHandle != 0)
             {
@@ -223,7 +223,7 @@ namespace Mivatix.Can.Resources.Lawicel
 
                 // Bits are counted before the write, so frames that fail to send still add to the
                 // busload estimate. A standard frame with 8 bytes counts 43 + 64 = 107 bits.
-                if (CanFrameType == sbgcan.Can.FrameType.EXTENDED)
+                if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
                 {
                     transmittedBits += (uint)(86 + Frame.DLC * 8);
                 }
@@ -243,7 +243,7 @@ namespace Mivatix.Can.Resources.Lawicel
                     //Thus: For generating a valid TimeStamp, we can only use Windows time stamp class (DateTime.Now) and set it 
                     //      to zero relative to the time, where the hardware is initialized.
                     Frame.TimeStamp = DateTime.Now - StartTime;
-                    Frame.Direction = sbgcan.Can.DirectionType.Tx;
+                    Frame.Direction = Mivatix.Can.DirectionType.Tx;
 
                     if (BufferingCanFrames)
                         canFrameBuffer.Add(Frame);
@@ -356,7 +356,7 @@ namespace Mivatix.Can.Resources.Lawicel
         private void RxThread()
         {
             bool lastMessageIsRemote = true;
-            sbgcan.Can.CanFrame canFrame = new sbgcan.Can.CanFrame();
+            Mivatix.Can.CanFrame canFrame = new Mivatix.Can.CanFrame();
             LAWICEL.CANMsg CANMsg = new LAWICEL.CANMsg();
 
             StartTime = DateTime.Now;
@@ -381,7 +381,7 @@ namespace Mivatix.Can.Resources.Lawicel
                             canFrame.DLC = CANMsg.len;
                             // Data is always unpacked to 8 bytes, whatever DLC says.
                             canFrame.Data = BitConverter.GetBytes(CANMsg.data);
-                            canFrame.Direction = sbgcan.Can.DirectionType.Rx;
+                            canFrame.Direction = Mivatix.Can.DirectionType.Rx;
 
                             if (BufferingCanFrames)
                             {
@@ -394,7 +394,7 @@ namespace Mivatix.Can.Resources.Lawicel
                             }
 
                             RxCount++;
-                            if (CanFrameType == sbgcan.Can.FrameType.EXTENDED)
+                            if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
                             {
                                 receivedBits += (uint)(86 + canFrame.DLC * 8);
                             }

@@ -562,7 +562,7 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
 
               public MivatixUsbCan()
               {
-                      this.CanFrameType = FrameType.INVALID;
+                      this.CanFrameType = FrameType.STANDARD;
                       this.canFrameBuffer = new List<CanFrame>();
                       this.myFtdiDevice = new FTDI();
                       this.ftdiDeviceCount = 0;

@@ -10,7 +10,7 @@ namespace Mivatix.Can.Resources.Peak
     /// Driver for one PCAN-Basic channel. A background thread polls the receive queue every 40 ms.
     /// Every 500 ms a timer turns the bits counted since its last tick into Busload.
     /// </summary>
-    public class PeakCan : sbgcan.Can.ICanHardware
+    public class PeakCan : Mivatix.Can.ICanHardware
     {
         /// <summary>
         /// Estimated bits seen since the last timer tick. The tick zeroes both.
@@ -21,9 +21,9 @@ namespace Mivatix.Can.Resources.Peak
         private Thread rxThread;
         private readonly System.Timers.Timer tmrBusLoadUpdate;
 
-        readonly List<sbgcan.Can.CanFrame> canFrameBuffer = new List<sbgcan.Can.CanFrame>();
+        readonly List<Mivatix.Can.CanFrame> canFrameBuffer = new List<Mivatix.Can.CanFrame>();
 
-        public event sbgcan.Can.MessageEventHandler DiagnosticMessage;
+        public event Mivatix.Can.MessageEventHandler DiagnosticMessage;
         public event EventHandler HardwareStatusChanged;
 
         private byte ActiveHardware { get; set; }
@@ -41,19 +41,19 @@ namespace Mivatix.Can.Resources.Peak
         }
         public byte Channel { get; private set; }
         public uint Baudrate { get; private set; }
-        public sbgcan.Can.FrameType CanFrameType { get; private set; }
-        public sbgcan.Can.CanFrameReceived CanFrameReceived { get; set; }
+        public Mivatix.Can.FrameType CanFrameType { get; private set; }
+        public Mivatix.Can.CanFrameReceived CanFrameReceived { get; set; }
         public bool BufferingCanFrames { get; set; }
         /// <summary>
         /// Drains the buffer. It returns every frame gathered since the last call and empties the
         /// buffer, or returns null (not an empty array) when nothing is buffered. The count is
         /// checked again under the lock because the first check is made without it.
         /// </summary>
-        public sbgcan.Can.CanFrame[] FrameBuffer
+        public Mivatix.Can.CanFrame[] FrameBuffer
         {
             get
             {
-                sbgcan.Can.CanFrame[] frames = null;
+                Mivatix.Can.CanFrame[] frames = null;
 
                 if (canFrameBuffer.Count > 0)
                 {
@@ -80,7 +80,7 @@ namespace Mivatix.Can.Resources.Peak
         public PeakCan()
         {
             ActiveHardware = 0;
-            CanFrameType = sbgcan.Can.FrameType.NONE;
+            CanFrameType = Mivatix.Can.FrameType.STANDARD;
 
             // The 500 ms interval is what lets the tick divide by Baudrate / 2, the bit capacity
             // of half a second.
@@ -88,7 +88,7 @@ namespace Mivatix.Can.Resources.Peak
             tmrBusLoadUpdate.Elapsed += (tmrBusLoadUpdate_Tick);
         }
 
-        public void Initialize(byte channel, uint baudrate, sbgcan.Can.FrameType canFrameType)
+        public void Initialize(byte channel, uint baudrate, Mivatix.Can.FrameType canFrameType)
         {
             Channel = channel;
             Baudrate = baudrate;
@@ -198,7 +198,7 @@ namespace Mivatix.Can.Resources.Peak
         /// DATA is always 8 bytes and only DLC bytes are copied. A DLC above 8, or a Frame.Data
         /// shorter than DLC, throws before anything is sent.
         /// </summary>
-        public void Transmit(sbgcan.Can.CanFrame Frame)
+        public void Transmit(Mivatix.Can.CanFrame Frame)
         {
             TPCANMsg canMessage = new TPCANMsg
             {
@@ -220,7 +220,7 @@ namespace Mivatix.Can.Resources.Peak
             if (stsResult == TPCANStatus.PCAN_ERROR_OK)
             {
                 Frame.TimeStamp = DateTime.Now - StartTime;
-                Frame.Direction = sbgcan.Can.DirectionType.Tx;
+                Frame.Direction = Mivatix.Can.DirectionType.Tx;
 
                 if (BufferingCanFrames)
                 {
@@ -232,7 +232,7 @@ namespace Mivatix.Can.Resources.Peak
                 // Each frame is estimated at 43 bits plus 8 per data byte, or 86 plus 8 per byte
                 // for the extended type. The channel's CanFrameType decides this, not the frame. A
                 // standard frame with 8 bytes counts 43 + 64 = 107 bits.
-                if (CanFrameType == sbgcan.Can.FrameType.EXTENDED)
+                if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
                 {
                     transmittedBits += (uint)(86 + Frame.DLC * 8);
                 }
@@ -301,7 +301,7 @@ namespace Mivatix.Can.Resources.Peak
         /// </summary>
         private void RxThread()
         {
-            sbgcan.Can.CanFrame canFrame = new sbgcan.Can.CanFrame();
+            Mivatix.Can.CanFrame canFrame = new Mivatix.Can.CanFrame();
 
             StartTime = DateTime.Now;
 
@@ -326,7 +326,7 @@ namespace Mivatix.Can.Resources.Peak
                         canFrame.ID = CANMsg.ID;
                         canFrame.DLC = CANMsg.LEN;
                         canFrame.Data = CANMsg.DATA;
-                        canFrame.Direction = sbgcan.Can.DirectionType.Rx;
+                        canFrame.Direction = Mivatix.Can.DirectionType.Rx;
 
                         if (BufferingCanFrames)
                             canFrameBuffer.Add(canFrame);
@@ -336,7 +336,7 @@ namespace Mivatix.Can.Resources.Peak
 
                         RxCount++;
 
-                        if (CanFrameType == sbgcan.Can.FrameType.EXTENDED)
+                        if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
                             receivedBits += (uint)(86 + CANMsg.LEN * 8);
                         else
                             receivedBits += (uint)(43 + CANMsg.LEN * 8);

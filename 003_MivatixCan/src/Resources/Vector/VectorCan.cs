@@ -74,7 +74,7 @@ namespace Mivatix.Can.Resources.Vector
 
             // -1 stands for no status yet, until the first driver call stores a real one.
             HardwareStatusVector = unchecked((XLClass.XLstatus)(-1));
-            CanFrameType = FrameType.UNDEFINED;
+            CanFrameType = FrameType.STANDARD;
             channelFlags = 0;
 
             portHandle = -1;
