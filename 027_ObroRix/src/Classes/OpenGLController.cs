@@ -10,7 +10,6 @@ using Mivatix;
 using Mivatix.Cov;
 using Mivatix.Crs;
 using Mivatix.Common;
-using Mivatix.Exc;
 using Mivatix.Field;
 using Mivatix.Gfx;
 using Mivatix.Nav;
