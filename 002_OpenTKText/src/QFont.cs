@@ -17,7 +17,7 @@ namespace OpenTK.Text
         // The ASCII and Latin-1 characters get a glyph (control characters an empty one); others
         // are skipped.
         const char FirstChar = ' ';
-        const char LastChar = 'ÿ';
+        const char LastChar = '\u00FF';
         const int Columns = 16;
 
         static Rectangle viewport;
