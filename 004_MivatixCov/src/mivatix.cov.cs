@@ -46,7 +46,7 @@ namespace Mivatix.Cov
         public CoverageManager()
         {
             // Set up logging to file
-            string logPath = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.MIVATIXDiagnostic);
+            string logPath = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug);
             logPath = Path.Combine(logPath, "cov.log");
             // The log is opened in append mode and flushed after every line, so it holds messages
             // from every manager instance.

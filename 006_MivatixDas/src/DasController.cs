@@ -135,7 +135,7 @@ namespace Mivatix.Das
             // changes. WriteDebugTrace depends on this same flag.
             if(traceEnabled)
             {
-                debug = new EventTrace(Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Data), "das.log"));
+                debug = new EventTrace(Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug), "das.log"));
             }
 		}
 

@@ -128,7 +128,7 @@ namespace Mivatix.Gps
 
             try
             {
-                string logFile = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Root), "gps.log");
+                string logFile = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug), "gps.log");
                 StreamWriter sw = new StreamWriter(logFile, true);
                 sw.AutoFlush = true;
 
@@ -661,7 +661,7 @@ namespace Mivatix.Gps
                     if (sbfLog == null)
                     {
                         // create a new SBF logger
-                        sbfLog = new SbfTrace(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Diagnostic));
+                        sbfLog = new SbfTrace(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.GpsLog));
                         sbfLog.LogFileCreated += new TraceEventHandler(onLogFileCreated);
                         // Runs once, when the logger is first created.
                         sbfLog.HistoryCleanUp();

@@ -103,7 +103,7 @@ namespace Mivatix.Gps
 
       if (enableLogging)
       {
-        string path         = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Data);
+        string path         = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug);
         path                = Path.Combine(path, "nmea.log");
 
         logFile             = new StreamWriter(path, true);

@@ -50,7 +50,7 @@ namespace Mivatix.Gps
             {
                 int i = 0;
                 string fileName;
-                string mivatixLog = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Logs);
+                string mivatixLog = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug);
                 // Picks the first unused ntrip_N.log, counting from 1. With ntrip_1.log and
                 // ntrip_2.log present, this session writes ntrip_3.log.
                 do

@@ -22,7 +22,7 @@ namespace Mivatix.Ibs
         {
             CanHardware = canHardware;
 
-            bool hasMultimediaSupport = (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Win32);
+            bool hasMultimediaSupport = (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Windows);
             // Without the multimedia timer, the default timer does the counting, so it runs at 10
             // ms for finer delays.
             int defaultTimerResolution = (hasMultimediaSupport ? 100 : 10); //Set timer resolution to 10ms if multimedia timer is not supported.

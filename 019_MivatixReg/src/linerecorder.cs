@@ -142,20 +142,20 @@ namespace Mivatix.Reg
             string unit;
             if (imperial)
             {
-                float result = UnitConverter.Convert(Distance, LengthUnit.foot, out unit, 2);
+                float result = UnitConverter.Convert(Distance, LengthUnit.Foot, out unit, 2);
                 // Below one foot or one metre the label switches to the smaller unit. For example,
                 // 0.5 m becomes 50 cm.
                 if (result < 1.0f)
                 {
-                    UnitConverter.Convert(Distance, LengthUnit.inch, out unit, 2);
+                    UnitConverter.Convert(Distance, LengthUnit.Inch, out unit, 2);
                 }
             }
             else
             {
-                float result = UnitConverter.Convert(Distance, LengthUnit.meter, out unit, 2);
+                float result = UnitConverter.Convert(Distance, LengthUnit.Meter, out unit, 2);
                 if (result < 1.0f)
                 {
-                    UnitConverter.Convert(Distance, LengthUnit.centimeter, out unit, 2);
+                    UnitConverter.Convert(Distance, LengthUnit.Centimeter, out unit, 2);
                 }
             }
 

@@ -240,7 +240,7 @@ namespace Mivatix.Eldavo
                     actFailureHasFired = true;
                     var args = new FailureEventArgs()
                                    {
-                                       Type = FailureType.Critical,
+                                       Type = FailureType.stu_ActuatorPower,
                                        TimeRaised = DateTime.Now,
                                        Message = String.Format("ACT POWER FAILURE: {0:F1}!", EcuStatus.ActuatorPower.Value)
                                    };

@@ -600,7 +600,7 @@ namespace ObroRix.Classes
 
          try
          {
-            mySectionController.Initialize(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolder.MyApplicationData));
+            mySectionController.Initialize(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolder.CommonApplicationData));
          }
          catch (Exception ex)
          {
@@ -1074,7 +1074,7 @@ namespace ObroRix.Classes
 
       private void StartDiagnosticLogging()
       {
-         string fileName = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Can), "can.log");
+         string fileName = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug), "can.log");
          // The log is appended across sessions, and AutoFlush keeps the entries on disk if the
          // program stops abruptly.
          logFile = new StreamWriter(fileName, true) { AutoFlush = true };
@@ -1085,7 +1085,7 @@ namespace ObroRix.Classes
 
       private void StartCanFrameLogging()
       {
-         string folderPath = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.MyDiagnostics);
+         string folderPath = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.CanLog);
 
          if (appController.OrSettings.ActiveSystem.BlfLog)
          {

@@ -261,7 +261,7 @@ namespace ObroRix.Classes
       }
       else
       {
-        string str = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Field), this.FileName + ".shp");
+        string str = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), this.FileName + ".shp");
         if (!File.Exists(str))
         {
           this.WriteErrorMessageToTrace(Controller.GetResourceString("lblMissingFile"));
@@ -280,7 +280,7 @@ namespace ObroRix.Classes
           }
           else
           {
-            str = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Field), this.FileName + ".dbf");
+            str = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), this.FileName + ".dbf");
             bool hasSignalFields = false;
             DbaseFile dbaseFile = new DbaseFile();
             if (File.Exists(str))
@@ -330,9 +330,9 @@ namespace ObroRix.Classes
     private void LoadMiniGISAreaFeatures()
     {
       this.MiniGISInfo.PlotCount = 0;
-      string shapePath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Field), this.FileName + "_plots.shp");
-      string dbasePath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Field), this.FileName + "_plots.dbf");
-      string dictionaryPath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Field), this.FileName + "_plots.txt");
+      string shapePath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), this.FileName + "_plots.shp");
+      string dbasePath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), this.FileName + "_plots.dbf");
+      string dictionaryPath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), this.FileName + "_plots.txt");
       if (!File.Exists(shapePath))
       {
         this.WriteLogMessageToTrace("Failed to load MiniGIS AreaFeatures");

@@ -67,7 +67,7 @@ namespace ObroRix.Classes {
             transmitTimer.Elapsed += tranmitTimer_Elapsed;
 
             if (appController.OrSettings.ActiveMachine.SCM.DiagnosticLogging) {
-                ScmTrace.Start(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.User));
+                ScmTrace.Start(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.ScmLog));
                 appController.OrDebug.Write("SCM logging is enabled. Use it with care.", EntryType.Warning, EntryId.SCMLoggingEnabled);
             }
 

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using System.Xml;
 
 using Mivatix.Common;
-using Mivatix.Common.SettingsErrorHandler;
+using static Mivatix.Common.SettingsErrorHandler;
 using Mivatix.Ext;
 using Mivatix.Dbg;
 
@@ -362,7 +362,7 @@ namespace ObroRix.UserControls {
 		
 		
 		private void updateSettingsXml(){
-			string path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.SettingsXml);
+			string path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.MachineSettings);
 			XmlDocument doc = new XmlDocument();
 			doc.Load(path);
 

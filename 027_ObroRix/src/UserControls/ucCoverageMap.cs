@@ -284,7 +284,7 @@ namespace ObroRix.UserControls
 						string c;
 						// Speed is shown in miles per hour for imperial users and kilometres per
 						// hour otherwise; the unit text returned in c is not used.
-						cov[i].Value = appController.IsImperial ? UnitConverter.Convert(values[i].Speed, SpeedUnit.MilesPerHour, out c, 2) : UnitConverter.Convert(values[i].Speed, SpeedUnit.KilometersPerHour, out c, 2);
+						cov[i].Value = appController.IsImperial ? UnitConverter.Convert(values[i].Speed, SpeedUnit.mph, out c, 2) : UnitConverter.Convert(values[i].Speed, SpeedUnit.kmh, out c, 2);
 						break;
 					case CoverageType.DiffAge:
 						cov[i].Value = values[i].DiffAge;

@@ -256,7 +256,7 @@ namespace ObroRix.UserControls
             bool minimumDistance = d >= appController.OrSettings.ActiveUser.MinimumReflineLength;
             
             lblDistance.Text = appController.DisplayNumericValue(
-                (float)d, LengthUnit.Meter, LengthUnit.MeterPlusCentimeter, 1);
+                (float)d, LengthUnit.Meter, LengthUnit.Meter, 1);
 
             // The label turns red while the distance is below the user's minimum reference line
             // length. The bar under the buttons copies this colour.
@@ -617,8 +617,8 @@ namespace ObroRix.UserControls
             // Names shorter than 3 characters fall back to "field". Otherwise the name is
             // lowercased and spaces become underscores, so "North Plot" becomes "north_plot".
             var path = name.Length < 3 ?
-                Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Field), "field") :
-                Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Field), name.ToLower().Replace(" ", "_"));
+                Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), "field") :
+                Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), name.ToLower().Replace(" ", "_"));
 
             // validate the name. Try to increment when file is found.
             if (File.Exists(string.Format("{0}.kml", path)))

@@ -697,7 +697,7 @@ namespace ObroRix.UserControls
             // folder. The copies below overwrite files of the same name.
             directoryName = Path.Combine(directoryName, string.Format("{0:yyyyMMdd_HHmm}", DateTime.Now));
             if (!Directory.Exists(directoryName)) Directory.CreateDirectory(directoryName);
-            DirectoryInfo sourceMemory = new DirectoryInfo(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.MemoryLog));
+            DirectoryInfo sourceMemory = new DirectoryInfo(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug));
             DirectoryInfo destination = new DirectoryInfo(directoryName);
             foreach (FileInfo fi in sourceMemory.GetFiles("error.*"))
             {

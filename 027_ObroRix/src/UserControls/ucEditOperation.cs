@@ -171,7 +171,7 @@ namespace ObroRix.UserControls
     private void onOperationChanged()
     {
       // This may run off the UI thread, so the text is set through setText.
-      if (this.ActiveTabPage == 1) this.setText(this.txtOffset, appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Metric, LengthUnit.Foot, 3));
+      if (this.ActiveTabPage == 1) this.setText(this.txtOffset, appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Meter, LengthUnit.Foot, 3));
     }
     private void setText(Control control, string text)
     {
@@ -327,7 +327,7 @@ namespace ObroRix.UserControls
       if (!this.storedFieldName.Equals(appController.OrFields.ActiveField.Name))
       {
         string newFileName = appController.OrFields.ActiveField.Name;
-        string folder = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Order);
+        string folder = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields);
         appController.OrFields.ActiveField.FilePath = appController.OrFields.GenerateKmlFilePath(newFileName, folder);
         // File.Move throws if the target already exists or the source is missing. Nothing here
         // catches that.
@@ -400,8 +400,8 @@ namespace ObroRix.UserControls
       this.btnShiftRightSmall.BackColor = color;
       this.btnCenterOffset.BackColor = color;
 
-      this.txtOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Metric, LengthUnit.Foot, 3);
-      this.txtUserShift.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveUser.UserShift, LengthUnit.Metric, LengthUnit.Foot, 3);
+      this.txtOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Meter, LengthUnit.Foot, 3);
+      this.txtUserShift.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveUser.UserShift, LengthUnit.Meter, LengthUnit.Foot, 3);
       // Setting Checked here raises CheckedChanged before pnlEditOperationInitialized is set.
       this.chkLimitSwaths.Checked = appController.OrFields.ActiveOperation.SwathLimit != 0;
       this.pnlEditOperationInitialized = true;
@@ -414,8 +414,8 @@ namespace ObroRix.UserControls
         this.txtOffset.BackColor = Color.FromName("PaleGreen");
         this.txtOffset.ForeColor = Color.FromName("DarkGreen");
         // The offset is limited to -999 to 999 m.
-        appController.OrFields.ActiveOperation.Offset = appController.GetNumericValue(appController.OrFields.ActiveOperation.Offset, -999, 999, LengthUnit.Metric, LengthUnit.Foot, 2, "lblOffset");
-        this.txtOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Metric, LengthUnit.Foot, 3);
+        appController.OrFields.ActiveOperation.Offset = appController.GetNumericValue(appController.OrFields.ActiveOperation.Offset, -999, 999, LengthUnit.Meter, LengthUnit.Foot, 2, "lblOffset");
+        this.txtOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Meter, LengthUnit.Foot, 3);
         this.txtOffset.BackColor = Color.FromName("White");
         this.txtOffset.ForeColor = Color.FromName("Black");
         appController.OrDebug.Write("User changed field offset: " + txtOffset.Text);
@@ -427,8 +427,8 @@ namespace ObroRix.UserControls
       this.txtUserShift.BackColor = Color.FromName("PaleGreen");
       this.txtUserShift.ForeColor = Color.FromName("DarkGreen");
       // The user step is limited to 0 to 10 m.
-      appController.OrSettings.ActiveUser.UserShift = appController.GetNumericValue(appController.OrSettings.ActiveUser.UserShift, 0, 10, LengthUnit.Metric, LengthUnit.Foot, 3, "lblDistance");
-      this.txtUserShift.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveUser.UserShift, LengthUnit.Metric, LengthUnit.Foot, 3);
+      appController.OrSettings.ActiveUser.UserShift = appController.GetNumericValue(appController.OrSettings.ActiveUser.UserShift, 0, 10, LengthUnit.Meter, LengthUnit.Foot, 3, "lblDistance");
+      this.txtUserShift.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveUser.UserShift, LengthUnit.Meter, LengthUnit.Foot, 3);
       this.txtUserShift.BackColor = Color.FromName("White");
       this.txtUserShift.ForeColor = Color.FromName("Black");
     }
@@ -534,7 +534,7 @@ namespace ObroRix.UserControls
           appController.OrFields.ActiveOperation.Offset -= stepsize;
         }
       }
-      this.txtOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Metric, LengthUnit.Foot, 3);
+      this.txtOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Offset, LengthUnit.Meter, LengthUnit.Foot, 3);
       appController.OrDebug.Write("User changed field offset: " + txtOffset.Text);
     }
 
@@ -603,17 +603,17 @@ namespace ObroRix.UserControls
 
     private void pnlTab2_Update()
     {
-      this.txtWorkWidth.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.MachineWidth, LengthUnit.Metric, LengthUnit.Foot, 3);
-      this.txtSprayerWidth.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerWidth, LengthUnit.Metric, LengthUnit.Foot, 3);
+      this.txtWorkWidth.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.MachineWidth, LengthUnit.Meter, LengthUnit.Foot, 3);
+      this.txtSprayerWidth.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerWidth, LengthUnit.Meter, LengthUnit.Foot, 3);
       this.btnTracksBefore.Text = appController.OrFields.ActiveOperation.Pattern.N.ToString();
       this.btnTracksAfter.Text = appController.OrFields.ActiveOperation.Pattern.M.ToString();
-      this.btnPathLeft.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Pattern.PathLeft, LengthUnit.Centimeters, LengthUnit.Inch, 0);
-      this.btnPathRight.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Pattern.PathRight, LengthUnit.Centimeters, LengthUnit.Inch, 0);
+      this.btnPathLeft.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Pattern.PathLeft, LengthUnit.Centimeter, LengthUnit.Inch, 0);
+      this.btnPathRight.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.Pattern.PathRight, LengthUnit.Centimeter, LengthUnit.Inch, 0);
       this.pnlPattern.Visible = appController.OrFields.ActiveOperation.Pattern.Enabled;
       this.txtSprayerWidth.Enabled = !appController.OrFields.ActiveOperation.Pattern.Enabled;
       this.label4.Visible = !appController.OrFields.ActiveOperation.Pattern.Enabled;
       this.txtSprayerOffset.Visible = !appController.OrFields.ActiveOperation.Pattern.Enabled;
-      this.txtSprayerOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, LengthUnit.Metric, LengthUnit.Foot, 3);
+      this.txtSprayerOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, LengthUnit.Meter, LengthUnit.Foot, 3);
       this.lblManualSprayOffsets.Text = string.Format("({0})", appController.OrFields.ActiveOperation.SprayerOffsets.Length - 1);
       this.btnPattern.Image = appController.OrFields.ActiveOperation.Pattern.Enabled ? Controller.GetResourceBitmap("0093.png") : Controller.GetResourceBitmap("0078.png");
       // Basic mode and that terminal show only the work width, which is moved up into the sprayer
@@ -703,7 +703,7 @@ namespace ObroRix.UserControls
         float minOffset = -appController.OrFields.ActiveOperation.MachineWidth / 2;
         // A path can be negative, down to half the work width. Only values above 0 are drawn in
         // the pattern preview.
-        float left = appController.GetNumericValue(appController.OrFields.ActiveOperation.Pattern.PathLeft, minOffset, 20, LengthUnit.Centimeters, LengthUnit.Inch, 0, "lblWidth");
+        float left = appController.GetNumericValue(appController.OrFields.ActiveOperation.Pattern.PathLeft, minOffset, 20, LengthUnit.Centimeter, LengthUnit.Inch, 0, "lblWidth");
         appController.OrFields.ActiveOperation.Pattern.PathLeft = left;
         appController.OrSettings.ActiveMachine.Workwidth.Pattern.PathLeft = left;
         this.updateSprayerWidth();
@@ -717,7 +717,7 @@ namespace ObroRix.UserControls
       if (appController.DisableAutoSteer(true) && this.checkManualSprayOffsets())
       {
         float minOffset = -appController.OrFields.ActiveOperation.MachineWidth / 2;
-        float right = appController.GetNumericValue(appController.OrFields.ActiveOperation.Pattern.PathRight, minOffset, 20, LengthUnit.Centimeters, LengthUnit.Inch, 0, "lblWidth");
+        float right = appController.GetNumericValue(appController.OrFields.ActiveOperation.Pattern.PathRight, minOffset, 20, LengthUnit.Centimeter, LengthUnit.Inch, 0, "lblWidth");
         appController.OrFields.ActiveOperation.Pattern.PathRight = right;
         appController.OrSettings.ActiveMachine.Workwidth.Pattern.PathRight = right;
         this.updateSprayerWidth();
@@ -807,12 +807,12 @@ namespace ObroRix.UserControls
       {
         this.txtWorkWidth.BackColor = Color.FromName("PaleGreen");
         this.txtWorkWidth.ForeColor = Color.FromName("DarkGreen");
-        float value = appController.GetNumericValue(appController.OrFields.ActiveOperation.MachineWidth, 0, 99, LengthUnit.Metric, LengthUnit.Foot, 3, "lblWorkWidth");
+        float value = appController.GetNumericValue(appController.OrFields.ActiveOperation.MachineWidth, 0, 99, LengthUnit.Meter, LengthUnit.Foot, 3, "lblWorkWidth");
         // A width of 0 from the keypad is ignored and the old width is kept.
         if (value != 0)
         {
           appController.OrFields.ActiveOperation.MachineWidth = value;
-          this.txtWorkWidth.Text = appController.DisplayNumericValue(value, LengthUnit.Metric, LengthUnit.Foot, 3);
+          this.txtWorkWidth.Text = appController.DisplayNumericValue(value, LengthUnit.Meter, LengthUnit.Foot, 3);
           this.updateSprayerWidth();
           this.pnlTab2_Update();
         }
@@ -828,14 +828,14 @@ namespace ObroRix.UserControls
       {
         this.txtSprayerWidth.BackColor = Color.FromName("PaleGreen");
         this.txtSprayerWidth.ForeColor = Color.FromName("DarkGreen");
-        float value = appController.GetNumericValue(appController.OrFields.ActiveOperation.SprayerWidth, 0, 99, LengthUnit.Metric, LengthUnit.Foot, 3, "lblSprayerWidth");
+        float value = appController.GetNumericValue(appController.OrFields.ActiveOperation.SprayerWidth, 0, 99, LengthUnit.Meter, LengthUnit.Foot, 3, "lblSprayerWidth");
         if (value != appController.OrFields.ActiveOperation.SprayerWidth)
         {
           appController.OrFields.ActiveOperation.SprayerWidth = value;
-          this.txtSprayerWidth.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerWidth, LengthUnit.Metric, LengthUnit.Foot, 3);
+          this.txtSprayerWidth.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerWidth, LengthUnit.Meter, LengthUnit.Foot, 3);
           // A new sprayer width resets the sprayer offset to its centre, half the width.
           appController.OrFields.ActiveOperation.SprayerOffset = (float)value / 2;
-          this.txtSprayerOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, LengthUnit.Metric, LengthUnit.Foot, 3);
+          this.txtSprayerOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, LengthUnit.Meter, LengthUnit.Foot, 3);
           this.updateSprayerWidth();
           this.updateOperation();
           this.pnlTab2_Update();
@@ -852,11 +852,11 @@ namespace ObroRix.UserControls
       {
         this.txtSprayerOffset.BackColor = Color.FromName("PaleGreen");
         this.txtSprayerOffset.ForeColor = Color.FromName("DarkGreen");
-        float value = appController.GetNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, 0, 999, LengthUnit.Metric, LengthUnit.Foot, 3, "lblOffset");
+        float value = appController.GetNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, 0, 999, LengthUnit.Meter, LengthUnit.Foot, 3, "lblOffset");
         if (value != appController.OrFields.ActiveOperation.SprayerOffset)
         {
           appController.OrFields.ActiveOperation.SprayerOffset = value;
-          this.txtSprayerOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, LengthUnit.Metric, LengthUnit.Foot, 3);
+          this.txtSprayerOffset.Text = appController.DisplayNumericValue(appController.OrFields.ActiveOperation.SprayerOffset, LengthUnit.Meter, LengthUnit.Foot, 3);
           this.pnlTab2_Update();
         }
         this.txtSprayerOffset.BackColor = Color.FromName("White");
@@ -1112,7 +1112,7 @@ namespace ObroRix.UserControls
       this.btnUpdateHeadland.BackColor = color;
       this.populateHeadlandList();
       // Headland distances are shown in yards in imperial mode.
-      this.txtHeadlandDistance.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveUser.HeadlandDistance, LengthUnit.Metric, LengthUnit.Yard, 2);
+      this.txtHeadlandDistance.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveUser.HeadlandDistance, LengthUnit.Meter, LengthUnit.Yard, 2);
       appController.OrOpenGL.TopView = true;
     }
 
@@ -1163,7 +1163,7 @@ namespace ObroRix.UserControls
         // already has the current distance.
         if (previousOffset != -headlandDistance)
         {
-          string offsetString = appController.DisplayNumericValue(headlandDistance, LengthUnit.Metric, LengthUnit.Yard, 2);
+          string offsetString = appController.DisplayNumericValue(headlandDistance, LengthUnit.Meter, LengthUnit.Yard, 2);
           this.lstHeadland.Items[selectedHeadlandLine] = string.Format("{0} #{1}: {2}", Controller.GetResourceString("lblHeadland"), referenceId + 1, offsetString);
           // The list entry is rewritten before AddHeadland, with the positive distance as shown to
           // the user.
@@ -1186,9 +1186,9 @@ namespace ObroRix.UserControls
       this.txtHeadlandDistance.ForeColor = Color.FromName("DarkGreen");
       float value = appController.OrSettings.ActiveUser.HeadlandDistance;
       // The distance can be from -1000 to 1000 m. It is stored negated on each headland line.
-      value = appController.GetNumericValue(value, -1000, 1000, LengthUnit.Metric, LengthUnit.Yard, 2, "lblDistance");
+      value = appController.GetNumericValue(value, -1000, 1000, LengthUnit.Meter, LengthUnit.Yard, 2, "lblDistance");
       appController.OrSettings.ActiveUser.HeadlandDistance = value;
-      this.txtHeadlandDistance.Text = appController.DisplayNumericValue(value, LengthUnit.Metric, LengthUnit.Yard, 2);
+      this.txtHeadlandDistance.Text = appController.DisplayNumericValue(value, LengthUnit.Meter, LengthUnit.Yard, 2);
       this.txtHeadlandDistance.BackColor = Color.FromName("White");
       this.txtHeadlandDistance.ForeColor = Color.FromName("Black");
       appController.OrDebug.Write("User changed headland distance: " + txtHeadlandDistance.Text);
@@ -1224,7 +1224,7 @@ namespace ObroRix.UserControls
       this.undoHighlightHeadland();
       foreach (HeadlandObject headland in appController.OrFields.ActiveOperation.HeadlandList)
       {
-        string offsetString = appController.DisplayNumericValue(-headland.Offset, LengthUnit.Metric, LengthUnit.Yard, 2);
+        string offsetString = appController.DisplayNumericValue(-headland.Offset, LengthUnit.Meter, LengthUnit.Yard, 2);
         this.lstHeadland.Items.Add(string.Format("{0} #{1}: {2}", Controller.GetResourceString("lblHeadland"), headland.ReferenceId + 1, offsetString));
       }
     }

@@ -439,7 +439,7 @@ namespace ObroRix.UserControls
             {
                 // baseline info
                 float baseLineMeter = this.appController.OrGPS.Base.BaseLine;
-                this.lblBaseline.Text = this.appController.DisplayNumericValue(baseLineMeter, LengthUnit.METRE, LengthUnit.MILE, 3);
+                this.lblBaseline.Text = this.appController.DisplayNumericValue(baseLineMeter, LengthUnit.Meter, LengthUnit.UsMile, 3);
                 // BaselineWarning is compared after multiplying by 1000 against a value in metres.
                 // A setting of 10 therefore turns the label red beyond 10000 m.
                 this.lblBaseline.ForeColor = baseLineMeter > this.appController.OrSettings.ActiveSystem.Gps.BaselineWarning * 1000 ? Color.Red : Color.Black;

@@ -191,13 +191,13 @@ namespace ObroRix.UserControls
 		{
 			// Each press changes the reference height by 5 mm (0.005 m).
 			appController.OrGrader.ReferenceHeight += 0.005f;
-			txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.lsMeters, LengthUnit.lsFeet, 3);
+			txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.Meter, LengthUnit.Foot, 3);
 		}
 		
 		private void btnRefHeightMin_Click(object sender, EventArgs e)
 		{
 			appController.OrGrader.ReferenceHeight -= 0.005f;
-			txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.lsMeters, LengthUnit.lsFeet, 3);
+			txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.Meter, LengthUnit.Foot, 3);
 		}
 
 		private void txtOrientation_MouseDown(object sender, MouseEventArgs e)
@@ -229,10 +229,10 @@ namespace ObroRix.UserControls
             txtReferenceHeight2.BackColor = Color.FromName("PaleGreen");
 			txtReferenceHeight2.ForeColor = Color.FromName("DarkGreen");
 
-            float val = appController.GetNumericValue(appController.OrGrader.ReferenceHeight, -999, 999, LengthUnit.lsMeters, LengthUnit.lsFeet, 3, "lblHeight");
+            float val = appController.GetNumericValue(appController.OrGrader.ReferenceHeight, -999, 999, LengthUnit.Meter, LengthUnit.Foot, 3, "lblHeight");
             appController.OrGrader.ReferenceHeight = val;
 			
-			txtReferenceHeight2.Text = appController.DisplayNumericValue(val, LengthUnit.lsMeters, LengthUnit.lsFeet, 3);
+			txtReferenceHeight2.Text = appController.DisplayNumericValue(val, LengthUnit.Meter, LengthUnit.Foot, 3);
 			txtReferenceHeight2.SelectionStart = txtReferenceHeight2.Text.Length;
 
             txtReferenceHeight2.BackColor = Color.White;
@@ -245,8 +245,8 @@ namespace ObroRix.UserControls
 			txtMargin.ForeColor = Color.FromName("DarkGreen");
 
             // Stored in metres and limited to 0–0.2 m, which is shown as 0–20 cm with no decimals.
-            gs.Settings.MinInputError = appController.GetNumericValue(gs.Settings.MinInputError, 0, 0.2f, LengthUnit.lsCentimeters, LengthUnit.lsInches, 0, "lblMargin");
-            txtMargin.Text = appController.DisplayNumericValue(gs.Settings.MinInputError, LengthUnit.lsCentimeters, LengthUnit.lsInches, 0);
+            gs.Settings.MinInputError = appController.GetNumericValue(gs.Settings.MinInputError, 0, 0.2f, LengthUnit.Centimeter, LengthUnit.Inch, 0, "lblMargin");
+            txtMargin.Text = appController.DisplayNumericValue(gs.Settings.MinInputError, LengthUnit.Centimeter, LengthUnit.Inch, 0);
 			txtMargin.SelectionStart = txtMargin.Text.Length;
 
             txtMargin.BackColor = Color.White;
@@ -259,8 +259,8 @@ namespace ObroRix.UserControls
 			txtErrorLimitation.ForeColor = Color.FromName("DarkGreen");
 
             // Same range and units as the margin: 0–0.2 m, shown in whole centimetres.
-            gs.Settings.ErrorLimitation = appController.GetNumericValue(gs.Settings.ErrorLimitation, 0, 0.2f, LengthUnit.lsCentimeters, LengthUnit.lsInches, 0, "lblLimitation");
-            txtErrorLimitation.Text = appController.DisplayNumericValue(gs.Settings.ErrorLimitation, LengthUnit.lsCentimeters, LengthUnit.lsInches, 0);
+            gs.Settings.ErrorLimitation = appController.GetNumericValue(gs.Settings.ErrorLimitation, 0, 0.2f, LengthUnit.Centimeter, LengthUnit.Inch, 0, "lblLimitation");
+            txtErrorLimitation.Text = appController.DisplayNumericValue(gs.Settings.ErrorLimitation, LengthUnit.Centimeter, LengthUnit.Inch, 0);
 			txtErrorLimitation.SelectionStart = txtErrorLimitation.Text.Length;
 
             txtErrorLimitation.BackColor = Color.White;
@@ -305,7 +305,7 @@ namespace ObroRix.UserControls
                 // The plane is anchored at the tractor's current DRP, and its Z becomes the
                 // reference height. The local orientation is used as the heading.
                 setupLevelingPlane(appController.OrVehicles.myTractor.DRP, orientation, (float)appController.OrVehicles.myTractor.DRP.Z);
-                txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.lsMeters, LengthUnit.lsFeet, 3);
+                txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.Meter, LengthUnit.Foot, 3);
 				
 				// Saving becomes possible once a plane has been set.
 				btnSaveSettings.Enabled = true;	
@@ -428,7 +428,7 @@ namespace ObroRix.UserControls
 		{
 	       	// This handler only redisplays the current reference height and changes no value
 	       	// itself.
-	       	txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.lsMeters, LengthUnit.lsFeet, 3);
+	       	txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.Meter, LengthUnit.Foot, 3);
 		}
 
 		// sub-procedures
@@ -498,7 +498,7 @@ namespace ObroRix.UserControls
 		/// </summary>
 		private void initTabPage2()
 		{
-			txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.lsMeters, LengthUnit.lsFeet, 3);
+			txtReferenceHeight2.Text = appController.DisplayNumericValue(appController.OrGrader.ReferenceHeight, LengthUnit.Meter, LengthUnit.Foot, 3);
 			txtSlope1.Text = appController.DisplayNumericValue(appController.OrGrader.Slope1, "%", 3);
 			txtSlope2.Text = appController.DisplayNumericValue(appController.OrGrader.Slope2, "%", 3);
 			
@@ -536,8 +536,8 @@ namespace ObroRix.UserControls
 			// Disable margin in case of CAN proportional steering
 			txtMargin.Enabled = !gs.IsCanPropSteering;
 			
-			txtMargin.Text = appController.DisplayNumericValue(gs.Settings.MinInputError, LengthUnit.lsCentimeters, LengthUnit.lsInches, 0);
-			txtErrorLimitation.Text = appController.DisplayNumericValue(gs.Settings.ErrorLimitation, LengthUnit.lsCentimeters, LengthUnit.lsInches, 0);
+			txtMargin.Text = appController.DisplayNumericValue(gs.Settings.MinInputError, LengthUnit.Centimeter, LengthUnit.Inch, 0);
+			txtErrorLimitation.Text = appController.DisplayNumericValue(gs.Settings.ErrorLimitation, LengthUnit.Centimeter, LengthUnit.Inch, 0);
 			
 			// Stop refreshTimer
 			refreshTimer.Enabled = false;
@@ -550,20 +550,20 @@ namespace ObroRix.UserControls
 			// Actual and desired heights are shown relative to the reference height. For example,
 			// 10.35 - 10.30 is shown as +0.05 m.
 			height = appController.OrGrader.ActualHeight - appController.OrGrader.ReferenceHeight;
-			lblActualHeight2.Text = appController.DisplayNumericValue(height, LengthUnit.lsMeters, LengthUnit.lsFeet, 2);
+			lblActualHeight2.Text = appController.DisplayNumericValue(height, LengthUnit.Meter, LengthUnit.Foot, 2);
 			// Zero and positive values get an explicit "+" sign, so that they line up with the
 			// negative values.
 			if (height >= 0) lblActualHeight2.Text = "+" + lblActualHeight2.Text;
 			
 			height = appController.OrGrader.DesiredHeight - appController.OrGrader.ReferenceHeight;
-			lblDesiredHeight.Text = appController.DisplayNumericValue(height, LengthUnit.lsMeters, LengthUnit.lsFeet, 2);
+			lblDesiredHeight.Text = appController.DisplayNumericValue(height, LengthUnit.Meter, LengthUnit.Foot, 2);
 			if (height >= 0) lblDesiredHeight.Text = "+" + lblDesiredHeight.Text;
 			
 			height = appController.OrGrader.HeightDifference;
 			
 			// Only the size of the difference is shown, in whole centimetres. Its sign is shown by
 			// the arrow instead.
-			lblHeightDifference2.Text = appController.DisplayNumericValue(Math.Abs(height), LengthUnit.lsCentimeters, LengthUnit.lsInches, 0);
+			lblHeightDifference2.Text = appController.DisplayNumericValue(Math.Abs(height), LengthUnit.Centimeter, LengthUnit.Inch, 0);
 			
 			// Within the margin, no arrow is shown. For example, with a margin of 0.02 m, a
 			// difference of -0.03 m shows the down arrow, while -0.01 m shows nothing.

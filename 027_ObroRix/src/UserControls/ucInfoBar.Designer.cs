@@ -111,11 +111,11 @@ namespace ObroRix.UserControls
                 string mainText;
                 if(this.controller.IsImperial)
                 {
-                    mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.@in, out mainText, 0);
+                    mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Inch, out mainText, 0);
 
                     if(Math.Abs(mainOut) > 100)
                     {
-                        mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.ft, out mainText, 1);
+                        mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Foot, out mainText, 1);
 
                         if(Math.Abs(mainOut) > 100)
                         {
@@ -125,11 +125,11 @@ namespace ObroRix.UserControls
                 }
                 else
                 {
-                    mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.cm, out mainText,0);
+                    mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Centimeter, out mainText,0);
 
                     if (Math.Abs(mainOut) > 100)
                     {
-                        mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.m, out mainText, 1);
+                        mainOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Meter, out mainText, 1);
 
                         if (Math.Abs(mainOut) > 100)
                         {
@@ -157,11 +157,11 @@ namespace ObroRix.UserControls
                 string auxText;
                 if(this.controller.IsImperial)
                 {
-                    auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.@in, out auxText, 0);
+                    auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Inch, out auxText, 0);
 
                     if(Math.Abs(auxOut) > 100)
                     {
-                        auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.ft, out auxText, 1);
+                        auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Foot, out auxText, 1);
 
                         if(Math.Abs(auxOut) > 100)
                         {
@@ -171,11 +171,11 @@ namespace ObroRix.UserControls
                 }
                 else
                 {
-                    auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.cm, out auxText, 0);
+                    auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Centimeter, out auxText, 0);
 
                     if (Math.Abs(auxOut) > 100)
                     {
-                        auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.m, out auxText, 1);
+                        auxOut = Mivatix.Common.UnitConverter.Convert(err1, LengthUnit.Meter, out auxText, 1);
 
                         if (Math.Abs(auxOut) > 100)
                         {
@@ -202,18 +202,18 @@ namespace ObroRix.UserControls
                     string disTextOut;
                     if (controller.IsImperial)
                     {
-                        disOut = Mivatix.Common.UnitConverter.Convert(value, LengthUnit.yd, out disTextOut, 2);
+                        disOut = Mivatix.Common.UnitConverter.Convert(value, LengthUnit.Yard, out disTextOut, 2);
                         if (disOut >= 500)
                         {
-                            Mivatix.Common.UnitConverter.Convert(value, LengthUnit.mi, out disTextOut, 3);
+                            Mivatix.Common.UnitConverter.Convert(value, LengthUnit.UsMile, out disTextOut, 3);
                         }
                     }
                     else
                     {
-                        disOut = Mivatix.Common.UnitConverter.Convert(value, LengthUnit.m, out disTextOut, 2);
+                        disOut = Mivatix.Common.UnitConverter.Convert(value, LengthUnit.Meter, out disTextOut, 2);
                         if (disOut >= 1000)
                         {
-                            Mivatix.Common.UnitConverter.Convert(value, LengthUnit.km, out disTextOut, 3);
+                            Mivatix.Common.UnitConverter.Convert(value, LengthUnit.Kilometer, out disTextOut, 3);
                         }
                     }
 
@@ -515,19 +515,19 @@ namespace ObroRix.UserControls
                         }
                         if (controller.IsImperial)
                         {
-                            UnitConverter.Convert(fFieldArea, AreaUnit.ac, out s2, 2);
-                            UnitConverter.Convert(fUntreatedArea, AreaUnit.ac, out s1, 2);
+                            UnitConverter.Convert(fFieldArea, AreaUnit.Ac, out s2, 2);
+                            UnitConverter.Convert(fUntreatedArea, AreaUnit.Ac, out s1, 2);
                         }
                         else
                         {
-                            UnitConverter.Convert(fFieldArea, AreaUnit.ha, out s2, 2);
-                            UnitConverter.Convert(fUntreatedArea, AreaUnit.ha, out s1, 2);
+                            UnitConverter.Convert(fFieldArea, AreaUnit.Ha, out s2, 2);
+                            UnitConverter.Convert(fUntreatedArea, AreaUnit.Ha, out s1, 2);
                         }
                         areaLabel = string.Format("{0} / {1}", s1, s2);
                     }
                     else
                     {
-                        UnitConverter.Convert(controller.OrIBS.mySectionController.TreatedArea, controller.IsImperial ? AreaUnit.ac : AreaUnit.ha, out areaLabel, 3);
+                        UnitConverter.Convert(controller.OrIBS.mySectionController.TreatedArea, controller.IsImperial ? AreaUnit.Ac : AreaUnit.Ha, out areaLabel, 3);
                     }
                 }
                 else
@@ -536,15 +536,15 @@ namespace ObroRix.UserControls
                     {
                         if (controller.IsImperial)
                         {
-                            UnitConverter.Convert(controller.OrWorkRecorder[0].Capacity * 3600, AreaUnit.ac, out capacityLabel, 2);
+                            UnitConverter.Convert(controller.OrWorkRecorder[0].Capacity * 3600, AreaUnit.Ac, out capacityLabel, 2);
                             capacityLabel += "/hr";
-                            UnitConverter.Convert(controller.OrWorkRecorder[0].TotalArea, AreaUnit.ac, out areaLabel, 3);
+                            UnitConverter.Convert(controller.OrWorkRecorder[0].TotalArea, AreaUnit.Ac, out areaLabel, 3);
                         }
                         else
                         {
-                            UnitConverter.Convert(controller.OrWorkRecorder[0].Capacity * 3600, AreaUnit.ha, out capacityLabel, 2);
+                            UnitConverter.Convert(controller.OrWorkRecorder[0].Capacity * 3600, AreaUnit.Ha, out capacityLabel, 2);
                             capacityLabel += "/h";
-                            UnitConverter.Convert(controller.OrWorkRecorder[0].TotalArea, AreaUnit.ha, out areaLabel, 3);
+                            UnitConverter.Convert(controller.OrWorkRecorder[0].TotalArea, AreaUnit.Ha, out areaLabel, 3);
                         }
                     }
                 }
@@ -1039,7 +1039,7 @@ namespace ObroRix.UserControls
                     }
 
                     var fileName = string.Format("capture_{0:yyyy_MM_dd_HHmmss}.jpg", DateTime.Now);
-                    var filePath = System.IO.Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.ScreenCaptures), fileName);
+                    var filePath = System.IO.Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.ScreenshotLog), fileName);
 
                     bmp.Save(filePath, System.Drawing.Imaging.ImageFormat.Jpeg);
                     controller.ShowMessageBox("msgScreenshotSaved", null, 2, true, false, MessageBoxIcon.Information);

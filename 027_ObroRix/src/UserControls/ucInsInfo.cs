@@ -764,7 +764,7 @@ namespace ObroRix.UserControls {
       if (!flgStoreHeadingSettings) return;
 
       // get configuration name
-      String config = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.Settings);
+      String config = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.MachineSettings);
 
       // open configuration
       XmlDocument settings = new XmlDocument();

@@ -300,7 +300,7 @@ namespace ObroRix.UserControls
 
                 if (fields[selectedField].HasContour)
                 {
-                    lblArea.Text = appController.DisplayNumericValue(fields[selectedField].Area, AreaUnit.HA, AreaUnit.Ac, 3);
+                    lblArea.Text = appController.DisplayNumericValue(fields[selectedField].Area, AreaUnit.Ha, AreaUnit.Ac, 3);
                     lblLength.Text = (appController.IsImperial) ? "- yd" : "- m";
                     lblOrientation.Text = "- °";
                 }
@@ -308,7 +308,7 @@ namespace ObroRix.UserControls
                 {
                     lblArea.Text = (appController.IsImperial) ? "- ac" : "- ha";
                     double[] lengthAndOrientation = fields[selectedField].GetLengthAndOrientation();
-                    lblLength.Text = appController.DisplayNumericValue((float)lengthAndOrientation[0], LengthUnit.M, LengthUnit.YD, 2);
+                    lblLength.Text = appController.DisplayNumericValue((float)lengthAndOrientation[0], LengthUnit.Meter, LengthUnit.Yard, 2);
                     // The orientation is given in radians and shown in degrees. Example: 1.5708
                     // rad shows as 90.00 °.
                     lblOrientation.Text = appController.DisplayNumericValue((float)(lengthAndOrientation[1] * (180.0 / Math.PI)), "°", 2);
@@ -486,7 +486,7 @@ namespace ObroRix.UserControls
                     {
                         dist = UnitConverter.Convert(
                             (float)f.Distance,
-                            LengthUnit.MI,
+                            LengthUnit.UsMile,
                             out unit,
                             1);
 
@@ -499,14 +499,14 @@ namespace ObroRix.UserControls
                         }
                         else if (dist < 1)
                         {
-                            UnitConverter.Convert((float)f.Distance, LengthUnit.YD, out unit, 0);
+                            UnitConverter.Convert((float)f.Distance, LengthUnit.Yard, out unit, 0);
                         }
                     }
                     else
                     {
                         dist = UnitConverter.Convert(
                             (float)f.Distance,
-                            LengthUnit.KM,
+                            LengthUnit.Kilometer,
                             out unit,
                             1);
 
@@ -516,7 +516,7 @@ namespace ObroRix.UserControls
                         }
                         else if (dist < 1)
                         {
-                            UnitConverter.Convert((float)f.Distance, LengthUnit.M, out unit, 0);
+                            UnitConverter.Convert((float)f.Distance, LengthUnit.Meter, out unit, 0);
                         }
                     }
 
@@ -643,7 +643,7 @@ namespace ObroRix.UserControls
 
         void loadFieldsWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            string fieldDir = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Arable);
+            string fieldDir = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields);
             DirectoryInfo dir = new DirectoryInfo(fieldDir);
             FileInfo[] infos = dir.GetFiles("*.kml");
 
@@ -717,11 +717,11 @@ namespace ObroRix.UserControls
                 lblOperationDate.Text = operations[selectedOperation].Created.ToString("f");
                 lblMachineWidth.Text = appController.DisplayNumericValue(
                     operations[selectedOperation].MachineWidth,
-                    LengthUnit.M, LengthUnit.In,
+                    LengthUnit.Meter, LengthUnit.Inch,
                     3);
                 lblSprayerWidth.Text = appController.DisplayNumericValue(
                     operations[selectedOperation].SprayerWidth,
-                    LengthUnit.M, LengthUnit.In,
+                    LengthUnit.Meter, LengthUnit.Inch,
                     3);
 
                 if (operations[selectedOperation].Pattern.Enabled)
@@ -733,7 +733,7 @@ namespace ObroRix.UserControls
 
                 lblOffset.Text = appController.DisplayNumericValue(
                     operations[selectedOperation].Offset,
-                    LengthUnit.M, LengthUnit.In,
+                    LengthUnit.Meter, LengthUnit.Inch,
                     3);
 
                 // A SwathLimit of 0 is shown as "-".

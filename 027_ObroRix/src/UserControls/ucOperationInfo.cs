@@ -39,7 +39,7 @@ namespace ObroRix.UserControls
             if (appController.OrFields.ActiveField.HasContour)
             {
                 lblArea.Text = appController.DisplayNumericValue(appController.OrFields.ActiveField.Area,
-                                                                 Mivatix.Common.AreaUnit.MetricAre, Mivatix.Common.AreaUnit.Hectare,
+                                                                 Mivatix.Common.AreaUnit.MetricAre, Mivatix.Common.AreaUnit.Ha,
                                                                  3);
             } 
             else

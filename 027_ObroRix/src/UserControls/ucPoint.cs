@@ -306,7 +306,7 @@ namespace ObroRix.UserControls
       // decimals.
       txtWarningDistance.Text = appController.DisplayNumericValue(
         appController.OrSettings.ActiveUser.PoiWarningDistance,
-        LengthUnit.SmallMeter,
+        LengthUnit.Meter,
         LengthUnit.Foot,
         0);
 
@@ -333,7 +333,7 @@ namespace ObroRix.UserControls
       float siOutValue = appController.GetNumericValue(
         siInValue,
         0.0f, 50.0f, 
-        LengthUnit.SmallMeter,
+        LengthUnit.Meter,
         LengthUnit.Foot,
         0, 
         "lblDistance");
@@ -344,7 +344,7 @@ namespace ObroRix.UserControls
       // Display updated value.
       txtWarningDistance.Text = appController.DisplayNumericValue(
         siOutValue, 
-        LengthUnit.SmallMeter,
+        LengthUnit.Meter,
         LengthUnit.Foot,
         0);
       // This puts the caret after the new text.

@@ -51,9 +51,9 @@ namespace ObroRix.UserControls
 					btnContourABDetect.Enabled = true;
 					btnSave.Enabled = true;
 				}
-				lblContourLength.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Length, LengthUnit.Meters, LengthUnit.Metric, 2);
+				lblContourLength.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Length, LengthUnit.Meter, LengthUnit.Meter, 2);
 				lblContourArea.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Area, AreaUnit.Sqm, AreaUnit.Ha, 3);
-				lblContourOffset.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Expansion, LengthUnit.Meters, LengthUnit.Centimeters, 2);
+				lblContourOffset.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Expansion, LengthUnit.Meter, LengthUnit.Centimeter, 2);
 			}
 		}
 
@@ -213,9 +213,9 @@ namespace ObroRix.UserControls
 			appController.OrOpenGL.contour.SampleTimeElapsed += new ElapsedEventHandler(onContourSample);
 			appController.OrOpenGL.contour.ContourClosed += new EventHandler(onContourClosed);
 			// gui
-			lblContourLength.Text = appController.DisplayNumericValue(0.0f, LengthUnit.Meters, LengthUnit.Metric, 2);
+			lblContourLength.Text = appController.DisplayNumericValue(0.0f, LengthUnit.Meter, LengthUnit.Meter, 2);
 			lblContourArea.Text = appController.DisplayNumericValue(0.0f, AreaUnit.Sqm, AreaUnit.Ha, 3);
-			lblContourOffset.Text = appController.DisplayNumericValue(0.0f, LengthUnit.Meters, LengthUnit.Centimeters, 2);
+			lblContourOffset.Text = appController.DisplayNumericValue(0.0f, LengthUnit.Meter, LengthUnit.Centimeter, 2);
 			btnContourStart.Enabled = false;
 			btnContourStop.Enabled = true;
 			btnContourABDetect.Enabled = false;
@@ -261,7 +261,7 @@ namespace ObroRix.UserControls
 			appController.OrOpenGL.contour.SampleTimeElapsed -= new ElapsedEventHandler(onContourSample);
 			appController.OrOpenGL.contour.ContourClosed -= new EventHandler(onContourClosed);
 			// gui
-			lblContourLength.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Length, LengthUnit.Meters, LengthUnit.Metric, 2);
+			lblContourLength.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Length, LengthUnit.Meter, LengthUnit.Meter, 2);
 			lblContourArea.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Area, AreaUnit.Sqm, AreaUnit.Ha, 3);
 			btnContourStart.Enabled = true;
 			btnContourStop.Enabled = false;
@@ -281,10 +281,10 @@ namespace ObroRix.UserControls
 			{
 				// The offset input is limited to -30..30 m. A negative value is allowed. Length
 				// and area are read back afterwards because they depend on the expansion.
-				appController.OrOpenGL.contour.Expansion = appController.GetNumericValue(appController.OrOpenGL.contour.Expansion, -30.0f, 30.0f, LengthUnit.Meters, LengthUnit.Centimeters, 2, "lblDistance");
-				lblContourLength.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Length, LengthUnit.Meters, LengthUnit.Metric, 2);
+				appController.OrOpenGL.contour.Expansion = appController.GetNumericValue(appController.OrOpenGL.contour.Expansion, -30.0f, 30.0f, LengthUnit.Meter, LengthUnit.Centimeter, 2, "lblDistance");
+				lblContourLength.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Length, LengthUnit.Meter, LengthUnit.Meter, 2);
 				lblContourArea.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Area, AreaUnit.Sqm, AreaUnit.Ha, 3);
-				lblContourOffset.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Expansion, LengthUnit.Meters, LengthUnit.Centimeters, 2);
+				lblContourOffset.Text = appController.DisplayNumericValue(appController.OrOpenGL.contour.Expansion, LengthUnit.Meter, LengthUnit.Centimeter, 2);
 				appController.OrDebug.Write(String.Format("Contour expanded {0}", lblContourOffset.Text));
 			}
 		}

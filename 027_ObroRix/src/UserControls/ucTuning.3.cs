@@ -17,14 +17,14 @@ namespace ObroRix.UserControls
             // both always hold the same number.
             appController.OrVehicles.myRearImplement.Settings.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D - 0.005f;
             appController.OrSettings.ActiveMachine.Implement.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D;
-            lblSSCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            lblSSCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
         }
 
         private void button11_Click(object sender, EventArgs e)
         {
             appController.OrVehicles.myRearImplement.Settings.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D + 0.005f;
             appController.OrSettings.ActiveMachine.Implement.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D;
-            lblSSCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            lblSSCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
         }
 
         private void btnSSPulseLengthPlus_Click(object sender, EventArgs e)
@@ -309,14 +309,14 @@ namespace ObroRix.UserControls
         {
             appController.OrVehicles.myRearImplement.Settings.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D - 0.005f;
             appController.OrSettings.ActiveMachine.Implement.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D;
-            lblDiskCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            lblDiskCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
         }
 
         private void btnDiskCenterRight_Click(object sender, EventArgs e)
         {
             appController.OrVehicles.myRearImplement.Settings.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D + 0.005f;
             appController.OrSettings.ActiveMachine.Implement.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D;
-            lblDiskCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            lblDiskCenterOffset.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
         }
 
         private void btnDiskGainMin_Click(object sender, EventArgs e)
@@ -568,7 +568,7 @@ namespace ObroRix.UserControls
         {
             appController.OrVehicles.myRearImplement.Settings.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D - 0.005f;
             appController.OrSettings.ActiveMachine.Implement.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D;
-            label21.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            label21.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
 
         }
 
@@ -576,7 +576,7 @@ namespace ObroRix.UserControls
         {
             appController.OrVehicles.myRearImplement.Settings.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D + 0.005f;
             appController.OrSettings.ActiveMachine.Implement.Offsets.D = appController.OrVehicles.myRearImplement.Settings.Offsets.D;
-            label21.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            label21.Text = appController.DisplayNumericValue(appController.OrVehicles.myRearImplement.Settings.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
         }
 
         private void button25_Click(object sender, EventArgs e)
@@ -804,14 +804,14 @@ namespace ObroRix.UserControls
             // read from the settings copy, which has just been set equal to the vehicle value.
             appController.OrVehicles.myTractor.Settings.Offsets.D = appController.OrVehicles.myTractor.Settings.Offsets.D - 0.005f;
             appController.OrSettings.ActiveMachine.Tractor.Offsets.D = appController.OrVehicles.myTractor.Settings.Offsets.D;
-            lblFrontCenterOffset.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.Tractor.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            lblFrontCenterOffset.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.Tractor.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
         }
 
         private void button7_Click(object sender, EventArgs e)
         {
             appController.OrVehicles.myTractor.Settings.Offsets.D = appController.OrVehicles.myTractor.Settings.Offsets.D + 0.005f;
             appController.OrSettings.ActiveMachine.Tractor.Offsets.D = appController.OrVehicles.myTractor.Settings.Offsets.D;
-            lblFrontCenterOffset.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.Tractor.Offsets.D, LengthUnit.m, LengthUnit.cm, 3);
+            lblFrontCenterOffset.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.Tractor.Offsets.D, LengthUnit.Meter, LengthUnit.Centimeter, 3);
         }
     }
 }

@@ -318,7 +318,7 @@ namespace ObroRix.UserControls
 
             // prevCenterOffset holds whichever panel was initialised last, so the tractor and
             // implement comparisons below both test against that one captured value.
-            string Path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.UserSettings);
+            string Path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.MachineSettings);
 
             if ((tractorGuidance == GuidanceType.WheelBase) ||
                 (tractorGuidance == GuidanceType.Visual) ||

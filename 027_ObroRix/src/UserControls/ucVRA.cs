@@ -711,8 +711,8 @@ namespace ObroRix.UserControls
         #region [panel Config handling]
         private void pnlConfig_Init()
         {
-            txtVraOffsetX.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.VRA.OffsetX, LengthUnit.Centimeters, LengthUnit.Inches);
-            txtVra2OffsetY.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.VRA.OffsetY, LengthUnit.Centimeters, LengthUnit.Inches);
+            txtVraOffsetX.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.VRA.OffsetX, LengthUnit.Centimeter, LengthUnit.Inch);
+            txtVra2OffsetY.Text = appController.DisplayNumericValue(appController.OrSettings.ActiveMachine.VRA.OffsetY, LengthUnit.Centimeter, LengthUnit.Inch);
         }
 
         private void txtNmea2OffsetX_MouseDown(Object sender, MouseEventArgs e)
@@ -723,9 +723,9 @@ namespace ObroRix.UserControls
             // The offset is kept in centimetres, from -10 to 10, and shown in inches when that
             // unit is chosen. Unlike the VRA value boxes, it is always written back, even when it
             // has not changed.
-            var temp = appController.GetNumericValue(org, -10, 10, LengthUnit.Centimeters, LengthUnit.Inches, 0, "lblOffset");
+            var temp = appController.GetNumericValue(org, -10, 10, LengthUnit.Centimeter, LengthUnit.Inch, 0, "lblOffset");
             appController.OrSettings.ActiveMachine.VRA.OffsetX = temp;
-            txtVraOffsetX.Text = appController.DisplayNumericValue(temp, LengthUnit.Centimeters, LengthUnit.Inches);
+            txtVraOffsetX.Text = appController.DisplayNumericValue(temp, LengthUnit.Centimeter, LengthUnit.Inch);
             txtVraOffsetX.BackColor = Color.FromName("White");
             txtVraOffsetX.ForeColor = Color.FromName("Black");
         }
@@ -735,9 +735,9 @@ namespace ObroRix.UserControls
             txtVra2OffsetY.BackColor = Color.FromName("PaleGreen");
             txtVra2OffsetY.ForeColor = Color.FromName("DarkGreen");
             var org = appController.OrSettings.ActiveMachine.VRA.OffsetY;
-            var temp = appController.GetNumericValue(org, -10, 10, LengthUnit.Centimeters, LengthUnit.Inches, 0, "lblOffset");
+            var temp = appController.GetNumericValue(org, -10, 10, LengthUnit.Centimeter, LengthUnit.Inch, 0, "lblOffset");
             appController.OrSettings.ActiveMachine.VRA.OffsetY = temp;
-            txtVra2OffsetY.Text = appController.DisplayNumericValue(temp, LengthUnit.Centimeters, LengthUnit.Inches);
+            txtVra2OffsetY.Text = appController.DisplayNumericValue(temp, LengthUnit.Centimeter, LengthUnit.Inch);
             txtVra2OffsetY.BackColor = Color.FromName("White");
             txtVra2OffsetY.ForeColor = Color.FromName("Black");
         }

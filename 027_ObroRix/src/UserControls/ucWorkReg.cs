@@ -171,11 +171,11 @@ namespace ObroRix.UserControls {
             // Multiplying by 3600 turns a per-second rate into a per-hour rate. For example, 0.001
             // per second becomes 3.6 per hour.
             this.lblCapacity.Text = this.appController.DisplayNumericValue(3600 * this.appController.OrWorkRecorder[index].Capacity,
-                AreaUnit.BaseUnit, AreaUnit.EnglishUnit, 2);
+                AreaUnit.Ha, AreaUnit.Ac, 2);
             this.lblCapacity.Text += this.appController.IsImperial ? "/hr" : "/h";
             if (this.appController.OrWorkRecorder.DisplayTotalArea) {
                 this.lblTotalArea.Text = this.appController.DisplayNumericValue(this.appController.OrWorkRecorder[index].TotalArea,
-                AreaUnit.BaseUnit, AreaUnit.EnglishUnit, 3);
+                AreaUnit.Ha, AreaUnit.Ac, 3);
             } else {
                 data = this.appController.OrWorkRecorder[index].TotalDistance;
                 if (this.appController.IsImperial) {
@@ -190,7 +190,7 @@ namespace ObroRix.UserControls {
                 } else {
                     // Check if we should display the value in m or km
                     string unit;
-                    data = UnitConverter.Convert(data, LengthUnit.BaseUnit, out unit, numDigits: 2);    // in meters
+                    data = UnitConverter.Convert(data, LengthUnit.Meter, out unit, numDigits: 2);    // in meters
                     if (data > 1000) { // more than 1000 meters?
                         UnitConverter.Convert(data, LengthUnit.Kilometer, out unit, 3);   // in kilometers
                     }

@@ -105,14 +105,14 @@ namespace ObroRix.Wizards
         private void InitPage1()
         {
             this.txtDeviceName.Text = this.devSettings.Name;
-            this.txtA.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.A, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            this.txtB.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.B, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            this.txtCf.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.Cf, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            this.txtCr.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.Cr, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            this.txtD.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.D, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            this.txtE.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.E, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            this.txtL.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.L, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            this.txtS.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.S, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.txtA.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.A, LengthUnit.Meter, LengthUnit.Meter, 3);
+            this.txtB.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.B, LengthUnit.Meter, LengthUnit.Meter, 3);
+            this.txtCf.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.Cf, LengthUnit.Meter, LengthUnit.Meter, 3);
+            this.txtCr.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.Cr, LengthUnit.Meter, LengthUnit.Meter, 3);
+            this.txtD.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.D, LengthUnit.Meter, LengthUnit.Meter, 3);
+            this.txtE.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.E, LengthUnit.Meter, LengthUnit.Meter, 3);
+            this.txtL.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.L, LengthUnit.Meter, LengthUnit.Meter, 3);
+            this.txtS.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.S, LengthUnit.Meter, LengthUnit.Meter, 3);
             // B and L are hidden for every device type. SetLayout therefore never gives them a
             // row, although their handlers and help labels still exist.
             this.pnlB.Visible = false;
@@ -212,7 +212,7 @@ namespace ObroRix.Wizards
         {
             // The displayed value is prefixed with "+" as an addition to A, for example "+0.120
             // m".
-            this.lblVarHeighOffset.Text = "+" + this.appController.DisplayNumericValue(this.appController.OrVehicles.myTractor.VariableHeightOffset, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.lblVarHeighOffset.Text = "+" + this.appController.DisplayNumericValue(this.appController.OrVehicles.myTractor.VariableHeightOffset, LengthUnit.Meter, LengthUnit.Meter, 3);
         }
 
         /// <summary>
@@ -242,8 +242,8 @@ namespace ObroRix.Wizards
             this.txtA.ForeColor = Color.FromName("DarkGreen");
             // A is limited to 0..5 m by the numeric input. Its warning icon follows the new value
             // at once, because it is not updated anywhere else until page 1 is rebuilt.
-            this.devSettings.Offsets.A = this.appController.GetNumericValue(this.devSettings.Offsets.A, 0f, 5f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset A");
-            this.txtA.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.A, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.devSettings.Offsets.A = this.appController.GetNumericValue(this.devSettings.Offsets.A, 0f, 5f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset A");
+            this.txtA.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.A, LengthUnit.Meter, LengthUnit.Meter, 3);
             this.txtA.SelectionStart = this.txtA.Text.Length;
             this.txtA.BackColor = Color.FromName("White");
             this.txtA.ForeColor = Color.FromName("Black");
@@ -254,8 +254,8 @@ namespace ObroRix.Wizards
         {
             this.txtB.BackColor = Color.FromName("PaleGreen");
             this.txtB.ForeColor = Color.FromName("DarkGreen");
-            this.devSettings.Offsets.B = this.appController.GetNumericValue(this.devSettings.Offsets.B, 0f, 5f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset B");
-            this.txtB.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.B, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.devSettings.Offsets.B = this.appController.GetNumericValue(this.devSettings.Offsets.B, 0f, 5f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset B");
+            this.txtB.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.B, LengthUnit.Meter, LengthUnit.Meter, 3);
             this.txtB.SelectionStart = this.txtB.Text.Length;
             this.txtB.BackColor = Color.FromName("White");
             this.txtB.ForeColor = Color.FromName("Black");
@@ -268,8 +268,8 @@ namespace ObroRix.Wizards
             // Cf may be negative (down to -10 m) only for a front implement. Otherwise its range
             // is 0..10 m.
             float num = devSettings.IsFrontImplement ? -10 : 0;
-            devSettings.Offsets.Cf = appController.GetNumericValue(devSettings.Offsets.Cf, num, 10f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset Cf");
-            txtCf.Text = appController.DisplayNumericValue(devSettings.Offsets.Cf, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            devSettings.Offsets.Cf = appController.GetNumericValue(devSettings.Offsets.Cf, num, 10f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset Cf");
+            txtCf.Text = appController.DisplayNumericValue(devSettings.Offsets.Cf, LengthUnit.Meter, LengthUnit.Meter, 3);
             txtCf.SelectionStart = txtCf.Text.Length;
             txtCf.BackColor = Color.FromName("White");
             txtCf.ForeColor = Color.FromName("Black");
@@ -279,8 +279,8 @@ namespace ObroRix.Wizards
         {
             this.txtCr.BackColor = Color.FromName("PaleGreen");
             this.txtCr.ForeColor = Color.FromName("DarkGreen");
-            this.devSettings.Offsets.Cr = this.appController.GetNumericValue(this.devSettings.Offsets.Cr, 0f, 10f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset Cr");
-            this.txtCr.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.Cr, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.devSettings.Offsets.Cr = this.appController.GetNumericValue(this.devSettings.Offsets.Cr, 0f, 10f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset Cr");
+            this.txtCr.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.Cr, LengthUnit.Meter, LengthUnit.Meter, 3);
             this.txtCr.SelectionStart = this.txtCr.Text.Length;
             this.txtCr.BackColor = Color.FromName("White");
             this.txtCr.ForeColor = Color.FromName("Black");
@@ -294,8 +294,8 @@ namespace ObroRix.Wizards
             // is kept. This way the sign comparison below uses the value the user saw.
             this.devSettings.Offsets.D = (float)Math.Round((double)this.devSettings.Offsets.D, 3);
             float num = this.devSettings.Offsets.D;
-            devSettings.Offsets.D = appController.GetNumericValue(devSettings.Offsets.D, -5f, 5f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset D");
-            txtD.Text = appController.DisplayNumericValue(devSettings.Offsets.D, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            devSettings.Offsets.D = appController.GetNumericValue(devSettings.Offsets.D, -5f, 5f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset D");
+            txtD.Text = appController.DisplayNumericValue(devSettings.Offsets.D, LengthUnit.Meter, LengthUnit.Meter, 3);
             txtD.SelectionStart = txtD.Text.Length;
             // The top view depends on the side of D, so it is reloaded only when the sign changes.
             // Math.Sign(0) is 0, so a change from 0 to a positive value also reloads, even though
@@ -314,8 +314,8 @@ namespace ObroRix.Wizards
             this.txtE.ForeColor = Color.FromName("DarkGreen");
             // Of the page-1 offsets, only E and D accept negative values (both symmetric). E
             // covers -10..10 m.
-            this.devSettings.Offsets.E = this.appController.GetNumericValue(this.devSettings.Offsets.E, -10f, 10f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset E");
-            this.txtE.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.E, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.devSettings.Offsets.E = this.appController.GetNumericValue(this.devSettings.Offsets.E, -10f, 10f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset E");
+            this.txtE.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.E, LengthUnit.Meter, LengthUnit.Meter, 3);
             this.txtE.SelectionStart = this.txtE.Text.Length;
             this.txtE.BackColor = Color.FromName("White");
             this.txtE.ForeColor = Color.FromName("Black");
@@ -328,8 +328,8 @@ namespace ObroRix.Wizards
             this.txtL.ForeColor = Color.FromName("DarkGreen");
             // L is limited to 0..20 m. Its row is always hidden on page 1, so this handler is
             // reachable only if pnlL is shown.
-            this.devSettings.Offsets.L = this.appController.GetNumericValue(this.devSettings.Offsets.L, 0f, 20f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset L");
-            this.txtL.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.L, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.devSettings.Offsets.L = this.appController.GetNumericValue(this.devSettings.Offsets.L, 0f, 20f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset L");
+            this.txtL.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.L, LengthUnit.Meter, LengthUnit.Meter, 3);
             this.txtL.SelectionStart = this.txtL.Text.Length;
             this.txtL.BackColor = Color.FromName("White");
             this.txtL.ForeColor = Color.FromName("Black");
@@ -340,8 +340,8 @@ namespace ObroRix.Wizards
             this.txtS.BackColor = Color.FromName("PaleGreen");
             this.txtS.ForeColor = Color.FromName("DarkGreen");
             // S has the widest range, 0..50 m, and keeps a warning icon for 0 just like A and E.
-            this.devSettings.Offsets.S = this.appController.GetNumericValue(this.devSettings.Offsets.S, 0f, 50f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset S");
-            this.txtS.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.S, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            this.devSettings.Offsets.S = this.appController.GetNumericValue(this.devSettings.Offsets.S, 0f, 50f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset S");
+            this.txtS.Text = this.appController.DisplayNumericValue(this.devSettings.Offsets.S, LengthUnit.Meter, LengthUnit.Meter, 3);
             this.txtS.SelectionStart = this.txtS.Text.Length;
             this.txtS.BackColor = Color.FromName("White");
             this.txtS.ForeColor = Color.FromName("Black");
@@ -365,8 +365,8 @@ namespace ObroRix.Wizards
             // click handler, so keep the two in step.
             btnHeadlandSignal.Image = (devSettings.HasHeadlandBeepSignal ? Controller.GetResourceBitmap("0807.png") : Controller.GetResourceBitmap("0806.png"));
             btnHeadlandCanSignal.Image = (devSettings.HasHeadlandCanSignal ? Controller.GetResourceBitmap("0085.png") : Controller.GetResourceBitmap("0086.png"));
-            txtOnHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OnHeadlandSignalOffset, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
-            txtOffHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OffHeadlandSignalOffset, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            txtOnHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OnHeadlandSignalOffset, LengthUnit.Meter, LengthUnit.Meter, 3);
+            txtOffHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OffHeadlandSignalOffset, LengthUnit.Meter, LengthUnit.Meter, 3);
         }
 
         private void btnHeadlandSignal_Click(object sender, EventArgs e)
@@ -386,8 +386,8 @@ namespace ObroRix.Wizards
             txtOnHeadlandSignalOffset.BackColor = Color.FromName("PaleGreen");
             txtOnHeadlandSignalOffset.ForeColor = Color.FromName("DarkGreen");
             // The ON and OFF distances are each limited to -6..6 m, independently of each other.
-            devSettings.OnHeadlandSignalOffset = appController.GetNumericValue(devSettings.OnHeadlandSignalOffset, -6f, 6f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset");
-            txtOnHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OnHeadlandSignalOffset, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            devSettings.OnHeadlandSignalOffset = appController.GetNumericValue(devSettings.OnHeadlandSignalOffset, -6f, 6f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset");
+            txtOnHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OnHeadlandSignalOffset, LengthUnit.Meter, LengthUnit.Meter, 3);
             txtOnHeadlandSignalOffset.SelectionStart = txtOnHeadlandSignalOffset.Text.Length;
             txtOnHeadlandSignalOffset.BackColor = Color.FromName("White");
             txtOnHeadlandSignalOffset.ForeColor = Color.FromName("Black");
@@ -397,8 +397,8 @@ namespace ObroRix.Wizards
         {
             txtOffHeadlandSignalOffset.BackColor = Color.FromName("PaleGreen");
             txtOffHeadlandSignalOffset.ForeColor = Color.FromName("DarkGreen");
-            devSettings.OffHeadlandSignalOffset = appController.GetNumericValue(devSettings.OffHeadlandSignalOffset, -6f, 6f, LengthUnit.Meters, LengthUnit.SystemInternational, 3, "Offset");
-            txtOffHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OffHeadlandSignalOffset, LengthUnit.Meters, LengthUnit.SystemInternational, 3);
+            devSettings.OffHeadlandSignalOffset = appController.GetNumericValue(devSettings.OffHeadlandSignalOffset, -6f, 6f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset");
+            txtOffHeadlandSignalOffset.Text = appController.DisplayNumericValue(devSettings.OffHeadlandSignalOffset, LengthUnit.Meter, LengthUnit.Meter, 3);
             txtOffHeadlandSignalOffset.SelectionStart = txtOffHeadlandSignalOffset.Text.Length;
             txtOffHeadlandSignalOffset.BackColor = Color.FromName("White");
             txtOffHeadlandSignalOffset.ForeColor = Color.FromName("Black");

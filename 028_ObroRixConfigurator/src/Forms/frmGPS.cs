@@ -71,7 +71,7 @@ namespace ObroRix.Configurator.Forms
 			// On Windows, key and display text are both the real port name. Otherwise the key is
 			// the device path handed to the receiver, and the value is the COM alias shown to the
 			// user.
-			if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Microsoft_Windows)
+			if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Windows)
 			{
 				var ports = MivatixEnvironment.GetSerialPortNames();
 				Array.Sort(ports);

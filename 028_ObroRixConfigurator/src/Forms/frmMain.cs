@@ -86,7 +86,7 @@ namespace ObroRix.Configurator.Forms
             SetLabels();
 
             // Show the machine selector dialog if no machine is selected.
-            string lastUsed = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.LastUsedMachine);
+            string lastUsed = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.MachineSettings);
 
             // Only a missing last-used file triggers selection here. When the file exists, no
             // profile is loaded now; the machine and add-on handlers load it when first opened.

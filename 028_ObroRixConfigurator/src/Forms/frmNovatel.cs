@@ -439,7 +439,7 @@ namespace ObroRix.Configurator.Forms
             // On x86 the ports are sorted by name and COM1 is added when none are found, so the
             // port combo is never empty. Other platforms get a fixed map from device path to
             // display name.
-            if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.x86)
+            if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Windows)
             {
                 string[] ports = MivatixEnvironment.GetSerialPortNames();
 

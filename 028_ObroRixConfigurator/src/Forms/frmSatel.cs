@@ -143,7 +143,7 @@ namespace ObroRix.Configurator.Forms
             this.serialPorts = new Dictionary<string, string>();
 
             // Get list from System
-            if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.WINDOWS)
+            if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Windows)
             {
                 // Get a list of serial port names.
                 string[] ports = System.IO.Ports.SerialPort.GetPortNames();
@@ -346,7 +346,7 @@ namespace ObroRix.Configurator.Forms
             if (!this.flgIsLogging)
             {
                 var logName = $@"satel_{DateTime.Now:yyyyMMdd_HHmm}.txt";
-                var logPath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.CONFIGURATOR), logName);
+                var logPath = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug), logName);
                 // The file is opened in append mode. A second start within the same minute reuses
                 // the minute-stamped name and continues that file instead of overwriting it.
                 this.logFile = new StreamWriter(logPath, true) {AutoFlush = true};

@@ -194,7 +194,7 @@ namespace ObroRix.Configurator.Forms
         void btnBrowse_Click(object sender, EventArgs e)
         {
             // Open Shapefile
-            dir = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.TaskControllerFiles);
+            dir = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Shapefiles);
             OpenFileDialog f = new OpenFileDialog();
             f.Title = "Open Shapefile";
             f.Filter = "Shapefiles (*.shp)|*.shp|All files (*.*)|*.*";

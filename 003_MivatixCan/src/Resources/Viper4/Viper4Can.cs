@@ -62,7 +62,7 @@ namespace Mivatix.Can.Resources.Viper4
             // isErrorLogging before using logWriter.
             if (isErrorLogging)
             {
-                var errorLoggingFolder = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Logging);
+                var errorLoggingFolder = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug);
 
                 if (!Directory.Exists(errorLoggingFolder))
                     isErrorLogging = false;

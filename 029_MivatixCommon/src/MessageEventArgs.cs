@@ -1,0 +1,9 @@
+using System;
+
+namespace Mivatix.Common
+{
+    public class MessageEventArgs : EventArgs
+    {
+        public string Message { get; set; }
+    }
+}
