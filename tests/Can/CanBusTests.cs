@@ -1,23 +1,33 @@
 using System;
 using System.Linq;
-using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using CanBus;
+using Mivatix.Can;
+using Mivatix.Can.Resources.SocketCAN;
 using Mivatix.Can.Resources.MIVATIX_USBCAN;
 using Xunit;
 
 public class CanBusTests
 {
     [Fact]
-    public void FrameSentByOneClientReachesTheOther()
+    public void FrameSentThroughOneSocketCanBackEndReachesTheOther()
     {
-        VirtualCanBus bus = new VirtualCanBus(0);
+        VirtualCanBus bus = new VirtualCanBus(29536);
         bus.Start();
         try
         {
-            Socket a = Join(bus.Port), b = Join(bus.Port);
-            a.Send(Encoding.ASCII.GetBytes("< send 0CF00400 3 11 22 33  >"));
-            Assert.Matches(@"^< frame 0CF00400 \d+\.\d{6} 112233 >$", ReadUntil(b, ">"));
+            MivatixSocketCan a = new MivatixSocketCan(), b = new MivatixSocketCan();
+            a.Initialize(1, 250000, FrameType.EXTENDED);
+            b.Initialize(1, 250000, FrameType.EXTENDED);
+            CanFrame got = default(CanFrame);
+            ManualResetEvent done = new ManualResetEvent(false);
+            b.CanFrameReceived = f => { got = f; done.Set(); };
+            a.Transmit(new CanFrame { ID = 0x18EAFF00, DLC = 3, Data = new byte[] { 0x00, 0xEE, 0x00 } });
+            Assert.True(done.WaitOne(5000));
+            Assert.Equal(0x18EAFF00u, got.ID);
+            Assert.Equal(new byte[] { 0x00, 0xEE, 0x00 }, got.Data);
+            a.Terminate(); b.Terminate();
         }
         finally
         {
@@ -36,23 +46,5 @@ public class CanBusTests
         Assert.True(crc.IsValid(packet));
         packet[6] ^= 1;
         Assert.False(crc.IsValid(packet));
-    }
-
-    static Socket Join(int port)
-    {
-        Socket s = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp) { ReceiveTimeout = 5000 };
-        s.Connect("127.0.0.1", port);
-        s.Send(Encoding.ASCII.GetBytes("< open can0 >< rawmode >"));
-        ReadUntil(s, "< hi >< ok >< ok >");
-        return s;
-    }
-
-    static string ReadUntil(Socket s, string end)
-    {
-        StringBuilder text = new StringBuilder();
-        byte[] buffer = new byte[256];
-        while (!text.ToString().EndsWith(end))
-            text.Append(Encoding.ASCII.GetString(buffer, 0, s.Receive(buffer)));
-        return text.ToString();
     }
 }
