@@ -1,0 +1,8 @@
+namespace Mivatix.Lic
+{
+    public enum AccuracyLevel
+    {
+        DecimeterOnly,
+        SubDecimeter
+    }
+}

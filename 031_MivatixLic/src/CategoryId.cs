@@ -1,0 +1,9 @@
+namespace Mivatix.Lic
+{
+    public enum CategoryId
+    {
+        Guidance,
+        SectionControlAdd_ON,
+        AAM
+    }
+}

@@ -1,0 +1,15 @@
+namespace Mivatix.Lic
+{
+    public enum GuidanceId
+    {
+        AutoSteering,
+        TrackSteering,
+        DrainSteering,
+        SideShift,
+        Plough,
+        Grader,
+        DiscSteering,
+        OnlandPlough,
+        PassiveImplementSteering
+    }
+}

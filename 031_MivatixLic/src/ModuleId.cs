@@ -1,0 +1,11 @@
+namespace Mivatix.Lic
+{
+    public enum ModuleId
+    {
+        IsobusRegistration,
+        IsobusSectionControl,
+        TASK,
+        RASTER,
+        VRA
+    }
+}
