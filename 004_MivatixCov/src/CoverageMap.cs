@@ -69,15 +69,15 @@ namespace Mivatix.Cov
         private CoverageType MapType = CoverageType.None;
         private readonly Dictionary<SolutionType, Color> gpsColorTable = new Dictionary<SolutionType, Color>()
         {
-            { SolutionType.SOL_NOSOLUTION, Color.LightGray },
-            { SolutionType.SOL_UNKNOWN, Color.DarkGray },
-            { SolutionType.SOL_SINGLE, Color.Red },
-            { SolutionType.SOL_DIFF, Color.Yellow },
-            { SolutionType.SOL_FLOATING, Color.Orange },
-            { SolutionType.SOL_INT_HOLD, Color.Lime },
+            { SolutionType.NoSolution, Color.LightGray },
+            { SolutionType.Unknown, Color.DarkGray },
+            { SolutionType.Autonomous, Color.Red },
+            { SolutionType.DGPS, Color.Yellow },
+            { SolutionType.RTK_Float, Color.Orange },
+            { SolutionType.RTK_Fixed, Color.Lime },
             { SolutionType.SOL_FIXEDPOS, Color.GreenYellow },
-            { SolutionType.SOL_PPP, Color.DarkMagenta },
-            { SolutionType.SOL_SBAS, Color.Magenta },
+            { SolutionType.PPP, Color.DarkMagenta },
+            { SolutionType.SBAS, Color.Magenta },
             { SolutionType.SOL_SSOLUT, Color.LightSkyBlue },
             { SolutionType.SOL_SFLOAT, Color.DodgerBlue },
         };
@@ -499,27 +499,27 @@ namespace Mivatix.Cov
                 switch (i)
                 {
                     case 0:
-                        brush.Color = gpsColorTable[SolutionType.SOL_SINGLE];
+                        brush.Color = gpsColorTable[SolutionType.Autonomous];
                         label = "GPS";
                         break;
                     case 1:
-                        brush.Color = gpsColorTable[SolutionType.SOL_DIFF];
+                        brush.Color = gpsColorTable[SolutionType.DGPS];
                         label = "DGPS";
                         break;
                     case 2:
-                        brush.Color = gpsColorTable[SolutionType.SOL_SBAS];
+                        brush.Color = gpsColorTable[SolutionType.SBAS];
                         label = "SBAS";
                         break;
                     case 3:
-                        brush.Color = gpsColorTable[SolutionType.SOL_PPP];
+                        brush.Color = gpsColorTable[SolutionType.PPP];
                         label = "PPP";
                         break;
                     case 4:
-                        brush.Color = gpsColorTable[SolutionType.SOL_FLOATING];
+                        brush.Color = gpsColorTable[SolutionType.RTK_Float];
                         label = "RTK-Float";
                         break;
                     case 5:
-                        brush.Color = gpsColorTable[SolutionType.SOL_INT_HOLD];
+                        brush.Color = gpsColorTable[SolutionType.RTK_Fixed];
                         label = "RTK-Fix";
                         break;
                 }

@@ -118,10 +118,10 @@ namespace Mivatix.Gps
 			get {
 				var sol = base.Main;
 				if(FixMode == PositionFixMode.RTK) {
-					sol.PositionFix = sol.Mode == Mivatix.Common.SolutionType.RTKfix;
+					sol.PositionFix = sol.Mode == Mivatix.Common.SolutionType.RTK_Fixed;
 					} 
 				else {
-					sol.PositionFix = sol.Mode == Mivatix.Common.SolutionType.RTKfloat;
+					sol.PositionFix = sol.Mode == Mivatix.Common.SolutionType.RTK_Float;
 					}
 				return sol;
 				}

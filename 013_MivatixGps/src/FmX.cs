@@ -12,7 +12,7 @@ namespace Mivatix.Gps
 		public FmX()
 			: base()
 		{
-			FixMode = PositionFixMode.DGPS;
+			FixMode = PositionFixMode.RTK;
 		}
 		
 		/// <summary>
@@ -96,7 +96,7 @@ namespace Mivatix.Gps
 			get
 			{
 				PVT pvt = base.Main;
-				if (FixMode == PositionFixMode.ALIGN)
+				if (FixMode == PositionFixMode.SBAS)
 				{
 					pvt.PositionFix = pvt.Mode == SolutionType.RTKFloatIonoCorr;
 				}

@@ -96,7 +96,7 @@ namespace Mivatix.Gps
         void SetupMaxDiffAge(int MaxAge);
         void SetupNMEAoutput(int Baudrate, float Interval, int Messages);
         void SaveCurrentConfiguration();
-        void ChangeOperationMode(Mivatix.Common.PositionFixMode Mode);
+        void ChangeOperationMode(PositionFixMode Mode);
         void EnableMessages();
         void DisableMessages();
         void Connect();
@@ -120,7 +120,7 @@ namespace Mivatix.Gps
         int BytesReceived { get; }
         int DataRate { get; }
         float DataRate2 { get; set; }
-        Mivatix.Common.PositionFixMode FixMode { get; }
+        PositionFixMode FixMode { get; }
         bool IsMultiAntenna { get; set; }
         bool IsConnected { get; }
         bool IsPortAvailable { get; }
@@ -356,9 +356,9 @@ namespace Mivatix.Gps
                 // must match the GGA codes.
                 switch (Mode)
                 {
-                    case Common.SolutionType.NoFix: str += "0,"; break;
+                    case Common.SolutionType.NoSolution: str += "0,"; break;
                     case Common.SolutionType.RTK_Float: str += "2,"; break;
-                    case Common.SolutionType.RTK_Fix: str += "5,"; break;
+                    case Common.SolutionType.RTK_Fixed: str += "5,"; break;
                     default: str += (byte)(Mode) + ","; break;
                 }
                 str += String.Format(NmeaEncoder.Culture, "{0:00},", NrSV);
@@ -371,9 +371,9 @@ namespace Mivatix.Gps
                 str += ",,,,";
                 switch (Mode)
                 {
-                    case Common.SolutionType.NoFix: str += "0,"; break;
+                    case Common.SolutionType.NoSolution: str += "0,"; break;
                     case Common.SolutionType.RTK_Float: str += "2,"; break;
-                    case Common.SolutionType.RTK_Fix: str += "5,"; break;
+                    case Common.SolutionType.RTK_Fixed: str += "5,"; break;
                     default: str += (byte)(Mode) + ","; break;
                 }
                 str += String.Format(NmeaEncoder.Culture, "{0:00},", NrSV);

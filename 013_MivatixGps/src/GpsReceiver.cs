@@ -75,8 +75,8 @@ namespace Mivatix.Gps
         private int prevAux1TOW;
         private bool prevPositionFix = false;
 
-        private SolutionType prevMainMode = SolutionType.Undefined;
-        private SolutionType prevAux1Mode = SolutionType.Undefined;
+        private SolutionType prevMainMode = SolutionType.Unknown;
+        private SolutionType prevAux1Mode = SolutionType.Unknown;
 
         protected int cntCrcErrors = 0;
         protected int cntParseErrors = 0;
@@ -545,7 +545,7 @@ namespace Mivatix.Gps
                         {
                             prevAux1Mode = Aux1.Mode;
                             if (GpsModeChanged != null)
-                                GpsModeChanged(Aux1.Mode, AntennaType.Aux);
+                                GpsModeChanged(Aux1.Mode, AntennaType.Aux1);
                         }
 
                         SpeedAndHeading_Aux1.Update(Aux1.geoVel, Aux1.Mode);

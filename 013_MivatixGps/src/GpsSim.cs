@@ -67,7 +67,7 @@ namespace Mivatix.Gps
             simMainPvt.WNc = 1522;
             simMainPvt.TOW = 134240000;
             simMainPvt.pError = 0;
-            simMainPvt.Mode = SolutionType.KinematicInteger;
+            simMainPvt.Mode = SolutionType.RTK_Fixed;
             simMainPvt.NrSV = 9;
             simMainPvt.MeanCorrAge = 0;
             simMainPvt.geoPos.lon = 0;
@@ -81,7 +81,7 @@ namespace Mivatix.Gps
             simBaseInfo.DiffCorrAge = 1;
             simBaseInfo.DiffCorrReceived = 978;
             simBaseInfo.DiffCorrAccepted = 956;
-            simBaseInfo.DiffCorrType = DiffCorrType.RTCM3;
+            simBaseInfo.DiffCorrType = DiffCorrType.RTCMv3;
             simBaseInfo.BaseLLA = new positionLLA();
             simBaseInfo.BaseLLA.lat = 0;
             simBaseInfo.BaseLLA.lon = 0;

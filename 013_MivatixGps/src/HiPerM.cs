@@ -12,7 +12,7 @@ namespace Mivatix.Gps
         public HiPerM() : base()
         {
             // Starts as a rover, so the fix test in Main uses the KinematicInteger rule.
-            FixMode = PositionFixMode.MobileStation;
+            FixMode = PositionFixMode.RTK;
         }
 
         public override void Reset(ResetType Type)
@@ -98,9 +98,9 @@ namespace Mivatix.Gps
                 PVT pvt = base.Main;
                 
                 if (FixMode == PositionFixMode.Base)
-                    pvt.PositionFix = pvt.Mode == SolutionType.FloatIteration;
+                    pvt.PositionFix = pvt.Mode == SolutionType.RTK_Float;
                 else
-                    pvt.PositionFix = pvt.Mode == SolutionType.KinematicInteger;
+                    pvt.PositionFix = pvt.Mode == SolutionType.RTK_Fixed;
 
                 return pvt;
             }

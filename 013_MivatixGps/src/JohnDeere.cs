@@ -95,7 +95,7 @@ namespace Mivatix.Gps
             {
                 PVT _pvt = base.Main;
 
-                if (_pvt.Mode == SolutionType.DifferentialAided)
+                if (_pvt.Mode == SolutionType.DGPS)
                 {
                     BaseInfo _info = base.Base;
                     string _id = _info.BaseID.ToString();
@@ -110,7 +110,7 @@ namespace Mivatix.Gps
                     else if (_id.EndsWith("10"))
                         _pvt.Mode = SolutionType.StarFireRtk;
                     else
-                        _pvt.Mode = SolutionType.DifferentialAided;
+                        _pvt.Mode = SolutionType.DGPS;
               
                 }
 
@@ -119,7 +119,7 @@ namespace Mivatix.Gps
                 if (FixMode == PositionFixMode.Attitude)
                     _pvt.PositionFix = _pvt.Mode == SolutionType.StarFireSF1 || _pvt.Mode == SolutionType.StarFireSF2;
                 else
-                    _pvt.PositionFix = _pvt.Mode == SolutionType.Fixed
+                    _pvt.PositionFix = _pvt.Mode == SolutionType.RTK_Fixed
                                         || _pvt.Mode == SolutionType.StarFireRtk
                                         || _pvt.Mode == SolutionType.StarFireSF2
                                         || _pvt.Mode == SolutionType.StarFireSF1;

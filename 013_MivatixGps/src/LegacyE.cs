@@ -94,13 +94,13 @@ namespace Mivatix.Gps
             commandStack.Add("dm,dev/ser/c");
             switch (DiCoType)
             {
-                case DiffCorrType.Cmr:
+                case DiffCorrType.CMR:
                     commandStack.Add("set,/par/dev/ser/c/imode,cmr");
                     break;
-                case DiffCorrType.Rtcm2:
+                case DiffCorrType.RTCMv2:
                     commandStack.Add("set,/par/dev/ser/c/imode,rtcm");
                     break;
-                case DiffCorrType.Rtcm3:
+                case DiffCorrType.RTCMv3:
                     
                     break;
                 default:
@@ -342,13 +342,13 @@ namespace Mivatix.Gps
                         _solution.Mode = SolutionType.Autonomous;
                         break;
                     case 2:
-                        _solution.Mode = SolutionType.DifferentialAided;
+                        _solution.Mode = SolutionType.DGPS;
                         break;
                     case 3:
-                        _solution.Mode = SolutionType.Float;
+                        _solution.Mode = SolutionType.RTK_Float;
                         break;
                     case 4:
-                        _solution.Mode = SolutionType.Fixed;
+                        _solution.Mode = SolutionType.RTK_Fixed;
                         break;
                     default:
                         _solution.Mode = SolutionType.NoSolution;
@@ -356,13 +356,13 @@ namespace Mivatix.Gps
                 }
 
                 // Only a Fixed solution counts as a position fix; Float and differential do not.
-                _solution.PositionFix = (_solution.Mode == SolutionType.Fixed);
+                _solution.PositionFix = (_solution.Mode == SolutionType.RTK_Fixed);
 
                 return _solution;
             }
         }
 
-        public override Mivatix.Common.BaseInfo Base
+        public override BaseInfo Base
         {
             get
             {
@@ -385,10 +385,10 @@ namespace Mivatix.Gps
                 switch (sDataLink.Mode)
                 {
                     case 0:
-                        _baseInfo.DiffCorrType = DiffCorrType.Rtcm2;
+                        _baseInfo.DiffCorrType = DiffCorrType.RTCMv2;
                         break;
                     case 1:
-                        _baseInfo.DiffCorrType = DiffCorrType.Cmr;
+                        _baseInfo.DiffCorrType = DiffCorrType.CMR;
                         break;
                     default:
                         break;

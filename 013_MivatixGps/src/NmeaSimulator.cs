@@ -48,7 +48,7 @@ namespace Mivatix.Gps
                 // In Fix mode, DGNSS or Fixed counts as a fix; every other mode needs RTK_Fixed.
                 if (FixMode == PositionFixMode.Fix)
                 {
-                    pvt.PositionFix = (pvt.Mode == SolutionType.DGNSS || pvt.Mode == SolutionType.Fixed);
+                    pvt.PositionFix = (pvt.Mode == SolutionType.DGPS || pvt.Mode == SolutionType.RTK_Fixed);
                 }
                 else
                 {

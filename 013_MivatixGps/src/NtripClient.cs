@@ -94,57 +94,57 @@ namespace Mivatix.Gps
                 Address = "",
                 Port = 2101,
 
-                Streams = new List<NtripStream> { new NtripStream { Name = "", Type = NtripSolutionType.VRS, DiCo = DiffCorrType.RTCM31, GlonassSupport = false } }
+                Streams = new List<NtripStream> { new NtripStream { Name = "", Type = NtripSolutionType.VRS, DiCo = DiffCorrType.RTCMv3, GlonassSupport = false } }
             });
 
             // Flanders
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Belgium,
+                Country = CountryCode.BE,
                 Name = CASTER_NAME_FLEPOS,
                 Address = "ntrip.flepos.be",
                 Port = 2103,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="FLEPOSVRS31",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="FLEPOSVRS31GLO",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
+                    new NtripStream { Name="FLEPOSVRS31",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="FLEPOSVRS31GLO",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
 
-                    new NtripStream { Name="FLEPOSNRS31",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="FLEPOSNRS31GLO",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM31, GlonassSupport=true }
+                    new NtripStream { Name="FLEPOSNRS31",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="FLEPOSNRS31GLO",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true }
                 }
             });
 
             // Flanders - W-GPS
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Belgium,
+                Country = CountryCode.BE,
                 Name = CASTER_NAME_FLEPOS_W,
                 Address = "ntrip.flepos.be",
                 Port = 2103,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="FLEPOSVRS31",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="FLEPOSVRS31GLO",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
+                    new NtripStream { Name="FLEPOSVRS31",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="FLEPOSVRS31GLO",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
 
-                    new NtripStream { Name="FLEPOSNRS31",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="FLEPOSNRS31GLO",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM31, GlonassSupport=true }
+                    new NtripStream { Name="FLEPOSNRS31",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="FLEPOSNRS31GLO",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true }
                 }
             });
 
             // New Flanders
             Casters.Add(new NtripCaster()
              {
-                 Country = CountryCode.Belgium,
+                 Country = CountryCode.BE,
                  Name = CASTER_NAME_FLEPOS_3,
                  Address = "flepos.vlaanderen.be",
                  Port = 2101,
 
                  Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="FLEPOSVRS31GR", Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="FLEPOSNRS31GR", Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM31, GlonassSupport=true }
+                    new NtripStream { Name="FLEPOSVRS31GR", Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="FLEPOSNRS31GR", Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true }
                 }
              });
 
@@ -152,15 +152,15 @@ namespace Mivatix.Gps
             Casters.Add(new NtripCaster()
 
             {
-                Country = CountryCode.Belgium,
+                Country = CountryCode.BE,
                 Name = CASTER_NAME_WALCORS,
                 Address = "157.164.253.36",
                 Port = 8083,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="VRS31G",    Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="VRS31GG",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true }
+                    new NtripStream { Name="VRS31G",    Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="VRS31GG",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true }
                 }
 
             });
@@ -168,156 +168,156 @@ namespace Mivatix.Gps
             // TOPNET
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.UnitedKingdom,
+                Country = CountryCode.GB,
                 Name = CASTER_NAME_TOPNET,
                 Address = "94.236.29.170",
                 Port = 2101,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="VRS_GG_RTCM3",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="VRS_GG_CRM+",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMRP, GlonassSupport=true }
+                    new NtripStream { Name="VRS_GG_RTCM3",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="VRS_GG_CRM+",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMR, GlonassSupport=true }
                 }
             });
 
             // Move-RTK
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Netherlands,
+                Country = CountryCode.NL,
                 Name = CASTER_NAME_MOVERTK,
                 Address = "ntrip.movertk.nl",
                 Port = 2101,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="VRS_GG_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="VRS_GG_RTCM3.1",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="VRS_G_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false }
+                    new NtripStream { Name="VRS_GG_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="VRS_GG_RTCM3.1",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="VRS_G_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false }
                 }
             });
 
             // Netherlands - Move-RTK
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Netherlands,
+                Country = CountryCode.NL,
                 Name = CASTER_NAME_MOVERTK_2,
                 Address = "62.132.218.212",
                 Port = 2101,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="VRS_GG_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="VRS_GG_RTCM3.1",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="VRS_G_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false }
+                    new NtripStream { Name="VRS_GG_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="VRS_GG_RTCM3.1",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="VRS_G_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false }
                 }
             });
 
             // Move-RTK
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Belgium,
+                Country = CountryCode.BE,
                 Name = CASTER_NAME_MOVERTK,
                 Address = "ntrip.movertk.nl",
                 Port = 2102, 
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="VRS_GG_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="VRS_GG_RTCM3.1",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="VRS_G_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="NEA_G_CMR",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.CMRP, GlonassSupport=false }
+                    new NtripStream { Name="VRS_GG_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="VRS_GG_RTCM3.1",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="VRS_G_RTCM3.0",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="NEA_G_CMR",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.CMR, GlonassSupport=false }
                 }
             });
 
             // FarmRTK
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Germany,
+                Country = CountryCode.DE,
                 Name = CASTER_NAME_FARMRTK,
                 Address = "caster.farmrtk.eu",
                 Port = 2102,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="FARMRTK-DE-31",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true }
+                    new NtripStream { Name="FARMRTK-DE-31",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true }
                 }
             });
 
             // Leica
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Denmark,
+                Country = CountryCode.DK,
                 Name = CASTER_NAME_LEICA,
                 Address = "87.54.19.195",
                 Port = 10300,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="CMR-VRS",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMRP, GlonassSupport=false },
-                    new NtripStream { Name="VRS",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
+                    new NtripStream { Name="CMR-VRS",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMR, GlonassSupport=false },
+                    new NtripStream { Name="VRS",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
                 }
             });
 
             // DrivenBy
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Belgium,
+                Country = CountryCode.BE,
                 Name = CASTER_NAME_DRIVENBY,
                 Address = "be.nrtk.eu",
                 Port = 7801,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="VRS31G",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="VRS31GG",  Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="NEAR31G",  Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM31, GlonassSupport=false },
-                    new NtripStream { Name="NEAR31GG", Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM31, GlonassSupport=true }
+                    new NtripStream { Name="VRS31G",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="VRS31GG",  Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="NEAR31G",  Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false },
+                    new NtripStream { Name="NEAR31GG", Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true }
                 }
             });
 
             // Leica
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Germany,
+                Country = CountryCode.DE,
                 Name = CASTER_NAME_LEICA,
                 Address = "de.nrtk.eu",
                 Port = 7803,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="01-AG-RTCM3-iMAX-GG",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="02-AG-RTCM3-virtRef-GG",Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=true },
-                    new NtripStream { Name="03-AG-CMR+-virtRef-GG",  Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMRP, GlonassSupport=true }
+                    new NtripStream { Name="01-AG-RTCM3-iMAX-GG",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="02-AG-RTCM3-virtRef-GG",Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="03-AG-CMR+-virtRef-GG",  Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMR, GlonassSupport=true }
                 }
             });
 
             // SPS-Lux
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.Luxembourg,
+                Country = CountryCode.LU,
                 Name = CASTER_NAME_SPSLUX,
                 Address = "194.154.205.60",
                 Port = 5005, 
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="kiosquegg",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCM30, GlonassSupport=true },
-                    new NtripStream { Name="cmr+",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMRP, GlonassSupport=true }
+                    new NtripStream { Name="kiosquegg",   Type=NtripSolutionType.FKP, DiCo=DiffCorrType.RTCMv3, GlonassSupport=true },
+                    new NtripStream { Name="cmr+",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMR, GlonassSupport=true }
                 }
             });
 
             // Soil Essentials
             Casters.Add(new NtripCaster()
             {
-                Country = CountryCode.UnitedKingdom,
+                Country = CountryCode.GB,
                 Name = CASTER_NAME_SE,
                 Address = "78.31.109.33",
                 Port = 2101,
 
                 Streams = new List<NtripStream>()
                 {
-                    new NtripStream { Name="SEauto",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMRP, GlonassSupport=false },
-                    new NtripStream { Name="SEautoRTCM",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCM31, GlonassSupport=false }
+                    new NtripStream { Name="SEauto",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.CMR, GlonassSupport=false },
+                    new NtripStream { Name="SEautoRTCM",   Type=NtripSolutionType.VRS, DiCo=DiffCorrType.RTCMv3, GlonassSupport=false }
                 }
             });
         }

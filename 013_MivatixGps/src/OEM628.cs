@@ -16,7 +16,7 @@ namespace Mivatix.Gps
 
         public OEM628()
         {
-            FixMode = PositionFixMode.ZeroPhaseDifferential;
+            FixMode = PositionFixMode.RTK;
         }
 
         #endregion
@@ -51,7 +51,7 @@ namespace Mivatix.Gps
                     break;
                 case ResetType.RTK:
                     // current position parameters and filter states
-                    commandStack.Add(this.FixMode == PositionFixMode.PsrDifferential ? "pdpfilter reset" : "rtkcommand reset");
+                    commandStack.Add(this.FixMode == PositionFixMode.SBAS ? "pdpfilter reset" : "rtkcommand reset");
                     break;
                 case ResetType.Attitude:
                     // not supported
@@ -72,17 +72,17 @@ namespace Mivatix.Gps
 
                 switch (FixMode)
                 {
-                    case PositionFixMode.PsrDifferential:
+                    case PositionFixMode.SBAS:
                         // PositionFix is true only when the reported solution type matches the
                         // configured fix mode; in ZeroPhaseDifferential only an RTK fixed integer
                         // solution counts.
-                        pos.PositionFix = (pos.Mode == SolutionType.PseudorangeDifferential || pos.Mode == SolutionType.SingleSBAS);
+                        pos.PositionFix = (pos.Mode == SolutionType.DGPS || pos.Mode == SolutionType.SBAS);
                         break;
-                    case PositionFixMode.PPP:
-                        pos.PositionFix = (pos.Mode == SolutionType.SingleSBAS || pos.Mode == SolutionType.PPP);
+                    case PositionFixMode.TERRASTAR:
+                        pos.PositionFix = (pos.Mode == SolutionType.SBAS || pos.Mode == SolutionType.PPP);
                         break;
                     default:
-                        pos.PositionFix = (pos.Mode == SolutionType.RTKFixedInt);
+                        pos.PositionFix = (pos.Mode == SolutionType.RTK_Fixed);
                         break;
                 }
 
@@ -155,10 +155,10 @@ namespace Mivatix.Gps
         {
             switch (DiffCorrType)
             {
-                case DiffCorrType.RTCM:
+                case DiffCorrType.RTCMv2:
                     commandStack.Add(string.Format("interfacemode {0} rtcm none off", DiCoPort));
                     break;
-                case DiffCorrType.RTCM3:
+                case DiffCorrType.RTCMv3:
                     commandStack.Add(string.Format("interfacemode {0} rtcmv3 none off", DiCoPort));
                     break;
                 case DiffCorrType.CMR:
@@ -216,28 +216,28 @@ namespace Mivatix.Gps
         {
             switch (Mode)
             {
-                case PositionFixMode.PsrDifferential:
+                case PositionFixMode.SBAS:
                     // se desactiva la entrada RTK y se activa la entrada sbas
                     commandStack.Add("rtksource none");
                     commandStack.Add("psrdiffsource sbas");
                     // The short PPP timeout is paired with disabling RTK and forcing SBAS as the
                     // pseudorange source.
                     commandStack.Add("ppptimeout 5");
-                    FixMode = PositionFixMode.PsrDifferential;
+                    FixMode = PositionFixMode.SBAS;
                     break;
-                case PositionFixMode.ZeroPhaseDifferential:
+                case PositionFixMode.RTK:
                     // se activa la entrada RTK
                     commandStack.Add("rtksource auto any");
                     commandStack.Add("psrdiffsource auto any");
                     commandStack.Add(string.Format("interfacemode {0} rtcmv3 none off", dicoInputPort));
-                    FixMode = PositionFixMode.ZeroPhaseDifferential;
+                    FixMode = PositionFixMode.RTK;
                     break;
-                case PositionFixMode.PPP:
+                case PositionFixMode.TERRASTAR:
                     commandStack.Add("ppptimeout 300");
                     commandStack.Add("assignlbandbeam auto");
                     // In PPP mode the correction input port receives no correction format.
                     commandStack.Add(string.Format("interfacemode {0} none novatel off", dicoInputPort));
-                    FixMode = PositionFixMode.PPP;
+                    FixMode = PositionFixMode.TERRASTAR;
                     break;
             }
         }

@@ -53,7 +53,7 @@ namespace Mivatix.Gps
             sEndOfMeas = new EndOfMeas();
             sEndOfAttitude = new EndOfAttitude();
 
-            FixMode = PositionFixMode.FIXMODE_RTK_1_PLUS_1;
+            FixMode = PositionFixMode.RTK;
 
         }
         #endregion
@@ -157,9 +157,9 @@ namespace Mivatix.Gps
             commandStack.Add(string.Format("SCS {0} 19200",        DiCoPort));
             if (!GgaPort.Equals(DiCoPort)) commandStack.Add(string.Format("SCS {0} 19200", GgaPort));
 
-            if (DiCoType == DiffCorrType.Type_CMR2)     commandStack.Add(string.Format("SCN {0} all 20", DiCoPort));
-            if (DiCoType == DiffCorrType.Type_RTCMv2)   commandStack.Add(string.Format("SRN {0} all 20", DiCoPort));
-            if (DiCoType == DiffCorrType.Type_RTCMv2_3) commandStack.Add(string.Format("STN {0} all 20", DiCoPort));
+            if (DiCoType == DiffCorrType.CMR)     commandStack.Add(string.Format("SCN {0} all 20", DiCoPort));
+            if (DiCoType == DiffCorrType.RTCMv2)   commandStack.Add(string.Format("SRN {0} all 20", DiCoPort));
+            if (DiCoType == DiffCorrType.RTCM23) commandStack.Add(string.Format("STN {0} all 20", DiCoPort));
 
             // GgaInterval is multiplied by 10 for the SOD command, as SetupNMEAoutput does with
             // its interval, e.g. 5 becomes 50.
@@ -175,15 +175,15 @@ namespace Mivatix.Gps
 
             switch (DiCoType)
             {
-                case DiffCorrType.Type_RTCMv2:
+                case DiffCorrType.RTCMv2:
                     // maxDiffAge is taken at call time, so a later SetupMaxDiffAge has no effect
                     // until SetupDiffCorr runs again.
                     commandStack.Add(string.Format("SRN {0} all {1}", DiCoPort, maxDiffAge));
                     break;
-                case DiffCorrType.Type_RTCMv2_3:
+                case DiffCorrType.RTCM23:
                     commandStack.Add(string.Format("STN {0} all {1}", DiCoPort, maxDiffAge));
                     break;
-                case DiffCorrType.Type_CMR2:
+                case DiffCorrType.CMR:
                     commandStack.Add(string.Format("SCN {0} all {1}", DiCoPort, maxDiffAge));
                     break;
             }
@@ -209,26 +209,26 @@ namespace Mivatix.Gps
 
         public override void ChangeOperationMode(PositionFixMode Mode)
         {
-            if (Mode == PositionFixMode.FIXMODE_RTD_1_PLUS_4)
+            if (Mode == PositionFixMode.SBAS)
             {
                 commandStack.Add("SST GPS+SBAS ON");
                 commandStack.Add("SPM 5");
-                FixMode = PositionFixMode.FIXMODE_RTD_1_PLUS_4;
+                FixMode = PositionFixMode.SBAS;
             }
-            if (Mode == PositionFixMode.FIXMODE_RTK_1_PLUS_1)
+            if (Mode == PositionFixMode.RTK)
             {
                 commandStack.Add("SPM 325");//default - DF_Auto_17PRN
                 // Without a prior SetupDiffCorr, RTK mode falls back to CMR corrections on COM2.
                 if (String.IsNullOrEmpty(diffCorrPort))
                 {
                     diffCorrPort = "COM2";
-                    diffCorrType = DiffCorrType.Type_CMR2;
+                    diffCorrType = DiffCorrType.CMR;
                 }
                 // A maximum age of 0 is replaced by the default of 20.
                 if (maxDiffAge == 0) maxDiffAge = DEFAULT_MAX_DIFF_AGE;
                 SetupDiffCorr(diffCorrPort, diffCorrType);
 
-                FixMode = PositionFixMode.FIXMODE_RTK_1_PLUS_1;
+                FixMode = PositionFixMode.RTK;
             }
         }
 
@@ -419,7 +419,7 @@ namespace Mivatix.Gps
                 switch (sPVTgeo.Mode)
                 {
                     case 1:
-                        sPVT_Main_Ee.Mode = SolutionType.Stand_Alone;
+                        sPVT_Main_Ee.Mode = SolutionType.Autonomous;
                         break;
                     case 2:
                         // The upper nibble of System being non-zero picks DGPS, otherwise RTCM;
@@ -439,13 +439,13 @@ namespace Mivatix.Gps
                     case 10:
                         break;
                     default:
-                        sPVT_Main_Ee.Mode = SolutionType.Unavailable;
+                        sPVT_Main_Ee.Mode = SolutionType.NoSolution;
                         break;
                 }
 
                 // In RTD mode a DGPS solution counts as a fix; in every other mode only RTK fixed
                 // does.
-                if (FixMode == PositionFixMode.FIXMODE_RTD_1_PLUS_4)
+                if (FixMode == PositionFixMode.SBAS)
                 {
                     sPVT_Main_Ee.PositionFix = (sPVT_Main_Ee.Mode == SolutionType.DGPS);
                 }
@@ -512,14 +512,14 @@ namespace Mivatix.Gps
                     }
                 }
                 else
-                    sPVT_Aux_Ee.Mode = SolutionType.Unavailable;
+                    sPVT_Aux_Ee.Mode = SolutionType.NoSolution;
 
                 //pvt solution of aux antenna asserted as fixed only if main antenna solution is also fixed:
                 if (sPVT_Aux_Ee.Mode == SolutionType.RTK_Fixed && mainMode != SolutionType.RTK_Fixed) 
                     sPVT_Aux_Ee.Mode = SolutionType.RTK_Float;
                 
 
-                if (FixMode == PositionFixMode.FIXMODE_RTD_1_PLUS_4)
+                if (FixMode == PositionFixMode.SBAS)
                 {
                     sPVT_Aux_Ee.PositionFix = (sPVT_Aux_Ee.Mode == SolutionType.DGPS);
                 }
@@ -554,16 +554,16 @@ namespace Mivatix.Gps
                     switch (sBaseStation.Source)
                     {
                         case 0: //normal RTCM v2 format
-                            sBaseInfo.DiffCorrType = DiffCorrType.Type_RTCMv2;
+                            sBaseInfo.DiffCorrType = DiffCorrType.RTCMv2;
                             break;
                         case 1: //extended RTCM v2 format
-                            sBaseInfo.DiffCorrType = DiffCorrType.Type_RTCMv2;
+                            sBaseInfo.DiffCorrType = DiffCorrType.RTCMv2;
                             break;
                         case 4: //CMR
-                            sBaseInfo.DiffCorrType = DiffCorrType.Type_CMR2;
+                            sBaseInfo.DiffCorrType = DiffCorrType.CMR;
                             break;
                         case 8: //RTCM v3
-                            sBaseInfo.DiffCorrType = DiffCorrType.Type_RTCMv2_3;
+                            sBaseInfo.DiffCorrType = DiffCorrType.RTCM23;
                             break;
                         case 2: //Local base source
                             break;
@@ -580,7 +580,7 @@ namespace Mivatix.Gps
                 }
                 // The baseline length is skipped while the base position is still all zeros; this
                 // reads Main, which also updates mainMode.
-                if (!sBaseInfo.BaseECEF.Equals(new Common.positionXYZ())) sBaseInfo.BaseLine = (float) calcDistance(Main.geoPos, sBaseInfo.BaseLLA);
+                if (!sBaseInfo.BaseECEF.Equals(new positionXYZ())) sBaseInfo.BaseLine = (float) calcDistance(Main.geoPos, sBaseInfo.BaseLLA);
 
 
                 return sBaseInfo;
@@ -704,7 +704,7 @@ namespace Mivatix.Gps
 		          break;
 		      }
 		    }
-		    else sPVT_Aux2.Mode = SolutionType.Unavailable;
+		    else sPVT_Aux2.Mode = SolutionType.NoSolution;
 
                 return sPVT_Aux2;
             }

@@ -22,7 +22,7 @@ namespace Mivatix.Gps
 				: base()
 		{
 			this.usesSlingshotGS = usesSlingshotGS;
-			FixMode = PositionFixMode.DGPS;
+			FixMode = PositionFixMode.RTK;
 		}
 		
 		/// <summary>
@@ -49,7 +49,7 @@ namespace Mivatix.Gps
 				case ResetType.RTK :
 					// The RTK reset command depends on the current mode: ALIGN resets the pdp
 					// filter, every other mode resets the RTK engine.
-					commandStack.Add(FixMode == PositionFixMode.ALIGN ? "pdpfilter reset" : "rtkcommand reset");
+					commandStack.Add(FixMode == PositionFixMode.SBAS ? "pdpfilter reset" : "rtkcommand reset");
 					break;
 				case ResetType.Attitude :
 					break;
@@ -73,14 +73,14 @@ namespace Mivatix.Gps
 				PVT pvt = base.Main;
 				switch (FixMode)
 				{
-					case PositionFixMode.ALIGN :
+					case PositionFixMode.SBAS :
 						pvt.PositionFix = pvt.Mode == SolutionType.RTKOrions
 							|| pvt.Mode == SolutionType.RTKFloatIonoCorr
-							|| pvt.Mode == SolutionType.RTKFloat;
+							|| pvt.Mode == SolutionType.RTK_Float;
 						break;
-					case PositionFixMode.L_BAND :
+					case PositionFixMode.TERRASTAR :
 						pvt.PositionFix = pvt.Mode == SolutionType.RTKFloatIonoCorr
-							|| pvt.Mode == SolutionType.RTKFloat
+							|| pvt.Mode == SolutionType.RTK_Float
 							|| pvt.Mode == SolutionType.Satellite;
 						break;
 					default :
@@ -189,7 +189,7 @@ namespace Mivatix.Gps
 				case DiffCorrType.RTCMv3:
 					commandStack.Add(string.Format("interfacemode {0} rtcmv3 none off", dicoInputPort));
 					break;
-				case DiffCorrType.Cmr:
+				case DiffCorrType.CMR:
 					commandStack.Add(string.Format("interfacemode {0} cmr none off", dicoInputPort));
 					break;
 				default:
@@ -260,23 +260,23 @@ namespace Mivatix.Gps
 		{
 			switch (Mode)
 			{
-				case PositionFixMode.ALIGN :
+				case PositionFixMode.SBAS :
 					commandStack.Add("rtksource none");
 					commandStack.Add("psrdiffsource sbas");
 					commandStack.Add("ppptimeout 5");
-					FixMode = PositionFixMode.ALIGN;
+					FixMode = PositionFixMode.SBAS;
 					break;
-				case PositionFixMode.DGPS :
+				case PositionFixMode.RTK :
 					commandStack.Add("rtksource auto any");
 					commandStack.Add("psrdiffsource auto any");
 					commandStack.Add(string.Format("interfacemode {0} rtcmv3 none off", dicoInputPort));
-					FixMode = PositionFixMode.DGPS;
+					FixMode = PositionFixMode.RTK;
 					break;
-				case PositionFixMode.L_BAND :
+				case PositionFixMode.TERRASTAR :
 					commandStack.Add("ppptimeout 300");
 					commandStack.Add("assignlbandbeam auto");
 					commandStack.Add(string.Format("interfacemode {0} none novatel off", dicoInputPort));
-					FixMode = PositionFixMode.L_BAND;
+					FixMode = PositionFixMode.TERRASTAR;
 					break;
 			}
 		}

@@ -17,7 +17,7 @@ namespace Mivatix.Gps
         {
             // Starts in GPS-only mode, and ChangeOperationMode here does nothing, so the mode
             // stays fixed.
-            FixMode = PositionFixMode.GPS_only;
+            FixMode = PositionFixMode.SBAS;
         }
 
         /// <summary>
@@ -195,7 +195,7 @@ namespace Mivatix.Gps
                 PVT tmp = base.Main;
                 // Any single-point, SBAS or differential solution counts as a fix here. Other
                 // modes, RTK included, do not.
-                tmp.PositionFix = ((tmp.Mode == SolutionType.Single) || (tmp.Mode == SolutionType.SBAS) || (tmp.Mode == SolutionType.Differential));
+                tmp.PositionFix = ((tmp.Mode == SolutionType.Autonomous) || (tmp.Mode == SolutionType.SBAS) || (tmp.Mode == SolutionType.DGPS));
 
                 return tmp;
             }

@@ -15,7 +15,7 @@ namespace Mivatix.Gps
         public SmartMR10()
         {
             // Starts in L-band mode to match the L-band channel that SetupAsRover assigns.
-            FixMode = PositionFixMode.LBAND;
+            FixMode = PositionFixMode.OMNISTAR;
         }
 
         /// <summary>
@@ -154,16 +154,16 @@ namespace Mivatix.Gps
         {
             // Only GPS_only and LBAND change anything. Any other mode is ignored and FixMode is
             // kept.
-            if (Mode == PositionFixMode.GPS_only)
+            if (Mode == PositionFixMode.SBAS)
             {
                 commandStack.Add("assignlband idle");
-                FixMode = PositionFixMode.GPS_only;
+                FixMode = PositionFixMode.SBAS;
             }
 
-            if (Mode == PositionFixMode.LBAND)
+            if (Mode == PositionFixMode.OMNISTAR)
             {
                 commandStack.Add("assignlband omnistarauto");
-                FixMode = PositionFixMode.LBAND;
+                FixMode = PositionFixMode.OMNISTAR;
             }
         }
 
@@ -198,13 +198,13 @@ namespace Mivatix.Gps
                 // The meaning of a fix depends on the mode. In GPS-only mode only an SBAS solution
                 // counts; in L-band mode only a differential or Omnistar solution counts, and a
                 // plain single-point solution never does.
-                if (FixMode == PositionFixMode.GPS_only)
+                if (FixMode == PositionFixMode.SBAS)
                 {
                     tmp.PositionFix = (tmp.Mode == SolutionType.SBAS);
                 }
                 else
                 {
-                    tmp.PositionFix = ((tmp.Mode == SolutionType.Differential) || (tmp.Mode == SolutionType.Omnistar));
+                    tmp.PositionFix = ((tmp.Mode == SolutionType.DGPS) || (tmp.Mode == SolutionType.Omnistar));
                 }
 
                 return tmp;

@@ -28,6 +28,19 @@ namespace Mivatix.Gps
         /// <summary>
         /// TerraStar position fix mode
         /// </summary>
-        TERRASTAR = 4
+        TERRASTAR = 4,
+
+        OmniStarHP = 5,
+        OmniStarVBS = 6,
+
+        /// <summary>
+        /// Modes only a driver sets (its start mode or its own fix rule)
+        /// </summary>
+        RTK2 = 7,
+        Base = 8,
+        Attitude = 9,
+        Position = 10,
+        Aux1 = 11,
+        Fix = 12
     }
 }

@@ -313,9 +313,9 @@ namespace Mivatix.Gps
             // setup data corrections
             if (DiCoType == DiffCorrType.CMR)
                 commandStack.Add(string.Format("sdio,{0},CMRv2", DiCoPort));
-            if (DiCoType == DiffCorrType.RTCM9)
+            if (DiCoType == DiffCorrType.RTCMv2)
                 commandStack.Add(string.Format("sdio,{0},RTCMv2", DiCoPort));
-            if (DiCoType == DiffCorrType.RTCM3)
+            if (DiCoType == DiffCorrType.RTCMv3)
                 commandStack.Add(string.Format("sdio,{0},RTCMv3", DiCoPort));
 
             // setup GGA output
@@ -339,10 +339,10 @@ namespace Mivatix.Gps
         {
             switch (DiCoType)
             {
-                case DiffCorrType.RTCM9:
+                case DiffCorrType.RTCMv2:
                     commandStack.Add(string.Format("sdio,{0},RTCMv2", DiCoPort));
                     break;
-                case DiffCorrType.RTCM3:
+                case DiffCorrType.RTCMv3:
                     commandStack.Add(string.Format("sdio,{0},RTCMv3", DiCoPort));
                     break;
                 case DiffCorrType.CMR:
@@ -350,7 +350,7 @@ namespace Mivatix.Gps
                     break;
                 // Unknown turns correction input off on the port. Any other type queues no
                 // command.
-                case DiffCorrType.Unknown:
+                case DiffCorrType.None:
                     commandStack.Add(string.Format("sdio,{0},none", DiCoPort));
                     break;
             }
@@ -454,18 +454,18 @@ namespace Mivatix.Gps
         {
             switch (Mode)
             {
-                case PositionFixMode.SPS:
+                case PositionFixMode.SBAS:
                     commandStack.Add("sst,+SBAS");
                     commandStack.Add("spm,Rover,StandAlone+DGPS+SBAS");
-                    this.FixMode = PositionFixMode.SPS;
+                    this.FixMode = PositionFixMode.SBAS;
                     break;
-                case PositionFixMode.RTK_Float:
+                case PositionFixMode.RTK:
                     commandStack.Add("spm,Rover,StandAlone+DGPS+SBAS+RTKFixed");
-                    this.FixMode = PositionFixMode.RTK_Float;
+                    this.FixMode = PositionFixMode.RTK;
                     break;
-                case PositionFixMode.PPP:
+                case PositionFixMode.TERRASTAR:
                     commandStack.Add("spm,Rover,StandAlone+DGPS+SBAS+PPP+RTKFixed");
-                    this.FixMode = PositionFixMode.PPP;
+                    this.FixMode = PositionFixMode.TERRASTAR;
                     break;
             }
         }
@@ -482,7 +482,7 @@ namespace Mivatix.Gps
                 "Commands+MeasEpoch+MeasExtra+EndOfMeas+GPSRawCA+GPSNav+GLORawCA+GLONav"));
             }
             // add status and base info data
-            string modes = (this.FixMode == PositionFixMode.PPP) ? "BaseStation+DiffCorrIn+LBand" : "BaseStation+DiffCorrIn";
+            string modes = (this.FixMode == PositionFixMode.TERRASTAR) ? "BaseStation+DiffCorrIn+LBand" : "BaseStation+DiffCorrIn";
             commandStack.Add(string.Format("sso,{0},{1},{2},OnChange", SBF_Stream3, this.sbfPort, modes));
             commandStack.Add(string.Format("sso,{0},{1},ChannelStatus+ReceiverStatus+QualityInd,sec5", GGA_Stream, this.sbfPort));
 
@@ -719,7 +719,7 @@ namespace Mivatix.Gps
         {
             if (enable)
             {
-                string modes = (this.FixMode == PositionFixMode.PPP) ? "BaseStation+DiffCorrIn+LBand" : "BaseStation+DiffCorrIn";
+                string modes = (this.FixMode == PositionFixMode.TERRASTAR) ? "BaseStation+DiffCorrIn+LBand" : "BaseStation+DiffCorrIn";
                 commandStack.Add(string.Format("sso,{0},{1},{2},OnChange", SBF_Stream3, this.sbfPort, modes));
             }
             else
@@ -810,17 +810,17 @@ namespace Mivatix.Gps
                     case 5: pvt.Mode = SolutionType.RTK_Float; break;
                     case 6: pvt.Mode = SolutionType.SBAS; break;
                     case 10: pvt.Mode = SolutionType.PPP; break;
-                    default: pvt.Mode = SolutionType.NoFix; break;
+                    default: pvt.Mode = SolutionType.NoSolution; break;
                 }
 
                 // Whether a fix counts depends on the mode the driver runs in. SPS accepts SBAS or
                 // DGPS, PPP needs PPP, and any other mode needs RTK fixed.
                 switch (this.FixMode)
                 {
-                    case PositionFixMode.SPS:
+                    case PositionFixMode.SBAS:
                         pvt.PositionFix = (pvt.Mode == SolutionType.SBAS || pvt.Mode == SolutionType.DGPS);
                         break;
-                    case PositionFixMode.PPP:
+                    case PositionFixMode.TERRASTAR:
                         pvt.PositionFix = (pvt.Mode == SolutionType.PPP);
                         break;
                     default:
@@ -881,7 +881,7 @@ namespace Mivatix.Gps
                 }
                 else
                 {
-                    pvt.Mode = SolutionType.NoFix;
+                    pvt.Mode = SolutionType.NoSolution;
                 }
 
                 // aux antenna cannot be fixed while the main antenna is not
@@ -890,7 +890,7 @@ namespace Mivatix.Gps
                     pvt.Mode = SolutionType.RTK_Float;
                 }
 
-                if (this.FixMode == PositionFixMode.SPS)
+                if (this.FixMode == PositionFixMode.SBAS)
                 {
                     // In SPS mode only SBAS counts as a fix. Unlike Main, DGPS does not count
                     // here.
@@ -930,9 +930,9 @@ namespace Mivatix.Gps
 
                 switch (this.sDiffCorrIn.Mode)
                 {
-                    case 0: this.sBaseInfo.DiffCorrType = DiffCorrType.RTCM9; break;
+                    case 0: this.sBaseInfo.DiffCorrType = DiffCorrType.RTCMv2; break;
                     case 1: this.sBaseInfo.DiffCorrType = DiffCorrType.CMR; break;
-                    case 2: this.sBaseInfo.DiffCorrType = DiffCorrType.RTCM3; break;
+                    case 2: this.sBaseInfo.DiffCorrType = DiffCorrType.RTCMv3; break;
                 }
 
                 positionXYZ basePos = new positionXYZ();

@@ -100,7 +100,7 @@ namespace Mivatix.Reg
 
 		public void Update(PartFieldSample sample, bool forceUpdate)
 		{
-			if (sample.GpsMode == SolutionType.GpsNone)
+			if (sample.GpsMode == SolutionType.NoSolution)
 				return;
 			
 			// no sense recording samples too frequently!!?

@@ -344,9 +344,9 @@ namespace Mivatix.Veh
                     // Extended heading reliability only counts with an RTK or differential
                     // solution.
                     bool hxt = headingXTend && (gps.PVTMode == SolutionType.Rtk ||
-                                                gps.PVTMode == SolutionType.Differential ||
-                                                gps.PVTMode == SolutionType.RtkFixed ||
-                                                gps.PVTMode == SolutionType.RtkFloat);
+                                                gps.PVTMode == SolutionType.DGPS ||
+                                                gps.PVTMode == SolutionType.RTK_Fixed ||
+                                                gps.PVTMode == SolutionType.RTK_Float);
                     // A valid position fix on its own turns the extension on, whether or not
                     // HeadingXTend is set.
                     hxt = gps.PositionFix || hxt;
@@ -693,7 +693,7 @@ namespace Mivatix.Veh
             {
                 // Any attitude type other than ImplicitNone counts as having an inertial sensor,
                 // including Accelerated.
-                return AttitudeDeterminationType != AttitudeDeterminationType.ImplicitNone;
+                return AttitudeDeterminationType != AttitudeDeterminationType.None;
             }
         }
 

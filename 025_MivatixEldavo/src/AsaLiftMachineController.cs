@@ -73,19 +73,19 @@ namespace Mivatix.Eldavo
             message.Data[0] = 0x00; // Machine Message Type
             switch (GpsMode)
             {
-                case SolutionType.Uninitialized:
+                case SolutionType.NoSolution:
                     message.Data[1] = 0;
                     break;
-                case SolutionType.Pseudorange:
+                case SolutionType.Autonomous:
                     message.Data[1] = 1;
                     break;
-                case SolutionType.Differential:
+                case SolutionType.DGPS:
                     message.Data[1] = 2;
                     break;
-                case SolutionType.RTKFloat:
+                case SolutionType.RTK_Float:
                     message.Data[1] = 4;
                     break;
-                case SolutionType.RTKFix:
+                case SolutionType.RTK_Fixed:
                     message.Data[1] = 5;
                     break;
                 case SolutionType.PPP:

@@ -107,19 +107,19 @@ namespace Mivatix.Eldavo
             // Code 3 is never sent.
             switch (GpsMode)
             {
-                case SolutionType.Uninitialized:
+                case SolutionType.NoSolution:
                     message.Data[1] = 0;
                     break;
-                case SolutionType.Pseudorange:
+                case SolutionType.Autonomous:
                     message.Data[1] = 1;
                     break;
-                case SolutionType.Differential:
+                case SolutionType.DGPS:
                     message.Data[1] = 2;
                     break;
-                case SolutionType.RTKFloat:
+                case SolutionType.RTK_Float:
                     message.Data[1] = 4;
                     break;
-                case SolutionType.RTKFix:
+                case SolutionType.RTK_Fixed:
                     message.Data[1] = 5;
                     break;
                 case SolutionType.PPP:

@@ -64,10 +64,10 @@ namespace ObroRix.Classes
         {
             // On a multi-antenna receiver both Main and Aux1 must report RtkFix; either one
             // dropping the fix stops the vehicle.
-            rtkAvailable  = appController.OrGPS.Main.Mode == SolutionType.RtkFix;
+            rtkAvailable  = appController.OrGPS.Main.Mode == SolutionType.RTK_Fixed;
             if (appController.OrGPS.IsMultiAntenna)
             {
-                rtkAvailable &= appController.OrGPS.Aux1.Mode == SolutionType.RtkFix;
+                rtkAvailable &= appController.OrGPS.Aux1.Mode == SolutionType.RTK_Fixed;
             }
             // Losing the fix stops the vehicle on every mode change, even when it is already
             // stopped; resuming only follows when autoResume is set.

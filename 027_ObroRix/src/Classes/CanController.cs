@@ -430,8 +430,8 @@ namespace ObroRix.Classes
       {
          uint identity_number_ = getIdentityNumber();
          IbsStuHardwareType steering_hardware_ = appController.OrSettings.ActiveMachine.IsoBus.SteerCtrl.Type;
-         bool include_imu_ = appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MainIsoBus ||
-            (appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MainInternal &&
+         bool include_imu_ = appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto ||
+            (appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.FixedFrame &&
             appController.OrSettings.ActiveMachine.MainHeading.IncludeDynamIQ);
          bool send_implement_tracking_state_ = appController.OrSettings.ActiveMachine.IsoBus.SteerCtrl.SendImplementTrackingState;
 
@@ -491,8 +491,8 @@ namespace ObroRix.Classes
 
          bool include_main_imu_ = (((appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementGps) ||
                                   (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LiftHitchGps)) &&
-                                  appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MainIsoBus) ||
-                                  appController.OrSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.MainIsoBus;
+                                  appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto) ||
+                                  appController.OrSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.DynamIQAuto;
 
          bool include_trailed_implement_ = appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementNoGps ||
                                            appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.RearImplementNoGps ||

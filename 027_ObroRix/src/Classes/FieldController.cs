@@ -339,12 +339,12 @@ namespace ObroRix.Classes
                         this.swathUpperLimit = 0;
                     }
                 }
-                updateOffTrackError(AntennaType.Tractor);
+                updateOffTrackError(AntennaType.Main);
                 // The implement error is also computed in AgOpenGPS mode, because the next step
                 // copies it into the main error.
                 if (appController.OrNavigation.TypeOfAux1 != GuidanceType.None || appController.OrNavigation.TypeOfAux1 == GuidanceType.VUNav_TractorOnly || appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible)
                 {
-                    updateOffTrackError(AntennaType.RearImplement);
+                    updateOffTrackError(AntennaType.Aux1);
                 }
                 if ((appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible))
                 {
@@ -468,7 +468,7 @@ namespace ObroRix.Classes
             int lineAcquistionAttenuation;
             // The implement path is used for the rear antenna, and also for the tractor antenna
             // when guidance runs on the implement only.
-            if ((antenna == AntennaType.RearImplement || appController.OrVehicles.IsImplementGuidanceOnly))
+            if ((antenna == AntennaType.Aux1 || appController.OrVehicles.IsImplementGuidanceOnly))
             {
                 // In VUNav and AgOpenGPS modes the "implement" error is still taken at the
                 // tractor's auxiliary navigation point, using tractor yaw.
@@ -523,7 +523,7 @@ namespace ObroRix.Classes
                 atoB = straightGuidance.AtoB;
                 // Only the tractor pass updates the on-screen acquisition path and carrot, so the
                 // implement pass does not overwrite them.
-                if ((antenna == AntennaType.Tractor))
+                if ((antenna == AntennaType.Main))
                 {
                     appController.OrOpenGL.UpdateLineAcquisitionPath(straightGuidance.LineAcquistionPathMain);
                     appController.OrOpenGL.VehNavPos.X = Convert.ToSingle(straightGuidance.CarrotPos.X);
@@ -536,13 +536,13 @@ namespace ObroRix.Classes
                 curveGuidance.Heading = headingTT;
                 // Curve and contour guidance set no third error or second heading. Those values
                 // keep their initial 0.
-                curveGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Tractor);
+                curveGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Main);
                 offTrackError = curveGuidance.OffTrackError;
                 offTrackError2 = curveGuidance.OffTrackError2;
                 offTrackHeading = curveGuidance.OffTrackHeading;
                 offTrackHeading3 = curveGuidance.OffTrackHeading3;
                 atoB = curveGuidance.AtoB;
-                if ((antenna == AntennaType.Tractor))
+                if ((antenna == AntennaType.Main))
                 {
                     appController.OrOpenGL.VehNavPos.X = Convert.ToSingle(curveGuidance.CarrotPos.X);
                     appController.OrOpenGL.VehNavPos.Y = Convert.ToSingle(curveGuidance.CarrotPos.Y);
@@ -552,13 +552,13 @@ namespace ObroRix.Classes
                 break;
             case FieldType.Contour:
                 contourGuidance.Heading = headingTT;
-                contourGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Tractor);
+                contourGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Main);
                 offTrackError = contourGuidance.OffTrackError;
                 offTrackError2 = contourGuidance.OffTrackError2;
                 offTrackHeading = contourGuidance.OffTrackHeading;
                 offTrackHeading3 = contourGuidance.OffTrackHeading3;
                 atoB = contourGuidance.AtoB;
-                if ((antenna == AntennaType.Tractor))
+                if ((antenna == AntennaType.Main))
                 {
                     appController.OrOpenGL.VehNavPos.X = Convert.ToSingle(contourGuidance.CarrotPos.X);
                     appController.OrOpenGL.VehNavPos.Y = Convert.ToSingle(contourGuidance.CarrotPos.Y);
@@ -573,7 +573,7 @@ namespace ObroRix.Classes
                 offTrackHeading = 0;
                 break;
             }
-            if ((antenna == AntennaType.Tractor))
+            if ((antenna == AntennaType.Main))
             {
                 OffTrackError1_Main = Convert.ToSingle(offTrackError);
                 OffTrackError2_Main = Convert.ToSingle(offTrackError2);

@@ -634,7 +634,7 @@ namespace ObroRix.Classes
         /// </summary>
         private bool validateImuConnection()
         {
-            if (_controller.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQSafe)
+            if (_controller.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto)
             {
                 if (_controller.OrVehicles.IsImplementGuidanceOnly)
                 {
@@ -1288,11 +1288,11 @@ namespace ObroRix.Classes
         /// </summary>
         private bool accuracyUnlockValid()
         {
-            if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.DecimeterOnly && _controller.OrGPS.FixMode != PositionFixMode.Normal)
+            if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.DecimeterOnly && _controller.OrGPS.FixMode != PositionFixMode.SBAS)
             {
                 return false;
             }
-            else if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.SubDecimeter && _controller.OrGPS.FixMode == PositionFixMode.Fine)
+            else if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.SubDecimeter && _controller.OrGPS.FixMode == PositionFixMode.RTK)
             {
                 return false;
             }

@@ -961,8 +961,8 @@ namespace ObroRix.Forms
             Font fontForSoftkeys = new Font("Monospac821 BT", fontSize, FontStyle.Bold);
 
             // Asian languages get a different font
-            if (_controller.OrSettings.ActiveUser.Language == Language.Jpn ||
-                _controller.OrSettings.ActiveUser.Language == Language.Kor)
+            if (_controller.OrSettings.ActiveUser.Language == Language.ja ||
+                _controller.OrSettings.ActiveUser.Language == Language.ko)
             {
                 fontForSoftkeys = new Font("Trebuchet MS", 9, FontStyle.Bold);
             }
@@ -3050,7 +3050,7 @@ namespace ObroRix.Forms
         {
             // An invalidated GPS feed is treated as a change to Invalid on the main antenna, so it
             // can also trigger the quality loss beep.
-            onGpsModeChanged(SolutionType.Invalid, AntennaType.Main);
+            onGpsModeChanged(SolutionType.NoSolution, AntennaType.Main);
         }
 		/// <summary>
 		/// Beeps when the main antenna drops out of a high-accuracy mode. It beeps at most once
@@ -3067,7 +3067,7 @@ namespace ObroRix.Forms
                 if (gpsMode == SolutionType.Unknown) return;
 
                 // Detect high signal accuracy disturbance
-                bool soundAlarm = ((prevGpsMode == SolutionType.RtkFixed && gpsMode != SolutionType.RtkFixed) ||
+                bool soundAlarm = ((prevGpsMode == SolutionType.RTK_Fixed && gpsMode != SolutionType.RTK_Fixed) ||
                                    (prevGpsMode == SolutionType.IonoFreeHighPrecision && gpsMode <= SolutionType.IonoFreeFloat) ||
                                    (prevGpsMode == SolutionType.TerraStar4 && gpsMode == SolutionType.TerraStar3) ||
                                    (prevGpsMode == SolutionType.TerraStar3 && gpsMode <= SolutionType.IonoFreeFloat));
@@ -3791,8 +3791,8 @@ namespace ObroRix.Forms
             // ucInfoBar1
             // 
             this.ucInfoBar1.Controller = null;
-            this.ucInfoBar1.GpsModeAux1 = SolutionType.Invalid;
-            this.ucInfoBar1.GpsModeMain = SolutionType.Invalid;
+            this.ucInfoBar1.GpsModeAux1 = SolutionType.NoSolution;
+            this.ucInfoBar1.GpsModeMain = SolutionType.NoSolution;
             this.ucInfoBar1.Location = new Point(100, 0);
             this.ucInfoBar1.Name = "ucInfoBar1";
             this.ucInfoBar1.Size = new Size(599, 92);

@@ -219,7 +219,7 @@ namespace ObroRix.UserControls
 
             if (btnSBAS.Enabled)
             {
-                btnSBAS.BackColor = appController.OrGPS.FixMode == PositionFixMode.Sbas || appController.OrGPS.FixMode == PositionFixMode.StarFire ? Color.FromName("Green") : Color.FromName("Maroon");
+                btnSBAS.BackColor = appController.OrGPS.FixMode == PositionFixMode.SBAS || appController.OrGPS.FixMode == PositionFixMode.STARFIRE ? Color.FromName("Green") : Color.FromName("Maroon");
                 // On OEM729 this button switches to StarFire instead of SBAS (see btnSBAS_Click),
                 // so the caption changes with it.
                 label5.Text = appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.OEM729 ? "SF1/SF2" : "EGNOS / WAAS";
@@ -243,7 +243,7 @@ namespace ObroRix.UserControls
 
             if (btnTerraSTAR.Enabled)
             {
-                btnTerraSTAR.BackColor = appController.OrGPS.FixMode == PositionFixMode.TerraStar ? Color.FromName("Green") : Color.FromName("Maroon");
+                btnTerraSTAR.BackColor = appController.OrGPS.FixMode == PositionFixMode.TERRASTAR ? Color.FromName("Green") : Color.FromName("Maroon");
                 // The three DLe types show "SATELLITE GS". SF3i and SF3ih show "TERRASTAR".
                 label7.Text = !(appController.OrSettings.ActiveSystem.Gps.Type != ReceiverType.DLeP35_SF2i && 
                     appController.OrSettings.ActiveSystem.Gps.Type != ReceiverType.DLeP31P &&
@@ -355,7 +355,7 @@ namespace ObroRix.UserControls
             flgDiffCorrSelectionAllowed = hasOmnistarNetwork && hasDiffCorrTypeSelection;
 
             // The format can be toggled only while the receiver is in RTK mode.
-            btnToggleDiffCorrType.Enabled = flgDiffCorrSelectionAllowed && appController.OrGPS.FixMode == PositionFixMode.Rtk;
+            btnToggleDiffCorrType.Enabled = flgDiffCorrSelectionAllowed && appController.OrGPS.FixMode == PositionFixMode.RTK;
             btnToggleDiffCorrType.BackColor = btnToggleDiffCorrType.Enabled ? Color.FromName("Maroon") : Color.FromName("DimGray");
 
             lblDiffCorrType.Text = diffCorrType.ToString();
@@ -398,7 +398,7 @@ namespace ObroRix.UserControls
         /// </summary>
         private void btnSBAS_Click(object sender, System.EventArgs e)
         {
-            if (appController.OrGPS.FixMode == PositionFixMode.Sbas)
+            if (appController.OrGPS.FixMode == PositionFixMode.SBAS)
             {
                 // These are separate ifs, not else-ifs. A type that matches none of them keeps its
                 // mode, but the Kalman restart, colour update and settings-changed flag below
@@ -417,30 +417,30 @@ namespace ObroRix.UserControls
                     appController.OrSettings.ActiveSystem.Gps.Type != ReceiverType.SF1_SF2ih) || appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.DLeP32)
                 {
                     appController.OrDebug.Write("User changed fix mode to RTK");
-                    appController.OrGPS.ChangeOperationMode(PositionFixMode.Rtk);
-                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.Rtk;
+                    appController.OrGPS.ChangeOperationMode(PositionFixMode.RTK);
+                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.RTK;
                 }
                 // DLeP35 falls back to OmniSTAR instead of RTK when SBAS is switched off.
                 if (appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.DLeP35)
                 {
                     appController.OrDebug.Write("User changed fix mode to OmniSTAR");
-                    appController.OrGPS.ChangeOperationMode(PositionFixMode.Omnistar);
-                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.Omnistar;
+                    appController.OrGPS.ChangeOperationMode(PositionFixMode.OMNISTAR);
+                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.OMNISTAR;
                 }
                 // These two types fall back to TerraSTAR (PPP) when SBAS is switched off.
                 if (appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.DLeP31P || 
                     appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.DLeP31P_H28)
                 {
                     appController.OrDebug.Write("User changed fix mode to PPP");
-                    appController.OrGPS.ChangeOperationMode(PositionFixMode.TerraStar);
-                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.TerraStar;
+                    appController.OrGPS.ChangeOperationMode(PositionFixMode.TERRASTAR);
+                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.TERRASTAR;
                 }
             }
-            else if (appController.OrGPS.FixMode == PositionFixMode.StarFire)
+            else if (appController.OrGPS.FixMode == PositionFixMode.STARFIRE)
             {
                 appController.OrDebug.Write("User changed fix mode to RTK");
-                appController.OrGPS.ChangeOperationMode(PositionFixMode.Rtk);
-                appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.Rtk;
+                appController.OrGPS.ChangeOperationMode(PositionFixMode.RTK);
+                appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.RTK;
             }
             else
             {
@@ -462,14 +462,14 @@ namespace ObroRix.UserControls
                         appController.OrSettings.ActiveSystem.Gps.Type != ReceiverType.DLeP35_SF2i) || appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.DLeP32)
                 {
                     appController.OrDebug.Write("User changed fix mode to SBAS");
-                    appController.OrGPS.ChangeOperationMode(PositionFixMode.Sbas);
-                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.Sbas;
+                    appController.OrGPS.ChangeOperationMode(PositionFixMode.SBAS);
+                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.SBAS;
                 }
                 if (appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.OEM729)
                 {
                     appController.OrDebug.Write("User changed fix mode to StarFire");
-                    appController.OrGPS.ChangeOperationMode(PositionFixMode.StarFire);
-                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.StarFire;
+                    appController.OrGPS.ChangeOperationMode(PositionFixMode.STARFIRE);
+                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.STARFIRE;
                 }
             }
 
@@ -479,8 +479,8 @@ namespace ObroRix.UserControls
 
             // Colours are read back from the receiver's FixMode, not from the value just
             // requested, so the buttons show what the receiver reports.
-            var activeSbas = appController.OrGPS.FixMode == PositionFixMode.Sbas || 
-                appController.OrGPS.FixMode == PositionFixMode.StarFire;
+            var activeSbas = appController.OrGPS.FixMode == PositionFixMode.SBAS || 
+                appController.OrGPS.FixMode == PositionFixMode.STARFIRE;
             
             btnSBAS.BackColor = activeSbas ? Color.FromName("Green") : Color.FromName("Maroon");
 
@@ -491,7 +491,7 @@ namespace ObroRix.UserControls
             }
 
             // Same rule as in pnlTab1_Init: toggling is allowed only in RTK.
-            btnToggleDiffCorrType.Enabled = flgDiffCorrSelectionAllowed && appController.OrGPS.FixMode == PositionFixMode.Rtk;
+            btnToggleDiffCorrType.Enabled = flgDiffCorrSelectionAllowed && appController.OrGPS.FixMode == PositionFixMode.RTK;
             btnToggleDiffCorrType.BackColor = btnToggleDiffCorrType.Enabled ? Color.FromName("Maroon") : Color.FromName("DimGray");
             appController.OrSettings.SystemSettingsChanged = true;
         }
@@ -506,11 +506,11 @@ namespace ObroRix.UserControls
                 appController.OrSettings.ActiveSystem.Gps.Type != ReceiverType.DLeP35_SF2i &&
                 appController.OrSettings.ActiveSystem.Gps.Type != ReceiverType.DLeP31P) || appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.DLeP31P_H28)
             {
-                if (appController.OrGPS.FixMode == PositionFixMode.TerraStar)
+                if (appController.OrGPS.FixMode == PositionFixMode.TERRASTAR)
                 {
                     appController.OrDebug.Write("User changed fix mode to RTK");
-                    appController.OrGPS.ChangeOperationMode(PositionFixMode.Rtk);
-                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.Rtk;
+                    appController.OrGPS.ChangeOperationMode(PositionFixMode.RTK);
+                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.RTK;
                     // Returning to RTK re-configures correction input. Port COM1 is used only for
                     // OEM540 with a radio; otherwise COM2.
                     string diffCorrPort = appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.OEM540 && appController.OrSettings.ActiveSystem.Gps.HasRadio ? "COM1" : "COM2";
@@ -519,12 +519,12 @@ namespace ObroRix.UserControls
                 else
                 {
                     appController.OrDebug.Write("User changed fix mode to TerraSTAR");
-                    appController.OrGPS.ChangeOperationMode(PositionFixMode.TerraStar);
-                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.TerraStar;
+                    appController.OrGPS.ChangeOperationMode(PositionFixMode.TERRASTAR);
+                    appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.TERRASTAR;
                 }
                 appController.OrGPS.Reset(ResetType.StartKalman);
 
-                var active = appController.OrGPS.FixMode == PositionFixMode.TerraStar;
+                var active = appController.OrGPS.FixMode == PositionFixMode.TERRASTAR;
                 btnTerraSTAR.BackColor = active ? Color.FromName("Green") : Color.FromName("Maroon");
 
                 if (active && btnSBAS.Enabled)
@@ -532,7 +532,7 @@ namespace ObroRix.UserControls
                     btnSBAS.BackColor = Color.FromName("Maroon");
                 }
 
-                btnToggleDiffCorrType.Enabled = flgDiffCorrSelectionAllowed && appController.OrGPS.FixMode == PositionFixMode.Rtk;
+                btnToggleDiffCorrType.Enabled = flgDiffCorrSelectionAllowed && appController.OrGPS.FixMode == PositionFixMode.RTK;
                 btnToggleDiffCorrType.BackColor = btnToggleDiffCorrType.Enabled ? Color.FromName("Maroon") : Color.FromName("DimGray");
                 appController.OrSettings.SystemSettingsChanged = true;
             }
@@ -546,11 +546,11 @@ namespace ObroRix.UserControls
         {
             switch (appController.OrSettings.ActiveSystem.Gps.Radio.InputType)
             {
-                case DiffCorrType.Rtcm:
-                    appController.OrSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.Cmr;
+                case DiffCorrType.RTCMv3:
+                    appController.OrSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.CMR;
                     break;
                 default:
-                    appController.OrSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.Rtcm;
+                    appController.OrSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.RTCMv3;
                     break;
             }
             lblDiffCorrType.Text = appController.OrSettings.ActiveSystem.Gps.Radio.InputType.ToString();

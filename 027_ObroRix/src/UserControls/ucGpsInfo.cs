@@ -549,7 +549,7 @@ namespace ObroRix.UserControls
             this.lblTerrastarReady.Text = (!isTerrastar) ? Controller.GetResourceString("lblNo") : String.Format("{0} ({1})", Controller.GetResourceString("lblYes"), this.appController.OrSettings.ActiveSystem.Gps.Type);
             // Correction service status is only refreshed in RTK-fixed mode. In other modes the
             // labels keep their previous text.
-            if (this.appController.OrGPS.FixMode == PositionFixMode.RTK_FIXED)
+            if (this.appController.OrGPS.FixMode == MIVATIX.PositionFixMode.RTK)
             {
                 switch (this.appController.OrGPS.LBAS.Status)
                 {
@@ -575,11 +575,11 @@ namespace ObroRix.UserControls
         /// </summary>
         private String getGpsModeDescription(SolutionType mode)
         {
-            if (mode == SolutionType.NO_SOLUTION)
+            if (mode == SolutionType.NoSolution)
             {
                 return "0: No solution";
             }
-            if (mode == SolutionType.STANDALONE)
+            if (mode == SolutionType.Autonomous)
             {
                 return "1: Stand-Alone GPS";
             }
@@ -587,7 +587,7 @@ namespace ObroRix.UserControls
             {
                 return "6: SBAS (EGNOS/WAAS/MSAS)";
             }
-            if (mode == SolutionType.RTK_FIXED)
+            if (mode == SolutionType.RTK_Fixed)
             {
                 return "4: RTK-Fixed";
             }
@@ -595,15 +595,15 @@ namespace ObroRix.UserControls
             {
                 return "5: PPP";
             }
-            if (mode == SolutionType.SF1)
+            if (mode == SolutionType.StarFireSF1)
             {
                 return "2: SF1";
             }
-            if (mode == SolutionType.SF2)
+            if (mode == SolutionType.StarFireSF2)
             {
                 return "2: SF2";
             }
-            if (mode == SolutionType.RTK_X)
+            if (mode == SolutionType.StarFireRtk)
             {
                 return "2: RTK-X";
             }
@@ -648,7 +648,7 @@ namespace ObroRix.UserControls
                     return "2: DGPS";
                 }
             }
-            if (mode == SolutionType.RTK_FLOAT)
+            if (mode == SolutionType.RTK_Float)
             {
                 if (this.appController.OrSettings.ActiveSystem.Gps.Type == ReceiverType.OEMV)
                 {

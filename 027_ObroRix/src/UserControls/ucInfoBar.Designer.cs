@@ -912,14 +912,14 @@ namespace ObroRix.UserControls
             if (controller == null) return;
             switch(controller.OrGPS.FixMode)
             {
-                case PositionFixMode.Sbas:
+                case PositionFixMode.SBAS:
                     DrawSbasModeIndicator(e.Graphics, this.gpsModeMain);
                 break;
                 case PositionFixMode.OmniStarHP:
                 case PositionFixMode.OmniStarVBS:
                     DrawOmnistarModeIndicator(e.Graphics, this.gpsModeMain);
                 break;
-                case PositionFixMode.StarFire:
+                case PositionFixMode.STARFIRE:
                     DrawStarFireModeIndicator(e.Graphics, this.gpsModeMain);
                 break;
                 default:
@@ -933,7 +933,7 @@ namespace ObroRix.UserControls
             if (controller == null) return;
             switch (controller.OrGPS.FixMode)
             {
-                case PositionFixMode.Sbas:
+                case PositionFixMode.SBAS:
                     DrawSbasModeIndicator(e.Graphics, this.gpsModeAux1);
                     break;
                 case PositionFixMode.OmniStarHP:
@@ -1148,7 +1148,7 @@ namespace ObroRix.UserControls
                     break;
                 case SolutionType.L1Float:
                 case SolutionType.L1FloatStarFire:
-                case SolutionType.RTKFloat:
+                case SolutionType.RTK_Float:
                     g.DrawRectangle(redPen, r1);
                     g.FillRectangle(redBrush, r1);
                     g.DrawRectangle(orangePen, r2);
@@ -1206,7 +1206,7 @@ namespace ObroRix.UserControls
                     g.DrawRectangle(mediumBluePen, r3);
                     g.DrawRectangle(skyBluePen, r4);
                     break;
-                case SolutionType.RTKFloat:
+                case SolutionType.RTK_Float:
                     g.DrawRectangle(redPen, r1);
                     g.FillRectangle(redBrush, r1);
                     g.DrawRectangle(orangePen, r2);
@@ -1284,7 +1284,7 @@ namespace ObroRix.UserControls
                     g.DrawRectangle(yellowPen, r3);
                     g.DrawRectangle(skyBluePen, r4);
                     break;
-                case SolutionType.RTKFloat:
+                case SolutionType.RTK_Float:
                     g.DrawRectangle(redPen, r1);
                     g.FillRectangle(redBrush, r1);
                     g.DrawRectangle(orangePen, r2);
@@ -1304,7 +1304,7 @@ namespace ObroRix.UserControls
                     g.FillRectangle(yellowBrush, r3);
                     g.DrawRectangle(skyBluePen, r4);
                     break;
-                case SolutionType.RTKFixed:
+                case SolutionType.RTK_Fixed:
                 case SolutionType.WideLane:
                     g.DrawRectangle(redPen, r1);
                     g.FillRectangle(redBrush, r1);

@@ -796,7 +796,7 @@ namespace ObroRix.UserControls {
         showPanel = appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Ins;
         // With magnetic heading as the main attitude source, the detail panel is offered only when
         // DynamIQ is included.
-        showPanel |= appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MagneticHeading  &&
+        showPanel |= appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.FixedFrame  &&
                      appController.OrSettings.ActiveMachine.MainHeading.IncludeDynamIQ;
 
         // change to lower size

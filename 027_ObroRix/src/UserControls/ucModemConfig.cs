@@ -404,7 +404,7 @@ namespace ObroRix.UserControls
                     case DiffCorrType.RTCMv3:
                         appController.OrGPS.Send(String.Format("sdio,{0},RTCMv3,none", dicoPort));
                         break;
-                    case DiffCorrType.Cmrv2:
+                    case DiffCorrType.CMR:
                         appController.OrGPS.Send(String.Format("sdio,{0},CMRv2,none", dicoPort));
                         break;
                 }
@@ -1543,7 +1543,7 @@ namespace ObroRix.UserControls
             {
                 // Without an internet connection, only Digi hardware is connected over serial.
                 // Other providers make this button do nothing.
-                if (appController.OrSettings.ActiveSystem.Gps.Ntrip.InternetProvider == InternetProviderHardware.Digi)
+                if (appController.OrSettings.ActiveSystem.Gps.Ntrip.InternetProvider == InternetProviderHardware.GEO_CONNECT)
                 {
                     appController.OrNtrip.ConnectToDigiUsingSerial();
                     setActiveNtripButton();

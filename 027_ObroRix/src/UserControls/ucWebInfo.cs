@@ -217,7 +217,7 @@ public partial class ucWebInfo : UserControl
 				
 				switch(myCountry)
 				{
-					case CountryCode.nl:
+					case CountryCode.NL:
 						date = DateTime.UtcNow.AddMinutes( -30);
 						// Rounds the UTC time down to the last half hour at least 30 minutes old,
 						// so the image should already exist. Example: 14:47 becomes 14:17, then
@@ -225,13 +225,13 @@ public partial class ucWebInfo : UserControl
 						date = date.AddMinutes( -(date.Minute % 30));
 						srcID = string.Format("https://image-cdn.buienradar.nl/br-processing/image-api/RadarMapRainNL/Animation/{0:yyyyMMddHHmm}__500x500_True_False_True_3_3_1_0_run{0:yyyyMMddHHmm}.gif", date);
 						break;
-					case CountryCode.be:
+					case CountryCode.BE:
 						srcID = "https://api.buienradar.nl/image/1.0/radarmapbe?width=550";
 						break;
-					case CountryCode.de:
+					case CountryCode.DE:
 						srcID = "http://www.niederschlagsradar.de/image.ashx?type=loop1stunde";
 						break;
-					case CountryCode.hu:
+					case CountryCode.HU:
 						date = DateTime.UtcNow.AddMinutes( -15);
 						// Same rounding with a 15 minute margin. Example: 14:47 becomes 14:32,
 						// then 14:30; 14:20 becomes 14:05, then 14:00.
@@ -547,64 +547,64 @@ public partial class ucWebInfo : UserControl
 			var link = "http://webservice-nl-nl.weeronline.nl/digits_map";
 			switch(myCountry)
 			{
-				case CountryCode.be :
+				case CountryCode.BE :
 					link += "/Belgie/131/";
 					break;
-				case CountryCode.de :
+				case CountryCode.DE :
 					link += "/Duitsland/134/";
 					break;
-				case CountryCode.dk :
+				case CountryCode.DK :
 					link += "/Denemarken/132/";
 					break;
-				case CountryCode.gb :
+				case CountryCode.GB :
 					link += "/Groot-Brittannie/165/";
 					break;
-				case CountryCode.pl :
+				case CountryCode.PL :
 					link += "/Polen/129/";
 					break;
-				case CountryCode.fr :
+				case CountryCode.FR :
 					link += "/Frankrijk/168/";
 					break;
-				case CountryCode.at :
+				case CountryCode.AT :
 					link += "/Oostenrijk/142/";
 					break;
-				case CountryCode.hu :
+				case CountryCode.HU :
 					link += "/Hongarije/175/";
 					break;
-				case CountryCode.tr :
+				case CountryCode.TR :
 					link += "/Turkije/105/";
 					break;
-				case CountryCode.cz :
+				case CountryCode.CZ :
 					link += "/Tsjechie/137/";
 					break;
-				case CountryCode.sk :
+				case CountryCode.SK :
 					link += "/Slowakije/148/";
 					break;
-				case CountryCode.si :
+				case CountryCode.SI :
 					link += "/Slovenië/150/";
 					break;
-				case CountryCode.ru :
+				case CountryCode.RU :
 					link += "/Rusland/152/";
 					break;
-				case CountryCode.jp :
+				case CountryCode.JP :
 					link += "/Japan/84/";
 					break;
-				case CountryCode.ro :
+				case CountryCode.RO :
 					link += "/Roemenie/139/";
 					break;
-				case CountryCode.rs :
+				case CountryCode.RS :
 					link += "/Servië/153/";
 					break;
-				case CountryCode.lt :
+				case CountryCode.LT :
 					link += "/Litouwen/163/";
 					break;
-				case CountryCode.lv :
+				case CountryCode.LV :
 					link += "/Letland/158/";
 					break;
-				case CountryCode.pt :
+				case CountryCode.PT :
 					link += "/Portugal/126/";
 					break;
-				case CountryCode.ch :
+				case CountryCode.CH :
 					link += "/Zwitserland/127/";
 					break;
 					

@@ -47,7 +47,7 @@ namespace ObroRix.Configurator.Forms
             cmbSim1BandSelection.DataSource = bandSelection.Clone();
             cmbSim2BandSelection.DataSource = bandSelection.Clone();
 
-            string[] countryCodes = new string[] { "NL", "BE", "FR", "DE", "DK", "UK", "PL", "AT", "IE" };
+            string[] countryCodes = new string[] { "NL", "BE", "FR", "DE", "DK", "GB", "PL", "AT", "IE" };
             // Same reason as the band lists: separate copies keep the SIM1 and SIM2 country
             // selections independent.
             cmbSim1CountryCode.DataSource = countryCodes.Clone();
@@ -502,7 +502,7 @@ namespace ObroRix.Configurator.Forms
 
             // Country Unknown is how storeSimCardSettingsToXml marks a user-defined provider. It
             // is shown here with the checkbox ticked so the APN fields are editable.
-            if (sim1orSetting.Country != CountryCode.Unknown)
+            if (sim1orSetting.Country != CountryCode.UserDefined)
             {
                 cmbSim1CountryCode.Text = sim1orSetting.Country.ToString();
                 cmbSim1NetworkProvider.Text = sim1orSetting.MobileProvider;
@@ -547,7 +547,7 @@ namespace ObroRix.Configurator.Forms
             txtSim2PinCode.Text    = sim2orSetting.PinCode;
             txtSim2Password.Text = sim2orSetting.Password;
 
-            if (sim2orSetting.Country != CountryCode.Unknown)
+            if (sim2orSetting.Country != CountryCode.UserDefined)
             {
                 cmbSim2CountryCode.Text      = sim2orSetting.Country.ToString();
                 cmbSim2NetworkProvider.Text = sim2orSetting.MobileProvider;
@@ -607,7 +607,7 @@ namespace ObroRix.Configurator.Forms
             {
                 // A user-defined provider is stored as Unknown with an empty provider name.
                 // displaySimCardSettings relies on this pair to restore the checkbox.
-                sim1.Country        = CountryCode.Unknown;
+                sim1.Country        = CountryCode.UserDefined;
                 sim1.MobileProvider = "";
             }
             else
@@ -633,7 +633,7 @@ namespace ObroRix.Configurator.Forms
 
             if (chkSim2UserDefinedProvider.Checked)
             {
-                sim2.Country        = CountryCode.Unknown;
+                sim2.Country        = CountryCode.UserDefined;
                 sim2.MobileProvider = "";
             }
             else

@@ -501,20 +501,20 @@ namespace ObroRix.Configurator.Forms
 						// The first argument and the fix mode are passed straight to AsteRx. The
 						// 2e and 2eL differ only in fix mode, and the radio and realport units
 						// share one setup.
-						gpsReceiver = new AsteRx("USB1", PositionFixMode.Standard);
+						gpsReceiver = new AsteRx("USB1", PositionFixMode.SBAS);
 						break;
 
 					case ReceiverType.AsteRx2eL:
-						gpsReceiver = new AsteRx("USB1", PositionFixMode.LBandSearching);
+						gpsReceiver = new AsteRx("USB1", PositionFixMode.TERRASTAR);
 						break;
 
 					case ReceiverType.AsteRx4:
-						gpsReceiver = new AsteRx("COM1", PositionFixMode.LBandSearching);
+						gpsReceiver = new AsteRx("COM1", PositionFixMode.TERRASTAR);
 						break;
 
 					case ReceiverType.AsteRxRadio:
 					case ReceiverType.AsteRxRealport:
-						gpsReceiver = new AsteRx("COM3", PositionFixMode.Standard);
+						gpsReceiver = new AsteRx("COM3", PositionFixMode.SBAS);
 						break;
 				}
 
@@ -809,7 +809,7 @@ namespace ObroRix.Configurator.Forms
 			{
 				case 0: selectedDicoType = DiffCorrType.CMR; break;
 				case 1: selectedDicoType = DiffCorrType.RTCM23; break;
-				case 2: selectedDicoType = DiffCorrType.RTCM30; break;
+				case 2: selectedDicoType = DiffCorrType.RTCMv3; break;
 			}
 		}
 

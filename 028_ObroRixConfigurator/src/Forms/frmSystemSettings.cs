@@ -217,28 +217,28 @@ namespace ObroRix.Configurator.Forms
             internetDevices.Add(InternetProviderHardware.WIFI, "Wi-Fi");
 
             gpsReceivers = new System.Collections.Generic.Dictionary<ReceiverType, string>();
-            gpsReceivers.Add(ReceiverType.TOPCON_LEGACY_E, "Topcon Legacy-E");
+            gpsReceivers.Add(ReceiverType.LegacyE, "Topcon Legacy-E");
             gpsReceivers.Add(ReceiverType.TOPCON_HIPER_M, "Topcon HiPer-M");
-            gpsReceivers.Add(ReceiverType.SEPTENTRIO_POLARX, "Septentrio PolaRx");
-            gpsReceivers.Add(ReceiverType.SEPTENTRIO_ASTERX2E, "Septentrio AsteRx2e(H)");
-            gpsReceivers.Add(ReceiverType.SEPTENTRIO_ASTERX2EL, "Septentrio AsteRx2eL");
-            gpsReceivers.Add(ReceiverType.SEPTENTRIO_ASTERX4, "Septentrio AsteRx4 (Viper 4)");
-            gpsReceivers.Add(ReceiverType.NOVATEL_AG_STAR, "NovAtel Ag-Star");
-            gpsReceivers.Add(ReceiverType.NOVATEL_SMART_AG, "NovAtel Smart-AG");
-            gpsReceivers.Add(ReceiverType.NOVATEL_SMART_MR10, "NovAtel Smart-MR10");
-            gpsReceivers.Add(ReceiverType.NOVATEL_OEM628, "NovAtel OEM628 (Viper 4)");
-            gpsReceivers.Add(ReceiverType.RAVEN_700S, "Raven 700S");
+            gpsReceivers.Add(ReceiverType.PolaRx, "Septentrio PolaRx");
+            gpsReceivers.Add(ReceiverType.AsteRx2e, "Septentrio AsteRx2e(H)");
+            gpsReceivers.Add(ReceiverType.AsteRx2eL, "Septentrio AsteRx2eL");
+            gpsReceivers.Add(ReceiverType.AsteRx4, "Septentrio AsteRx4 (Viper 4)");
+            gpsReceivers.Add(ReceiverType.AgStar, "NovAtel Ag-Star");
+            gpsReceivers.Add(ReceiverType.SmartAG, "NovAtel Smart-AG");
+            gpsReceivers.Add(ReceiverType.OmniSTAR, "NovAtel Smart-MR10");
+            gpsReceivers.Add(ReceiverType.Viper4, "NovAtel OEM628 (Viper 4)");
+            gpsReceivers.Add(ReceiverType.Raven7, "Raven 700S");
             gpsReceivers.Add(ReceiverType.RAVEN_700S_SL, "Raven 700S (Slingshot GS)");
-            gpsReceivers.Add(ReceiverType.RAVEN_600S, "Raven 600S");
+            gpsReceivers.Add(ReceiverType.Raven6L, "Raven 600S");
             gpsReceivers.Add(ReceiverType.RAVEN_600S_SL, "Raven 600S (Slingshot GS)");
-            gpsReceivers.Add(ReceiverType.TRIMBLE_262, "Trimble AgGPS 262");
+            gpsReceivers.Add(ReceiverType.AgGPS262, "Trimble AgGPS 262");
             gpsReceivers.Add(ReceiverType.TRIMBLE_FMX, "Trimble FmX");
             gpsReceivers.Add(ReceiverType.JOHN_DEERE_RTK, "John Deere (RTK)");
             gpsReceivers.Add(ReceiverType.JOHN_DEERE_SF12, "John Deere (SF1/SF2)");
-            gpsReceivers.Add(ReceiverType.RTK_UNIT_RADIO, "RTK-Unit (radio)");
-            gpsReceivers.Add(ReceiverType.RTK_UNIT_REALPORT, "RTK-Unit (realport)");
+            gpsReceivers.Add(ReceiverType.AsteRxRadio, "RTK-Unit (radio)");
+            gpsReceivers.Add(ReceiverType.AsteRxRealport, "RTK-Unit (realport)");
             gpsReceivers.Add(ReceiverType.CSV_SIMULATOR, "CSV Simulator");
-            gpsReceivers.Add(ReceiverType.NMEA_SIMULATOR, "NMEA Simulator");
+            gpsReceivers.Add(ReceiverType.NmeaSimulator, "NMEA Simulator");
 
             fieldComputers = new System.Collections.Generic.Dictionary<BoardType, string>();
             fieldComputers.Add(BoardType.DAC, "T010: Ax10410A");
@@ -362,10 +362,10 @@ namespace ObroRix.Configurator.Forms
             // Any other stored type is shown as CMR.
             switch (appController.orSettings.ActiveSystem.Gps.Radio.InputType)
             {
-                case DiffCorrType.CMR_CMRPLUS:
+                case DiffCorrType.CMR:
                     cmbDiffCorrType.SelectedIndex = 0;
                     break;
-                case DiffCorrType.RTCM_RTCMV3:
+                case DiffCorrType.RTCMv3:
                     cmbDiffCorrType.SelectedIndex = 1;
                     break;
                 default:
@@ -802,7 +802,7 @@ namespace ObroRix.Configurator.Forms
             appController.orSettings.ActiveSystem.Gps.Ntrip.Network1.Password = this.txtPassword1.Text;
 
             // EM stands for "no country". Index 0 is the "-" entry, which has no CountryCode.
-            appController.orSettings.ActiveSystem.Gps.Ntrip.Network1.Country = CountryCode.EM;
+            appController.orSettings.ActiveSystem.Gps.Ntrip.Network1.Country = CountryCode.Undefined;
             if (this.cmbNtripCountry1.SelectedIndex > 0)
             {
                 appController.orSettings.ActiveSystem.Gps.Ntrip.Network1.Country = (CountryCode)Enum.Parse(typeof(CountryCode), this.cmbNtripCountry1.Text, true);
@@ -816,7 +816,7 @@ namespace ObroRix.Configurator.Forms
             appController.orSettings.ActiveSystem.Gps.Ntrip.Network2.Username = this.txtUsername2.Text;
             appController.orSettings.ActiveSystem.Gps.Ntrip.Network2.Password = this.txtPassword2.Text;
             
-            appController.orSettings.ActiveSystem.Gps.Ntrip.Network2.Country = CountryCode.EM;
+            appController.orSettings.ActiveSystem.Gps.Ntrip.Network2.Country = CountryCode.Undefined;
             if (this.cmbNtripCountry2.SelectedIndex > 0)
             {
                 appController.orSettings.ActiveSystem.Gps.Ntrip.Network2.Country = (CountryCode)Enum.Parse(typeof(CountryCode), this.cmbNtripCountry2.Text, true);
@@ -962,7 +962,7 @@ namespace ObroRix.Configurator.Forms
             ReceiverType type = (ReceiverType)this.cmbGPS.SelectedValue;
             switch (type)
             {
-                case ReceiverType.TOPCON_LEGACY_E:
+                case ReceiverType.LegacyE:
                     // Topcon legacy-E has a radio by definition
                     this.grpRadio.Enabled = true;
 
@@ -1000,7 +1000,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.SEPTENTRIO_POLARX:
+                case ReceiverType.PolaRx:
                     this.grpRadio.Enabled = true;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = true;
@@ -1012,7 +1012,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = true;
                     break;
 
-                case ReceiverType.SEPTENTRIO_ASTERX2E:
+                case ReceiverType.AsteRx2e:
                     this.grpRadio.Enabled = true;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = true;
@@ -1023,7 +1023,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = true;
                     break;
 
-                case ReceiverType.SEPTENTRIO_ASTERX2EL:
+                case ReceiverType.AsteRx2eL:
                     this.grpRadio.Enabled = true;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = true;
@@ -1034,7 +1034,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = true;
                     break;
 
-                case ReceiverType.SEPTENTRIO_ASTERX4:
+                case ReceiverType.AsteRx4:
                     this.grpRadio.Enabled = true;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = true;
@@ -1043,7 +1043,7 @@ namespace ObroRix.Configurator.Forms
                     this.cmbPvtUpdateRate.Enabled = true;
                     break;
 
-                case ReceiverType.NOVATEL_AG_STAR:
+                case ReceiverType.AgStar:
                     this.grpRadio.Enabled = false;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = false;
@@ -1055,7 +1055,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.NOVATEL_SMART_AG:
+                case ReceiverType.SmartAG:
                     this.grpRadio.Enabled = false;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = false;
@@ -1068,7 +1068,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.NOVATEL_SMART_MR10:
+                case ReceiverType.OmniSTAR:
                     this.grpRadio.Enabled = false;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = false;
@@ -1080,9 +1080,9 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.RAVEN_600S:
+                case ReceiverType.Raven6L:
                 case ReceiverType.RAVEN_600S_SL:
-                case ReceiverType.RAVEN_700S:
+                case ReceiverType.Raven7:
                 case ReceiverType.RAVEN_700S_SL:
                     this.grpRadio.Enabled = false;
                     this.chkGpsLog.Enabled = true;
@@ -1095,7 +1095,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.NOVATEL_OEM628:
+                case ReceiverType.Viper4:
                     this.grpRadio.Enabled = false;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = true;
@@ -1107,7 +1107,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.TRIMBLE_262:
+                case ReceiverType.AgGPS262:
                     this.grpRadio.Enabled = false;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = false;
@@ -1155,7 +1155,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.RTK_UNIT_RADIO:
+                case ReceiverType.AsteRxRadio:
                     this.grpRadio.Enabled = true;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = false;
@@ -1167,7 +1167,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = true;
                     break;
 
-                case ReceiverType.RTK_UNIT_REALPORT:
+                case ReceiverType.AsteRxRealport:
                     this.grpRadio.Enabled = true;
                     this.chkGpsLog.Enabled = true;
                     this.tabNTRIP.Enabled = true;
@@ -1191,7 +1191,7 @@ namespace ObroRix.Configurator.Forms
                     this.numMaxDiffAge.Enabled = false;    // No change possible
                     break;
 
-                case ReceiverType.NMEA_SIMULATOR:
+                case ReceiverType.NmeaSimulator:
                     this.grpRadio.Enabled = false;
                     this.chkGpsLog.Enabled = false;
                     this.tabNTRIP.Enabled = false;
@@ -1232,7 +1232,7 @@ namespace ObroRix.Configurator.Forms
             this.cmbGGAOUT.Items.Add("COM2");
             this.cmbGGAOUT.Items.Add("COM3");
             // Only the PolaRx offers COM4 for GGA output.
-            if (type == ReceiverType.SEPTENTRIO_POLARX) this.cmbGGAOUT.Items.Add("COM4");
+            if (type == ReceiverType.PolaRx) this.cmbGGAOUT.Items.Add("COM4");
             // Setting Text on a DropDownList selects the matching item. This is a default that
             // loadNtripSettings overrides with the stored port.
             this.cmbGGAOUT.Text = "COM3";
@@ -1243,7 +1243,7 @@ namespace ObroRix.Configurator.Forms
             this.cmbDiCoIN.Items.Clear();
             this.cmbDiCoIN.Items.Add("COM2");
             this.cmbDiCoIN.Items.Add("COM3");
-            if (type == ReceiverType.SEPTENTRIO_POLARX) this.cmbDiCoIN.Items.Add("COM4");
+            if (type == ReceiverType.PolaRx) this.cmbDiCoIN.Items.Add("COM4");
             // COM2 is the default correction input. As with GGA OUT, COM4 is listed only for the
             // PolaRx.
             this.cmbDiCoIN.Text = "COM2";
@@ -1410,14 +1410,14 @@ namespace ObroRix.Configurator.Forms
         {
             // Reads the stored type, which cmbGPS_SelectedIndexChanged updates as soon as a
             // receiver is picked, so the dialog matches the current combo choice.
-            if (appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.NOVATEL_AG_STAR ||
-                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.NOVATEL_SMART_AG ||
-                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.RAVEN_700S ||
+            if (appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.AgStar ||
+                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.SmartAG ||
+                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.Raven7 ||
                 appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.RAVEN_700S_SL ||
-                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.RAVEN_600S ||
+                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.Raven6L ||
                 appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.RAVEN_600S_SL ||
-                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.NOVATEL_SMART_MR10 ||
-                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.NOVATEL_OEM628)
+                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.OmniSTAR ||
+                appController.orSettings.ActiveSystem.Gps.Type == ReceiverType.Viper4)
             {
                 try
                 {
@@ -1775,10 +1775,10 @@ namespace ObroRix.Configurator.Forms
             switch (this.cmbDiffCorrType.SelectedIndex)
             {
                 case 1:
-                    appController.orSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.RTCM_RTCMV3;
+                    appController.orSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.RTCMv3;
                     break;
                 default:
-                    appController.orSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.CMR_CMRPLUS;
+                    appController.orSettings.ActiveSystem.Gps.Radio.InputType = DiffCorrType.CMR;
                     break;
             }
 
@@ -1793,7 +1793,7 @@ namespace ObroRix.Configurator.Forms
         {
             // EM asks GetCasters for the full list. Replacing the DataSource raises the caster
             // handler, which resets the name, address, port and stream fields.
-            CountryCode theCountry = CountryCode.EM;  // If not selected, return the whole list
+            CountryCode theCountry = CountryCode.Undefined;  // If not selected, return the whole list
             if (this.cmbNtripCountry1.SelectedIndex > 0)
             {
                 theCountry = (CountryCode)Enum.Parse(typeof(CountryCode), this.cmbNtripCountry1.Text, true);
@@ -1810,7 +1810,7 @@ namespace ObroRix.Configurator.Forms
         /// <param name="e">Event arguments.</param>
         private void cmbNtripCountry2_SelectedIndexChanged(object sender, EventArgs e)
         {
-            CountryCode theCountry = CountryCode.EM;  // If not selected, return the whole list
+            CountryCode theCountry = CountryCode.Undefined;  // If not selected, return the whole list
             if (this.cmbNtripCountry2.SelectedIndex > 0)
             {
                 theCountry = (CountryCode)Enum.Parse(typeof(CountryCode), this.cmbNtripCountry2.Text, true);

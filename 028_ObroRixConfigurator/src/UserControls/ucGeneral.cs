@@ -244,7 +244,7 @@ namespace ObroRix.Configurator.UserControls
             {
                 valid = true;
             }
-            if (sel == AttitudeDeterminationType.MivatixInsComp)
+            if (sel == AttitudeDeterminationType.Ins)
             {
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Assist;
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Auto;
@@ -264,7 +264,7 @@ namespace ObroRix.Configurator.UserControls
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.TrailingPlough;
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanTrailingPlough;
             }
-            if (sel == AttitudeDeterminationType.DynamIQFixedFrame)
+            if (sel == AttitudeDeterminationType.FixedFrame)
             {
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Assist;
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Auto;
@@ -294,7 +294,7 @@ namespace ObroRix.Configurator.UserControls
             {
                 valid = true;
             }
-            if ((sel == AttitudeDeterminationType.MivatixInsComp) || (sel == AttitudeDeterminationType.DynamIQAuto))
+            if ((sel == AttitudeDeterminationType.Ins) || (sel == AttitudeDeterminationType.DynamIQAuto))
             {
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.SideShift;
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CanSideShift;

@@ -74,7 +74,7 @@ namespace ObroRix.Configurator.UserControls
             appController.StatusMessage.WriteLine("Default values for heading (aux)");
 
             // Only the Fusion attitude mode keeps the default for UseDynamIQHeading.
-            if (appController.orSettings.ActiveMachine.Guidance.MainAtt != AttitudeDeterminationType.Fusion)
+            if (appController.orSettings.ActiveMachine.Guidance.MainAtt != AttitudeDeterminationType.DynamIQAuto)
             {
                 appController.orSettings.ActiveMachine.MainHeading.UseDynamIQHeading = false;
             }
@@ -173,15 +173,15 @@ namespace ObroRix.Configurator.UserControls
 
             // With IBG_HDT and Fusion, only aux pitch compensation is offered, whatever the aux
             // attitude mode is.
-            if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IBG_HDT && appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Fusion)
+            if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IBG_HDT && appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto)
             {
                 chkEnablePitchMain.Enabled = false;
                 chkEnablePitchAux.Enabled = true;
             }
             else
             {
-                chkEnablePitchMain.Enabled = (appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Fusion);
-                chkEnablePitchAux.Enabled = (appController.orSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.Fusion);
+                chkEnablePitchMain.Enabled = (appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto);
+                chkEnablePitchAux.Enabled = (appController.orSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.DynamIQAuto);
             }
 
             if (!chkEnablePitchMain.Enabled)

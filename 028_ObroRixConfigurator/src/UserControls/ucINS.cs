@@ -254,8 +254,8 @@ namespace ObroRix.Configurator.UserControls
 		/// </summary>
 		private void checkAttitudeDeterminationTypes()
 		{
-			bool iEnabled = appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.InertialSensor ||
-				appController.orSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.InertialSensor;
+			bool iEnabled = appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Ins ||
+				appController.orSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.Ins;
 			grpMainINS.Enabled = iEnabled;
 			if (!grpMainINS.Enabled) chkINSmain_Enabled.Checked = false;
 			grpAuxINS.Enabled = iEnabled;
