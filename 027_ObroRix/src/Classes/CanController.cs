@@ -489,19 +489,19 @@ namespace ObroRix.Classes
       {
          uint identity_number_ = getIdentityNumber();
 
-         bool include_main_imu_ = (((appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementGps) ||
-                                  (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LiftHitchGps)) &&
+         bool include_main_imu_ = (((appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough) ||
+                                  (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan)) &&
                                   appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MainIsoBus) ||
                                   appController.OrSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.MainIsoBus;
 
-         bool include_trailed_implement_ = appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementNoGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.RearImplementNoGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.RearTrailedAntenna ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LiftHitchGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.LiftHitchGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.FrontImplementGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.FrontImplementNoGps;
+         bool include_trailed_implement_ = appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainSteering ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.DrainSteering ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.DiskCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShiftCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteeringDrain;
 
          HasINC = include_trailed_implement_ || include_main_imu_;
 

@@ -306,7 +306,7 @@ namespace ObroRix.Classes
             // in magnitude as out of range.
             swathLowerLimit = -999;
             this.swathUpperLimit = 999;
-            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.AgOpenGPS_Compatible)
+            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering)
             {
                 // AgOpenGPS-compatible guidance always measures the off-track error at the tractor
                 // DRP, whatever reference the settings chose.
@@ -342,11 +342,11 @@ namespace ObroRix.Classes
                 updateOffTrackError(AntennaType.Tractor);
                 // The implement error is also computed in AgOpenGPS mode, because the next step
                 // copies it into the main error.
-                if (appController.OrNavigation.TypeOfAux1 != GuidanceType.None || appController.OrNavigation.TypeOfAux1 == GuidanceType.VUNav_TractorOnly || appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible)
+                if (appController.OrNavigation.TypeOfAux1 != GuidanceType.None || appController.OrNavigation.TypeOfAux1 == GuidanceType.DrainSteering || appController.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering)
                 {
                     updateOffTrackError(AntennaType.RearImplement);
                 }
-                if ((appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible))
+                if ((appController.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering))
                 {
                     // This must follow both updateOffTrackError calls. It replaces the tractor's
                     // first error with the implement-side value.
@@ -472,7 +472,7 @@ namespace ObroRix.Classes
             {
                 // In VUNav and AgOpenGPS modes the "implement" error is still taken at the
                 // tractor's auxiliary navigation point, using tractor yaw.
-                if ((appController.OrNavigation.TypeOfMain == GuidanceType.VUNav_TractorOnly || appController.OrNavigation.TypeOfMain == GuidanceType.VUNav_STM || appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible))
+                if ((appController.OrNavigation.TypeOfMain == GuidanceType.DrainSteering || appController.OrNavigation.TypeOfMain == GuidanceType.IsobusSteeringDrain || appController.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering))
                 {
                     headingTT = appController.OrVehicles.myTractor.Yaw;
                     currentPosition = appController.OrVehicles.myTractor.NRPaux;
@@ -1367,7 +1367,7 @@ namespace ObroRix.Classes
             LookAheadSettings oLookAhead = null;
             // Look-ahead applies only to Straight, Isobus, CrossTrackError and the VUNav modes,
             // plus AgOpenGPS. For any other mode the navigation point is returned unchanged.
-            if (!(appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.Straight && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.Isobus && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.CrossTrackError && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.VUNav_TractorOnly && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.VUNav_STM) || appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.AgOpenGPS_Compatible)
+            if (!(appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.WheelSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.IsobusSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.TrackSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.DrainSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.IsobusSteeringDrain) || appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering)
             {
                 eOffset = appController.OrSettings.ActiveMachine.Tractor.Offsets.E;
                 lOffset = appController.OrSettings.ActiveMachine.Tractor.Offsets.L;
@@ -1928,17 +1928,17 @@ namespace ObroRix.Classes
             // line does not carry over.
             if ((ResetControllerOnEvent))
             {
-                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.Straight))
+                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.WheelSteering))
                 {
                     WheelSteering iSteering = (WheelSteering)appController.OrNavigation.Main;
                     iSteering.PID.Reset();
                 }
-                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.Isobus))
+                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.IsobusSteering))
                 {
                     IsobusSteering iSteering = (IsobusSteering)appController.OrNavigation.Main;
                     iSteering.PID.Reset();
                 }
-                if ((!isMain && appController.OrNavigation.TypeOfAux1 == GuidanceType.Hitch))
+                if ((!isMain && appController.OrNavigation.TypeOfAux1 == GuidanceType.Disk))
                 {
                     WheelSteering iSteering = (WheelSteering)appController.OrNavigation.Aux1;
                     iSteering.PID.Reset();

@@ -592,8 +592,8 @@ namespace ObroRix.Classes
 		private void updateCoverage()
 		{
 			// Laser levelling types record no coverage.
-			if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LaserLevel) return;
-			if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LaserLevelMB) return;
+			if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDigger) return;
+			if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan) return;
 
             // covPos is taken from the main position and then has its location, width, autosteer
             // and mode replaced for coverage.
@@ -627,7 +627,7 @@ namespace ObroRix.Classes
 
 			// Drainage types record a fixed 0.5-wide strip at the auxiliary reference point,
 			// replacing the location and width set above.
-			if ((_controller.OrNavigation.TypeOfMain == GuidanceType.DrainageMainCAN) || (_controller.OrNavigation.TypeOfMain == GuidanceType.DrainageMainCAN_MB))
+			if ((_controller.OrNavigation.TypeOfMain == GuidanceType.DrainSteering) || (_controller.OrNavigation.TypeOfMain == GuidanceType.IsobusSteeringDrain))
 			{
                 covPos.location.X = (float)_controller.OrVehicles.myTractor.NRPaux.X;
                 covPos.location.Y = (float)_controller.OrVehicles.myTractor.NRPaux.Y;
@@ -1593,7 +1593,7 @@ namespace ObroRix.Classes
             GL.End();
             
 			// draw edge finder
-            if ((_controller.OrNavigation.TypeOfMain == GuidanceType.DrainageMainCAN) || (_controller.OrNavigation.TypeOfMain == GuidanceType.DrainageMainCAN_MB))
+            if ((_controller.OrNavigation.TypeOfMain == GuidanceType.DrainSteering) || (_controller.OrNavigation.TypeOfMain == GuidanceType.IsobusSteeringDrain))
             {
                 GL.PushMatrix();
                 GL.Translate(-_controller.OrSettings.ActiveMachine.Implement.Offsets.D, 0, 0);
@@ -2002,8 +2002,8 @@ namespace ObroRix.Classes
         }
 		private void DrawCylinderHud()
 		{
-            bool main = _controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.Cylinder || _controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CylinderMB;
-            bool aux1 = _controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.Cylinder || _controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.CylinderMB;
+            bool main = _controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShift || _controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan;
+            bool aux1 = _controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShift || _controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShiftCan;
 
             if (!main && !aux1) return;
             if (!_controller.OrNavigation.HasSensor) return;
@@ -2097,8 +2097,8 @@ namespace ObroRix.Classes
 		}
 		private void DrawDiskHud()
 		{
-            if (_controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.SideShift ||
-                _controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.SideShiftCurve)
+            if (_controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk ||
+                _controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.DiskCan)
             {
                 GL.PushMatrix();
                 GL.Translate(windowSize.Width / 2f, 0f, 0f);
@@ -2171,7 +2171,7 @@ namespace ObroRix.Classes
 			float leftLimit, rightLimit, minWidth, maxWidth, steeringWidth, sensedWidth, centerWidth, currentDesiredWidth;
 			bool hasCentre;
 
-			if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.PloughCAN)
+			if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough)
 			{
 				if (ps == null) { ps = _controller.OrNavigation.Main as PloughSteering; }
 				minWidth = ps.Settings.MinWidth;
@@ -2186,7 +2186,7 @@ namespace ObroRix.Classes
 				currentDesiredWidth = ps.DesiredWidth;
 				hasCentre = ps.Settings.HasAutoCenter;
 			}
-			else if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.PloughCANMB)
+			else if (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough)
 			{
 				if (_controller.OrNavigation.Main.Ready)
 				{
@@ -2329,14 +2329,14 @@ namespace ObroRix.Classes
         private void DrawOnlandPloughHud()
         {
             bool aux1 = (GuidanceType)_controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPlough ||
-                (GuidanceType)_controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughMB;
+                (GuidanceType)_controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughCan;
 
             if (!aux1) return;
 
             if (ops == null) { ops = _controller.OrNavigation.Aux1 as OnlandPloughSteering; }
 
             float minWidth, maxWidth;
-            if ((GuidanceType)_controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughMB)
+            if ((GuidanceType)_controller.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughCan)
             {
                 // The MB variant reports its physical limits in hundredths. The other variant uses
                 // its left and right plough widths in either order.
@@ -2431,12 +2431,12 @@ namespace ObroRix.Classes
 			float limit = _controller.OrSettings.ActiveMachine.Grader.MinInputError;
 			showLevellingText = false;
 
-            if ((_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LaserLevel) || (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LaserLevelMB))
+            if ((_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDigger) || (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan))
             {
 				if (!_controller.OrGrader.Initialized) return;
 					heightDiff = _controller.OrGrader.HeightDifference;
 			}
-            else if ((_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainageMainCAN) || (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainageMainCAN_MB))
+            else if ((_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainSteering) || (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteeringDrain))
 			{
 				if (!_controller.OrDrainage.Initialized) return;
 				heightDiff = _controller.OrDrainage.HeightDifference;
@@ -2635,8 +2635,8 @@ namespace ObroRix.Classes
 		{
 			// The grid shows five cells either side of the active row and column, each res units
 			// wide, with the active row in blue and the active column in green.
-			if ((_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LaserLevel) || 
-                (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LaserLevelMB))
+			if ((_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDigger) || 
+                (_controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan))
 			{
 				if(!_controller.OrGrader2.Initialized) return;
 				int res = _controller.OrGrader2.Resolution;

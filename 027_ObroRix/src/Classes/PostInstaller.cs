@@ -119,7 +119,7 @@ namespace ObroRix.Classes
 
                 // Guidance
                 settings.ActiveMachine.Guidance.SetDefaults();
-                settings.ActiveMachine.Guidance.Main = GuidanceType.ISOBUS;
+                settings.ActiveMachine.Guidance.Main = GuidanceType.IsobusSteering;
                 writeLogMessage(" > Set default guidance settings");
                 writeLogMessage("    > Enable ISOBUS guidance");
 

@@ -575,16 +575,16 @@ namespace ObroRix.Forms {
             // IsobusSteering and IsobusShortLength share one class, so both are cast to
             // IsobusSteering.
             if (_controller.OrNavigation.TypeOfMain == GuidanceType.IsobusSteering
-                || _controller.OrNavigation.TypeOfMain == GuidanceType.IsobusShortLength) {
+                || _controller.OrNavigation.TypeOfMain == GuidanceType.IsobusSteeringDrain) {
                 ibs = (Mivatix.Nav.IsobusSteering)_controller.OrNavigation.Main;
             }
             // TrackSteering and TracSteering are both handled as TrackSteering.
             if (_controller.OrNavigation.TypeOfMain == GuidanceType.TrackSteering
-                || _controller.OrNavigation.TypeOfMain == GuidanceType.TracSteering) {
+                || _controller.OrNavigation.TypeOfMain == GuidanceType.DrainSteering) {
                 ts = (Mivatix.Nav.TrackSteering)_controller.OrNavigation.Main;
             }
 
-            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.DiskSteering) {
+            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.Disk) {
                 // DiskSteering is held as a WheelSteering, the same class as ws. ds is assigned
                 // only from Aux1 and ws only from Main, so the two fields are kept apart by role,
                 // not by type.
@@ -592,22 +592,22 @@ namespace ObroRix.Forms {
             }
             // SideShiftSteering and SpaSideShiftSteering share one class, so one field serves
             // both.
-            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.SideShiftSteering
-                || _controller.OrNavigation.TypeOfAux1 == GuidanceType.SpaSideShiftSteering) {
+            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShift
+                || _controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShiftCan) {
                 ss = (Mivatix.Nav.SideShiftSteering)_controller.OrNavigation.Aux1;
             }
             // Side shift can be either the Aux1 or the Main controller. This check runs after the
             // Aux1 check, so if both are side shift, ss ends up holding Main.
-            if (_controller.OrNavigation.TypeOfMain == GuidanceType.SideShiftSteering
-                || _controller.OrNavigation.TypeOfMain == GuidanceType.SpaSideShiftSteering) {
+            if (_controller.OrNavigation.TypeOfMain == GuidanceType.CenterShift
+                || _controller.OrNavigation.TypeOfMain == GuidanceType.CenterShiftCan) {
                 ss = (Mivatix.Nav.SideShiftSteering)_controller.OrNavigation.Main;
             }
             if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.PassiveImplement) {
                 pis = (Mivatix.Nav.PassiveImplementSteering)_controller.OrNavigation.Aux1;
             }
             // Both OnlandPloeg variants are cast to OnlandPloughSteering.
-            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPloeg
-                || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPloegFrame) {
+            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPlough
+                || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPloughCan) {
                 ops = (Mivatix.Nav.OnlandPloughSteering)_controller.OrNavigation.Aux1;
             }
 
@@ -622,7 +622,7 @@ namespace ObroRix.Forms {
                 cmbDualAxle.SelectedIndex = 0;
             }
 
-            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.DiskCanSteering) {
+            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.DiskCan) {
                 dsc = (Mivatix.Nav.DiskCanSteering)_controller.OrNavigation.Aux1;
                 // The disk PID inputs and the parameter-request button are enabled only for a
                 // DiskCanSteering implement. For every other Aux1 type they keep their designer

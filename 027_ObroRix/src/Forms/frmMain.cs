@@ -1234,20 +1234,20 @@ namespace ObroRix.Forms
                             // here shows no page, but the state still changes.
                             switch (_controller.OrNavigation.TypeOfMain)
                             {
-                                case GuidanceType.CenterLine:
-                                case GuidanceType.Offset:
-                                case GuidanceType.Contour:
-                                case GuidanceType.Plough:
-                                case GuidanceType.TramLine:
-                                case GuidanceType.Trailer:
-                                case GuidanceType.Drainage:
-                                case GuidanceType.Tramline:
-                                case GuidanceType.Articulated:
-                                case GuidanceType.Track:
+                                case GuidanceType.WheelSteering:
+                                case GuidanceType.CenterShift:
+                                case GuidanceType.IsobusSteering:
+                                case GuidanceType.HydraulicPlough:
+                                case GuidanceType.CanModulePlough:
+                                case GuidanceType.IsobusSteeringDrain:
+                                case GuidanceType.DrainSteering:
+                                case GuidanceType.CenterShiftCan:
+                                case GuidanceType.DualAxleSteering:
+                                case GuidanceType.TrackSteering:
                                     showUserControl(new ucTuning(_controller), "ucTuning1");
                                     break;
-                                case GuidanceType.Body:
-                                case GuidanceType.Grader:
+                                case GuidanceType.DrainDiggerCan:
+                                case GuidanceType.DrainDigger:
                                     showUserControl(new ucGrader(_controller), "ucGrader1"); 
                                     break;
                             }
@@ -1257,9 +1257,9 @@ namespace ObroRix.Forms
                             // type leaves the state with no page.
                             switch (_controller.OrNavigation.TypeOfAux1)
                             {
-                                case GuidanceType.Offset:
-                                case GuidanceType.MiddleDisk:
-                                case GuidanceType.Tramline:
+                                case GuidanceType.CenterShift:
+                                case GuidanceType.Disk:
+                                case GuidanceType.CenterShiftCan:
                                     showUserControl(new ucTuning(_controller), "ucTuning1");
                                     break;
                             }
@@ -2063,7 +2063,7 @@ namespace ObroRix.Forms
             if ((int)CurrentAppSts >> 8 == 0x01)
             {
                 // Edit implement options
-                if ((int)_controller.OrNavigation.TypeOfAux1 == (int)GuidanceType.Drainage)
+                if ((int)_controller.OrNavigation.TypeOfAux1 == (int)GuidanceType.DrainSteering)
                     pctL6.Update("sfkDrainage", "0091.png");
                 else if (_controller.OrSettings.ActiveMachine.Raster.IsActive)
                     pctL6.Update("sfkRaster", "0092.png");
@@ -2103,7 +2103,7 @@ namespace ObroRix.Forms
                     }
 
                     // Open the corresponding AppSts
-                    if ((int)_controller.OrNavigation.TypeOfAux1 == (int)GuidanceType.Drainage)
+                    if ((int)_controller.OrNavigation.TypeOfAux1 == (int)GuidanceType.DrainSteering)
                     {
                         if (_controller.CheckField())
                         {
@@ -2555,27 +2555,27 @@ namespace ObroRix.Forms
                 case AppSts.OPERATION_LOADFAST:
                 case AppSts.CONFIG_TUNE:
                     // Move Right
-                    if (_controller.OrNavigation.TypeOfMain == GuidanceType.Offset || _controller.OrNavigation.TypeOfMain == GuidanceType.Tramline || _controller.OrNavigation.TypeOfAux1 == GuidanceType.Offset || _controller.OrNavigation.TypeOfAux1 == GuidanceType.Tramline)
+                    if (_controller.OrNavigation.TypeOfMain == GuidanceType.CenterShift || _controller.OrNavigation.TypeOfMain == GuidanceType.CenterShiftCan || _controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShift || _controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShiftCan)
                     {
                         pctR3.Update("sfkSideShiftRight", "0050.png");
                         manualRightButton = true;
                     }
-                    else if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.MiddleDisk || _controller.OrNavigation.TypeOfAux1 == GuidanceType.Drive)
+                    else if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.Disk || _controller.OrNavigation.TypeOfAux1 == GuidanceType.DiskCan)
                     {
                         pctR3.Update("sfkDiskRight", "0050.png");
                         manualRightButton = true;
                     }
-                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.Plough || _controller.OrNavigation.TypeOfMain == GuidanceType.TramLine || _controller.OrNavigation.TypeOfAux1 == GuidanceType.ImplementPlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.ImplementTramLine)
+                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.HydraulicPlough || _controller.OrNavigation.TypeOfMain == GuidanceType.CanModulePlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPloughCan)
                     {
                         pctR3.Update("sfkPloughWiden", "pSideShift.png");
                         manualRightButton = true;
                     }
-                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.Body || _controller.OrNavigation.TypeOfMain == GuidanceType.Grader)
+                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.DrainDiggerCan || _controller.OrNavigation.TypeOfMain == GuidanceType.DrainDigger)
                     {
                         pctR3.Update("sfkUp", "0052.png");
                         manualRightButton = true;
                     }
-                    else if ((_controller.OrNavigation.TypeOfAux1) == GuidanceType.Drainage)
+                    else if ((_controller.OrNavigation.TypeOfAux1) == GuidanceType.DrainSteering)
                     {
                         pctR3.Update("sfkUp", "0052.png");
                         manualRightButton = true;
@@ -2703,27 +2703,27 @@ namespace ObroRix.Forms
                 case AppSts.CONFIG_TUNE:
                     // Default steering                   
                     // Move Left
-                    if (_controller.OrNavigation.TypeOfMain == GuidanceType.Offset || _controller.OrNavigation.TypeOfMain == GuidanceType.Tramline || _controller.OrNavigation.TypeOfAux1 == GuidanceType.Offset || _controller.OrNavigation.TypeOfAux1 == GuidanceType.Tramline)
+                    if (_controller.OrNavigation.TypeOfMain == GuidanceType.CenterShift || _controller.OrNavigation.TypeOfMain == GuidanceType.CenterShiftCan || _controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShift || _controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShiftCan)
                     {
                         pctR4.Update("sfkSideShiftLeft", "0049.png");
                         manualLeftButton = true;
                     }
-                    else if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.MiddleDisk || _controller.OrNavigation.TypeOfAux1 == GuidanceType.Drive)
+                    else if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.Disk || _controller.OrNavigation.TypeOfAux1 == GuidanceType.DiskCan)
                     {
                         pctR4.Update("sfkDiskLeft", "0049.png");
                         manualLeftButton = true;
                     }
-                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.Plough || _controller.OrNavigation.TypeOfMain == GuidanceType.TramLine || _controller.OrNavigation.TypeOfAux1 == GuidanceType.ImplementPlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.ImplementTramLine)
+                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.HydraulicPlough || _controller.OrNavigation.TypeOfMain == GuidanceType.CanModulePlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPloughCan)
                     {
                         pctR4.Update("sfkPloughNarrow", "pSideShift.png");
                         manualLeftButton = true;
                     }
-                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.Body || _controller.OrNavigation.TypeOfMain == GuidanceType.Grader)
+                    else if (_controller.OrNavigation.TypeOfMain == GuidanceType.DrainDiggerCan || _controller.OrNavigation.TypeOfMain == GuidanceType.DrainDigger)
                     {
                         pctR4.Update("sfkDown", "0051.png");
                         manualLeftButton = true;
                     }
-                    else if ((_controller.OrNavigation.TypeOfAux1) == GuidanceType.Drainage)
+                    else if ((_controller.OrNavigation.TypeOfAux1) == GuidanceType.DrainSteering)
                     {
                         pctR4.Update("sfkDown", "0051.png");
                         manualLeftButton = true;
@@ -2867,18 +2867,18 @@ namespace ObroRix.Forms
             {
                 switch (_controller.OrNavigation.TypeOfAux1)
                 {
-                    case GuidanceType.MiddleDisk:
-                    case GuidanceType.Drive:
+                    case GuidanceType.Disk:
+                    case GuidanceType.DiskCan:
                         pctR5.Update("sfkDisk", "1453.png"); break;
-                    case GuidanceType.Offset:
-                    case GuidanceType.Tramline:
+                    case GuidanceType.CenterShift:
+                    case GuidanceType.CenterShiftCan:
                         pctR5.Update("sfkSideShift", "1453.png"); break;
-                    case GuidanceType.ImplementPlough:
-                    case GuidanceType.ImplementTramLine:
+                    case GuidanceType.OnlandPlough:
+                    case GuidanceType.OnlandPloughCan:
                         pctR5.Update("sfkPlough", "1453.png"); break;
-                    case GuidanceType.WorkSens:
+                    case GuidanceType.PassiveImplement:
                         pctR5.Update("sfkMachine", "1453.png"); break;
-                    case GuidanceType.Drainage:
+                    case GuidanceType.DrainSteering:
                         pctR5.Update("sfkDrain", "1453.png"); break;
                 }
 
@@ -3221,7 +3221,7 @@ namespace ObroRix.Forms
         /// </summary>
         public void OnOperationModeEvent(object sender, bool operationModeStatus)
         {
-	        if (_controller.OrNavigation.TypeOfMain == GuidanceType.Plough || _controller.OrNavigation.TypeOfMain == GuidanceType.TramLine)
+	        if (_controller.OrNavigation.TypeOfMain == GuidanceType.HydraulicPlough || _controller.OrNavigation.TypeOfMain == GuidanceType.CanModulePlough)
 	        {
                 if (operationModeStatus && !_controller.OrNavigation.IsSteering_Main)
                 {   
@@ -3235,7 +3235,7 @@ namespace ObroRix.Forms
                 }
 	        }
 
-            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.ImplementPlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.ImplementTramLine)
+            if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPlough || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPloughCan)
             {
                 if (operationModeStatus && !_controller.OrNavigation.IsSteering_Aux1)
                 {

@@ -229,7 +229,7 @@ namespace ObroRix.UserControls {
 			// The implement label shows the machine's implement when auxiliary guidance is set,
 			// main guidance is HDS, EZG200 or RDS, or main guidance is IBS; otherwise the designer
 			// text is kept.
-			if (!((appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.None) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.HDS) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.EZG200) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.RDS)) || (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.IBS)){
+			if (!((appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.None) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.CenterShift) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.CenterShiftCan) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.HydraulicPlough)) || (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough)){
 				lblImplementName.Text = appController.OrSettings.ActiveMachine.Implement.Name; }
 		}
 		

@@ -274,9 +274,9 @@ namespace ObroRix.UserControls
             if(controller == null) return;
 
             var dual = (controller.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.None
-                    || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.Splitter
-                    || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.Boom
-                    || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.Implement);
+                    || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering
+                    || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainSteering
+                    || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteeringDrain);
 
             this.Height = dual ? MAX_HEIGHT : MIN_HEIGHT;
 
@@ -387,7 +387,7 @@ namespace ObroRix.UserControls
 
             // Cache history
             _speedHist[ptr] = controller.OrVehicles.Speed;
-            if (controller.OrNavigation.TypeOfMain == GuidanceType.Splitter)
+            if (controller.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering)
             {
                 _errMainHist[ptr] = controller.OrFields.OffTrackError2_Main;
                 _errAux1Hist[ptr] = controller.OrFields.OffTrackError1_Main;
@@ -412,8 +412,8 @@ namespace ObroRix.UserControls
 
                 this.Speed = _speedSum / N;
 
-                if (controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.Grader
-                || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.GraderBellReel && controller.OrGrader != null)
+                if (controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDigger
+                || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan && controller.OrGrader != null)
                 {
                     ErrorMain = -controller.OrGrader.HeightDifference;
                 }

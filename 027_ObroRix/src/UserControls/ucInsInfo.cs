@@ -826,8 +826,8 @@ namespace ObroRix.UserControls {
         Boolean showPanel;
 
         // check IMU settings
-        showPanel = (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.TrackLine    ||
-                     appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.TrackRefPoint) &&
+        showPanel = (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering    ||
+                     appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.TrackSteering) &&
                     appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Ins;
         showPanel |= appController.OrSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.Ins;
 

@@ -115,7 +115,7 @@ namespace ObroRix.UserControls
 		void refreshTimer_Tick(object sender, EventArgs e)
 		{
 			// Virtual Plough visibility
-			if (implementGuidance == GuidanceType.GuidancePlough)
+			if (implementGuidance == GuidanceType.HydraulicPlough)
 			{
 				float actualWidthMean;
 				float center;
@@ -145,7 +145,7 @@ namespace ObroRix.UserControls
 				lblPloughAverageWidth.Text = appController.DisplayNumericValue(actualWidthMean, LengthUnit.Centimeter, LengthUnit.Millimeter, 2);
 				lblPloughCenterOffset.Text = appController.DisplayNumericValue(center, LengthUnit.Centimeter, LengthUnit.Millimeter, 2);
 			}
-            if (implementGuidance == GuidanceType.GuidanceOnlandPlough)
+            if (implementGuidance == GuidanceType.OnlandPlough)
             {
                 // Update onland plough
                 if (ops.FurrowLeft != flgFurrowLeft)
@@ -251,53 +251,53 @@ namespace ObroRix.UserControls
 		private void setObjectReferences()
 		{
 			// For "Registered Events" on GuidanceType _tractorTyp and _implementTyp
-			tractorGuidance = GuidanceType.GuidanceNone;
-			implementGuidance = GuidanceType.GuidanceNone;
+			tractorGuidance = GuidanceType.None;
+			implementGuidance = GuidanceType.None;
 
 			// Set Reference for Tractor
 			switch (appController.OrSettings.ActiveMachine.Guidance.Main)
 			{
-				case GuidanceType.GuidanceWheel:
-					tractorGuidance = GuidanceType.GuidanceWheel;
+				case GuidanceType.WheelSteering:
+					tractorGuidance = GuidanceType.WheelSteering;
 					ws = (WheelSteering)appController.OrNavigation.Main;
 					// Only the PID controllers that are subscribed here raise
 					// onParameterSetUpdate. Side-shift and plough steering have none.
 					ws.PID.ParameterSetUpdate += onParameterSetUpdate;
 					break;
 
-				case GuidanceType.GuidanceTrack:
-				case GuidanceType.GuidanceSmarTrac:
-					tractorGuidance = GuidanceType.GuidanceTrack;
+				case GuidanceType.TrackSteering:
+				case GuidanceType.DrainSteering:
+					tractorGuidance = GuidanceType.TrackSteering;
 					ts = (TrackSteering)appController.OrNavigation.Main;
 					ts.PID.ParameterSetUpdate += onParameterSetUpdate;
 					break;
 
-				case GuidanceType.GuidanceIsobus:
-				case GuidanceType.GuidanceIsobusEhv:
-					tractorGuidance = GuidanceType.GuidanceIsobus;
+				case GuidanceType.IsobusSteering:
+				case GuidanceType.IsobusSteeringDrain:
+					tractorGuidance = GuidanceType.IsobusSteering;
 					ibs = (IsobusSteering)appController.OrNavigation.Main;
 					ibs.PID.ParameterSetUpdate += onParameterSetUpdate;
 					break;
 
-				case GuidanceType.GuidanceSideShift:
-				case GuidanceType.GuidanceOnlandWheel:
-					implementGuidance = GuidanceType.GuidanceSideShift;
+				case GuidanceType.CenterShift:
+				case GuidanceType.CenterShiftCan:
+					implementGuidance = GuidanceType.CenterShift;
 					ss = (SideShiftSteering)appController.OrNavigation.Main;
 					break;
 
-				case GuidanceType.GuidancePlough:
-					implementGuidance = GuidanceType.GuidancePlough;
+				case GuidanceType.HydraulicPlough:
+					implementGuidance = GuidanceType.HydraulicPlough;
 					ps = (PloughSteering)appController.OrNavigation.Main;
 					break;
 
-				case GuidanceType.GuidancePloughCan:
+				case GuidanceType.CanModulePlough:
 					flgCanBasedSteering = true;
-					implementGuidance = GuidanceType.GuidancePlough;
+					implementGuidance = GuidanceType.HydraulicPlough;
 					psc = (PloughCanSteering)appController.OrNavigation.Main;
 					break;
 
-				case GuidanceType.GuidanceDualAxle:
-					tractorGuidance = GuidanceType.GuidanceDualAxle;
+				case GuidanceType.DualAxleSteering:
+					tractorGuidance = GuidanceType.DualAxleSteering;
 					dxs = (DualAxleSteering)appController.OrNavigation.Main;
 					dxs.frontAxlePid.ParameterSetUpdate += onParameterSetUpdate;
 					break;
@@ -306,27 +306,27 @@ namespace ObroRix.UserControls
 			// Set Reference for Implement
 			switch (appController.OrSettings.ActiveMachine.Guidance.Aux)
 			{
-				case GuidanceType.GuidanceSideShift:
-				case GuidanceType.GuidanceOnlandWheel:
-					implementGuidance = GuidanceType.GuidanceSideShift;
+				case GuidanceType.CenterShift:
+				case GuidanceType.CenterShiftCan:
+					implementGuidance = GuidanceType.CenterShift;
 					ss = (SideShiftSteering)appController.OrNavigation.Aux1;
 					break;
 
-				case GuidanceType.GuidanceDisk:
-					implementGuidance = GuidanceType.GuidanceDisk;
+				case GuidanceType.Disk:
+					implementGuidance = GuidanceType.Disk;
 					ds = (WheelSteering)appController.OrNavigation.Aux1;
 					ds.PID.ParameterSetUpdate += onParameterSetUpdate;
 					break;
 
-				case GuidanceType.GuidanceDiskCan:
+				case GuidanceType.DiskCan:
 					flgCanBasedSteering = true;
-					implementGuidance = GuidanceType.GuidanceDisk;
+					implementGuidance = GuidanceType.Disk;
 					dsc = (DiskCanSteering)appController.OrNavigation.Aux1;
 					break;
 
-				case GuidanceType.GuidanceOnlandPlough:
-				case GuidanceType.GuidanceOnlandTwin:
-					implementGuidance = GuidanceType.GuidanceOnlandPlough;
+				case GuidanceType.OnlandPlough:
+				case GuidanceType.OnlandPloughCan:
+					implementGuidance = GuidanceType.OnlandPlough;
 					ops = (OnlandPloughSteering)appController.OrNavigation.Aux1;
 					break;
 			}

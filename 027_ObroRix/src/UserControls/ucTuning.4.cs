@@ -141,7 +141,7 @@ namespace ObroRix.UserControls {
                 flgIsoBusTuning = false;
                 flgDualAxleTuning = false;
 
-                if (activeTabPage == 1 && tractorGuidance == GuidanceType.Ploeg) {
+                if (activeTabPage == 1 && tractorGuidance == GuidanceType.WheelSteering) {
                     flgTractorTuning = true;
                     pnlTuningWheel_Init();
                     pnlTuningWheel.Top = 0;
@@ -158,7 +158,7 @@ namespace ObroRix.UserControls {
                     pnlOptions.Visible = false;
                 }
 
-                if (activeTabPage == 1 && tractorGuidance == GuidanceType.MatrixTrack) {
+                if (activeTabPage == 1 && tractorGuidance == GuidanceType.TrackSteering) {
                     flgTrackTuning = true;
                     pnlTuningTrack_Init();
                     pnlTuningTrack.Top = 0;
@@ -177,7 +177,7 @@ namespace ObroRix.UserControls {
 
                 // The ISOBUS branch initialises its own data but lays out and shows the wheel
                 // panel, so the height and visibility are taken from pnlTuningWheel.
-                if (activeTabPage == 1 && tractorGuidance == GuidanceType.IsobusTc) {
+                if (activeTabPage == 1 && tractorGuidance == GuidanceType.IsobusSteering) {
                     flgIsoBusTuning = true;
                     pnlTuningIsoBus_Init();
                     pnlTuningWheel.Top = 0;
@@ -211,7 +211,7 @@ namespace ObroRix.UserControls {
                     pnlOptions.Visible = false;
                 }
 
-                if (activeTabPage == 2 && implementGuidance == GuidanceType.SideShift) {
+                if (activeTabPage == 2 && implementGuidance == GuidanceType.CenterShift) {
                     flgSideShiftTuning = true;
                     pnlTuningSideShift_Init();
                     pnlTuningSideShift.Top = 0;
@@ -230,7 +230,7 @@ namespace ObroRix.UserControls {
 
                 // The plow and onland plough branches set no tuning flag, so all flags remain
                 // false while those panels are shown.
-                if (activeTabPage == 2 && implementGuidance == GuidanceType.Plow) {
+                if (activeTabPage == 2 && implementGuidance == GuidanceType.HydraulicPlough) {
                     pnlTuningPloeg_Init();
                     pnlTuningPloeg.Top = 0;
                     pnlTuningPloeg.Left = 0;
@@ -262,7 +262,7 @@ namespace ObroRix.UserControls {
                     pnlOptions.Visible = false;
                 }
 
-                if (activeTabPage == 2 && implementGuidance == GuidanceType.Disc) {
+                if (activeTabPage == 2 && implementGuidance == GuidanceType.Disk) {
                     flgDiskTuning = true;
                     pnlTuningDisk_Init();
                     pnlTuningDisk.Top = 0;

@@ -236,8 +236,8 @@ namespace ObroRix.UserControls
         private void ucTuning_Load(object sender, EventArgs e)
         {
             // Execute dependening on settings
-            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.FrontImplement ||
-                appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.AmazoneOnlandPlough)
+            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough ||
+                appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough)
             {
                 btnImplement.Enabled = true;
                 btnImplement.Text = Controller.GetResourceString("lblPlough").ToUpper();
@@ -247,12 +247,12 @@ namespace ObroRix.UserControls
 
             // By De Morgan this is true when Main is one of WheelBase, Visual, OnBoardCAN,
             // DualAxleSteering or SemiOnBoardCAN, or is MIVATIX_IBS.
-            if (!((appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.WheelBase) &&
-                (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.Visual) &&
-                (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.OnBoardCAN) &&
+            if (!((appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.WheelSteering) &&
+                (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.TrackSteering) &&
+                (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.DrainSteering) &&
                 (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.DualAxleSteering) &&
-                (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.SemiOnBoardCAN)) ||
-                (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.MIVATIX_IBS))
+                (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.IsobusSteering)) ||
+                (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteeringDrain))
             {
                 btnTractor.Enabled = true;
                 // This runs after the front implement check, so a tractor steering type moves the
@@ -262,8 +262,8 @@ namespace ObroRix.UserControls
 
             // Rear implement or sprayer guidance runs last and makes the implement tab the start
             // page.
-            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplement ||
-                appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.Sprayer)
+            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShift ||
+                appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan)
             {
                 btnImplement.Enabled = true;
                 ActiveTabPage = 2;
@@ -271,12 +271,12 @@ namespace ObroRix.UserControls
 
             // Enables the implement tab when Aux is one of RearImplement, Sprayer, AuxBoomLeft,
             // AuxBoomRight or OnLand, or is Combine; the start page stays as it is.
-            if (!((appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.RearImplement) &&
-                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.Sprayer) &&
-                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.AuxBoomLeft) &&
-                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.AuxBoomRight) &&
-                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.OnLand)) ||
-                (appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.Combine))
+            if (!((appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.CenterShift) &&
+                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.CenterShiftCan) &&
+                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.Disk) &&
+                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.DiskCan) &&
+                (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.OnlandPlough)) ||
+                (appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughCan))
             {
                 btnImplement.Enabled = true;
             }
@@ -320,9 +320,9 @@ namespace ObroRix.UserControls
             // implement comparisons below both test against that one captured value.
             string Path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.UserSettings);
 
-            if ((tractorGuidance == GuidanceType.WheelBase) ||
-                (tractorGuidance == GuidanceType.Visual) ||
-                (tractorGuidance == GuidanceType.SemiOnBoardCAN))
+            if ((tractorGuidance == GuidanceType.WheelSteering) ||
+                (tractorGuidance == GuidanceType.TrackSteering) ||
+                (tractorGuidance == GuidanceType.IsobusSteering))
             {
                 // The tractor offset is written back to the user settings file only when it
                 // differs from the value captured at panel init, so closing without a change
@@ -352,9 +352,9 @@ namespace ObroRix.UserControls
                 }
             }
 
-            if ((implementGuidance == GuidanceType.AuxBoomLeft) ||
-                (implementGuidance == GuidanceType.RearImplement) ||
-                (implementGuidance == GuidanceType.OnLand))
+            if ((implementGuidance == GuidanceType.Disk) ||
+                (implementGuidance == GuidanceType.CenterShift) ||
+                (implementGuidance == GuidanceType.OnlandPlough))
             {
                 // Same write-back as for the tractor, but for the rear implement node, and only
                 // for the implement guidance types listed above.

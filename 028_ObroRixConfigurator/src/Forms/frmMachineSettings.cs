@@ -111,27 +111,27 @@ namespace ObroRix.Configurator.Forms
                 // that does not apply to that type shows an empty page instead of stale controls.
                 ucAuto1.Location = new System.Drawing.Point(0, 0);
                 ucAuto1.Size = tpAuto.Size;
-                ucAuto1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.teAutoSteer);
+                ucAuto1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering);
             }
             if (tpSideShift.Visible)
             {
                 ucSideShift1.Location = new System.Drawing.Point(0, 0);
                 ucSideShift1.Size = tpSideShift.Size;
                 // Side shift shows when either the Main or the Aux guidance type is side shift.
-                ucSideShift1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.teSideShift || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.teSideShift);
+                ucSideShift1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShift || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShift);
             }
             if (tpSchijf.Visible)
             {
                 ucDisk1.Location = new System.Drawing.Point(0, 0);
                 ucDisk1.Size = tpSchijf.Size;
                 // The disc control depends on the Aux type only.
-                ucDisk1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.teDisc);
+                ucDisk1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk);
             }
             if (tpTracks.Visible)
             {
                 ucTracks1.Location = new System.Drawing.Point(0, 0);
                 ucTracks1.Size = tpTracks.Size;
-                ucTracks1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.teLightbarGT || appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.teUTrack);
+                ucTracks1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainSteering || appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.TrackSteering);
             }
             // The ISOBUS control is only resized. Its visibility is never changed here, so it
             // stays as the designer left it.
@@ -144,7 +144,7 @@ namespace ObroRix.Configurator.Forms
             {
                 ucGrader1.Location = new System.Drawing.Point(0, 0);
                 ucGrader1.Size = tpGrader.Size;
-                ucGrader1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.teGrader ||  appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.teBladeControl);
+                ucGrader1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDigger ||  appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan);
             }
             if (tpPloeg.Visible)
             {
@@ -158,9 +158,9 @@ namespace ObroRix.Configurator.Forms
                 ucOnlandPlough1.Size = tpPloeg.Size;
                 
                 // ucPlough1 is shown only for a Main type of tePlough.
-                ucPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.tePlough);
+                ucPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough);
                 // ucOnlandPlough1 is shown only for an Aux type of teOnlandPlough.
-                ucOnlandPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.teOnlandPlough);
+                ucOnlandPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPlough);
             }
         }
         #endregion
@@ -318,40 +318,40 @@ namespace ObroRix.Configurator.Forms
             // default-values button is disabled when the tab changes.
             switch (appController.orSettings.ActiveMachine.Guidance.Main)
             {
-                case GuidanceType.teMiningDozer:
+                case GuidanceType.SteeringAssist:
                     tpAuto.Enabled = false;
                     tpTracks.Enabled = false;
                     tpControl.Enabled = false;
                     break;
-                case GuidanceType.teAutoSteer:
+                case GuidanceType.WheelSteering:
                     tpTracks.Enabled = false;
                     break;
-                case GuidanceType.teGuidance:
-                case GuidanceType.teSideShift:
+                case GuidanceType.CenterShiftCan:
+                case GuidanceType.CenterShift:
                     tpAuto.Enabled = false;
                     tpTracks.Enabled = false;
                     tpControl.Enabled = false;
                     break;
-                case GuidanceType.tePlough:
-                case GuidanceType.teHSkidding:
+                case GuidanceType.HydraulicPlough:
+                case GuidanceType.CanModulePlough:
                     tpAuto.Enabled = false;
                     tpTracks.Enabled = false;
                     tpControl.Enabled = false;
                     break;
-                case GuidanceType.teUTrack:
+                case GuidanceType.TrackSteering:
                     tpAuto.Enabled = false;
                     break;
-                case GuidanceType.teBladeControl:
-                case GuidanceType.teGrader:
-                    tpAuto.Enabled = false;
-                    tpTracks.Enabled = false;
-                    break;
-                case GuidanceType.teMoldBoard:
+                case GuidanceType.DrainDiggerCan:
+                case GuidanceType.DrainDigger:
                     tpAuto.Enabled = false;
                     tpTracks.Enabled = false;
                     break;
-                case GuidanceType.teLightbarGT:
-                case GuidanceType.teISOBUSInterface:
+                case GuidanceType.IsobusSteeringDrain:
+                    tpAuto.Enabled = false;
+                    tpTracks.Enabled = false;
+                    break;
+                case GuidanceType.DrainSteering:
+                case GuidanceType.IsobusSteering:
                     tpAuto.Enabled = false;
                     break;
             }
@@ -367,8 +367,8 @@ namespace ObroRix.Configurator.Forms
         {
             // The disk control group in the control tab shows for an Aux type of teDisc, or for a
             // Main type of teVariableRateControl.
-            ucControl1.grpDiskControl.Visible = appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.teDisc ||
-                                                    appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.teVariableRateControl;
+            ucControl1.grpDiskControl.Visible = appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk ||
+                                                    appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering;
         }
         #endregion
         #region Form controls

@@ -108,7 +108,7 @@ namespace ObroRix.Configurator.UserControls
 			// Before LoadSettings has run there is nothing to check, so this returns true and does
 			// not block leaving the screen.
 			if (!settingsLoaded) return true; //als settings nog niet geladen zijn, dan valideren niet nodig
-			if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.SteerByWire)
+			if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering)
 			{
 				if(!appController.orSettings.ActiveMachine.Steer.sensorCfg.Valid)
 				{

@@ -167,7 +167,7 @@ namespace ObroRix.Configurator.UserControls {
                 return true;
             }
 
-            if (appController.orSettings.ActiveMachine.Guidance.Aux == Mivatix.Common.GuidanceType.disk) {
+            if (appController.orSettings.ActiveMachine.Guidance.Aux == Mivatix.Common.GuidanceType.Disk) {
                 if (!appController.orSettings.ActiveMachine.Disk.sensorCfg.Valid) {
                     System.Windows.Forms.MessageBox.Show("Schijfsensor configuratie ongeldig!", "Informatie", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     return false;

@@ -114,67 +114,67 @@ namespace ObroRix.Configurator.UserControls
             // reload would change the stored type.
             switch (this.appController.orSettings.ActiveMachine.Guidance.Main)
             {
-                case GuidanceType.Assist:
+                case GuidanceType.SteeringAssist:
                     this.cmbSystem1Type.SelectedIndex = 0;
                     this.cmbGuidance1Type.SelectedIndex = 0;
                     break;
 
-                case GuidanceType.Auto:
+                case GuidanceType.WheelSteering:
                     this.cmbSystem1Type.SelectedIndex = 0;     
                     this.cmbGuidance1Type.SelectedIndex = 1;
                     break;
 
-                case GuidanceType.CanAuto:
+                case GuidanceType.IsobusSteering:
                     this.cmbSystem1Type.SelectedIndex = 1;
                     this.cmbGuidance1Type.SelectedIndex = 1;
                     break;
 
-                case GuidanceType.SideShift:
+                case GuidanceType.CenterShift:
                     this.cmbSystem1Type.SelectedIndex = 0;
                     this.cmbGuidance1Type.SelectedIndex = 2;
                     break;
 
-                case GuidanceType.CanSideShift:
+                case GuidanceType.CenterShiftCan:
                     this.cmbSystem1Type.SelectedIndex = 1;
                     this.cmbGuidance1Type.SelectedIndex = 2;
                     break;
 
-                case GuidanceType.TrailingPlough:
+                case GuidanceType.HydraulicPlough:
                     this.cmbSystem1Type.SelectedIndex = 0;
                     this.cmbGuidance1Type.SelectedIndex = 3;
                     break;
 
-                case GuidanceType.CanTrailingPlough:
+                case GuidanceType.CanModulePlough:
                     this.cmbSystem1Type.SelectedIndex = 1;
                     this.cmbGuidance1Type.SelectedIndex = 3;
                     break;
 
-                case GuidanceType.Track:
+                case GuidanceType.TrackSteering:
                     this.cmbSystem1Type.SelectedIndex = 0;
                     this.cmbGuidance1Type.SelectedIndex = 4;
                     break;
 
-                case GuidanceType.Grader:
+                case GuidanceType.DrainDigger:
                     this.cmbSystem1Type.SelectedIndex = 0;
                     this.cmbGuidance1Type.SelectedIndex = 5;
                     break;
 
-                case GuidanceType.CanTrack:
+                case GuidanceType.DrainDiggerCan:
                     this.cmbSystem1Type.SelectedIndex = 1;
                     this.cmbGuidance1Type.SelectedIndex = 4;
                     break;
 
-                case GuidanceType.Drainage:
+                case GuidanceType.DrainSteering:
                     this.cmbSystem1Type.SelectedIndex = 0;
                     this.cmbGuidance1Type.SelectedIndex = 6;
                     break;
 
-                case GuidanceType.DualCanAuto:
+                case GuidanceType.DualAxleSteering:
                     this.cmbSystem1Type.SelectedIndex = 1;
                     this.cmbGuidance1Type.SelectedIndex = 5;
                     break;
 
-                case GuidanceType.CanDrainage:
+                case GuidanceType.IsobusSteeringDrain:
                     this.cmbSystem1Type.SelectedIndex = 1;
                     this.cmbGuidance1Type.SelectedIndex = 6;
                     break;
@@ -183,42 +183,42 @@ namespace ObroRix.Configurator.UserControls
             // way. An auxiliary type with no case here leaves the boxes where they are.
             switch (this.appController.orSettings.ActiveMachine.Guidance.Aux)
             {
-                case GuidanceType.Manual:
+                case GuidanceType.None:
                     this.cmbSystem2Type.SelectedIndex = 0;
                     this.cmbGuidance2Type.SelectedIndex = 0;
                     break;
 
-                case GuidanceType.PassiveDiskSeeder:
+                case GuidanceType.Disk:
                     this.cmbSystem2Type.SelectedIndex = 0;
                     this.cmbGuidance2Type.SelectedIndex = 1;
                     break;
 
-                case GuidanceType.SideShiftPassive:
+                case GuidanceType.DiskCan:
                     this.cmbSystem2Type.SelectedIndex = 1;
                     this.cmbGuidance2Type.SelectedIndex = 1;
                     break;
 
-                case GuidanceType.SideShift:
+                case GuidanceType.CenterShift:
                     this.cmbSystem2Type.SelectedIndex = 0;
                     this.cmbGuidance2Type.SelectedIndex = 2;
                     break;
 
-                case GuidanceType.CanSideShift:
+                case GuidanceType.CenterShiftCan:
                     this.cmbSystem2Type.SelectedIndex = 1;
                     this.cmbGuidance2Type.SelectedIndex = 2;
                     break;
 
-                case GuidanceType.SideShiftActive:
+                case GuidanceType.OnlandPlough:
                     this.cmbSystem2Type.SelectedIndex = 0;
                     this.cmbGuidance2Type.SelectedIndex = 3;
                     break;
 
-                case GuidanceType.CanSideShiftActive:
+                case GuidanceType.OnlandPloughCan:
                     this.cmbSystem2Type.SelectedIndex = 1;
                     this.cmbGuidance2Type.SelectedIndex = 3;
                     break;
 
-                case GuidanceType.Plough:
+                case GuidanceType.PassiveImplement:
                     this.cmbSystem2Type.SelectedIndex = 0;
                     this.cmbGuidance2Type.SelectedIndex = 4;
                     break;
@@ -246,38 +246,38 @@ namespace ObroRix.Configurator.UserControls
             }
             if (sel == AttitudeDeterminationType.MivatixInsComp)
             {
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Assist;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Auto;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanAuto;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Track;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.SideShift;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanSideShift;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.SteeringAssist;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.TrackSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShift;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan;
             }
             if (sel == AttitudeDeterminationType.DynamIQAuto)
             {
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Assist;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Auto;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanAuto;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Track;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.SideShift;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanSideShift;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.TrailingPlough;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanTrailingPlough;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.SteeringAssist;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.TrackSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShift;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough;
             }
             if (sel == AttitudeDeterminationType.DynamIQFixedFrame)
             {
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Assist;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Auto;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanAuto;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Track;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.Drainage;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanDrainage;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualCanAuto;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.SteeringAssist;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.TrackSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainSteering;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteeringDrain;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering;
                 // This AND has to stay after the OR lines above. Fixed-frame compensation passes
                 // only when the guidance type is in the list and the auxiliary steering is also
                 // Manual. If an OR line were placed after it, a guidance type could pass while an
                 // auxiliary system is set.
-                valid &= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Manual;
+                valid &= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.None;
             }
             this.pctAdsWarning1.Visible = !valid;
         }
@@ -296,11 +296,11 @@ namespace ObroRix.Configurator.UserControls
             }
             if ((sel == AttitudeDeterminationType.MivatixInsComp) || (sel == AttitudeDeterminationType.DynamIQAuto))
             {
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.SideShift;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CanSideShift;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.PassiveDiskSeeder;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.SideShiftPassive;
-                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Plough;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShift;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShiftCan;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.DiskCan;
+                valid |= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.PassiveImplement;
             }
             this.pctAdsWarning2.Visible = !valid;
         }
@@ -311,8 +311,8 @@ namespace ObroRix.Configurator.UserControls
         /// </summary>
         private void ValidateSteeringCombo()
         {
-            bool valid = (this.appController.orSettings.ActiveMachine.Guidance.Main != GuidanceType.Assist) ||
-                (this.appController.orSettings.ActiveMachine.Guidance.Aux != GuidanceType.Plough);
+            bool valid = (this.appController.orSettings.ActiveMachine.Guidance.Main != GuidanceType.SteeringAssist) ||
+                (this.appController.orSettings.ActiveMachine.Guidance.Aux != GuidanceType.PassiveImplement);
             this.pctComboWarning.Visible = !valid;
         }
 
@@ -462,35 +462,35 @@ namespace ObroRix.Configurator.UserControls
                 switch (this.cmbGuidance1Type.SelectedIndex)
                 {
                     case 0:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.Assist;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.SteeringAssist;
                         break;
 
                     case 1:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.Auto;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.WheelSteering;
                         break;
 
                     case 2:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.SideShift;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CenterShift;
                         break;
 
                     case 3:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.TrailingPlough;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.HydraulicPlough;
                         break;
 
                     case 4:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.Track;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.TrackSteering;
                         break;
 
                     case 5:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.Grader;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.DrainDigger;
                         break;
 
                     case 6:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.Drainage;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.DrainSteering;
                         break;
 
                     default:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.Auto;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.WheelSteering;
                         break;
                 }
             }
@@ -499,35 +499,35 @@ namespace ObroRix.Configurator.UserControls
                 switch (this.cmbGuidance1Type.SelectedIndex)
                 {
                     case 0:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.Assist;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.SteeringAssist;
                         break;
 
                     case 1:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CanAuto;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.IsobusSteering;
                         break;
 
                     case 2:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CanSideShift;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CenterShiftCan;
                         break;
 
                     case 3:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CanTrailingPlough;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CanModulePlough;
                         break;
 
                     case 4:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CanTrack;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.DrainDiggerCan;
                         break;
 
                     case 5:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.DualCanAuto;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.DualAxleSteering;
                         break;
 
                     case 6:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CanDrainage;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.IsobusSteeringDrain;
                         break;
 
                     default:
-                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.CanAuto;
+                        this.appController.orSettings.ActiveMachine.Guidance.Main = GuidanceType.IsobusSteering;
                         break;
                 }
             }
@@ -537,16 +537,16 @@ namespace ObroRix.Configurator.UserControls
             // actually changes.
             switch (this.appController.orSettings.ActiveMachine.Guidance.Main)
             {
-                case GuidanceType.Auto:
-                case GuidanceType.CanAuto:
+                case GuidanceType.WheelSteering:
+                case GuidanceType.IsobusSteering:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.Tractor;
                     this.cmbAttitude1Type.Enabled = true;
                     this.cmbSystem2Type.Enabled = true;
                     this.cmbGuidance2Type.Enabled = true;
                     break;
 
-                case GuidanceType.SideShift:
-                case GuidanceType.CanSideShift:
+                case GuidanceType.CenterShift:
+                case GuidanceType.CenterShiftCan:
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.Implement;
                     this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
                     this.cmbAttitude1Type.Enabled = true;
@@ -558,8 +558,8 @@ namespace ObroRix.Configurator.UserControls
                     this.cmbAttitude2Type.Enabled = false;
                     break;
 
-                case GuidanceType.TrailingPlough:
-                case GuidanceType.CanTrailingPlough:
+                case GuidanceType.HydraulicPlough:
+                case GuidanceType.CanModulePlough:
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.Plough;
                     this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
                     this.cmbAttitude1Type.Enabled = true;
@@ -571,15 +571,15 @@ namespace ObroRix.Configurator.UserControls
                     this.cmbAttitude2Type.Enabled = false;
                     break;
 
-                case GuidanceType.Track:
+                case GuidanceType.TrackSteering:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.TrackedTractor;
                     this.cmbAttitude1Type.Enabled = true;
                     this.cmbSystem2Type.Enabled = true;
                     this.cmbGuidance2Type.Enabled = true;
                     break;
 
-                case GuidanceType.Grader:
-                case GuidanceType.CanTrack:
+                case GuidanceType.DrainDigger:
+                case GuidanceType.DrainDiggerCan:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.Tractor;
                     // Grader and CanTrack lock the main attitude to index 0 and disable the
                     // auxiliary row.
@@ -593,8 +593,8 @@ namespace ObroRix.Configurator.UserControls
                     this.cmbAttitude2Type.Enabled = false;
                     break;
 
-                case GuidanceType.Drainage:
-                case GuidanceType.CanDrainage:
+                case GuidanceType.DrainSteering:
+                case GuidanceType.IsobusSteeringDrain:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.TrackedTractor;
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.None;
                     this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
@@ -611,7 +611,7 @@ namespace ObroRix.Configurator.UserControls
                     this.cmbAttitude2Type.Enabled = false;
                     break;
 
-                case GuidanceType.DualCanAuto:
+                case GuidanceType.DualAxleSteering:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.Tractor;
                     this.cmbAttitude1Type.SelectedIndex = 3;
                     this.cmbAttitude1Type.Enabled = false;
@@ -656,27 +656,27 @@ namespace ObroRix.Configurator.UserControls
                 switch (this.cmbGuidance2Type.SelectedIndex)
                 {
                     case 0:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.Manual;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.None;
                         break;
 
                     case 1:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.PassiveDiskSeeder;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.Disk;
                         break;
 
                     case 2:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.SideShift;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.CenterShift;
                         break;
 
                     case 3:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.SideShiftActive;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.OnlandPlough;
                         break;
 
                     case 4:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.Plough;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.PassiveImplement;
                         break;
 
                     default:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.Manual;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.None;
                         break;
                 }
             }
@@ -685,23 +685,23 @@ namespace ObroRix.Configurator.UserControls
                 switch (this.cmbGuidance2Type.SelectedIndex)
                 {
                     case 0:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.Manual;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.None;
                         break;
 
                     case 1:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.SideShiftPassive;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.DiskCan;
                         break;
 
                     case 2:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.CanSideShift;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.CenterShiftCan;
                         break;
 
                     case 3:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.CanSideShiftActive;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.OnlandPloughCan;
                         break;
 
                     default:
-                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.Manual;
+                        this.appController.orSettings.ActiveMachine.Guidance.Aux = GuidanceType.None;
                         break;
                 }
             }
@@ -710,13 +710,13 @@ namespace ObroRix.Configurator.UserControls
             // hitched Implement and enables the box.
             switch (this.appController.orSettings.ActiveMachine.Guidance.Aux)
             {
-                case GuidanceType.Manual:
+                case GuidanceType.None:
                     this.cmbAttitude2Type.SelectedIndex = 0;
                     this.cmbAttitude2Type.Enabled = false;
                     break;
 
-                case GuidanceType.SideShiftActive:
-                case GuidanceType.CanSideShiftActive:
+                case GuidanceType.OnlandPlough:
+                case GuidanceType.OnlandPloughCan:
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.PloughSide;
                     this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
                     this.cmbAttitude2Type.SelectedIndex = 0;

@@ -165,15 +165,15 @@ namespace ObroRix.Configurator.UserControls
             grpFixedFrame.Enabled = (appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.FixedFrame);
             // Drift compensation is only offered for IBG and RDG guidance; a disabled box is also
             // cleared, so the false value gets saved.
-            chkEnableDriftComp.Enabled = appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IBG || 
-                                         appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.RDG;
+            chkEnableDriftComp.Enabled = appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteering || 
+                                         appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering;
 
             if (!chkEnableDriftComp.Enabled)
                 chkEnableDriftComp.Checked = false;
 
             // With IBG_HDT and Fusion, only aux pitch compensation is offered, whatever the aux
             // attitude mode is.
-            if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IBG_HDT && appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Fusion)
+            if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering && appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Fusion)
             {
                 chkEnablePitchMain.Enabled = false;
                 chkEnablePitchAux.Enabled = true;

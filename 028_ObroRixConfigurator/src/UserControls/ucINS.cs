@@ -112,7 +112,7 @@ namespace ObroRix.Configurator.UserControls
 			appController.orSettings.ActiveMachine.AuxINS.SetDefaults();
 			appController.StatusMessage.WriteLine("Default values for INS (aux1)");
 			// Turn detection defaults to on only for tractor guidance.
-			if (appController.orSettings.ActiveMachine.Guidance.Main == Mivatix.Common.GuidanceType.Tractor)
+			if (appController.orSettings.ActiveMachine.Guidance.Main == Mivatix.Common.GuidanceType.WheelSteering)
 			{
 				appController.orSettings.ActiveMachine.MainINS.UseTurnDetection = true;
 			}

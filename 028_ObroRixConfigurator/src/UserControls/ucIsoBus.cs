@@ -84,7 +84,7 @@ namespace ObroRix.Configurator.UserControls {
 			bool validated = true;
 
 			try {
-                if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceMode.Machine &&
+                if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteering &&
                     appController.orSettings.ActiveSystem.CanHardware == CanManufacturer.None)
 				{
 					string msgCaption = Controller.GetResourceString("lblWarning");
@@ -95,7 +95,7 @@ namespace ObroRix.Configurator.UserControls {
 				// SelectedValue is compared with Equals on the boxed key. If nothing is selected,
 				// SelectedValue is null, the call throws, and the catch block reports it as a
 				// general error on the ISOBUS tab instead of this warning.
-				if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceMode.Machine &&
+				if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteering &&
 				    cmbSteeringControllerType.SelectedValue.Equals(IbsStuHardwareType.None))
 				{
 					string msgCaption = Controller.GetResourceString("lblWarning");
@@ -107,11 +107,11 @@ namespace ObroRix.Configurator.UserControls {
                 // other than Machine clears it to None. This runs after the two checks, so those
                 // checks only apply in Machine mode, and the forced value is what gets saved
                 // below.
-                if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceMode.Coordinated)
+                if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering)
 				    cmbSteeringControllerType.SelectedValue = IbsStuHardwareType.MultiToolTrac;
-                else if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceMode.Tramline)
+                else if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteeringDrain)
 				    cmbSteeringControllerType.SelectedValue = IbsStuHardwareType.MIVATIX;
-                else if (appController.orSettings.ActiveMachine.Guidance.Main != GuidanceMode.Machine)
+                else if (appController.orSettings.ActiveMachine.Guidance.Main != GuidanceType.IsobusSteering)
 				    cmbSteeringControllerType.SelectedValue = IbsStuHardwareType.None;
 
 

@@ -341,8 +341,8 @@ namespace ObroRix.Configurator.UserControls
 				tmrUpdate.Enabled = true;
 				
 				steering.Settings.UseCanModule = (
-					appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.AutoSteerBC9000 ||
-					appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.AutoSteerBC9000);
+					appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan ||
+					appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShiftCan);
 				
 				if (steering.Settings.UseCanModule) {
 					lblSideShiftSystem.Text = "CAN";
