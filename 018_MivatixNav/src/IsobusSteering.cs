@@ -111,7 +111,7 @@ namespace Mivatix.Nav
             if (!this.initialized)
             {
                 this.initialized = true;
-                if (this.myTNC.StuType == IbsStuHardwareType.UNKNOWN)
+                if (this.myTNC.StuType == IbsStuHardwareType.MIVATIX)
                 {
                     myTNC.Send((myTNC.mySTU as IbsEcu).RequestParameter(64255));
                 }
@@ -128,7 +128,7 @@ namespace Mivatix.Nav
                 {
                     calculatedSteeringValue = calculatedSteeringValue * (-1); 
                 }
-                if (this.myTNC.mySTU.HardwareType == IbsStuHardwareType.UNKNOWN && (this.myTNC.mySTU.ActuatorType == IbsActuatorType.SU || this.myTNC.mySTU.ActuatorType == IbsActuatorType.H_Pump))
+                if (this.myTNC.mySTU.HardwareType == IbsStuHardwareType.MIVATIX && (this.myTNC.mySTU.ActuatorType == IbsActuatorType.SU || this.myTNC.mySTU.ActuatorType == IbsActuatorType.H_Pump))
                 {
                     calculatedSteeringValue = calculatedSteeringValue * (-1);
                 }

@@ -18,7 +18,7 @@ namespace Mivatix.Eldavo
         {
             // The steering unit partner is created with this hardware type, so it has to be set
             // before InitPartnerDevices runs.
-            StuType = IbsStuHardwareType.SteeringWheel;
+            StuType = IbsStuHardwareType.None;
 
             SourceAddress = (byte)29; 
             

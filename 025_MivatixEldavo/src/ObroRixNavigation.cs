@@ -20,11 +20,11 @@ using Mivatix.Common;
             // construction before any state is set or the connection handler is attached.
             switch (type)
             {
-                case IbsStuHardwareType.AHRS:
-                case IbsStuHardwareType.RTK:
-                case IbsStuHardwareType.HUB:
-                case IbsStuHardwareType.MSRTK:
-                case IbsStuHardwareType.NAV:
+                case IbsStuHardwareType.MIVATIX:
+                case IbsStuHardwareType.OEM:
+                case IbsStuHardwareType.SelvodexCondor:
+                case IbsStuHardwareType.AsaLift:
+                case IbsStuHardwareType.MultiToolTrac:
                     break;
                 default:
                     throw new ArgumentException("Invalid steering type");
@@ -45,7 +45,7 @@ using Mivatix.Common;
             };
             // This overrides the initializer value: only an RTK unit claims a self-configurable
             // address, all other types keep the fixed source address 0x1C.
-            name.SelfConfigurableAddress = StuType == IbsStuHardwareType.RTK;
+            name.SelfConfigurableAddress = StuType == IbsStuHardwareType.OEM;
             NAME = name;
             // The handler is attached once per instance and is never detached here, so each
             // partner connection raises it for the lifetime of this object.
@@ -121,14 +121,14 @@ using Mivatix.Common;
             // unit is not pre-registered and has to be found through its own address claim.
             switch (StuType)
             {
-                case IbsStuHardwareType.AHRS:
-                case IbsStuHardwareType.HUB:
+                case IbsStuHardwareType.MIVATIX:
+                case IbsStuHardwareType.SelvodexCondor:
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(stuNAME, 0x13));
                     break;
-                case IbsStuHardwareType.MSRTK:
+                case IbsStuHardwareType.AsaLift:
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(stuNAME, 0x20));
                     break;
-                case IbsStuHardwareType.RTK:
+                case IbsStuHardwareType.OEM:
                     break;
             }
 

@@ -105,22 +105,22 @@ namespace Mivatix.Eldavo
                 return ImplementTrackingState();
             switch (HardwareType)
             {
-                case IbsStuHardwareType.MTxxxB_GREENSTAR3:
+                case IbsStuHardwareType.ChallengerMtBseries:
                     msgMTxxxBGuidanceCommand.CurvatureCommand = CommandStatus;
                     msgMTxxxBGuidanceCommand.DesiredCurvature = DesiredCurvature;
                     return msgMTxxxBGuidanceCommand.ToIbsMessage(MasterAddress, this.SourceAddress);
-                case IbsStuHardwareType.FENDT_VARIO_GUIDE_NOLINK:
+                case IbsStuHardwareType.FendtVarioGuideContainer:
                     msgFendtVarioGuide.GuidanceOn = CommandStatus == CurvatureCommandStatus.IntendedToSteer;
                     // The curvature is shifted so 0x7D80 maps to valve position 0. For example,
                     // 0x7D80+100 becomes 100. The short cast wraps for values far from the centre.
                     msgFendtVarioGuide.ValvePosition = (short)(DesiredCurvature - 0x7D80);
                     return msgFendtVarioGuide.ToIbsMessage(MasterAddress, this.SourceAddress);
-                case IbsStuHardwareType.FENDT_VARIO_GUIDE_LINK:
+                case IbsStuHardwareType.FendtVarioGuideIntegrated:
                     // With the link variant, guidance stays on regardless of CommandStatus.
                     msgFendtVarioGuide.GuidanceOn = true;
                     msgFendtVarioGuide.ValvePosition = (short)(DesiredCurvature - 0x7D80);
                     return msgFendtVarioGuide.ToIbsMessage(MasterAddress, this.SourceAddress);
-                case IbsStuHardwareType.MTT_87X:
+                case IbsStuHardwareType.MultiToolTrac:
                     msgMttSteeringCommand.FrontAxleSteeringCommand = CommandStatus;
                     msgMttSteeringCommand.RearAxleSteeringCommand = CommandStatusRear;
                     return msgMttSteeringCommand.ToIbsMessage(MasterAddress, this.SourceAddress);
@@ -133,7 +133,7 @@ namespace Mivatix.Eldavo
 
         public IbsMessage ImplementTrackingState()
         {
-            if (HardwareType == IbsStuHardwareType.MTT_87X)
+            if (HardwareType == IbsStuHardwareType.MultiToolTrac)
                 return msgMttTrackingStatus.ToIbsMessage(MasterAddress, this.SourceAddress);
             else
                 return msgImplementGuidanceCommand.ToIbsMessage(MasterAddress, this.SourceAddress);
@@ -155,7 +155,7 @@ namespace Mivatix.Eldavo
                 return "";
             // When several fields are bad, the last matching switch wins, so only one reason is
             // returned.
-            if(HardwareType == IbsStuHardwareType.MTxxxB_GREENSTAR3)
+            if(HardwareType == IbsStuHardwareType.ChallengerMtBseries)
             {
                 switch(msgMTxxxBGuidanceStatus.SteeringWheel) 
                 {
@@ -226,7 +226,7 @@ namespace Mivatix.Eldavo
             if (!MonitorActuatorPower)
                 return;
             // This hardware and actuator combination is never power-monitored.
-            if (HardwareType == IbsStuHardwareType.GUSS_TMA_2_3_4 && ActuatorType == IbsActuatorType.Viatronic_TMX)
+            if (HardwareType == IbsStuHardwareType.MIVATIX && ActuatorType == IbsActuatorType.Viatronic_TMX)
                 return;
 
             // A failure fires only on the falling edge across 10.0 V. The start value of 12.0 lets
@@ -261,7 +261,7 @@ namespace Mivatix.Eldavo
         {
             // The hardware type must be set before this runs, because each branch creates only the
             // messages its variant uses. Unused message structs stay at their defaults.
-            if (HardwareType == IbsStuHardwareType.GUSS_TMA_2_3_4)
+            if (HardwareType == IbsStuHardwareType.MIVATIX)
             {
                 EcuStatus = new EcuStatusMessage();
                 msgGuidanceCommand = new GuidanceSystemCommand();
@@ -269,20 +269,20 @@ namespace Mivatix.Eldavo
                 msgInputStatusS2 = new InputStatusMessageS2();
                 msgMeasResults = new MeasurementResultsMessage();
             }
-            if (HardwareType == IbsStuHardwareType.FENDT_VARIO_GUIDE_NOLINK
-                || HardwareType == IbsStuHardwareType.FENDT_VARIO_GUIDE_LINK)
+            if (HardwareType == IbsStuHardwareType.FendtVarioGuideContainer
+                || HardwareType == IbsStuHardwareType.FendtVarioGuideIntegrated)
             {
                 msgFendtVarioGuide = new FendtValveControl();
                 msgFendtWheelStatus = new FendtWheelStatus();
                 msgFendtValveStatus = new FendtValveStatus();
                 msgFendtGuidanceStatus = new FendtAutoGuideStatus();
             }
-            if (HardwareType == IbsStuHardwareType.MTxxxB_GREENSTAR3)
+            if (HardwareType == IbsStuHardwareType.ChallengerMtBseries)
             {
                 msgMTxxxBGuidanceCommand = new GuidanceSystemCommand_MTxxxB();
                 msgMTxxxBGuidanceStatus = new GuidanceMachineStatus_MTxxxB();
             }
-            if (HardwareType == IbsStuHardwareType.MTT_87X)
+            if (HardwareType == IbsStuHardwareType.MultiToolTrac)
             {
                 msgMttSteeringStatus = new MttSteeringStatus();
                 msgMttSteeringCommand = new MttSteeringCommand();
@@ -318,7 +318,7 @@ namespace Mivatix.Eldavo
 
         private void parsePropAMsg(IbsMessage message)
         {
-            if (HardwareType == IbsStuHardwareType.MTxxxB_GREENSTAR3)
+            if (HardwareType == IbsStuHardwareType.ChallengerMtBseries)
             {
                 // The id is read little-endian from bytes 0 and 1, so the wire bytes are F0 20.
                 var id = BitConverter.ToUInt16(message.Data, 0);
@@ -328,7 +328,7 @@ namespace Mivatix.Eldavo
                     resetWatchdog();
                 }
             }
-            else if (HardwareType == IbsStuHardwareType.MTT_87X)
+            else if (HardwareType == IbsStuHardwareType.MultiToolTrac)
             {
                 if(message.Data[0] == 0x01)
                 {
@@ -467,7 +467,7 @@ namespace Mivatix.Eldavo
                     msgFendtValveStatus.Parse(message);
                     var valveStatus = msgFendtValveStatus.HydraulicsStatus;
                     // Engage fires only on the link variant, when the hydraulics status leaves 0.
-                    if (HardwareType == IbsStuHardwareType.FENDT_VARIO_GUIDE_LINK
+                    if (HardwareType == IbsStuHardwareType.FendtVarioGuideIntegrated
                         && prevValveStatus == 0
                         && valveStatus != 0 && EngageAutoSteer != null)
                         EngageAutoSteer(this, EventArgs.Empty);
@@ -535,17 +535,17 @@ namespace Mivatix.Eldavo
                 }
                 switch (HardwareType)
                 {
-                    case IbsStuHardwareType.MTT_87X:
+                    case IbsStuHardwareType.MultiToolTrac:
                         return msgMttSteeringStatus.FrontAxleReadiness == SteeringSystemReadinessType.SystemIsReady
                                && msgMttSteeringStatus.RearAxleReadiness == SteeringSystemReadinessType.SystemIsReady;
-                    case IbsStuHardwareType.MTxxxB_GREENSTAR3:
+                    case IbsStuHardwareType.ChallengerMtBseries:
                         return msgMTxxxBGuidanceStatus.Gearbox == MTxxxB_Gearbox.Forward
                                && msgMTxxxBGuidanceStatus.GearCorrect == MTxxxB_GearCorrect.Correct
                                && msgMTxxxBGuidanceStatus.RoadModes == MTxxxB_RoadModes.NotActive
                                && msgMTxxxBGuidanceStatus.SteeringWheel == MTxxxB_SteeringWheel.NotUsed
                                && msgMTxxxBGuidanceStatus.SystemReadiness == MTxxxB_SystemReadiness.SystemIsReady;
-                    case IbsStuHardwareType.FENDT_VARIO_GUIDE_NOLINK:
-                    case IbsStuHardwareType.FENDT_VARIO_GUIDE_LINK:
+                    case IbsStuHardwareType.FendtVarioGuideContainer:
+                    case IbsStuHardwareType.FendtVarioGuideIntegrated:
                         return msgFendtGuidanceStatus.AutoGuideStatus;
                     case IbsStuHardwareType.GUSS_TMA_2_3_4_CAC:
                     case IbsStuHardwareType.GUSS_TMA_2_3_4_DEREK_BULLENS:
@@ -611,19 +611,19 @@ namespace Mivatix.Eldavo
 
         public bool IsSideShiftController
         {
-            get { return HardwareType == IbsStuHardwareType.GUSS_TMA_2_3_4 && ApplicationType == IbsStuApplicationType.SUPEREASY; }
+            get { return HardwareType == IbsStuHardwareType.MIVATIX && ApplicationType == IbsStuApplicationType.SUPEREASY; }
         }
 
         public bool IsDiskController
         {
-            get { return HardwareType == IbsStuHardwareType.GUSS_TMA_2_3_4 && ApplicationType == IbsStuApplicationType.IMPLEMENT; }
+            get { return HardwareType == IbsStuHardwareType.MIVATIX && ApplicationType == IbsStuApplicationType.IMPLEMENT; }
         }
 
         public bool IsPloughController
         {
             get
             {
-                return HardwareType == IbsStuHardwareType.GUSS_TMA_2_3_4 && 
+                return HardwareType == IbsStuHardwareType.MIVATIX && 
                     (ApplicationType == IbsStuApplicationType.GRUBBER || ApplicationType == IbsStuApplicationType.PLOUGH ||
                     ApplicationType == IbsStuApplicationType.SPADER);
             }
@@ -631,7 +631,7 @@ namespace Mivatix.Eldavo
 
         public bool IsFourWheelSteeringController
         {
-            get { return HardwareType == IbsStuHardwareType.GUSS_TMA_2_3_4 && (ApplicationType == IbsStuApplicationType.FOURWHEEL && WheelSteering != WheelSteeringType.Default); }
+            get { return HardwareType == IbsStuHardwareType.MIVATIX && (ApplicationType == IbsStuApplicationType.FOURWHEEL && WheelSteering != WheelSteeringType.Default); }
         }
 
 
@@ -644,7 +644,7 @@ namespace Mivatix.Eldavo
         {
             get
             {
-                if (HardwareType == IbsStuHardwareType.MTxxxB_GREENSTAR3)
+                if (HardwareType == IbsStuHardwareType.ChallengerMtBseries)
                 {
                     return msgMTxxxBGuidanceStatus.EstimatedCurvature;
                 }                
@@ -803,11 +803,11 @@ namespace Mivatix.Eldavo
         { 
             get
             {
-                return HardwareType == IbsStuHardwareType.MTT_87X ? msgMttTrackingStatus.HeadingError : msgImplementGuidanceCommand.HeadingError;
+                return HardwareType == IbsStuHardwareType.MultiToolTrac ? msgMttTrackingStatus.HeadingError : msgImplementGuidanceCommand.HeadingError;
             }
             set
             {
-                if(HardwareType == IbsStuHardwareType.MTT_87X)
+                if(HardwareType == IbsStuHardwareType.MultiToolTrac)
                 {
                     msgMttTrackingStatus.HeadingError = value;
                 }
@@ -822,11 +822,11 @@ namespace Mivatix.Eldavo
         { 
             get
             {
-                return HardwareType == IbsStuHardwareType.MTT_87X ? msgMttTrackingStatus.TrackingErrorOkay : msgImplementGuidanceCommand.TrackingErrorOkay;
+                return HardwareType == IbsStuHardwareType.MultiToolTrac ? msgMttTrackingStatus.TrackingErrorOkay : msgImplementGuidanceCommand.TrackingErrorOkay;
             }
             set
             {
-                if(HardwareType == IbsStuHardwareType.MTT_87X)
+                if(HardwareType == IbsStuHardwareType.MultiToolTrac)
                 {
                     msgMttTrackingStatus.TrackingErrorOkay = value;
                 }
@@ -876,11 +876,11 @@ namespace Mivatix.Eldavo
         {
             get
             {
-                return HardwareType == IbsStuHardwareType.MTT_87X ? msgMttSteeringStatus.FrontAxleSteeringAngle : msgSteeringAngleStatus.FrontAxleSteeringAngle;
+                return HardwareType == IbsStuHardwareType.MultiToolTrac ? msgMttSteeringStatus.FrontAxleSteeringAngle : msgSteeringAngleStatus.FrontAxleSteeringAngle;
             }
             set
             {
-                if(HardwareType == IbsStuHardwareType.MTT_87X)
+                if(HardwareType == IbsStuHardwareType.MultiToolTrac)
                 {
                     msgMttSteeringCommand.FrontAxleSteeringAngle = value;
                 }
@@ -891,11 +891,11 @@ namespace Mivatix.Eldavo
         {
             get
             {
-                return HardwareType == IbsStuHardwareType.MTT_87X ? msgMttSteeringStatus.RearAxleSteeringAngle : msgSteeringAngleStatus.RearAxleSteeringAngle;
+                return HardwareType == IbsStuHardwareType.MultiToolTrac ? msgMttSteeringStatus.RearAxleSteeringAngle : msgSteeringAngleStatus.RearAxleSteeringAngle;
             }
             set
             {
-                if(HardwareType == IbsStuHardwareType.MTT_87X)
+                if(HardwareType == IbsStuHardwareType.MultiToolTrac)
                 {
                     msgMttSteeringCommand.RearAxleSteeringAngle = value;
                 }
@@ -929,13 +929,13 @@ namespace Mivatix.Eldavo
             {
                 // True for every type outside this list. The harvester test is redundant unless it
                 // is also in the list.
-                return (HardwareType != IbsStuHardwareType.FENDT_VARIO_GUIDE_LINK
+                return (HardwareType != IbsStuHardwareType.FendtVarioGuideIntegrated
                        && HardwareType != IbsStuHardwareType.GUSS_TMA_2_3_4_CAC
                        && HardwareType != IbsStuHardwareType.GUSS_TMA_2_3_4_DEREK_BULLENS
                        && HardwareType != IbsStuHardwareType.GUSS_TMA_2_3_4_JBW
                        && HardwareType != IbsStuHardwareType.GUSS_TMA_2_3_4_MORTH
                        && HardwareType != IbsStuHardwareType.GUSS_TMA_2_3_4_PLUS
-                       && HardwareType != IbsStuHardwareType.FENDT_VARIO_GUIDE_NOLINK
+                       && HardwareType != IbsStuHardwareType.FendtVarioGuideContainer
                        && HardwareType != IbsStuHardwareType.GUSS_TMA_2_3_4_SYN
                        && HardwareType != IbsStuHardwareType.GUSS_TMA_2_3_4_ISO)
                        || HardwareType == IbsStuHardwareType.CASED_HARVESTER_IBS;

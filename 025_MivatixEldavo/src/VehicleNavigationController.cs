@@ -221,7 +221,7 @@ namespace Mivatix.Eldavo
                 mySTU.MonitorActuatorPower = MonitorActuatorPower;
                 if (!MonitorActuatorPower) myIsoBus.WriteStatusUpdate(Label, "Disable actuator power watchdog");
 
-                if (StuType == IbsStuHardwareType.STU530)
+                if (StuType == IbsStuHardwareType.MIVATIX)
                 {
                     myIsoBus.MyEventGen.Add(1000, RequestStuInfo, null);
                     myIsoBus.MyEventGen.Add(1000, RequestStuVersion, null);
@@ -231,8 +231,8 @@ namespace Mivatix.Eldavo
                 // Only Sauer-Danfoss units relay engage requests, and only STU530 units relay
                 // failures and diagnostics. Disengage is relayed for every type.
                 mySTU.DisengageAutoSteer += OnDisengageAutoSteerRequest;
-                if (StuType == IbsStuHardwareType.SAUER_DANFOSS) mySTU.EngageAutoSteer += OnEngageAutoSteerRequest;
-                if (StuType == IbsStuHardwareType.STU530)
+                if (StuType == IbsStuHardwareType.OEM) mySTU.EngageAutoSteer += OnEngageAutoSteerRequest;
+                if (StuType == IbsStuHardwareType.MIVATIX)
                 {
                     mySTU.FailureDetected += OnFailureDetected;
                     mySTU.DiagnosticMessageReceived += OnDiagnosticMessageReceived;
@@ -336,7 +336,7 @@ namespace Mivatix.Eldavo
         private void RequestStuInfo(object sender, EventArgs e)
         {
             // Request parameters from STU (STU530 only) once:
-            if (mySTU.HardwareType == IbsStuHardwareType.STU530 && !flgRequestStuPrmsComplete)
+            if (mySTU.HardwareType == IbsStuHardwareType.MIVATIX && !flgRequestStuPrmsComplete)
             {
                 try
                 {

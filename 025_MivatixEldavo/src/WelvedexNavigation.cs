@@ -43,7 +43,7 @@ namespace Mivatix.Eldavo
             // this unit if these match what it expects.
             switch (StuType)
             {
-                case IbsStuHardwareType.IntelliSteer:
+                case IbsStuHardwareType.AmazonePantera:
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)317;
                     TempName.IndustryGroup = IG.AgriculturalAndForestry;
@@ -51,7 +51,7 @@ namespace Mivatix.Eldavo
                     break;
                 // TrueTracker is the only type that claims the Global industry group for this
                 // unit.
-                case IbsStuHardwareType.TrueTracker:
+                case IbsStuHardwareType.MfAutoGuideIntegrated:
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)116;
                     TempName.IndustryGroup = IG.Global;
@@ -59,44 +59,44 @@ namespace Mivatix.Eldavo
                     break;
                 // Fixed-address types pair SelfConfigurableAddress false with an explicit
                 // SourceAddress so the claimed address does not move.
-                case IbsStuHardwareType.EssIbs:
+                case IbsStuHardwareType.MfAutoGuide:
                     SourceAddress = 30;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
                     TempName.IndustryGroup = IG.AgriculturalAndForestry;
                     TempName.DeviceClass = DC.Tractor;
                     break;
-                case IbsStuHardwareType.EssEcu:
+                case IbsStuHardwareType.MfSmartTouchTablet:
                     SourceAddress = 171;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
                     TempName.IndustryGroup = IG.AgriculturalAndForestry;
                     TempName.DeviceClass = DC.Tractor;
                     break;
-                case IbsStuHardwareType.DistanceSens:
+                case IbsStuHardwareType.DeutzFahrAgrosky:
                     SourceAddress = 44;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)102;
                     TempName.IndustryGroup = IG.AgriculturalAndForestry;
                     TempName.DeviceClass = DC.Tractor;
                     break;
-                case IbsStuHardwareType.LegacyAutoPilot:
+                case IbsStuHardwareType.DeutzFahrAgroskyPved:
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)116;
                     TempName.IndustryGroup = IG.AgriculturalAndForestry;
                     TempName.DeviceClass = DC.NonSpecific;
                     break;                    
-                case IbsStuHardwareType.AutoPilot:
-                case IbsStuHardwareType.TaskController:
-                case IbsStuHardwareType.WelvedexGuide:
-                case IbsStuHardwareType.DealerGuide:
+                case IbsStuHardwareType.ChallengerMtBseries:
+                case IbsStuHardwareType.ChallengerMtCDseries:
+                case IbsStuHardwareType.ClaasAtpReady:
+                case IbsStuHardwareType.ClaasXerionAtpReady:
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
                     TempName.IndustryGroup = IG.AgriculturalAndForestry;
                     TempName.DeviceClass = DC.Tractor;
                     break;
-                case IbsStuHardwareType.VarioGuide:
-                case IbsStuHardwareType.VarioTask:
+                case IbsStuHardwareType.FendtVarioGuideContainer:
+                case IbsStuHardwareType.FendtVarioGuideIntegrated:
                     SourceAddress = 44;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
@@ -105,7 +105,7 @@ namespace Mivatix.Eldavo
                     break;
                 // EssEhr sets its own address yet stays self-configurable, unlike the other types
                 // that set one.
-                case IbsStuHardwareType.EssEhr:
+                case IbsStuHardwareType.SauerDanfossPved:
                     SourceAddress = 170;
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)317;
@@ -234,7 +234,7 @@ namespace Mivatix.Eldavo
 
             switch (StuType)
             {
-                case IbsStuHardwareType.IntelliSteer:
+                case IbsStuHardwareType.AmazonePantera:
                     TempName.ManufacturerCode = (MC)102;
                     TempName.Function = 134;
                     TempName.FunctionInstance = 0;
@@ -245,12 +245,12 @@ namespace Mivatix.Eldavo
                     // matches whichever value it claims.
                     TempMask.SelfConfigurableAddress = 0;
                     break;
-                case IbsStuHardwareType.TrueTracker:
+                case IbsStuHardwareType.MfAutoGuideIntegrated:
                     TempName.ManufacturerCode = (MC)8;
                     TempName.Function = 134;
                     TempName.SelfConfigurableAddress = false;
                     break;
-                case IbsStuHardwareType.WelvedexGuide:
+                case IbsStuHardwareType.ClaasAtpReady:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
                     TempName.IndustryGroup = IG.Global;
@@ -258,17 +258,17 @@ namespace Mivatix.Eldavo
                     TempName.SelfConfigurableAddress = false;
                     TempMask.EcuInstance = MaskAll;
                     break;
-                case IbsStuHardwareType.DistanceSens:
-                case IbsStuHardwareType.TaskController:
-                case IbsStuHardwareType.DealerGuide:
-                case IbsStuHardwareType.EssIbs:
+                case IbsStuHardwareType.DeutzFahrAgrosky:
+                case IbsStuHardwareType.ChallengerMtCDseries:
+                case IbsStuHardwareType.ClaasXerionAtpReady:
+                case IbsStuHardwareType.MfAutoGuide:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
                     TempName.FunctionInstance = 0;
                     TempName.EcuInstance = 0;
                     TempName.SelfConfigurableAddress = false;
                     break;
-                case IbsStuHardwareType.EssEcu:
+                case IbsStuHardwareType.MfSmartTouchTablet:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
                     TempName.EcuInstance = 1;
@@ -277,14 +277,14 @@ namespace Mivatix.Eldavo
                     break;
                 // LegacyAutoPilot also registers the expected partner at fixed address 19 on the
                 // bus device list.
-                case IbsStuHardwareType.LegacyAutoPilot:
+                case IbsStuHardwareType.DeutzFahrAgroskyPved:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
                     TempName.DeviceClass = DC.Tractor;
                     TempName.SelfConfigurableAddress = false;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(TempName, 19));
                     break;
-                case IbsStuHardwareType.EssEhr:
+                case IbsStuHardwareType.SauerDanfossPved:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
                     TempName.IndustryGroup = IG.Global;
@@ -293,7 +293,7 @@ namespace Mivatix.Eldavo
                     TempName.SelfConfigurableAddress = false;
                     TempMask.EcuInstance = MaskAll;
                     break;
-                case IbsStuHardwareType.AutoPilot:
+                case IbsStuHardwareType.ChallengerMtBseries:
                     TempName.ManufacturerCode = (MC)821;
                     TempName.Function = 16;
                     TempName.DeviceClass = DC.Tractor;
@@ -489,7 +489,7 @@ namespace Mivatix.Eldavo
             
             if (mySTU != null && mySTU.Equals(connectedDevice.NAME))
             {
-                if (StuType == IbsStuHardwareType.VarioGuide || StuType == IbsStuHardwareType.VarioTask)
+                if (StuType == IbsStuHardwareType.FendtVarioGuideContainer || StuType == IbsStuHardwareType.FendtVarioGuideIntegrated)
                 {
                     // The flag starts the 100 ms timer only once; without it each reconnect would
                     // add another periodic timer and multiply the send rate.

@@ -441,26 +441,26 @@ namespace ObroRix.Classes
          {
             switch (steering_hardware_)
             {
-               case IbsStuHardwareType.Danfoss_EHR:
-               case IbsStuHardwareType.SauerDanfoss:
-               case IbsStuHardwareType.SAFEexpress:
-               case IbsStuHardwareType.Solectrix:
-               case IbsStuHardwareType.SauerDanfoss_EHR: myTNC = new ObroRixNavigation(steering_hardware_, identity_number_, myIsoBus); break;
+               case IbsStuHardwareType.MIVATIX:
+               case IbsStuHardwareType.OEM:
+               case IbsStuHardwareType.SelvodexCondor:
+               case IbsStuHardwareType.AsaLift:
+               case IbsStuHardwareType.MultiToolTrac: myTNC = new ObroRixNavigation(steering_hardware_, identity_number_, myIsoBus); break;
 
-               case IbsStuHardwareType.WelvedexElectric:
-               case IbsStuHardwareType.WelvedexAhrs:
-               case IbsStuHardwareType.CNHI_Electric:
-               case IbsStuHardwareType.JohnDeereElectric:
-               case IbsStuHardwareType.JohnDeereHydraulic:
-               case IbsStuHardwareType.JohnDeereHydraulicSlim:
-               case IbsStuHardwareType.New_Holland_AFS:
-               case IbsStuHardwareType.New_Holland_AFS_Apex:
-               case IbsStuHardwareType.New_Holland_AFS_Classic:
-               case IbsStuHardwareType.New_Holland_AFS_Harvestar:
-               case IbsStuHardwareType.New_Holland_AFS_Intellisteer:
-               case IbsStuHardwareType.CaseIH_Magnum_Prime:
-               case IbsStuHardwareType.CaseIH_Flight_Control:
-               case IbsStuHardwareType.NRTwinTrack: myTNC = new WelvedexNavigation(steering_hardware_, identity_number_, myIsoBus); break;
+               case IbsStuHardwareType.AmazonePantera:
+               case IbsStuHardwareType.FendtVarioGuideContainer:
+               case IbsStuHardwareType.FendtVarioGuideIntegrated:
+               case IbsStuHardwareType.MfAutoGuideIntegrated:
+               case IbsStuHardwareType.MfAutoGuide:
+               case IbsStuHardwareType.MfSmartTouchTablet:
+               case IbsStuHardwareType.DeutzFahrAgrosky:
+               case IbsStuHardwareType.DeutzFahrAgroskyPved:
+               case IbsStuHardwareType.ChallengerMtBseries:
+               case IbsStuHardwareType.ChallengerMtCDseries:
+               case IbsStuHardwareType.ClaasAtpReady:
+               case IbsStuHardwareType.ClaasXerionAtpReady:
+               case IbsStuHardwareType.JcbFastrac:
+               case IbsStuHardwareType.SauerDanfossPved: myTNC = new WelvedexNavigation(steering_hardware_, identity_number_, myIsoBus); break;
                default: myTNC = new ObroRixNavigation(IbsStuHardwareType.None, identity_number_, myIsoBus); break;
             }
 
@@ -517,7 +517,7 @@ namespace ObroRix.Classes
             myINC.PartnerConnection += myINC_PartnerConnection;
             if (include_trailed_implement_)
             {
-               myINC.StuType = IbsStuHardwareType.Trailed;
+               myINC.StuType = IbsStuHardwareType.MIVATIX;
             }
             
             myINC.Connect();

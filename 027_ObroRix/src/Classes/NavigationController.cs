@@ -518,7 +518,7 @@ namespace ObroRix.Classes
                     }
 
                     // Check the hardware version of STU
-                    if (_controller.OrIBS.myTNC.mySTU.HardwareType == IbsStuHardwareType.Revision2)
+                    if (_controller.OrIBS.myTNC.mySTU.HardwareType == IbsStuHardwareType.MultiToolTrac)
                     {
                         return EngageErrorType.InvalidStuHardware;
                     }

@@ -124,7 +124,7 @@ namespace ObroRix.Classes
                 writeLogMessage("    > Enable ISOBUS guidance");
 
                 // Steering controller
-                settings.ActiveMachine.IsoBus.SteerCtrl.Type = IbsStuHardwareType.SELVODEX;
+                settings.ActiveMachine.IsoBus.SteerCtrl.Type = IbsStuHardwareType.SelvodexCondor;
                 writeLogMessage("    > Enable Selvodex steering (CAN)");
 
                 // Controller

@@ -194,7 +194,7 @@ namespace ObroRix.Forms
         {
             // Nothing is shown without a bus steering type, an ibs object and a steering unit on
             // the tractor ECU. The later reads of mySTU depend on these checks.
-            if (_controller.OrSettings.ActiveMachine.IsoBus.SteerCtrl.Type == IbsStuHardwareType.NoBus) { return; }
+            if (_controller.OrSettings.ActiveMachine.IsoBus.SteerCtrl.Type == IbsStuHardwareType.None) { return; }
             if (ibs == null) { return; }
 
             if (!_controller.OrIBS.myTNC.HasSTU) { return; }
@@ -205,10 +205,10 @@ namespace ObroRix.Forms
 
             switch (_controller.OrSettings.ActiveMachine.IsoBus.SteerCtrl.Type)
             {
-                case IbsStuHardwareType.NoBus:
+                case IbsStuHardwareType.None:
                     break;
 
-                case IbsStuHardwareType.CrystalModified:
+                case IbsStuHardwareType.ChallengerMtBseries:
                     // This hardware type reports through its own status message, which has
                     // different fields from GuidanceStatus in the other branch.
                     var msg_cem = _controller.OrIBS.myTNC.mySTU.msgMTxxxBGuidanceStatus;

@@ -54,7 +54,7 @@ namespace ObroRix.UserControls
 
 
 			// Get STU state
-			flgMivatixIbsSteering = appController.OrNavigation.Main.Ready && appController.OrIBS.myTNC.StuType == IbsStuHardwareType.IbsStuMivatix;
+			flgMivatixIbsSteering = appController.OrNavigation.Main.Ready && appController.OrIBS.myTNC.StuType == IbsStuHardwareType.MIVATIX;
 			lblWheelZf.Visible = this.flgMivatixIbsSteering;
 			this.btnEhvUserGainMin.Visible = this.flgMivatixIbsSteering;
 			this.btnEhvUserGainPlus.Visible = this.flgMivatixIbsSteering;
@@ -660,7 +660,7 @@ namespace ObroRix.UserControls
                 }
 
                 // Check if the connected TNC STU is a supported type
-                if (ibs.myTNC.mySTU.HardwareType != IbsStuHardwareType.IbsStuMivatix)
+                if (ibs.myTNC.mySTU.HardwareType != IbsStuHardwareType.MIVATIX)
                 {
                     appController.ShowMessageBox("msgDeviceNotSupported", null, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;

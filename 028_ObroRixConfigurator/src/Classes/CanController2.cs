@@ -167,7 +167,7 @@ namespace ObroRix.Configurator.Classes
                 myINC = new ImplementNavigation(getIdentityNumber(), myIsoBus);
                 myINC.Label = "INC";
                 myINC.HasIMU = true;
-                myINC.StuType = IbsStuHardwareType.Cool_STU800; 
+                myINC.StuType = IbsStuHardwareType.MIVATIX; 
                 myINC.StatusChanged += new EventHandler(OnDeviceStatusChanged);
             }
             if (!myINC.Online)
@@ -184,7 +184,7 @@ namespace ObroRix.Configurator.Classes
         {
             if (myTNC == null)
             {
-                myTNC = new ObroRixNavigation(IbsStuHardwareType.Cool_STU800, getIdentityNumber(), myIsoBus);
+                myTNC = new ObroRixNavigation(IbsStuHardwareType.MIVATIX, getIdentityNumber(), myIsoBus);
                 myTNC.Label = "TNC";
                 myTNC.HasIMU = true;
                 myTNC.StatusChanged += new EventHandler(OnDeviceStatusChanged);
