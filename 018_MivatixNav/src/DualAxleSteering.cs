@@ -65,12 +65,12 @@ namespace Mivatix.Nav
 			float rearUi;
 			switch (WheelSteeringMode)
 			{
-				case SteeringStatus.AllWheels:	// Alle Räder lenken gleich und parallel
+				case SteeringStatus.Crabsteering:	// Alle Räder lenken gleich und parallel
 
 					frontUi = frontAxlePid.Update(FrontAxleError, Speed);
 					rearUi = frontUi;
 					break;
-				case SteeringStatus.Opposite:	// Alle Räder lenken invers und parallel
+				case SteeringStatus.FourWheelSteering:	// Alle Räder lenken invers und parallel
 					frontUi = frontAxlePid.Update(FrontAxleError, Speed);
 					rearUi = -frontUi;
 					break;
@@ -121,7 +121,7 @@ namespace Mivatix.Nav
 				}
 				// Controller aktiviert
 				this.myTNC.mySTU.CommandStatus = CurvatureCommandStatus.Engaged;
-				this.myTNC.mySTU.CommandStatusRear = (WheelSteeringMode == SteeringStatus.Default) ? 
+				this.myTNC.mySTU.CommandStatusRear = (WheelSteeringMode == SteeringStatus.Normal) ? 
 					CurvatureCommandStatus.Disengaged : CurvatureCommandStatus.Engaged;
 				
 				// Wenn Geschwindigkeit > 0 vorhanden ist

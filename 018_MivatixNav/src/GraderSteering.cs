@@ -154,8 +154,8 @@ namespace Mivatix.Nav
 
                         switch (Settings.Type)
                         {
-                            case SteeringType.PulseWithCenter:
-                            case SteeringType.PulseWithoutCenter:
+                            case SteeringType.Digital:
+                            case SteeringType.OnOff:
                                 updatePulseSteering(InputError, Speed);
                                 break;
                             case SteeringType.Prop:
@@ -261,9 +261,9 @@ namespace Mivatix.Nav
 
                 switch (Settings.Type)
                 {
-                    case SteeringType.PulseWithCenter:
+                    case SteeringType.Digital:
                         break;
-                    case SteeringType.PulseWithoutCenter:
+                    case SteeringType.OnOff:
                         dasController.AOut(analogOutChannel, 0.0f);
                         break;
                     case SteeringType.Prop:
@@ -311,10 +311,10 @@ namespace Mivatix.Nav
 
                 switch (Settings.Type)
                 {
-                    case SteeringType.PulseWithCenter:
+                    case SteeringType.Digital:
                         // versorgungsspannung an OutD005. Die erforderlichen Ausgaenge auf OutD003 und OutD004  
                         break;
-                    case SteeringType.PulseWithoutCenter:
+                    case SteeringType.OnOff:
                     case SteeringType.Prop:
                         dasController.AOut(analogOutChannel, valveOutput);
                         break;
@@ -340,9 +340,9 @@ namespace Mivatix.Nav
             {
                 switch (Settings.Type)
                 {
-                    case SteeringType.PulseWithCenter:    // versorgungsspannung an OutD005. Die erforderlichen Ausgaenge auf OutD003 und OutD004
+                    case SteeringType.Digital:    // versorgungsspannung an OutD005. Die erforderlichen Ausgaenge auf OutD003 und OutD004
                         break;
-                    case SteeringType.PulseWithoutCenter: // Versorgungsspannung an OutD005. Im Manuellen Modus ist der OutD003 gestellt an den Verteiler zu geben
+                    case SteeringType.OnOff: // Versorgungsspannung an OutD005. Im Manuellen Modus ist der OutD003 gestellt an den Verteiler zu geben
                         valve = Settings.AnalogOutRange;     // volle Spannung an OutD003 vom Analoge D/A Ausgang 4mA (0V) an A04-GND, 20mA (10V) an A04+ 
                         break;
                     case SteeringType.Prop:               // Hydraulikanlage schaltet Proportionalwege ein

@@ -254,7 +254,7 @@ namespace Mivatix.Nav
 				{
 					// Off shares the pulse path, but steer and stopSteering write no analog output
 					// for Off.
-					case SteeringType.Off:
+					case SteeringType.Digital:
 					case SteeringType.OnOff:
 						updatePulseSteering(ErrorInput);
 						break;
@@ -421,7 +421,7 @@ namespace Mivatix.Nav
             float output;
 			switch (Settings.Type)
 			{
-				case SteeringType.Off:
+				case SteeringType.Digital:
 					break;
 				case SteeringType.OnOff:
 					output = 0.0f;
@@ -480,7 +480,7 @@ namespace Mivatix.Nav
 
 			switch (Settings.Type)
 			{
-				case SteeringType.Off:
+				case SteeringType.Digital:
 					break;
 				case SteeringType.OnOff:
 				case SteeringType.Prop:

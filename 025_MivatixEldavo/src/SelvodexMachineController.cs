@@ -194,10 +194,10 @@ namespace Mivatix.Eldavo
             switch (steeringModeWheels)
             {
                 case 1: // Manual Steering Mode
-                    WheelSteeringStatus = SteeringStatus.Off;
+                    WheelSteeringStatus = SteeringStatus.Normal;
                     break;
                 case 2: // Automatic Steering Mode
-                    WheelSteeringStatus = SteeringStatus.On;
+                    WheelSteeringStatus = SteeringStatus.FourWheelSteering;
                     break;
                 default:
                     WheelSteeringStatus = SteeringStatus.Uninitialized;
@@ -207,7 +207,7 @@ namespace Mivatix.Eldavo
 
         private void parseMachineStatus2(IbsMessage message)
         {
-            if (WheelSteeringStatus == SteeringStatus.On)
+            if (WheelSteeringStatus == SteeringStatus.FourWheelSteering)
             {
                 // The offset is 1/128 degree per bit with a -200 offset. A raw value of 25600
                 // gives 0.0, and the range is -200 to about +312.

@@ -625,7 +625,7 @@ namespace ObroRix.Forms
         {
             // Only a fully Checked state selects four-wheel steering. An indeterminate state
             // counts as front steering.
-            this._controller.OrVehicles.myTractor.SteeringType = (this.chk4WheelSteering.CheckState == CheckState.Checked) ? SteeringStatus.FourWheel : SteeringStatus.Front;
+            this._controller.OrVehicles.myTractor.SteeringType = (this.chk4WheelSteering.CheckState == CheckState.Checked) ? SteeringStatus.FourWheelSteering : SteeringStatus.Normal;
         }
 
         private void updateHeadingStats()
@@ -648,7 +648,7 @@ namespace ObroRix.Forms
             this.numAntennaOffset.Value = (decimal)this._controller.OrVehicles.myTractor.GpsHeading.L;
             // Setting Checked fires chk4WheelSteering_CheckedChanged, which sets the same steering
             // type again.
-            this.chk4WheelSteering.Checked = this._controller.OrVehicles.myTractor.SteeringType != SteeringStatus.Front;
+            this.chk4WheelSteering.Checked = this._controller.OrVehicles.myTractor.SteeringType != SteeringStatus.Normal;
             this.lblSteeringMode.Text = this._controller.OrVehicles.myTractor.SteeringType.ToString();
         }
 

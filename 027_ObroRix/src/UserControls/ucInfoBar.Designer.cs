@@ -429,7 +429,7 @@ namespace ObroRix.UserControls
                 ErrorAux = _errAux1Sum / N;
                 ucLedBar1.Error = _errMainSum / N;
 
-                blinkSteeringMode = controller.OrVehicles.myTractor.SteeringType != SteeringStatus.Off;
+                blinkSteeringMode = controller.OrVehicles.myTractor.SteeringType != SteeringStatus.Normal;
                 if (!blinkSteeringMode && pctFourWheel.Visible == true)
                 {
                     pctFourWheel.Visible = false;
@@ -840,7 +840,7 @@ namespace ObroRix.UserControls
 
         private void OnSteeringModeChanged(object sender, EventArgs e)
         {
-            pctFourWheel.Image = controller.OrVehicles.myTractor.SteeringType == SteeringStatus.FourWheel ? Controller.GetResourceBitmap("0073s.png") : Controller.GetResourceBitmap("0072s.png");
+            pctFourWheel.Image = controller.OrVehicles.myTractor.SteeringType == SteeringStatus.FourWheelSteering ? Controller.GetResourceBitmap("0073s.png") : Controller.GetResourceBitmap("0072s.png");
         }
 
         private static Bitmap ConvertToGrayscale(Bitmap source)

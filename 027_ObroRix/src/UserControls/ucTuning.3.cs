@@ -717,26 +717,26 @@ namespace ObroRix.UserControls
 
             switch (canBasedDualAxleSteering.WheelSteeringMode)
             {
-                case SteeringStatus.IndependentMode:
+                case SteeringStatus.FrontAndRear:
 
                     button1.Enabled = true;
                     button2.Enabled = true;
                     lblDualAxleRearPrmSet.Visible = true;
                     label14.Text = "Four-wheel Steering (independent)";
                     break;
-                case SteeringStatus.CoupledMode:
+                case SteeringStatus.FourWheelSteering:
                     button1.Enabled = false;
                     button2.Enabled = false;
                     lblDualAxleRearPrmSet.Visible = false;
                     label14.Text = "Four-wheel Steering (linked)";
                     break;
-                case SteeringStatus.CrabMode:
+                case SteeringStatus.Crabsteering:
                     button1.Enabled = false;
                     button2.Enabled = false;
                     lblDualAxleRearPrmSet.Visible = false;
                     label14.Text = "Crab Steering";
                     break;
-                case SteeringStatus.StandardMode:
+                case SteeringStatus.Normal:
                     button1.Enabled = false;
                     button2.Enabled = false;
                     lblDualAxleRearPrmSet.Visible = false;
@@ -780,17 +780,17 @@ namespace ObroRix.UserControls
             var canBasedDualAxleSteering = dxs;
             switch (canBasedDualAxleSteering.WheelSteeringMode)
             {
-                case SteeringStatus.StandardMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.IndependentMode;
+                case SteeringStatus.Normal:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.FrontAndRear;
                     break;
-                case SteeringStatus.IndependentMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.CoupledMode;
+                case SteeringStatus.FrontAndRear:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.FourWheelSteering;
                     break;
-                case SteeringStatus.CoupledMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.CrabMode;
+                case SteeringStatus.FourWheelSteering:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.Crabsteering;
                     break;
-                case SteeringStatus.CrabMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.StandardMode;
+                case SteeringStatus.Crabsteering:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.Normal;
                     break;
             }
             // The display is refreshed after the change so the rear-gain buttons follow the new

@@ -429,7 +429,7 @@ namespace ObroRix.Wizards
             txtOffTrackErrorMin.Visible = !ss.IsCanPropSteering;
 
             // The valve voltage field is shown only for non-CAN steering of type SideShift.
-            bool flgFound = (!flgCanBasedSteering) && (ss.Settings.Type == SteeringType.SideShift);
+            bool flgFound = (!flgCanBasedSteering) && (ss.Settings.Type == SteeringType.OnOff);
             txtThrottleValve.Visible = flgFound;
             label7.Visible = flgFound;
 

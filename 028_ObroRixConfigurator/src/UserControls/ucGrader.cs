@@ -235,7 +235,7 @@ namespace ObroRix.Configurator.UserControls
                 numAOutDodebandRechts.Enabled = false;
             }
 
-            if (steering.Settings.Type == Mivatix.Common.SteeringType.AnalogBW)
+            if (steering.Settings.Type == Mivatix.Common.SteeringType.OnOff)
             {
                 numPulseLength.Enabled = true;
                 numSampleDistance.Enabled = true;
@@ -246,7 +246,7 @@ namespace ObroRix.Configurator.UserControls
                 numAOutDodebandRechts.Enabled = false;
             }
 
-            if (steering.Settings.Type == Mivatix.Common.SteeringType.AnalogProp)
+            if (steering.Settings.Type == Mivatix.Common.SteeringType.Prop)
             {
                 numPulseLength.Enabled = false;
                 numSampleDistance.Enabled = false;

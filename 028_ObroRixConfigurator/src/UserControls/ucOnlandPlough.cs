@@ -327,7 +327,7 @@ namespace ObroRix.Configurator.UserControls
         {
             steering.Settings.Type = (SteeringType)cmbSteeringType.SelectedIndex;
 
-            if (steering.Settings.Type == SteeringType.DIGITAL)
+            if (steering.Settings.Type == SteeringType.Digital)
             {
                 numPulseLength.Enabled = true;
                 numSampleDistance.Enabled = true;
@@ -336,7 +336,7 @@ namespace ObroRix.Configurator.UserControls
                 numAOutDodebandLeft.Enabled = false;
                 numAOutDodebandRight.Enabled = false;
             }
-            if (steering.Settings.Type == SteeringType.ANALOG_ON_OFF)
+            if (steering.Settings.Type == SteeringType.OnOff)
             {
                 numPulseLength.Enabled = true;
                 numSampleDistance.Enabled = true;
@@ -345,7 +345,7 @@ namespace ObroRix.Configurator.UserControls
                 numAOutDodebandLeft.Enabled = false;
                 numAOutDodebandRight.Enabled = false;
             }
-            if (steering.Settings.Type == SteeringType.ANALOG)
+            if (steering.Settings.Type == SteeringType.Prop)
             {
                 numPulseLength.Enabled = false;
                 numSampleDistance.Enabled = false;

@@ -236,7 +236,7 @@ namespace ObroRix.Configurator.UserControls
 		{
 			steering.Settings.Type = (SteeringType)cmbSideShiftType.SelectedIndex;
 			
-			if ( steering.Settings.Type == SteeringType.HigSideShift ) {
+			if ( steering.Settings.Type == SteeringType.Digital ) {
 				numSS_PulseLengte.Enabled = true;
 				numSS_SampleAfstand.Enabled = true;
 				numSS_AOutChannel.Enabled = false;
@@ -244,7 +244,7 @@ namespace ObroRix.Configurator.UserControls
 				numSS_AOutDodebandLinks.Enabled = false;
 				numSS_AOutDodebandRechts.Enabled = false;
 			}
-			if ( steering.Settings.Type == SteeringType.ServoPWM ) {
+			if ( steering.Settings.Type == SteeringType.OnOff ) {
 				numSS_PulseLengte.Enabled = true;
 				numSS_SampleAfstand.Enabled = true;
 				numSS_AOutChannel.Enabled = true;
@@ -252,7 +252,7 @@ namespace ObroRix.Configurator.UserControls
 				numSS_AOutDodebandLinks.Enabled = false;
 				numSS_AOutDodebandRechts.Enabled = false;
 			}
-			if ( steering.Settings.Type == SteeringType.ServoVoltage ) {
+			if ( steering.Settings.Type == SteeringType.Prop ) {
 				numSS_PulseLengte.Enabled = false;
 				numSS_SampleAfstand.Enabled = false;
 				numSS_AOutChannel.Enabled = true;
