@@ -129,7 +129,7 @@ namespace ObroRix.Classes
 
                 // Controller
                 settings.ActiveMachine.Steer.SetDefaults();
-                settings.ActiveMachine.Steer.controllerCfg.Type = ControllerType.PID2;
+                settings.ActiveMachine.Steer.controllerCfg.Type = ControllerType.PID2Controller;
                 writeLogMessage(" > Set default steering controller settings");
                 writeLogMessage("    > Enable PID2 controller");
             }

@@ -928,7 +928,7 @@ namespace ObroRix.Forms
         {
             // dxs is read only when the main controller is DualAxle. Any other type leaves the
             // controls unchanged.
-            if (this._controller.OrNavigation.TypeOfMain == ControllerType.DualAxle)
+            if (this._controller.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering)
             {
                 this.chkFrontRangeLimiter.Checked = this.dxs.frontRangeLimiter.Active;
                 this.numFrontSteerRangeMin.Value = (decimal)this.dxs.frontRangeLimiter.Min;
@@ -940,7 +940,7 @@ namespace ObroRix.Forms
 
         private void updateStatus_DualAxle()
         {
-            if (this._controller.OrNavigation.TypeOfMain == ControllerType.DualAxle)
+            if (this._controller.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering)
             {
                 // The labels are left as they were until the TNC exists and its STU is ready.
                 if (this._controller.OrIBS.HasTNC && this._controller.OrIBS.myTNC.IsStuReady)

@@ -22,7 +22,7 @@ namespace ObroRix.Forms
             // Dual-axle settings only apply when the main navigation implement is dual-axle. For
             // any other type the handler returns early, so the live object and the stored settings
             // stay untouched.
-            if (_controller.OrNavigation.TypeOfMain != NavImplType.DualAxle) { return; }
+            if (_controller.OrNavigation.TypeOfMain != GuidanceType.DualAxleSteering) { return; }
 
             // The live limiter is updated first, and the machine settings then copy from it, so
             // both always hold the same value.
@@ -33,7 +33,7 @@ namespace ObroRix.Forms
 
         private void numFrontSteerRangeMin_ValueChanged(object sender, EventArgs e)
         {
-            if (_controller.OrNavigation.TypeOfMain != NavImplType.DualAxle) { return; }
+            if (_controller.OrNavigation.TypeOfMain != GuidanceType.DualAxleSteering) { return; }
 
             // The decimal from the spinner is truncated to an int, so the limiter only ever holds
             // whole numbers.
@@ -44,7 +44,7 @@ namespace ObroRix.Forms
 
         private void numFrontSteerRangeMax_ValueChanged(object sender, EventArgs e)
         {
-            if (_controller.OrNavigation.TypeOfMain != NavImplType.DualAxle) { return; }
+            if (_controller.OrNavigation.TypeOfMain != GuidanceType.DualAxleSteering) { return; }
 
             dxs.frontRangeLimiter.Max = (int)numFrontSteerRangeMax.Value;
 
@@ -53,7 +53,7 @@ namespace ObroRix.Forms
 
         private void numFrontInputErrorMax_ValueChanged(object sender, EventArgs e)
         {
-            if (_controller.OrNavigation.TypeOfMain != NavImplType.DualAxle) { return; }
+            if (_controller.OrNavigation.TypeOfMain != GuidanceType.DualAxleSteering) { return; }
 
             // The input limit keeps the fractional part because it is cast to float rather than
             // int.
@@ -64,7 +64,7 @@ namespace ObroRix.Forms
 
         private void numFrontSampleTime_ValueChanged(object sender, EventArgs e)
         {
-            if (_controller.OrNavigation.TypeOfMain != NavImplType.DualAxle) { return; }
+            if (_controller.OrNavigation.TypeOfMain != GuidanceType.DualAxleSteering) { return; }
 
             // The sample time is written to the front PID and then mirrored into the settings as
             // FrontUpdateRate, so the two names always hold the same number.
@@ -162,7 +162,7 @@ namespace ObroRix.Forms
 
         private void updatePigOffset()
         {
-            if (_controller.OrNavigation.TypeOfAux1 != NavImplType.PassiveSteering) { return; }
+            if (_controller.OrNavigation.TypeOfAux1 != GuidanceType.PassiveImplement) { return; }
 
             // pis is only read when Aux1 is passive steering.
             lblPigOffset.Text = string.Format("{0:F2}", pis.PassiveSteeringValue);
@@ -170,14 +170,14 @@ namespace ObroRix.Forms
 
         private void numPisGain_ValueChanged(object sender, EventArgs e)
         {
-            if (_controller.OrNavigation.TypeOfAux1 != NavImplType.PassiveSteering) { return; }
+            if (_controller.OrNavigation.TypeOfAux1 != GuidanceType.PassiveImplement) { return; }
 
             pis.Gain = (float)numPisGain.Value;
         }
 
         private void numPisAg_ValueChanged(object sender, EventArgs e)
         {
-            if (_controller.OrNavigation.TypeOfAux1 != NavImplType.PassiveSteering) { return; }
+            if (_controller.OrNavigation.TypeOfAux1 != GuidanceType.PassiveImplement) { return; }
 
             pis.Agressiveness = (float)numPisAg.Value;
         }

@@ -32,10 +32,10 @@ namespace ObroRix.UserControls
 
 			switch (ibs.PID.Settings.Type)
 			{
-				case ControllerType.ControllerTypeFront:
+				case ControllerType.ProportionalGain:
 					lblWheelControllerType.Text = "front";
 					break;
-				case ControllerType.ControllerTypeAdvanced:
+				case ControllerType.PID2Controller:
 					lblWheelControllerType.Text = "advanced";
 					break;
 				default:

@@ -473,7 +473,7 @@ namespace ObroRix.UserControls
             lblCenterOffset.Text = appController.DisplayNumericValue(ws.WheelController.sensorCfg.CenterOffset, "V", 2);
             // A front PID controller shows the wheel centre controls, because the visibility lines
             // below invert this flag.
-            if (ws.PID.Settings.Type == ControllerType.FrontPid) adjustAllowed = false;
+            if (ws.PID.Settings.Type == ControllerType.ProportionalGain) adjustAllowed = false;
             // ActiveSet is zero-based; the display number is one-based, e.g. set 0 shows as 1.
             prmSetNumber = ws.PID.ActiveSet + 1;
             // The label text is cleared and the label invalidated, so the parameter set appears to
@@ -485,9 +485,9 @@ namespace ObroRix.UserControls
             // Controller type
             switch (ws.PID.Settings.Type)
             {
-                case ControllerType.FrontPid:
+                case ControllerType.ProportionalGain:
                     lblWheelControllerType.Text = "front"; break;
-                case ControllerType.AdvancedPid:
+                case ControllerType.PID2Controller:
                     lblWheelControllerType.Text = "advanced"; break;
                 default:
                     lblWheelControllerType.Text = "?"; break;
@@ -556,7 +556,7 @@ namespace ObroRix.UserControls
                 lblDiskCenter.Text = appController.DisplayNumericValue(ds.WheelController.sensorCfg.Center, "V", 2);
                 // Disk centre controls are visible only for a front PID controller; for CAN
                 // steering adjustAllowed stays false.
-                adjustAllowed = ds.PID.Settings.Type == ControllerType.FrontPid;
+                adjustAllowed = ds.PID.Settings.Type == ControllerType.ProportionalGain;
                 prmSetNumber = ds.PID.ActiveSet + 1;
                 lblDiskPrmSet.Text = "";
                 lblDiskPrmSet.Invalidate();
@@ -564,11 +564,11 @@ namespace ObroRix.UserControls
                 // Controller type
                 switch (ds.PID.Settings.Type)
                 {
-                    case ControllerType.FrontPid:
+                    case ControllerType.ProportionalGain:
                         // The disk controller type is written into the wheel panel's label, which
                         // is shared with the tractor display.
                         lblWheelControllerType.Text = "front"; break;
-                    case ControllerType.AdvancedPid:
+                    case ControllerType.PID2Controller:
                         lblWheelControllerType.Text = "advanced"; break;
                     default:
                         lblWheelControllerType.Text = "?"; break;
