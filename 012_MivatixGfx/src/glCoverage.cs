@@ -184,7 +184,7 @@ namespace Mivatix.Gfx
         {
             switch (StatusTrigger)
             {
-                case AutomationType.Autopilot:
+                case AutomationType.OpMode:
                     return pos.opmode;
                 default:
                     return pos.autosteer;
@@ -194,7 +194,7 @@ namespace Mivatix.Gfx
         {
             switch (StatusTrigger)
             {
-                case AutomationType.Autopilot:
+                case AutomationType.OpMode:
                     // prevSample is only updated on status changes and reset by clearCurrentLane,
                     // so this compares against the last transition.
                     return prevSample.opmode != pos.opmode;

@@ -101,10 +101,10 @@ namespace Mivatix.Eldavo
                     MachineDirection = DirectionStatus.Reverse;
                     break;
                 case 1:
-                    MachineDirection = DirectionStatus.Forwards;
+                    MachineDirection = DirectionStatus.Forward;
                     break;
                 default:
-                    MachineDirection = DirectionStatus.Neutral;
+                    MachineDirection = DirectionStatus.Unavailable;
                     break;
             }
         }

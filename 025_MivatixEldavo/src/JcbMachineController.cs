@@ -71,13 +71,13 @@ namespace Mivatix.Eldavo
             switch (message.Data[1] >> 6)
             {
                 case 0:
-                    MachineDirection = DirectionStatus.Forwards;
+                    MachineDirection = DirectionStatus.Forward;
                     break;
                 case 1:
                     MachineDirection = DirectionStatus.Reverse;
                     break;
                 default:
-                    MachineDirection = DirectionStatus.Neutral;
+                    MachineDirection = DirectionStatus.Unavailable;
                     break;
             }
         }

@@ -95,9 +95,9 @@ namespace Mivatix.Eldavo
             var directionValue = (message.Data[1] >> 6) & 0x03;
             switch (directionValue)
             {
-                case 0: MachineDirection = DirectionStatus.Forwards; break;
+                case 0: MachineDirection = DirectionStatus.Forward; break;
                 case 1: MachineDirection = DirectionStatus.Reverse; break;
-                case 3: MachineDirection = DirectionStatus.Neutral; break;
+                case 3: MachineDirection = DirectionStatus.Unavailable; break;
             }
             var lowerByte = message.Data[2];
             var higherByte = message.Data[3] << 8;

@@ -285,7 +285,7 @@ namespace ObroRix.Classes
          if (HasLFI)
          {
             myLFI.GpsSpeed = speed_;
-            myLFI.DrivingDirection = reverse_ ? DirectionStatus.Backward : DirectionStatus.Forward;
+            myLFI.DrivingDirection = reverse_ ? DirectionStatus.Reverse : DirectionStatus.Forward;
          }
       }
 
@@ -996,7 +996,7 @@ namespace ObroRix.Classes
          DirectionStatus driving_direction_ = (DirectionStatus)sender;
 
          appController.OrVehicles.MechanicalReverseDetection = true;
-         appController.OrVehicles.Reverse = driving_direction_ == DirectionStatus.Backward;
+         appController.OrVehicles.Reverse = driving_direction_ == DirectionStatus.Reverse;
       }
 
       private void myMCU_AutoSteerButtonPressed(object sender, EventArgs e)

@@ -1805,7 +1805,7 @@ namespace ObroRix.Classes
                 XYZ = c,
                 LLA = appController.OrCrs.InverseTangentPlane(c),
                 Heading = (float)(yaw * (180 / System.Math.PI)),
-                DrivingDirection = (appController.OrVehicles.Reverse ? DirectionStatus.Backward : DirectionStatus.Forward),
+                DrivingDirection = (appController.OrVehicles.Reverse ? DirectionStatus.Reverse : DirectionStatus.Forward),
                 Speed = appController.OrVehicles.Speed,
                 NrSV = appController.OrGPS.Main.NrSV,
                 GpsMode = appController.OrGPS.Main.Mode,

@@ -110,7 +110,7 @@ namespace ObroRix.Classes
                 writeLogMessage("    > Enable Heading v2");
 
                 // Lookahead Type
-                settings.ActiveMachine.Steer.lookaheadCfg.Type = LookAheadType.ADAPTIVE;
+                settings.ActiveMachine.Steer.lookaheadCfg.Type = LookAheadType.Adaptive;
                 settings.ActiveMachine.Steer.lookaheadCfg.Gain = 1.4f;
                 settings.ActiveMachine.Steer.lookaheadCfg.Max = 6.0f;
                 writeLogMessage(" > Set default lookahead settings");

@@ -548,7 +548,7 @@ namespace ObroRix.Configurator.UserControls
                 case GuidanceType.CenterShift:
                 case GuidanceType.CenterShiftCan:
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.Implement;
-                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
+                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitch;
                     this.cmbAttitude1Type.Enabled = true;
                     this.cmbSystem2Type.SelectedIndex = 0;
                     this.cmbSystem2Type.Enabled = false;
@@ -561,7 +561,7 @@ namespace ObroRix.Configurator.UserControls
                 case GuidanceType.HydraulicPlough:
                 case GuidanceType.CanModulePlough:
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.Plough;
-                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
+                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitch;
                     this.cmbAttitude1Type.Enabled = true;
                     this.cmbSystem2Type.SelectedIndex = 0;
                     this.cmbSystem2Type.Enabled = false;
@@ -597,7 +597,7 @@ namespace ObroRix.Configurator.UserControls
                 case GuidanceType.IsobusSteeringDrain:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.TrackedTractor;
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.None;
-                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
+                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitch;
                     // Index 3 exists only in the main attitude list. Setting it here raises
                     // cmbAttitude1Type_SelectedIndexChanged, which stores it as MainAtt once
                     // settings are loaded.
@@ -718,14 +718,14 @@ namespace ObroRix.Configurator.UserControls
                 case GuidanceType.OnlandPlough:
                 case GuidanceType.OnlandPloughCan:
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.PloughSide;
-                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
+                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitch;
                     this.cmbAttitude2Type.SelectedIndex = 0;
                     this.cmbAttitude2Type.Enabled = false;
                     break;
 
                 default:
                     this.appController.orSettings.ActiveMachine.Implement.Type = DeviceType.Implement;
-                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitched;
+                    this.appController.orSettings.ActiveMachine.Implement.ConnectionType = ImplementType.Hitch;
                     this.cmbAttitude2Type.Enabled = true;
                     break;
             }
