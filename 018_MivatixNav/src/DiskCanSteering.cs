@@ -66,7 +66,7 @@ namespace Mivatix.Nav
                 Engaged = true;
                 // AutoSteeringRight is the command used for automatic steering here. Disable ends
                 // it.
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.AutoSteeringRight;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
 
                 if (AutoSteerChanged != null) AutoSteerChanged.Invoke(this, true);
             }
@@ -80,7 +80,7 @@ namespace Mivatix.Nav
             if (Engaged)
             {
                 Engaged = false;
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
 
                 if (AutoSteerChanged != null) AutoSteerChanged.Invoke(this, false);
             }
@@ -105,7 +105,7 @@ namespace Mivatix.Nav
                 return;
             // Sends Disable even when nothing was engaged. It does not re-engage automatic
             // steering.
-            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
         }
 
         public void ManualCenter()

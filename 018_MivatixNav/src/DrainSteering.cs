@@ -53,7 +53,7 @@ namespace Mivatix.Nav
             if (!Engaged && myINC.mySTU.ReadyToSteer)
             {
                 Engaged = true;
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.AutoSteeringRight;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
             }
             if (Engaged && AutoSteerChanged != null) AutoSteerChanged.Invoke(this, Engaged);
         }
@@ -62,7 +62,7 @@ namespace Mivatix.Nav
         {
             if (!Engaged) return;
             Engaged = false;
-            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
             if (AutoSteerChanged != null) AutoSteerChanged.Invoke(this, false);
         }
 
@@ -78,7 +78,7 @@ namespace Mivatix.Nav
         {
             if (!Ready)
                 return;
-            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
         }
 
         public float LateralError

@@ -75,7 +75,7 @@ namespace Mivatix.Nav
                 bool error_in_range = Settings.ErrorLimitation <= 0 || Math.Abs(InputError) <= Settings.ErrorLimitation;
 
                 if (Engaged)
-                    myINC.mySTU.ImplementSteeringCommand = ((SafeMode | Reverse) | !error_in_range) ? IbsSteeringCommand.Disable : IbsSteeringCommand.AutoSteeringRight;
+                    myINC.mySTU.ImplementSteeringCommand = ((SafeMode | Reverse) | !error_in_range) ? IbsSteeringCommand.Off : IbsSteeringCommand.On;
             }
             else
             {
@@ -175,7 +175,7 @@ namespace Mivatix.Nav
                 if (!Engaged && myINC.mySTU.ReadyToSteer)
                 {
                     Engaged = true;
-                    myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.AutoSteeringRight;
+                    myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
                 }
             }
             else
@@ -198,7 +198,7 @@ namespace Mivatix.Nav
 
             if (IsCanPropSteering)
             {
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
             }
             else
             {
@@ -232,7 +232,7 @@ namespace Mivatix.Nav
         {
             if (IsCanPropSteering)
             {
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
             }
             else
             {

@@ -204,7 +204,7 @@ namespace Mivatix.Nav
             this.PID.Reset();
 
             this.Engaged = true;
-            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.IbsStuHardwareTypeCommand_SteeringActive;
+            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
 
             if (this.AutoSteerChanged != null) this.AutoSteerChanged(this, true);
         }
@@ -215,7 +215,7 @@ namespace Mivatix.Nav
 
             flgManualCenter = false;
             this.Engaged = false;
-            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.IbsStuHardwareTypeCommand_NoActiveSteering;
+            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
 
             if (this.AutoSteerChanged != null) this.AutoSteerChanged(this, false);
         }

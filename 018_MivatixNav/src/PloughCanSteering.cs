@@ -92,7 +92,7 @@ namespace Mivatix.Nav
                 actualWidthSum = 0;
 
                 Engaged = true;
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.AutomaticModeAct;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
 
                 if (AutoSteerChanged != null)
                     AutoSteerChanged(this, true);
@@ -106,7 +106,7 @@ namespace Mivatix.Nav
             if (Engaged)
             {                
                 Engaged = false;
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Idle;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
                     
                 if (AutoSteerChanged != null)
                     AutoSteerChanged(this, false);
@@ -122,14 +122,14 @@ namespace Mivatix.Nav
             if (Engaged)
                 Disengage();
 
-            myINC.mySTU.ImplementSteeringCommand = contract ? IbsSteeringCommand.HoldContract : IbsSteeringCommand.HoldExpand;
+            myINC.mySTU.ImplementSteeringCommand = contract ? IbsSteeringCommand.ManualLeft : IbsSteeringCommand.ManualRight;
         }
         
         public void ManualRelease()
         {
             if (!Ready) return;
 
-            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Idle;
+            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
         }
         
         /// <summary>
@@ -143,7 +143,7 @@ namespace Mivatix.Nav
 
             if (!Ready) return;
 
-            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.AutoCenter;
+            myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.ManualCenter;
         }
         
         /// <summary>

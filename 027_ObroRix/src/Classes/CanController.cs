@@ -1002,7 +1002,7 @@ namespace ObroRix.Classes
       private void myMCU_AutoSteerButtonPressed(object sender, EventArgs e)
       {
          EngageErrorType err = appController.OrNavigation.MainSwitch();
-         if (err != EngageErrorType.Noerror)
+         if (err != EngageErrorType.NoError)
          {
             appController.DisplayEngageError (err, appController.OrNavigation.MainEngageErrorMessage);
          }

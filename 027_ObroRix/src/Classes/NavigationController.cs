@@ -565,7 +565,7 @@ namespace ObroRix.Classes
                 _controller.OrDebug.Write("Engage main steering");
             }
 
-            return EngageErrorType.None;
+            return EngageErrorType.NoError;
         }
 
         /// <summary>
@@ -741,7 +741,7 @@ namespace ObroRix.Classes
                 _controller.OrDebug.Write("Engage aux steering");
             }
 
-            return EngageErrorType.None;
+            return EngageErrorType.NoError;
         }
 
         public void ManualOverride(bool left)
