@@ -872,7 +872,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {                    
-                    return (myINC.mySTU.ApplicationType == IbsStuApplicationType.MivotraTurnControl_PRO);                            
+                    return (myINC.mySTU.ApplicationType == IbsStuApplicationType.LEMKEN_PLOUGH);                            
                 }
                 else return false;
             }

@@ -218,7 +218,7 @@ using Mivatix.Common;
             // label "AMC", the same as SELVODEX.
             switch (McuType)
             {
-                case IbsMachineControllerType.SELVODEX:
+                case IbsMachineControllerType.SelvodexCondor:
                     SelvodexMachineController amc = new SelvodexMachineController
                     {
                         SourceAddress = 0x60,
@@ -227,7 +227,7 @@ using Mivatix.Common;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(amc.NAME, amc.SourceAddress));
                     myMCU = amc;
                     break;
-                case IbsMachineControllerType.DELVANO:
+                case IbsMachineControllerType.DelvanoCommander2:
                     DelvanoMachineController dmc = new DelvanoMachineController
                     {
                         SourceAddress = 0x60,
@@ -236,7 +236,7 @@ using Mivatix.Common;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(dmc.NAME, dmc.SourceAddress));
                     myMCU = dmc;
                     break;
-                case IbsMachineControllerType.ASALIFT:
+                case IbsMachineControllerType.AsaLift:
                     AsaLiftMachineController alift = new AsaLiftMachineController
                     {
                         SourceAddress = 0x60,
@@ -245,7 +245,7 @@ using Mivatix.Common;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(alift.NAME, alift.SourceAddress));
                     myMCU = alift;
                     break;
-                case IbsMachineControllerType.MTT:
+                case IbsMachineControllerType.MultiToolTrac:
                     MttMachineController mtt = new MttMachineController
                     {
                         SourceAddress = 0x60,
@@ -276,10 +276,10 @@ using Mivatix.Common;
             // Check MCU
             if (((object)myMCU != null) && (myMCU.Equals(partner.NAME)))
             {
-                if ((McuType == IbsMachineControllerType.SELVODEX) ||
-                    (McuType == IbsMachineControllerType.ASALIFT) ||
-                    (McuType == IbsMachineControllerType.MTT) ||
-                    (McuType == IbsMachineControllerType.DELVANO))
+                if ((McuType == IbsMachineControllerType.SelvodexCondor) ||
+                    (McuType == IbsMachineControllerType.AsaLift) ||
+                    (McuType == IbsMachineControllerType.MultiToolTrac) ||
+                    (McuType == IbsMachineControllerType.DelvanoCommander2))
                 {
                     // Each MCU connection event adds another cyclic 100 ms timer (10 Hz). Nothing
                     // here removes an earlier one, so a reconnect can leave several timers

@@ -141,10 +141,10 @@ namespace Mivatix.Eldavo
 
             // Only Claas (including Xerion, which reuses claasMcu) and CNH controllers take
             // eavesdropped traffic; other machine controller types ignore it.
-            if (McuType == IbsMachineControllerType.Claas)
+            if (McuType == IbsMachineControllerType.ClaasAtpReady)
                 claasMcu.Parse(message);
 
-            if (McuType == IbsMachineControllerType.CnhMcu)
+            if (McuType == IbsMachineControllerType.CaseNewHollandSteyr)
                 cnhMcu.Parse(message);
         }
 
@@ -332,7 +332,7 @@ namespace Mivatix.Eldavo
             // and CNH are only added as partners.
             switch (McuType)
             {
-                case IbsMachineControllerType.Pantera:
+                case IbsMachineControllerType.AmazonePantera:
                     panteraMcu = new PanteraMachineController()
                     {
                         Label = "PMC"
@@ -340,7 +340,7 @@ namespace Mivatix.Eldavo
                     myMCU = panteraMcu;
                     myIsoBus.WriteStatusUpdate(Label, "Amazone Pantera Machine Controller partner initialized");
                     break;
-                case IbsMachineControllerType.CnhMcu:
+                case IbsMachineControllerType.CaseNewHollandSteyr:
                     cnhMcu = new NewHollandMachineController()
                     {
                         Label = "NMC"
@@ -348,7 +348,7 @@ namespace Mivatix.Eldavo
                     myMCU = cnhMcu;
                     myIsoBus.WriteStatusUpdate(Label, "Case New Holland Machine Controller partner initialized");
                     break;
-                case IbsMachineControllerType.Deutz:
+                case IbsMachineControllerType.DeutzFahrAgrosky:
                     deutzMcu = new DeutzMachineController()
                     {
                         SourceAddress = 6,
@@ -358,7 +358,7 @@ namespace Mivatix.Eldavo
                     myMCU = deutzMcu;
                     myIsoBus.WriteStatusUpdate(Label, "Deutz-Fahr Machine Controller partner initialized");
                     break;
-                case IbsMachineControllerType.Claas:
+                case IbsMachineControllerType.ClaasAtpReady:
                     claasMcu = new ClaasMachineController()
                     {
                         SourceAddress = 210,
@@ -370,7 +370,7 @@ namespace Mivatix.Eldavo
                     break;
                 // Xerion shares the Claas controller class and field with IsXerion set, so
                 // HandleEavesDrop still parses it through the Claas check.
-                case IbsMachineControllerType.XerionMcu:
+                case IbsMachineControllerType.ClaasXerionAtpReady:
                     claasMcu = new ClaasMachineController()
                     {
                         SourceAddress = 210,
@@ -381,7 +381,7 @@ namespace Mivatix.Eldavo
                     myMCU = claasMcu;
                     myIsoBus.WriteStatusUpdate(Label, "Xerion Machine Controller partner initialized");
                     break;
-                case IbsMachineControllerType.JcbMcu:
+                case IbsMachineControllerType.JcbFastrac:
                     jcbMcu = new JcbMachineController()
                     {
                         SourceAddress = 39,
@@ -509,7 +509,7 @@ namespace Mivatix.Eldavo
                 {
                     // Pantera is the only machine controller that gets a heartbeat; 250 ms gives 4
                     // messages per second.
-                    if (!flgPanteraFound && McuType == IbsMachineControllerType.Pantera)
+                    if (!flgPanteraFound && McuType == IbsMachineControllerType.AmazonePantera)
                     {
                         flgPanteraFound = true;
 

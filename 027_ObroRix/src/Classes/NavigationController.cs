@@ -577,27 +577,27 @@ namespace ObroRix.Classes
         {
             if (this.TypeOfMain == GuidanceType.CenterShiftCan || this.TypeOfAux1 == GuidanceType.CenterShiftCan)
             {
-                return ss.myINC.IsStuReady && ss.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotTwo;
+                return ss.myINC.IsStuReady && ss.myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING;
             }
             else if (this.TypeOfAux1 == GuidanceType.DiskCan)
             {
-                return dsc.myINC.IsStuReady && dsc.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotFour;
+                return dsc.myINC.IsStuReady && dsc.myINC.mySTU.ApplicationType == IbsStuApplicationType.DISKSTEERING;
             }
             else if (this.TypeOfMain == GuidanceType.CanModulePlough)
             {
-                return psc.myINC.IsStuReady && (psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotThree || psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotSeven);
+                return psc.myINC.IsStuReady && (psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.PLOUGHSTEERING || psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.LEMKEN_PLOUGH);
             }
             else if (this.TypeOfAux1 == GuidanceType.OnlandPloughCan)
 			{
-			    return ops.myINC.IsStuReady && ops.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotEleven;
+			    return ops.myINC.IsStuReady && ops.myINC.mySTU.ApplicationType == IbsStuApplicationType.ONLAND_PLOUGH;
 			}
             else if (this.TypeOfMain == GuidanceType.DrainDiggerCan)
             {
-                return gs.myINC.IsStuReady && gs.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotTwo;
+                return gs.myINC.IsStuReady && gs.myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING;
             }
             else if (this.TypeOfAux1 == GuidanceType.DrainSteering)
             {
-                return drs.myINC.IsStuReady && drs.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotTwo;
+                return drs.myINC.IsStuReady && drs.myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING;
             }
           
             return false;

@@ -1957,7 +1957,7 @@ namespace ObroRix.Forms
                     }
                     // The caption depends on the section controller type, but the key always leads
                     // to the same page.
-                    string bottomRigthButtonCaption = _controller.OrSettings.ActiveMachine.IsoBus.SectionCtrl.Type == IbsSectionControllerType.Selvodex ?
+                    string bottomRigthButtonCaption = _controller.OrSettings.ActiveMachine.IsoBus.SectionCtrl.Type == IbsSectionControllerType.SelvodexCondor ?
                         "sfkSectionController" : "Smart@Switch";
                     pctL5.Update(bottomRigthButtonCaption, "0095.png");
                     return;
@@ -3279,7 +3279,7 @@ namespace ObroRix.Forms
 
             return (displayFieldBound &&
                     _controller.OrIBS.HasValidSectionControl &&
-                    _controller.OrIBS.mySectionController.Type == IbsSectionControllerType.Selvodex &&
+                    _controller.OrIBS.mySectionController.Type == IbsSectionControllerType.SelvodexCondor &&
                     _controller.OrNavigation.TypeOfAux1 == GuidanceType.None &&
                     (!_controller.OrFields.HasField || _controller.OrFields.ActiveField.HasContour == false));
         }

@@ -992,7 +992,7 @@ namespace ObroRix.UserControls
             
             if (!appController.OrIBS.myIsoBus.Ready) return;
             
-            if (appController.OrSettings.ActiveMachine.IsoBus.MachineCtrl.Type == IbsMachineControllerType.Selvodex)
+            if (appController.OrSettings.ActiveMachine.IsoBus.MachineCtrl.Type == IbsMachineControllerType.SelvodexCondor)
             {
                 // The cast assumes that the settings type Selvodex means myMCU really is a
                 // SelvodexMachineController.

@@ -854,7 +854,7 @@ namespace ObroRix.UserControls
 		private void btnSSCalibrate_Click(object sender, EventArgs e)
 		{
 			// Check STU state, when side-shift guidance is CAN based
-			if (ss.Settings.UseCanModule && ss.myINC.mySTU.ApplicationType != IbsStuApplicationType.IbsStuAppSSSTU)
+			if (ss.Settings.UseCanModule && ss.myINC.mySTU.ApplicationType != IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING)
 			{
 				appController.ShowMessageBox("msgInvalidStuType", null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;

@@ -114,8 +114,8 @@ namespace ObroRix.UserControls
                 }
                 else
                 {
-                    if (psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.SingleActorConvGcu &&
-                        psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.Scu)
+                    if (psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.PLOUGHSTEERING &&
+                        psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.LEMKEN_PLOUGH)
                     {
                         appController.ShowMessageBox("msgInvalidStuType", null, MessageBoxButtons.OK,
                                                      MessageBoxIcon.Warning);
@@ -475,7 +475,7 @@ namespace ObroRix.UserControls
                 else
                 {
                     // For the disk, only the Ssu application type is accepted.
-                    if (dsc.myINC.mySTU.ApplicationType != IbsStuApplicationType.Ssu)
+                    if (dsc.myINC.mySTU.ApplicationType != IbsStuApplicationType.DISKSTEERING)
                     {
                         appController.ShowMessageBox("msgInvalidStuType", null, MessageBoxButtons.OK,
                                                      MessageBoxIcon.Warning);
@@ -681,7 +681,7 @@ namespace ObroRix.UserControls
                 else
                 {
                     // For the onland plough, only the OnLandPlough application type is accepted.
-                    if (ops.myINC.mySTU.ApplicationType != IbsStuApplicationType.OnLandPlough)
+                    if (ops.myINC.mySTU.ApplicationType != IbsStuApplicationType.ONLAND_PLOUGH)
                     {
                         appController.ShowMessageBox("msgInvalidStuType", null, MessageBoxButtons.OK,
                                                      MessageBoxIcon.Warning);

@@ -51,12 +51,12 @@ namespace ObroRix.Configurator.Classes
         /// <summary>
         /// Indicates whether a side sift STU device is connected
         /// </summary>
-        public Boolean HasSideShiftController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.MIVATIX_SAW; } }
+        public Boolean HasSideShiftController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING; } }
 
         /// <summary>
         /// Indicates whether a on-land plough STU device is connected
         /// </summary>
-        public Boolean HasOnlandPloughController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.MIVATIX_Plough_OnLand; } }
+        public Boolean HasOnlandPloughController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.ONLAND_PLOUGH; } }
 
         /// <summary>
         /// Indicates whether section controller (SCU) is connected
