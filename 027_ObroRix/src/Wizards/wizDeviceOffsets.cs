@@ -122,8 +122,8 @@ namespace ObroRix.Wizards
             DeviceType type = this.devSettings.Type;
             switch (type)
             {
-                case DeviceType.CenterAgBar:
-                case DeviceType.IsoBus:
+                case DeviceType.Tractor:
+                case DeviceType.TrackedTractor:
                     {
                         // For CenterAgBar and IsoBus, rows A, D and E are editable only when the
                         // tractor is edited from settings.
@@ -354,7 +354,7 @@ namespace ObroRix.Wizards
         /// </summary>
         private void InitPage2()
         {
-            bool flag = this.devSettings.Type == DeviceType.CenterAgBar || this.devSettings.Type == DeviceType.IsoBus;
+            bool flag = this.devSettings.Type == DeviceType.Tractor || this.devSettings.Type == DeviceType.TrackedTractor;
             btnHeadlandSignal.Enabled = !flag;
             btnHeadlandCanSignal.Enabled = !flag;
             txtOnHeadlandSignalOffset.Enabled = !flag;
@@ -414,8 +414,8 @@ namespace ObroRix.Wizards
             DeviceType type = devSettings.Type;
             switch (type)
             {
-                case DeviceType.CenterAgBar:
-                case DeviceType.IsoBus:
+                case DeviceType.Tractor:
+                case DeviceType.TrackedTractor:
                     lblHelpOffsetA.ForeColor = Type == EditingType.TractorFromSettings ? Color.Black : Color.DarkGray;
                     lblHelpOffsetB.ForeColor = Color.DarkGray;
                     lblHelpOffsetCf.ForeColor = Color.Black;

@@ -292,13 +292,13 @@ namespace ObroRix.Configurator.Classes
                     myCanCard = new CAN.Vector.VectorCan();
                     devIndex = 2;
                     break;
-                case CanManufacturer.Cc:
+                case CanManufacturer.CC_Systems:
                     myCanCard = new CAN.CC_Systems.CC_Systems();
                     break;
                 case CanManufacturer.Lawicel:
                     myCanCard = new CAN.Lawicel.LawicelCan();
                     break;
-                case CanManufacturer.Viper:
+                case CanManufacturer.Viper4:
                     myCanCard = new CAN.Viper4.Viper4Can();
                     // Viper uses channel 0 when the ISO channel is selected and channel 3
                     // otherwise.
@@ -310,10 +310,10 @@ namespace ObroRix.Configurator.Classes
                     // otherwise.
                     devIndex = appController.orSettings.ActiveMachine.IsoBus.UseIsoChannel ? (byte)2 : (byte)1;
                     break;
-                case CanManufacturer.SGB:
+                case CanManufacturer.MIVATIX_USB:
                     myCanCard = new CAN.MIVATIX_USBCAN.MivatixUsbCan();
                     break;
-                case CanManufacturer.Systec:
+                case CanManufacturer.SYSTEC:
                     myCanCard = new CAN.Systec.SysWorxxCan();
                     break;
                 default:

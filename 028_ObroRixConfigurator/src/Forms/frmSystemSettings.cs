@@ -501,22 +501,22 @@ namespace ObroRix.Configurator.Forms
             // validateCAN. All three must change together.
             switch (appController.orSettings.ActiveSystem.CanHardware)
             {
-                case CanManufacturer.PEAK_SYSTEMS:
+                case CanManufacturer.Peak:
                     this.cmbCanHardware.SelectedIndex = 1;
                     break;
-                case CanManufacturer.VECTOR:
+                case CanManufacturer.Vector:
                     this.cmbCanHardware.SelectedIndex = 2;
                     break;
-                case CanManufacturer.CC_SYSTEMS:
+                case CanManufacturer.CC_Systems:
                     this.cmbCanHardware.SelectedIndex = 3;
                     break;
-                case CanManufacturer.LAWICEL:
+                case CanManufacturer.Lawicel:
                     this.cmbCanHardware.SelectedIndex = 4;
                     break;
-                case CanManufacturer.MIVATIX_CAN:
+                case CanManufacturer.MIVATIX_USB:
                     this.cmbCanHardware.SelectedIndex = 5;
                     break;
-                case CanManufacturer.VIPER_PRO2:
+                case CanManufacturer.Viper4:
                     this.cmbCanHardware.SelectedIndex = 6;
                     break;
                 case CanManufacturer.VIPERPLUS_PRO2:
@@ -876,22 +876,22 @@ namespace ObroRix.Configurator.Forms
             switch (this.cmbCanHardware.SelectedIndex)
             {
                 case 1:
-                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.PEAK_SYSTEMS;
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.Peak;
                     break;
                 case 2:
-                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.VECTOR;
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.Vector;
                     break;
                 case 3:
-                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.CC_SYSTEMS;
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.CC_Systems;
                     break;
                 case 4:
-                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.LAWICEL;
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.Lawicel;
                     break;
                 case 5:
-                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.MIVATIX_CAN;
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.MIVATIX_USB;
                     break;
                 case 6:
-                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.VIPER_PRO2;
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.Viper4;
                     break;
                 case 7:
                     appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.VIPERPLUS_PRO2;
@@ -900,7 +900,7 @@ namespace ObroRix.Configurator.Forms
                     appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.SYSTEC;
                     break;
                 default:
-                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.NONE;
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.None;
                     break;
             }
 
