@@ -111,7 +111,7 @@ namespace Mivatix.Nav
             if (!this.initialized)
             {
                 this.initialized = true;
-                if (this.myTNC.StuType == IbsStuHardwareType.UNKNOWN)
+                if (this.myTNC.StuType == IbsStuHardwareType.MIVATIX)
                 {
                     myTNC.Send((myTNC.mySTU as IbsEcu).RequestParameter(64255));
                 }
@@ -128,7 +128,7 @@ namespace Mivatix.Nav
                 {
                     calculatedSteeringValue = calculatedSteeringValue * (-1); 
                 }
-                if (this.myTNC.mySTU.HardwareType == IbsStuHardwareType.UNKNOWN && (this.myTNC.mySTU.ActuatorType == IbsActuatorType.SU || this.myTNC.mySTU.ActuatorType == IbsActuatorType.H_Pump))
+                if (this.myTNC.mySTU.HardwareType == IbsStuHardwareType.MIVATIX && (this.myTNC.mySTU.ActuatorType == IbsActuatorType.SU || this.myTNC.mySTU.ActuatorType == IbsActuatorType.H_Pump))
                 {
                     calculatedSteeringValue = calculatedSteeringValue * (-1);
                 }
@@ -204,7 +204,7 @@ namespace Mivatix.Nav
             this.PID.Reset();
 
             this.Engaged = true;
-            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.IbsStuHardwareTypeCommand_SteeringActive;
+            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
 
             if (this.AutoSteerChanged != null) this.AutoSteerChanged(this, true);
         }
@@ -215,7 +215,7 @@ namespace Mivatix.Nav
 
             flgManualCenter = false;
             this.Engaged = false;
-            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.IbsStuHardwareTypeCommand_NoActiveSteering;
+            this.myTNC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
 
             if (this.AutoSteerChanged != null) this.AutoSteerChanged(this, false);
         }

@@ -236,7 +236,7 @@ namespace ObroRix.Configurator.UserControls
 		{
 			steering.Settings.Type = (SteeringType)cmbSideShiftType.SelectedIndex;
 			
-			if ( steering.Settings.Type == SteeringType.HigSideShift ) {
+			if ( steering.Settings.Type == SteeringType.Digital ) {
 				numSS_PulseLengte.Enabled = true;
 				numSS_SampleAfstand.Enabled = true;
 				numSS_AOutChannel.Enabled = false;
@@ -244,7 +244,7 @@ namespace ObroRix.Configurator.UserControls
 				numSS_AOutDodebandLinks.Enabled = false;
 				numSS_AOutDodebandRechts.Enabled = false;
 			}
-			if ( steering.Settings.Type == SteeringType.ServoPWM ) {
+			if ( steering.Settings.Type == SteeringType.OnOff ) {
 				numSS_PulseLengte.Enabled = true;
 				numSS_SampleAfstand.Enabled = true;
 				numSS_AOutChannel.Enabled = true;
@@ -252,7 +252,7 @@ namespace ObroRix.Configurator.UserControls
 				numSS_AOutDodebandLinks.Enabled = false;
 				numSS_AOutDodebandRechts.Enabled = false;
 			}
-			if ( steering.Settings.Type == SteeringType.ServoVoltage ) {
+			if ( steering.Settings.Type == SteeringType.Prop ) {
 				numSS_PulseLengte.Enabled = false;
 				numSS_SampleAfstand.Enabled = false;
 				numSS_AOutChannel.Enabled = true;
@@ -341,8 +341,8 @@ namespace ObroRix.Configurator.UserControls
 				tmrUpdate.Enabled = true;
 				
 				steering.Settings.UseCanModule = (
-					appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.AutoSteerBC9000 ||
-					appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.AutoSteerBC9000);
+					appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan ||
+					appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShiftCan);
 				
 				if (steering.Settings.UseCanModule) {
 					lblSideShiftSystem.Text = "CAN";
