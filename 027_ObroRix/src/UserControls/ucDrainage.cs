@@ -342,7 +342,7 @@ namespace ObroRix.UserControls
             }
             catch (Exception)
             {
-                appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Error, EntryId.DebugGeneral);
+                appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Error, EntryId.FailureToSetProperty);
             }
         }
 
@@ -359,7 +359,7 @@ namespace ObroRix.UserControls
             }
             catch (Exception)
             {
-                appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Error, EntryId.DebugGeneral);
+                appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Error, EntryId.FailureToSetProperty);
             }
         }
 

@@ -1063,7 +1063,7 @@ namespace ObroRix.UserControls
                 int refId = 0;
                 if (operations[selectedOperation].ReferenceIds.Count == 0)
 				{
-					appController.OrDebug.Write("Missing ReferenceId", EntryType.Error, EntryId.ObroRix_BackCom);
+					appController.OrDebug.Write("Missing ReferenceId", EntryType.Error, EntryId.FS_INVALID_REFERENCE);
 				}
 				else
                 {

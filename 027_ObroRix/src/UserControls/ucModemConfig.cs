@@ -1221,7 +1221,7 @@ namespace ObroRix.UserControls
             }
             else
             {
-                appController.OrDebug.Write("Unknown modulation type (ADL)", EntryType.Info, EntryId.P2BinLib_General_2);
+                appController.OrDebug.Write("Unknown modulation type (ADL)", EntryType.Information, EntryId.P2BinLib_General_2);
             }
         }
 

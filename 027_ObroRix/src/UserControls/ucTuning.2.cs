@@ -887,7 +887,7 @@ namespace ObroRix.UserControls
 			}
 			catch (Exception)
 			{
-				appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Information, EntryId.Default);
+				appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Information, EntryId.FailureToSetProperty);
 			}
 		}
 		#endregion
@@ -908,7 +908,7 @@ namespace ObroRix.UserControls
 			}
 			catch (Exception)
 			{
-				appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Information, EntryId.Default);
+				appController.OrDebug.Write("Failed to get/set side-shift gain", EntryType.Information, EntryId.FailureToSetProperty);
 			}
 		}
 		#endregion
