@@ -5,6 +5,7 @@ using Xunit;
 
 namespace Tests.Common
 {
+    [Collection("MIVATIX_ROOT")] // tests that set the variable run one at a time
     public class EnvironmentTests
     {
         [Fact]
