@@ -75,7 +75,7 @@ namespace Mivatix.Nav
                 bool error_in_range = Settings.ErrorLimitation <= 0 || Math.Abs(InputError) <= Settings.ErrorLimitation;
 
                 if (Engaged)
-                    myINC.mySTU.ImplementSteeringCommand = ((SafeMode | Reverse) | !error_in_range) ? IbsSteeringCommand.Disable : IbsSteeringCommand.AutoSteeringRight;
+                    myINC.mySTU.ImplementSteeringCommand = ((SafeMode | Reverse) | !error_in_range) ? IbsSteeringCommand.Off : IbsSteeringCommand.On;
             }
             else
             {
@@ -154,8 +154,8 @@ namespace Mivatix.Nav
 
                         switch (Settings.Type)
                         {
-                            case SteeringType.PulseWithCenter:
-                            case SteeringType.PulseWithoutCenter:
+                            case SteeringType.Digital:
+                            case SteeringType.OnOff:
                                 updatePulseSteering(InputError, Speed);
                                 break;
                             case SteeringType.Prop:
@@ -175,7 +175,7 @@ namespace Mivatix.Nav
                 if (!Engaged && myINC.mySTU.ReadyToSteer)
                 {
                     Engaged = true;
-                    myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.AutoSteeringRight;
+                    myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
                 }
             }
             else
@@ -198,7 +198,7 @@ namespace Mivatix.Nav
 
             if (IsCanPropSteering)
             {
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
             }
             else
             {
@@ -232,7 +232,7 @@ namespace Mivatix.Nav
         {
             if (IsCanPropSteering)
             {
-                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Disable;
+                myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.Off;
             }
             else
             {
@@ -261,9 +261,9 @@ namespace Mivatix.Nav
 
                 switch (Settings.Type)
                 {
-                    case SteeringType.PulseWithCenter:
+                    case SteeringType.Digital:
                         break;
-                    case SteeringType.PulseWithoutCenter:
+                    case SteeringType.OnOff:
                         dasController.AOut(analogOutChannel, 0.0f);
                         break;
                     case SteeringType.Prop:
@@ -311,10 +311,10 @@ namespace Mivatix.Nav
 
                 switch (Settings.Type)
                 {
-                    case SteeringType.PulseWithCenter:
+                    case SteeringType.Digital:
                         // versorgungsspannung an OutD005. Die erforderlichen Ausgaenge auf OutD003 und OutD004  
                         break;
-                    case SteeringType.PulseWithoutCenter:
+                    case SteeringType.OnOff:
                     case SteeringType.Prop:
                         dasController.AOut(analogOutChannel, valveOutput);
                         break;
@@ -340,9 +340,9 @@ namespace Mivatix.Nav
             {
                 switch (Settings.Type)
                 {
-                    case SteeringType.PulseWithCenter:    // versorgungsspannung an OutD005. Die erforderlichen Ausgaenge auf OutD003 und OutD004
+                    case SteeringType.Digital:    // versorgungsspannung an OutD005. Die erforderlichen Ausgaenge auf OutD003 und OutD004
                         break;
-                    case SteeringType.PulseWithoutCenter: // Versorgungsspannung an OutD005. Im Manuellen Modus ist der OutD003 gestellt an den Verteiler zu geben
+                    case SteeringType.OnOff: // Versorgungsspannung an OutD005. Im Manuellen Modus ist der OutD003 gestellt an den Verteiler zu geben
                         valve = Settings.AnalogOutRange;     // volle Spannung an OutD003 vom Analoge D/A Ausgang 4mA (0V) an A04-GND, 20mA (10V) an A04+ 
                         break;
                     case SteeringType.Prop:               // Hydraulikanlage schaltet Proportionalwege ein

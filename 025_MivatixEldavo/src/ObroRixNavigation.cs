@@ -20,11 +20,11 @@ using Mivatix.Common;
             // construction before any state is set or the connection handler is attached.
             switch (type)
             {
-                case IbsStuHardwareType.AHRS:
-                case IbsStuHardwareType.RTK:
-                case IbsStuHardwareType.HUB:
-                case IbsStuHardwareType.MSRTK:
-                case IbsStuHardwareType.NAV:
+                case IbsStuHardwareType.MIVATIX:
+                case IbsStuHardwareType.OEM:
+                case IbsStuHardwareType.SelvodexCondor:
+                case IbsStuHardwareType.AsaLift:
+                case IbsStuHardwareType.MultiToolTrac:
                     break;
                 default:
                     throw new ArgumentException("Invalid steering type");
@@ -45,7 +45,7 @@ using Mivatix.Common;
             };
             // This overrides the initializer value: only an RTK unit claims a self-configurable
             // address, all other types keep the fixed source address 0x1C.
-            name.SelfConfigurableAddress = StuType == IbsStuHardwareType.RTK;
+            name.SelfConfigurableAddress = StuType == IbsStuHardwareType.OEM;
             NAME = name;
             // The handler is attached once per instance and is never detached here, so each
             // partner connection raises it for the lifetime of this object.
@@ -121,14 +121,14 @@ using Mivatix.Common;
             // unit is not pre-registered and has to be found through its own address claim.
             switch (StuType)
             {
-                case IbsStuHardwareType.AHRS:
-                case IbsStuHardwareType.HUB:
+                case IbsStuHardwareType.MIVATIX:
+                case IbsStuHardwareType.SelvodexCondor:
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(stuNAME, 0x13));
                     break;
-                case IbsStuHardwareType.MSRTK:
+                case IbsStuHardwareType.AsaLift:
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(stuNAME, 0x20));
                     break;
-                case IbsStuHardwareType.RTK:
+                case IbsStuHardwareType.OEM:
                     break;
             }
 
@@ -218,7 +218,7 @@ using Mivatix.Common;
             // label "AMC", the same as SELVODEX.
             switch (McuType)
             {
-                case IbsMachineControllerType.SELVODEX:
+                case IbsMachineControllerType.SelvodexCondor:
                     SelvodexMachineController amc = new SelvodexMachineController
                     {
                         SourceAddress = 0x60,
@@ -227,7 +227,7 @@ using Mivatix.Common;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(amc.NAME, amc.SourceAddress));
                     myMCU = amc;
                     break;
-                case IbsMachineControllerType.DELVANO:
+                case IbsMachineControllerType.DelvanoCommander2:
                     DelvanoMachineController dmc = new DelvanoMachineController
                     {
                         SourceAddress = 0x60,
@@ -236,7 +236,7 @@ using Mivatix.Common;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(dmc.NAME, dmc.SourceAddress));
                     myMCU = dmc;
                     break;
-                case IbsMachineControllerType.ASALIFT:
+                case IbsMachineControllerType.AsaLift:
                     AsaLiftMachineController alift = new AsaLiftMachineController
                     {
                         SourceAddress = 0x60,
@@ -245,7 +245,7 @@ using Mivatix.Common;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(alift.NAME, alift.SourceAddress));
                     myMCU = alift;
                     break;
-                case IbsMachineControllerType.MTT:
+                case IbsMachineControllerType.MultiToolTrac:
                     MttMachineController mtt = new MttMachineController
                     {
                         SourceAddress = 0x60,
@@ -276,10 +276,10 @@ using Mivatix.Common;
             // Check MCU
             if (((object)myMCU != null) && (myMCU.Equals(partner.NAME)))
             {
-                if ((McuType == IbsMachineControllerType.SELVODEX) ||
-                    (McuType == IbsMachineControllerType.ASALIFT) ||
-                    (McuType == IbsMachineControllerType.MTT) ||
-                    (McuType == IbsMachineControllerType.DELVANO))
+                if ((McuType == IbsMachineControllerType.SelvodexCondor) ||
+                    (McuType == IbsMachineControllerType.AsaLift) ||
+                    (McuType == IbsMachineControllerType.MultiToolTrac) ||
+                    (McuType == IbsMachineControllerType.DelvanoCommander2))
                 {
                     // Each MCU connection event adds another cyclic 100 ms timer (10 Hz). Nothing
                     // here removes an earlier one, so a reconnect can leave several timers

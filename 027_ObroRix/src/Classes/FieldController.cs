@@ -306,7 +306,7 @@ namespace ObroRix.Classes
             // in magnitude as out of range.
             swathLowerLimit = -999;
             this.swathUpperLimit = 999;
-            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.AgOpenGPS_Compatible)
+            if (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering)
             {
                 // AgOpenGPS-compatible guidance always measures the off-track error at the tractor
                 // DRP, whatever reference the settings chose.
@@ -339,14 +339,14 @@ namespace ObroRix.Classes
                         this.swathUpperLimit = 0;
                     }
                 }
-                updateOffTrackError(AntennaType.Tractor);
+                updateOffTrackError(AntennaType.Main);
                 // The implement error is also computed in AgOpenGPS mode, because the next step
                 // copies it into the main error.
-                if (appController.OrNavigation.TypeOfAux1 != GuidanceType.None || appController.OrNavigation.TypeOfAux1 == GuidanceType.VUNav_TractorOnly || appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible)
+                if (appController.OrNavigation.TypeOfAux1 != GuidanceType.None || appController.OrNavigation.TypeOfAux1 == GuidanceType.DrainSteering || appController.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering)
                 {
-                    updateOffTrackError(AntennaType.RearImplement);
+                    updateOffTrackError(AntennaType.Aux1);
                 }
-                if ((appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible))
+                if ((appController.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering))
                 {
                     // This must follow both updateOffTrackError calls. It replaces the tractor's
                     // first error with the implement-side value.
@@ -468,11 +468,11 @@ namespace ObroRix.Classes
             int lineAcquistionAttenuation;
             // The implement path is used for the rear antenna, and also for the tractor antenna
             // when guidance runs on the implement only.
-            if ((antenna == AntennaType.RearImplement || appController.OrVehicles.IsImplementGuidanceOnly))
+            if ((antenna == AntennaType.Aux1 || appController.OrVehicles.IsImplementGuidanceOnly))
             {
                 // In VUNav and AgOpenGPS modes the "implement" error is still taken at the
                 // tractor's auxiliary navigation point, using tractor yaw.
-                if ((appController.OrNavigation.TypeOfMain == GuidanceType.VUNav_TractorOnly || appController.OrNavigation.TypeOfMain == GuidanceType.VUNav_STM || appController.OrNavigation.TypeOfMain == GuidanceType.AgOpenGPS_Compatible))
+                if ((appController.OrNavigation.TypeOfMain == GuidanceType.DrainSteering || appController.OrNavigation.TypeOfMain == GuidanceType.IsobusSteeringDrain || appController.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering))
                 {
                     headingTT = appController.OrVehicles.myTractor.Yaw;
                     currentPosition = appController.OrVehicles.myTractor.NRPaux;
@@ -523,7 +523,7 @@ namespace ObroRix.Classes
                 atoB = straightGuidance.AtoB;
                 // Only the tractor pass updates the on-screen acquisition path and carrot, so the
                 // implement pass does not overwrite them.
-                if ((antenna == AntennaType.Tractor))
+                if ((antenna == AntennaType.Main))
                 {
                     appController.OrOpenGL.UpdateLineAcquisitionPath(straightGuidance.LineAcquistionPathMain);
                     appController.OrOpenGL.VehNavPos.X = Convert.ToSingle(straightGuidance.CarrotPos.X);
@@ -536,13 +536,13 @@ namespace ObroRix.Classes
                 curveGuidance.Heading = headingTT;
                 // Curve and contour guidance set no third error or second heading. Those values
                 // keep their initial 0.
-                curveGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Tractor);
+                curveGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Main);
                 offTrackError = curveGuidance.OffTrackError;
                 offTrackError2 = curveGuidance.OffTrackError2;
                 offTrackHeading = curveGuidance.OffTrackHeading;
                 offTrackHeading3 = curveGuidance.OffTrackHeading3;
                 atoB = curveGuidance.AtoB;
-                if ((antenna == AntennaType.Tractor))
+                if ((antenna == AntennaType.Main))
                 {
                     appController.OrOpenGL.VehNavPos.X = Convert.ToSingle(curveGuidance.CarrotPos.X);
                     appController.OrOpenGL.VehNavPos.Y = Convert.ToSingle(curveGuidance.CarrotPos.Y);
@@ -552,13 +552,13 @@ namespace ObroRix.Classes
                 break;
             case FieldType.Contour:
                 contourGuidance.Heading = headingTT;
-                contourGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Tractor);
+                contourGuidance.Update(currentPosition, currentPositionMain, antenna == AntennaType.Main);
                 offTrackError = contourGuidance.OffTrackError;
                 offTrackError2 = contourGuidance.OffTrackError2;
                 offTrackHeading = contourGuidance.OffTrackHeading;
                 offTrackHeading3 = contourGuidance.OffTrackHeading3;
                 atoB = contourGuidance.AtoB;
-                if ((antenna == AntennaType.Tractor))
+                if ((antenna == AntennaType.Main))
                 {
                     appController.OrOpenGL.VehNavPos.X = Convert.ToSingle(contourGuidance.CarrotPos.X);
                     appController.OrOpenGL.VehNavPos.Y = Convert.ToSingle(contourGuidance.CarrotPos.Y);
@@ -573,7 +573,7 @@ namespace ObroRix.Classes
                 offTrackHeading = 0;
                 break;
             }
-            if ((antenna == AntennaType.Tractor))
+            if ((antenna == AntennaType.Main))
             {
                 OffTrackError1_Main = Convert.ToSingle(offTrackError);
                 OffTrackError2_Main = Convert.ToSingle(offTrackError2);
@@ -1367,7 +1367,7 @@ namespace ObroRix.Classes
             LookAheadSettings oLookAhead = null;
             // Look-ahead applies only to Straight, Isobus, CrossTrackError and the VUNav modes,
             // plus AgOpenGPS. For any other mode the navigation point is returned unchanged.
-            if (!(appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.Straight && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.Isobus && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.CrossTrackError && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.VUNav_TractorOnly && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.VUNav_STM) || appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.AgOpenGPS_Compatible)
+            if (!(appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.WheelSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.IsobusSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.TrackSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.DrainSteering && appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.IsobusSteeringDrain) || appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering)
             {
                 eOffset = appController.OrSettings.ActiveMachine.Tractor.Offsets.E;
                 lOffset = appController.OrSettings.ActiveMachine.Tractor.Offsets.L;
@@ -1805,7 +1805,7 @@ namespace ObroRix.Classes
                 XYZ = c,
                 LLA = appController.OrCrs.InverseTangentPlane(c),
                 Heading = (float)(yaw * (180 / System.Math.PI)),
-                DrivingDirection = (appController.OrVehicles.Reverse ? DirectionStatus.Backward : DirectionStatus.Forward),
+                DrivingDirection = (appController.OrVehicles.Reverse ? DirectionStatus.Reverse : DirectionStatus.Forward),
                 Speed = appController.OrVehicles.Speed,
                 NrSV = appController.OrGPS.Main.NrSV,
                 GpsMode = appController.OrGPS.Main.Mode,
@@ -1928,17 +1928,17 @@ namespace ObroRix.Classes
             // line does not carry over.
             if ((ResetControllerOnEvent))
             {
-                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.Straight))
+                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.WheelSteering))
                 {
                     WheelSteering iSteering = (WheelSteering)appController.OrNavigation.Main;
                     iSteering.PID.Reset();
                 }
-                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.Isobus))
+                if ((isMain && appController.OrNavigation.TypeOfMain == GuidanceType.IsobusSteering))
                 {
                     IsobusSteering iSteering = (IsobusSteering)appController.OrNavigation.Main;
                     iSteering.PID.Reset();
                 }
-                if ((!isMain && appController.OrNavigation.TypeOfAux1 == GuidanceType.Hitch))
+                if ((!isMain && appController.OrNavigation.TypeOfAux1 == GuidanceType.Disk))
                 {
                     WheelSteering iSteering = (WheelSteering)appController.OrNavigation.Aux1;
                     iSteering.PID.Reset();

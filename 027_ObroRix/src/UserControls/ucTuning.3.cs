@@ -114,8 +114,8 @@ namespace ObroRix.UserControls
                 }
                 else
                 {
-                    if (psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.SingleActorConvGcu &&
-                        psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.Scu)
+                    if (psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.PLOUGHSTEERING &&
+                        psc.myINC.mySTU.ApplicationType != IbsStuApplicationType.LEMKEN_PLOUGH)
                     {
                         appController.ShowMessageBox("msgInvalidStuType", null, MessageBoxButtons.OK,
                                                      MessageBoxIcon.Warning);
@@ -475,7 +475,7 @@ namespace ObroRix.UserControls
                 else
                 {
                     // For the disk, only the Ssu application type is accepted.
-                    if (dsc.myINC.mySTU.ApplicationType != IbsStuApplicationType.Ssu)
+                    if (dsc.myINC.mySTU.ApplicationType != IbsStuApplicationType.DISKSTEERING)
                     {
                         appController.ShowMessageBox("msgInvalidStuType", null, MessageBoxButtons.OK,
                                                      MessageBoxIcon.Warning);
@@ -681,7 +681,7 @@ namespace ObroRix.UserControls
                 else
                 {
                     // For the onland plough, only the OnLandPlough application type is accepted.
-                    if (ops.myINC.mySTU.ApplicationType != IbsStuApplicationType.OnLandPlough)
+                    if (ops.myINC.mySTU.ApplicationType != IbsStuApplicationType.ONLAND_PLOUGH)
                     {
                         appController.ShowMessageBox("msgInvalidStuType", null, MessageBoxButtons.OK,
                                                      MessageBoxIcon.Warning);
@@ -717,26 +717,26 @@ namespace ObroRix.UserControls
 
             switch (canBasedDualAxleSteering.WheelSteeringMode)
             {
-                case SteeringStatus.IndependentMode:
+                case SteeringStatus.FrontAndRear:
 
                     button1.Enabled = true;
                     button2.Enabled = true;
                     lblDualAxleRearPrmSet.Visible = true;
                     label14.Text = "Four-wheel Steering (independent)";
                     break;
-                case SteeringStatus.CoupledMode:
+                case SteeringStatus.FourWheelSteering:
                     button1.Enabled = false;
                     button2.Enabled = false;
                     lblDualAxleRearPrmSet.Visible = false;
                     label14.Text = "Four-wheel Steering (linked)";
                     break;
-                case SteeringStatus.CrabMode:
+                case SteeringStatus.Crabsteering:
                     button1.Enabled = false;
                     button2.Enabled = false;
                     lblDualAxleRearPrmSet.Visible = false;
                     label14.Text = "Crab Steering";
                     break;
-                case SteeringStatus.StandardMode:
+                case SteeringStatus.Normal:
                     button1.Enabled = false;
                     button2.Enabled = false;
                     lblDualAxleRearPrmSet.Visible = false;
@@ -780,17 +780,17 @@ namespace ObroRix.UserControls
             var canBasedDualAxleSteering = dxs;
             switch (canBasedDualAxleSteering.WheelSteeringMode)
             {
-                case SteeringStatus.StandardMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.IndependentMode;
+                case SteeringStatus.Normal:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.FrontAndRear;
                     break;
-                case SteeringStatus.IndependentMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.CoupledMode;
+                case SteeringStatus.FrontAndRear:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.FourWheelSteering;
                     break;
-                case SteeringStatus.CoupledMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.CrabMode;
+                case SteeringStatus.FourWheelSteering:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.Crabsteering;
                     break;
-                case SteeringStatus.CrabMode:
-                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.StandardMode;
+                case SteeringStatus.Crabsteering:
+                    canBasedDualAxleSteering.WheelSteeringMode = SteeringStatus.Normal;
                     break;
             }
             // The display is refreshed after the change so the rear-gain buttons follow the new
