@@ -289,7 +289,7 @@ namespace NmeaSimulator
             {
                 gReferenceCoordinate = new Mivatix.Crs.Geodetic();
                 gReferenceCoordinate.FromDegrees(latitude: 52.809985, longitude: 5.007065, height: 43.0);
-                myCrs = new Mivatix.Crs.CoordinateConverter(Mivatix.Common.CoordinateType.Wgs);
+                myCrs = new Mivatix.Crs.CoordinateConverter(Mivatix.Common.CoordinateType.WGS84);
                 myCrs.UpdateTangentPlane(gReferenceCoordinate);
                 cVehicleCoordinate = new Mivatix.Crs.Cartesian();
 

@@ -1,5 +1,4 @@
 using System;
-using Mivatix.Math;
 
 namespace Mivatix.Crs
 {

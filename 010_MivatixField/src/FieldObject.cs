@@ -531,7 +531,7 @@ namespace Mivatix.Field
 
             // The guidance lines are projected onto a tangent plane centred on ReferencePoint, so
             // Load must have set ReferencePoint first.
-            myCrs = new CoordinateConverter(CoordinateType.ECEF);
+            myCrs = new CoordinateConverter(CoordinateType.LTP);
             myCrs.SetTangentPlane(ReferencePoint);
 
             for (int i = 0; i < gl.Count; i++)
@@ -890,7 +890,7 @@ namespace Mivatix.Field
             if(true == flgFieldBoundaryLoaded)
                 return;
 
-            CoordinateConverter crs = new CoordinateConverter(CoordinateType.ECEF);
+            CoordinateConverter crs = new CoordinateConverter(CoordinateType.LTP);
             crs.UpdateTangentPlane(ReferencePoint);
 
             // Boundary is null when there is no contour, so this must only be called after
@@ -1134,7 +1134,7 @@ namespace Mivatix.Field
             if (false == IsABLine)
                 return d;
 
-            CoordinateConverter crs = new CoordinateConverter(CoordinateType.ECEF);
+            CoordinateConverter crs = new CoordinateConverter(CoordinateType.LTP);
             crs.SetTangentPlane(ReferencePoint);
 
             // Transform the geodetic to cartesian using the tangent plane converter

@@ -27,7 +27,7 @@ namespace Mivatix.Reg
         /// </summary>
         public LineRecorder()
         {
-            crs = new CoordinateConverter(CoordinateType.Metric);
+            crs = new CoordinateConverter(CoordinateType.LTP);
             points = new List<Cartesian>();
         }
 

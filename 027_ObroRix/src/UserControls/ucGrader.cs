@@ -513,8 +513,8 @@ namespace ObroRix.UserControls
 				{
 					// Assumes the reference line holds at least two Cartesian points. The heading
 					// runs from the first point to the second.
-					Cartesian pt1 = appController.OrFields.ReferenceLine[0] as Cartesian;
-					Cartesian pt2 = appController.OrFields.ReferenceLine[1] as Cartesian;
+					Cartesian pt1 = appController.OrFields.ReferenceLine[0];
+					Cartesian pt2 = appController.OrFields.ReferenceLine[1];
 					orientation = (float) CrsDefs.LineHeading(pt1, pt2);
 				}
 			}

@@ -832,7 +832,7 @@ namespace ObroRix.Configurator.Forms
             double lon = p.Box[0] + (p.Box[2] - p.Box[0]) / 2;
 
             datum0.FromRadians(lat * CrsDefs.DEG2RAD, lon * CrsDefs.DEG2RAD, 0);
-            CoordinateConverter cc = new CoordinateConverter(CoordinateType.EUREF89);
+            CoordinateConverter cc = new CoordinateConverter(CoordinateType.LTP);
             cc.SetTangentPlane(datum0);
 
             Cartesian[] cart = new Cartesian[p.NumPoints];

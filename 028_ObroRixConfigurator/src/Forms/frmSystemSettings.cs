@@ -377,19 +377,19 @@ namespace ObroRix.Configurator.Forms
             // falls back to index 2, the RD-NAP entry.
             switch (appController.orSettings.ActiveSystem.Gps.Crs)
             {
-                case CoordinateType.LOCAL_TANGENT_PLANE:
+                case CoordinateType.LTP:
                     cmbCRS.SelectedIndex = 0;
                     break;
-                case CoordinateType.UNIVERSAL_TRANSVERSAL_MERCATOR:
+                case CoordinateType.UTM:
                     cmbCRS.SelectedIndex = 1;
                     break;
-                case CoordinateType.RIJKSDRIEHOEKSMETING:
+                case CoordinateType.RD:
                     cmbCRS.SelectedIndex = 2;
                     break;
-                case CoordinateType.LAMBERT_1972:
+                case CoordinateType.BE_LC72:
                     cmbCRS.SelectedIndex = 3;
                     break;
-                case CoordinateType.GAUSS_KRUGER:
+                case CoordinateType.DE_GK:
                     cmbCRS.SelectedIndex = 4;
                     break;
                 default:
@@ -1262,19 +1262,19 @@ namespace ObroRix.Configurator.Forms
             switch (this.cmbCRS.SelectedIndex)
             {
                 case 0:
-                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.LOCAL_TANGENT_PLANE;
+                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.LTP;
                     break;
                 case 1:
-                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.UNIVERSAL_TRANSVERSAL_MERCATOR;
+                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.UTM;
                     break;
                 case 2:
-                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.RIJKSDRIEHOEKSMETING;
+                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.RD;
                     break;
                 case 3:
-                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.LAMBERT_1972;
+                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.BE_LC72;
                     break;
                 case 4:
-                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.GAUSS_KRUGER;
+                    appController.orSettings.ActiveSystem.Gps.Crs = CoordinateType.DE_GK;
                     break;
             }
         }
