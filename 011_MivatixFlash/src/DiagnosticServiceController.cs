@@ -92,9 +92,9 @@ namespace Mivatix.Flash
             NAME = new IbsNAME()
             {
                 ManufacturerCode = (MC)317,
-                IndustryGroup = IG.Global,
+                IndustryGroup = IG.GLOBAL,
                 IdentityNumber = 0,
-                DeviceClass = DC.TractorControl,
+                DeviceClass = DC.TRACTOR,
                 Function = 129,
                 SelfConfigurableAddress = true
             };
@@ -143,8 +143,8 @@ namespace Mivatix.Flash
 
             IbsMask mask = new IbsMask()
             {
-                Function = IbsMaskType.Match,
-                FunctionInstance = IbsMaskType.Match
+                Function = IbsMaskType.Care,
+                FunctionInstance = IbsMaskType.Care
             };
 
             myFlashDevice = new FlashDevice(name, mask);
@@ -189,7 +189,7 @@ namespace Mivatix.Flash
 
         private void OnStatusChanged(object sender, EventArgs e)
         {
-            if (Status == IbsDeviceStatus.Connected)
+            if (Status == IbsDeviceStatus.Online)
             {
                 InitPartnerDevices();
             }
@@ -229,16 +229,16 @@ namespace Mivatix.Flash
                 SelfConfigurableAddress = true,
                 ManufacturerCode = (MC)317,
                 IndustryGroup = IG.ManufacturerSpecific, // J1939/71
-                DeviceClass = DC.TractorControl, //J1939/81
+                DeviceClass = DC.TRACTOR, //J1939/81
                 Function = 255, 
                 FunctionInstance = 0
             };
 
             IbsMask mask = new IbsMask()
             {
-                SelfConfigurableAddress = IbsMaskType.Match,
-                Function = IbsMaskType.Match,
-                FunctionInstance = IbsMaskType.Match
+                SelfConfigurableAddress = IbsMaskType.Care,
+                Function = IbsMaskType.Care,
+                FunctionInstance = IbsMaskType.Care
             };
 
             BootloaderDevice = new FlashDevice(name, mask);
@@ -274,7 +274,7 @@ namespace Mivatix.Flash
             // the one sent.
             reclaimMessage.Data = new byte[reclaimMessage.DLC];
             reclaimMessage.DLC = 8;
-            reclaimMessage.Priority = IbsPriority.Default;
+            reclaimMessage.Priority = IbsPriority.VeryLow;
             reclaimMessage.SourceAddress = SourceAddress;
 
             // The 64-bit NAME is sent in the host byte order that BitConverter uses.

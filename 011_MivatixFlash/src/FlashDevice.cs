@@ -63,7 +63,7 @@ namespace Mivatix.Flash
 
             public IbsMessage ToIbsMessage()
             {
-                IbsMessage CANMessage = new IbsMessage { Data = new byte[8] , DLC=2, Priority=IbsPriority.Default};
+                IbsMessage CANMessage = new IbsMessage { Data = new byte[8] , DLC=2, Priority=IbsPriority.VeryLow};
                 CANMessage.Data[0] = flashPutFlashReq;
                 CANMessage.Data[1] = Mode;
                 return CANMessage;
@@ -91,7 +91,7 @@ namespace Mivatix.Flash
                 IbsMessage CANMessage = new IbsMessage() {Data= new byte[8], DLC=2};
                 CANMessage.Data[0] = flashVerifyFlash;
                 CANMessage.Data[1] = 0x55;
-                CANMessage.Priority = IbsPriority.Default;
+                CANMessage.Priority = IbsPriority.VeryLow;
 
                 return CANMessage;
             }
@@ -139,7 +139,7 @@ namespace Mivatix.Flash
                 CANMessage.Data[5] = param[1];
                 CANMessage.Data[6] = param[2];
                 CANMessage.Data[7] = param[3];
-                CANMessage.Priority = IbsPriority.Default;
+                CANMessage.Priority = IbsPriority.VeryLow;
 
                 return CANMessage;
             }
@@ -168,7 +168,7 @@ namespace Mivatix.Flash
                 IbsMessage CANMessage = new IbsMessage() { Data = new byte[8], DLC = 2};
                 CANMessage.Data[0] = flashProgrammingMode;
                 CANMessage.Data[1] = 0x01;
-                CANMessage.Priority = IbsPriority.Default;
+                CANMessage.Priority = IbsPriority.VeryLow;
 
                 return CANMessage;
             }
@@ -195,7 +195,7 @@ namespace Mivatix.Flash
                 IbsMessage CANMessage = new IbsMessage() { Data = new byte[8], DLC = 2 };
                 CANMessage.Data[0] = flashDisableBlProt;
                 CANMessage.Data[1] = 0x00;
-                CANMessage.Priority = IbsPriority.Default;
+                CANMessage.Priority = IbsPriority.VeryLow;
 
                 return CANMessage;
             }
@@ -237,7 +237,7 @@ namespace Mivatix.Flash
                 CANMessage.Data[3] = addr[1];
                 CANMessage.Data[4] = addr[2];
                 CANMessage.Data[5] = addr[3];
-                CANMessage.Priority = IbsPriority.Default;
+                CANMessage.Priority = IbsPriority.VeryLow;
 
                 return CANMessage;
             }
@@ -265,7 +265,7 @@ namespace Mivatix.Flash
                 // e.g. 5 data bytes give DLC 5 and 3 zeros.
                 if (msg.Data.Length != 8)
                     Array.Resize<byte>(ref msg.Data, 8);
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 return msg;
             }
 
@@ -303,7 +303,7 @@ namespace Mivatix.Flash
                 byte[] error = BitConverter.GetBytes(Error);
                 msg.Data[2] = error[0];
                 msg.Data[3] = error[1];
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 return msg;
             }
 
@@ -331,7 +331,7 @@ namespace Mivatix.Flash
                 // Mode 0 is sent before flashing and mode 2 after the last block; the meaning of
                 // each value is defined by the ECU.
                 CANMessage.Data[1] = Mode;
-                CANMessage.Priority = IbsPriority.Default;
+                CANMessage.Priority = IbsPriority.VeryLow;
 
                 return CANMessage;
             }

@@ -21,5 +21,8 @@ namespace Mivatix.Ibs
 		AUX_UNIT = 13,
 		SPECIAL_CROP = 14,
 		MUNICIPAL_WORK = 15,
+		// 025 ImplementNavigation's steering unit and IO controller partners; no caller gives a value
+		Gateway = 16,
+		Human = 17,
 	}
 }

@@ -11,5 +11,6 @@ namespace Mivatix.Ibs
 		CONSTRUCTION = 3,
 		MARINE = 4,
 		INDUSTRIAL = 5,
+		ManufacturerSpecific = 7,	// 011's bootloader NAME; the field is not masked, 7 is the free top value
 	}
 }

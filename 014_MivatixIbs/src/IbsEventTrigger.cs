@@ -85,6 +85,11 @@ namespace Mivatix.Ibs
 			defaultTimer.Start();
 		}
 
+		public void Add(uint DelayTime, EventHandler EventHandler)
+		{
+			Add(DelayTime, EventHandler, null);
+		}
+
 		public void Add(uint DelayTime, EventHandler EventHandler, EventArgs Args)
 		{
 			Add(DelayTime, EventHandler, Args, TimerMode.OneShot);

@@ -16,9 +16,8 @@ namespace Mivatix.Ibs
             Mask = mask;
         }
 
-        public virtual bool Parse(IbsMessage message)
+        public virtual void Parse(IbsMessage message)
         {
-            return false;
         }
 
         public bool Ready

@@ -25,5 +25,11 @@ namespace Mivatix.Ibs
 		NAVTRONICS = 317,
 		AMAZONE_PANTERA = 348,
 		THORSEN_TEKNIK = 821,
+		Factory725 = 725,
+		// Partner manufacturers of 016, 025 and 027; no caller gives their codes
+		Selvodex = 1001,
+		Univeinbauer = 1002,
+		BvL = 1003,
+		JCaB_Electronic_Solutions = 1004,
 	}
 }

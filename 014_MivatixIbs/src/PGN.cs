@@ -28,6 +28,11 @@ namespace Mivatix.Ibs
 		TP_CM = 0xEC00,
 		ADDRESS_CLAIMED = 0xEE00,
 		PROPRIETARY_A = 0xEF00,
+		/// <summary>
+		/// PDU format bytes, cast to byte by the callers (025 IOController, MachineController.Pantera).
+		/// </summary>
+		Proprietary_A = 0xEF,
+		Proprietary_B_First = 0xFF,
 		RQRD_TRACTOR_FACILITIES = 0xFE08,
 		TRACTOR_FACILITIES_RESP = 0xFE09,
 		IMP_R_C_TRACTOR_RESP = 0xFE0A,

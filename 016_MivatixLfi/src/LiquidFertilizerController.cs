@@ -34,7 +34,7 @@ namespace Mivatix.Lfi
 
             WriteStatusUpdate("Start sending LFI Speed and System Commands (10Hz)");
             // Repeats every 100 ms, which gives the 10 Hz rate.
-            myIsoBus.MyEventGen.Add(100, SendSpeedAndSystemCommand, null, TimerMode.Repeat);
+            myIsoBus.MyEventGen.Add(100, SendSpeedAndSystemCommand, null, TimerMode.Periodic);
         }
 
 
@@ -106,11 +106,11 @@ namespace Mivatix.Lfi
         {
             // The injector is expected at a fixed address instead of a claimed one, so it is
             // registered with address 107 directly.
-            IbsNAME lfNAME = new IbsNAME { SelfConfigurableAddress = false, ManufacturerCode = MC.BvL, IndustryGroup = IG.AgriculturalAndForestry, DeviceClass = DC.Fertilizers, DeviceClassInstance = 0, IdentityNumber = 0, Function = 132, FunctionInstance = 0, EcuInstance = 0 };
-            IbsMask lfMask = new IbsMask { SelfConfigurableAddress = IbsMaskType.MustEqual, Function = IbsMaskType.MustEqual };
+            IbsNAME lfNAME = new IbsNAME { SelfConfigurableAddress = false, ManufacturerCode = MC.BvL, IndustryGroup = IG.AGRICULTURE, DeviceClass = DC.FERTILIZER, DeviceClassInstance = 0, IdentityNumber = 0, Function = 132, FunctionInstance = 0, EcuInstance = 0 };
+            IbsMask lfMask = new IbsMask { SelfConfigurableAddress = IbsMaskType.Care, Function = IbsMaskType.Care };
 
             myIsoBus.BusDevices.Add(new IbsDeviceBase(lfNAME, PARTNER_ADDRESS));
-            lfi = new LiquidFertilizerInjector(lfNAME, lfMask) { SourceAddress = PARTNER_ADDRESS, Mask = new IbsMask { Function = IbsMaskType.MustEqual } };
+            lfi = new LiquidFertilizerInjector(lfNAME, lfMask) { SourceAddress = PARTNER_ADDRESS, Mask = new IbsMask { Function = IbsMaskType.Care } };
             Partners.Add(lfi);
         }
 

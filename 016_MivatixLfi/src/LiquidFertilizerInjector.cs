@@ -96,7 +96,7 @@ namespace Mivatix.Lfi
 
             public IbsMessage ToIbsMessage()
             {
-                IbsMessage message = new IbsMessage { DLC = 4, Priority = IbsPriority.Level6 };
+                IbsMessage message = new IbsMessage { DLC = 4, Priority = IbsPriority.VeryLow };
                 message.Data = new byte[message.DLC];
 
                 message.Data[0] = 0; // message contains Speed and System Commands
@@ -130,7 +130,7 @@ namespace Mivatix.Lfi
 
             public IbsMessage ToIbsMessage()
             {
-                IbsMessage message = new IbsMessage { DLC = 8, Priority = IbsPriority.Level6 };
+                IbsMessage message = new IbsMessage { DLC = 8, Priority = IbsPriority.VeryLow };
                 message.Data = new byte[message.DLC];
 
                 message.Data[0] = 1; // message contains Configuration Commands

@@ -273,7 +273,7 @@ namespace Mivatix.Nav
 
                     // The value is written to the unit by message. The getter shows the new value
                     // only after QueryParameter returns the updated parameter.
-                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_LEFT, IbsEcu.ParameterType.UInt16, sensor);
+                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_LEFT, IbsEcu.ParameterType.UINT16, sensor);
                     myINC.Send(paramMessage);
                 }
             }
@@ -308,7 +308,7 @@ namespace Mivatix.Nav
                     float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER_INC__WSK_MM_PER_DIGIT, typeof(float)));
                     ushort sensor = (ushort)(value / constant);
 
-                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_RIGHT, IbsEcu.ParameterType.UInt16, sensor);
+                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_RIGHT, IbsEcu.ParameterType.UINT16, sensor);
                     myINC.Send(paramMessage);
                 }
             }
@@ -347,7 +347,7 @@ namespace Mivatix.Nav
                     ushort sensor = (ushort) (value/constant);
 
                     IbsMessage paramMessage = myINC.mySTU.SetParameterValue(
-                        IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_CENTER, IbsEcu.ParameterType.UInt16,
+                        IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_CENTER, IbsEcu.ParameterType.UINT16,
                         sensor);
                     myINC.Send(paramMessage);
                 }
@@ -382,7 +382,7 @@ namespace Mivatix.Nav
                     IbsMessage paramMessage =
                         myINC.mySTU.SetParameterValue(
                             IbsEcu.PARAMETER__IMPLEMENT_STEERING__INVERTED_AUTO_STEER,
-                            IbsEcu.ParameterType.Bool, Convert.ToByte(value));
+                            IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(paramMessage);
                 }
             }
@@ -415,7 +415,7 @@ namespace Mivatix.Nav
                     IbsMessage paramMessage =
                         myINC.mySTU.SetParameterValue(
                         IbsEcu.IMPLEMENT_STEERING__HAS_AUTOCENTER,
-                            IbsEcu.ParameterType.Bool, Convert.ToByte(value));
+                            IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(paramMessage);
 
                 }
@@ -449,7 +449,7 @@ namespace Mivatix.Nav
                     IbsMessage paramMessage =
                         myINC.mySTU.SetParameterValue(
                             IbsEcu.PARAMETER__IMPLEMENT_STEERING__AUTOCENTER_AT_MANUAL_RELEASE,
-                            IbsEcu.ParameterType.Bool, Convert.ToByte(value));
+                            IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(paramMessage);
 
                 } 
@@ -461,7 +461,7 @@ namespace Mivatix.Nav
             // All three conditions are needed: the controller exists, its device status is Ready,
             // and the unit is ready. The null check comes first, so the other checks never
             // dereference a null myINC.
-            get { return myINC != null && myINC.Status == IbsDeviceStatus.Ready && myINC.IsStuReady; }
+            get { return myINC != null && myINC.Status == IbsDeviceStatus.Online && myINC.IsStuReady; }
         }
 
 

@@ -150,7 +150,7 @@ namespace Mivatix.Nav
             set
             {
                 IbsMessage msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__DRAIN_USER_GAIN,
-                                                               IbsEcu.ParameterType.Float, value);
+                                                               IbsEcu.ParameterType.FLOAT, value);
                 myINC.Send(msg);
             }
             get
@@ -171,7 +171,7 @@ namespace Mivatix.Nav
         {
             get
             {
-                return myINC != null && myINC.Status == IbsDeviceStatus.Ready && myINC.IsStuReady;
+                return myINC != null && myINC.Status == IbsDeviceStatus.Online && myINC.IsStuReady;
             }
         }
 

@@ -261,7 +261,7 @@ namespace Mivatix.Nav
 		public bool Ready
 		{
 			get { return ((this.myTNC != null) 
-			              && (((IbsDevice)myTNC).Status == IbsDeviceStatus.Ready 
+			              && (((IbsDevice)myTNC).Status == IbsDeviceStatus.Online 
 			              	  && myTNC.IsStuReady)); }
 		}
 	}

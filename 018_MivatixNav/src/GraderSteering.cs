@@ -469,7 +469,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MIN, IbsEcu.ParameterType.UInt16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MIN, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -491,7 +491,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MAX, IbsEcu.ParameterType.UInt16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MAX, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -512,7 +512,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MIN, IbsEcu.ParameterType.UInt16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MIN, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -534,7 +534,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MAX, IbsEcu.ParameterType.UInt16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MAX, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -599,7 +599,7 @@ namespace Mivatix.Nav
             get
             {
                 if (Settings.UseCanModule)
-                    return myINC != null && myINC.Status == IbsDeviceStatus.Ready && myINC.IsStuReady;
+                    return myINC != null && myINC.Status == IbsDeviceStatus.Online && myINC.IsStuReady;
                 else
                     return true;
             }
@@ -641,7 +641,7 @@ namespace Mivatix.Nav
                     IbsMessage paramMessage = myINC.mySTU.SetParameterValue
                         (
                             IbsEcu.PARAMETER__IMPLEMENT_STEERING__INVERTED_AUTO_STEER,
-                            IbsEcu.ParameterType.Bool,
+                            IbsEcu.ParameterType.UINT8,
                             Convert.ToByte(value)
                         );
                     myINC.Send(paramMessage);

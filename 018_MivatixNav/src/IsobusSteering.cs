@@ -391,7 +391,7 @@ namespace Mivatix.Nav
                     value = Math.Max(value, 50);
                     value = Math.Min(value, 150);
 
-                    this.myTNC.Send(this.myTNC.mySTU.SetParameterValue(356, IbsEcu.ParameterType.IbsStuHardwareTypeParam_Float, value));
+                    this.myTNC.Send(this.myTNC.mySTU.SetParameterValue(356, IbsEcu.ParameterType.FLOAT, value));
                 }
             }
         }
@@ -401,7 +401,7 @@ namespace Mivatix.Nav
             get
             {
                 return this.myTNC != null
-                    && this.myTNC.Status == IbsDeviceStatus.Ready
+                    && this.myTNC.Status == IbsDeviceStatus.Online
                     && this.myTNC.IsStuReady;
             }
         }

@@ -142,7 +142,7 @@ namespace Mivatix.Nav
                     // The width is sent in hundredths as a ushort, so 0.45 is sent as 45. A
                     // negative value is never sent because of the value > 0 check.
                     var half_width = (ushort)Math.Round(value * 100f, 2);
-                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(363, IbsEcu.ParameterType.IbsStuHardwareTypeParam_UnsignedWord, half_width));
+                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(363, IbsEcu.ParameterType.UINT16, half_width));
                 }
                 else
                 {
@@ -257,7 +257,7 @@ namespace Mivatix.Nav
             {
                 if (this.UseCanModule)
                 {
-                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(370, IbsEcu.ParameterType.IbsStuHardwareTypeParam_Bit, Convert.ToByte(value)));
+                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(370, IbsEcu.ParameterType.UINT8, Convert.ToByte(value)));
                 }
                 else
                 {
@@ -289,7 +289,7 @@ namespace Mivatix.Nav
             {
                 if (this.Ready)
                 {
-                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(361, IbsEcu.ParameterType.IbsStuHardwareTypeParam_UnsignedWord, Convert.ToUInt16(value)));
+                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(361, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value)));
                 }
             }
         }
@@ -317,7 +317,7 @@ namespace Mivatix.Nav
             {
                 if (this.Ready)
                 {
-                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(362, IbsEcu.ParameterType.IbsStuHardwareTypeParam_UnsignedWord, Convert.ToUInt16(value)));
+                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(362, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value)));
                 }
             }
         }
@@ -351,7 +351,7 @@ namespace Mivatix.Nav
                     // min should be <= MaxUserWidth
                     value = Math.Min(MaxUserWidth, value);
 
-                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(365, IbsEcu.ParameterType.IbsStuHardwareTypeParam_UnsignedWord, Convert.ToUInt16(value)));
+                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(365, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value)));
                 }
             }
         }
@@ -385,7 +385,7 @@ namespace Mivatix.Nav
                     // max should be >= MinUserWidth
                     value = Math.Max(MinUserWidth, value);
 
-                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(366, IbsEcu.ParameterType.IbsStuHardwareTypeParam_UnsignedWord, Convert.ToUInt16(value)));
+                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(366, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value)));
                 }
             }
         }
@@ -413,7 +413,7 @@ namespace Mivatix.Nav
             {
                 if (this.Ready)
                 {
-                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(369, IbsEcu.ParameterType.IbsStuHardwareTypeParam_Bit, Convert.ToByte(value)));
+                    this.myINC.Send(this.myINC.mySTU.SetParameterValue(369, IbsEcu.ParameterType.UINT8, Convert.ToByte(value)));
                 }
             }
         }

@@ -305,7 +305,7 @@ namespace Mivatix.Nav
                     // Converts metres to hundredths. For example, 4.25 becomes 425. The value is
                     // truncated by the ushort cast after rounding to two decimals.
                     ushort tmp = (ushort)Math.Round((value * 100.0f),2);
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(364, IbsEcu.ParameterType.Word, tmp);
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(364, IbsEcu.ParameterType.UINT16, tmp);
 					myINC.Send(msg);
 				}	
             }
@@ -333,7 +333,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(361, IbsEcu.ParameterType.Word, Convert.ToUInt16(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(361, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value));
 				    myINC.Send(msg);
                 }
             }
@@ -361,7 +361,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(362, IbsEcu.ParameterType.Word, Convert.ToUInt16(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(362, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value));
 				    myINC.Send(msg);
                 }
             }
@@ -394,7 +394,7 @@ namespace Mivatix.Nav
                     value = Math.Max(MinPhysicalWidth, value);  //Value has to be greater or equal than the MinimumWidth
                     value = Math.Min(MaxUserWidth, value);      //Value has to be smaller or equal than the UserMaximumWidth
 
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(365, IbsEcu.ParameterType.Word, Convert.ToUInt16(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(365, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value));
 				    myINC.Send(msg);
                 }
 			}
@@ -427,7 +427,7 @@ namespace Mivatix.Nav
                     value = Math.Min(MaxPhysicalWidth, value);      //Value has to be smaller or equal than the MaximumWidth
                     value = Math.Max(MinUserWidth, value);          //Value has to be greater or equal to the UserMinimumWidth
 
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(366, IbsEcu.ParameterType.Word, Convert.ToUInt16(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(366, IbsEcu.ParameterType.UINT16, Convert.ToUInt16(value));
 				    myINC.Send(msg);
                 }
 			}			
@@ -457,7 +457,7 @@ namespace Mivatix.Nav
                 {
                     // Convert.ToSByte throws OverflowException for values outside -128..127. No
                     // catch is provided here.
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(367, IbsEcu.ParameterType.SignedByte, Convert.ToSByte(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(367, IbsEcu.ParameterType.INT8, Convert.ToSByte(value));
                     myINC.Send(msg);
                 }
 			}			
@@ -490,7 +490,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(401, IbsEcu.ParameterType.SignedByte, Convert.ToSByte(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(401, IbsEcu.ParameterType.INT8, Convert.ToSByte(value));
                     myINC.Send(msg);
                 }
 			}			
@@ -529,7 +529,7 @@ namespace Mivatix.Nav
                 if (Ready)
                 {
                     // Sent as a single byte, so values above 255 wrap when cast.
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(347, IbsEcu.ParameterType.Byte, (byte)value);
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(347, IbsEcu.ParameterType.UINT8, (byte)value);
                     myINC.Send(msg);
                 }
 			}			
@@ -557,7 +557,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(344, IbsEcu.ParameterType.Byte, Convert.ToByte(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(344, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(msg);
                 }
 			}			
@@ -593,7 +593,7 @@ namespace Mivatix.Nav
 			{
 				if (Ready)
 				{
-					IbsMessage msg = myINC.mySTU.SetParameterValue(369, IbsEcu.ParameterType.Byte, Convert.ToByte(value));
+					IbsMessage msg = myINC.mySTU.SetParameterValue(369, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
 					myINC.Send(msg);
 				}
 			}			
@@ -621,7 +621,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(402, IbsEcu.ParameterType.Byte, Convert.ToByte(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(402, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(msg);
                 }
             }
@@ -650,7 +650,7 @@ namespace Mivatix.Nav
                 if (Ready && value > 0.0f )
                 {
                     ushort tmp = (ushort)Math.Round((value * 100.0f),2);
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(363, IbsEcu.ParameterType.Word, tmp);
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(363, IbsEcu.ParameterType.UINT16, tmp);
                     myINC.Send(msg);
                 }
 			}			
@@ -678,7 +678,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(370, IbsEcu.ParameterType.Byte, Convert.ToByte(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(370, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(msg);
                 }
 			}			
@@ -730,7 +730,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(311, IbsEcu.ParameterType.Byte, Convert.ToByte(value));
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(311, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(msg);
                 }
 			}			
@@ -769,7 +769,7 @@ namespace Mivatix.Nav
                     // the cast to ushort is then undefined.
                     ushort tmp = (ushort)(value/gain);
 
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(312, IbsEcu.ParameterType.Word, tmp);
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(312, IbsEcu.ParameterType.UINT16, tmp);
                     myINC.Send(msg);
                 }
             }
@@ -803,7 +803,7 @@ namespace Mivatix.Nav
 
                     ushort tmp = (ushort)(value / gain);
 
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(314, IbsEcu.ParameterType.Word, tmp);
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(314, IbsEcu.ParameterType.UINT16, tmp);
                     myINC.Send(msg);
                 }
             }
@@ -837,7 +837,7 @@ namespace Mivatix.Nav
 
                     ushort tmp = (ushort)(value / gain);
 
-                    IbsMessage msg = myINC.mySTU.SetParameterValue(313, IbsEcu.ParameterType.Word, tmp);
+                    IbsMessage msg = myINC.mySTU.SetParameterValue(313, IbsEcu.ParameterType.UINT16, tmp);
                     myINC.Send(msg);
                 }
 			}			
@@ -882,7 +882,7 @@ namespace Mivatix.Nav
         {
             get
             {
-                return myINC != null && myINC.Status == IbsDeviceStatus.Connected && myINC.IsStuReady;
+                return myINC != null && myINC.Status == IbsDeviceStatus.Online && myINC.IsStuReady;
             }
         }
 
@@ -927,7 +927,7 @@ namespace Mivatix.Nav
             {
                 // These PWM setters skip the Ready check and send straight away.
                 ushort tmp = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(307, IbsEcu.ParameterType.Word, tmp));
+				myINC.Send(myINC.mySTU.SetParameterValue(307, IbsEcu.ParameterType.UINT16, tmp));
 			}
 		}
         
@@ -951,7 +951,7 @@ namespace Mivatix.Nav
 			set
             {
                 ushort tmp = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(309, IbsEcu.ParameterType.Word, tmp));
+				myINC.Send(myINC.mySTU.SetParameterValue(309, IbsEcu.ParameterType.UINT16, tmp));
 			}
 		}
         
@@ -975,7 +975,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort tmp = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(308, IbsEcu.ParameterType.Word, tmp));
+				myINC.Send(myINC.mySTU.SetParameterValue(308, IbsEcu.ParameterType.UINT16, tmp));
 			}
 		}
 
@@ -999,7 +999,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort tmp = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(310, IbsEcu.ParameterType.Word, tmp));
+                myINC.Send(myINC.mySTU.SetParameterValue(310, IbsEcu.ParameterType.UINT16, tmp));
             }
         }
 

@@ -615,7 +615,7 @@ namespace Mivatix.Nav
 			{
 				if(Settings.UseCanModule)
 				{
-					return myINC != null && myINC.Status == IbsDeviceStatus.Connected && myINC.IsStuReady;
+					return myINC != null && myINC.Status == IbsDeviceStatus.Online && myINC.IsStuReady;
 				}
 
 				return true;
@@ -634,7 +634,7 @@ namespace Mivatix.Nav
                 {
                     // The module parameter is written as the negation of the value passed in.
                     byte val = Convert.ToByte(!value);
-                    myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_IS_PROP_SIDE_SHIFT_STEERING, IbsEcu.ParameterType.U8, val));
+                    myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_IS_PROP_SIDE_SHIFT_STEERING, IbsEcu.ParameterType.UINT8, val));
                 }
             }
         }
@@ -669,7 +669,7 @@ namespace Mivatix.Nav
 					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
 					// Value is converted back to raw counts; the ushort cast truncates fractions.
 					ushort val = (ushort)(value / resolution);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_LEFT, IbsEcu.ParameterType.U16, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_LEFT, IbsEcu.ParameterType.UINT16, val));
 				}
 				else
 				{
@@ -704,7 +704,7 @@ namespace Mivatix.Nav
 				{
 					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
 					ushort val = (ushort)(value / resolution);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_RIGHT, IbsEcu.ParameterType.U16, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_RIGHT, IbsEcu.ParameterType.UINT16, val));
 				}
 				else
 				{
@@ -755,7 +755,7 @@ namespace Mivatix.Nav
 				{
 					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
 					ushort val = (ushort)(value / resolution);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PROP_SIDE_SHIFT_SETPOINT, IbsEcu.ParameterType.U16, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PROP_SIDE_SHIFT_SETPOINT, IbsEcu.ParameterType.UINT16, val));
 				}
 				else
 				{
@@ -785,7 +785,7 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SWAP_SIDES, IbsEcu.ParameterType.U8, Convert.ToByte(value));
+					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SWAP_SIDES, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
 					myINC.Send(msg);
 				}
 				else
@@ -816,7 +816,7 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_SENSOR, IbsEcu.ParameterType.U8, Convert.ToByte(value));
+					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_SENSOR, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
 					myINC.Send(msg);
 				}
 				else
@@ -847,7 +847,7 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_AUTOCENTER, IbsEcu.ParameterType.U8, Convert.ToByte(value));
+					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_AUTOCENTER, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
 					myINC.Send(msg);
 				}
 				else
@@ -885,7 +885,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)(value / 100);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_PULSE_LENGTH, IbsEcu.ParameterType.U8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_PULSE_LENGTH, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -922,7 +922,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)value;
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_SAMPLE_DISTANCE, IbsEcu.ParameterType.U8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_SAMPLE_DISTANCE, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -957,7 +957,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)value;
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_MIN_INPUT_ERROR, IbsEcu.ParameterType.U8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_MIN_INPUT_ERROR, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -992,7 +992,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)value;
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_MAX_INPUT_ERROR, IbsEcu.ParameterType.U8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_MAX_INPUT_ERROR, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -1020,7 +1020,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_LEFT_MIN, IbsEcu.ParameterType.U16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_LEFT_MIN, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1041,7 +1041,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_LEFT_MAX, IbsEcu.ParameterType.U16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_LEFT_MAX, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1062,7 +1062,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_RIGHT_MIN, IbsEcu.ParameterType.U16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_RIGHT_MIN, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1083,7 +1083,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_RIGHT_MAX, IbsEcu.ParameterType.U16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_RIGHT_MAX, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1102,7 +1102,7 @@ namespace Mivatix.Nav
 			}
 			set
 			{
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_GAIN, IbsEcu.ParameterType.Float, value));
+				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_GAIN, IbsEcu.ParameterType.FLOAT, value));
 			}
 		}
 
@@ -1128,7 +1128,7 @@ namespace Mivatix.Nav
 			{
 				if(UseCanModule)
 				{
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_STV_ALWAYS_ENABLED, IbsEcu.ParameterType.U8, value));
+					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_STV_ALWAYS_ENABLED, IbsEcu.ParameterType.UINT8, value));
 				}
 				else
 				{

@@ -80,7 +80,7 @@ namespace Mivatix.Scu {
 
 			var csc = new IbsMessage();
 			csc.DLC = 8;
-			csc.Priority = IbsPriority.LOWEST;
+			csc.Priority = IbsPriority.Lowest;
 			csc.SourceAddress = sourceAddress;
 			csc.ParameterGroupNumber = pgn;
 			csc.Data = new byte[csc.DLC];

@@ -644,7 +644,7 @@ namespace Mivatix.Scu
       IbsMessage msg = new IbsMessage
         {
           DLC = 2,
-          Priority = IbsPriority.P_6,
+          Priority = IbsPriority.VeryLow,
           SourceAddress = 0x50,
           ParameterGroupNumber = pgn
         };
@@ -661,9 +661,9 @@ namespace Mivatix.Scu
       // create NAME for Trimble Sprayer Control
       IbsNAME name = new IbsNAME
         {
-          ManufacturerCode = MC.Trimble,  // MC 317
-          IndustryGroup = IG.Agriculture,  // IG 2
-          DeviceClass = DC.Sprayers,  // DC 6
+          ManufacturerCode = MC.TRIMBLE,  // MC 317
+          IndustryGroup = IG.AGRICULTURE,  // IG 2
+          DeviceClass = DC.SPRAYER,  // DC 6
           DeviceClassInstance = 0x00,
           IdentityNumber = 0x000000,
           Function = 0x84,
@@ -925,14 +925,14 @@ namespace Mivatix.Scu
         flgIsSendingStatusInformation = true;
         // The status message repeats every 1000 ms; Boom.Protocol Version2 and Version3 also get
         // guidance information every 100 ms.
-        myIsoBus.MyEventGen.Add(1000, StatusInformation, null, TimerMode.Repetitive);
+        myIsoBus.MyEventGen.Add(1000, StatusInformation, null, TimerMode.Periodic);
         myIsoBus.WriteStatusUpdate(Label, HasVraOption
           ? "Start sending periodic Status Information and VRA messages"
           : "Start sending periodic Status Information message");
 
         if (Boom.Protocol == ActuatorBoxProtocol.Version2 || Boom.Protocol == ActuatorBoxProtocol.Version3)
         {
-          myIsoBus.MyEventGen.Add(100, GuidanceSystemInformation, null, TimerMode.Repetitive);
+          myIsoBus.MyEventGen.Add(100, GuidanceSystemInformation, null, TimerMode.Periodic);
           myIsoBus.WriteStatusUpdate(Label, "Start sending periodic Guidance System Information");
         }
       }
@@ -954,7 +954,7 @@ namespace Mivatix.Scu
 
     private void OnStatusChanged(object sender, EventArgs e)
     {
-      if (Status == IbsDeviceStatus.Connection_OK)
+      if (Status == IbsDeviceStatus.Online)
       {
         InitSprayerPartner();
 
@@ -962,7 +962,7 @@ namespace Mivatix.Scu
         myIsoBus.WriteStatusUpdate(Label, txt);
         // The boom configuration is requested every second until a reply arrives or the bus goes
         // offline.
-        myIsoBus.MyEventGen.Add(1000, RequestBoomConfiguration, null, TimerMode.Repetitive);
+        myIsoBus.MyEventGen.Add(1000, RequestBoomConfiguration, null, TimerMode.Periodic);
         initialised = true;
       }
     }
@@ -978,7 +978,7 @@ namespace Mivatix.Scu
         // as soon the partner is determined, we request the sprayer version (Actuator box only)
         if (Type == IbsSectionControllerType.ActuatorBox)
         {
-          myIsoBus.MyEventGen.Add(1000, RequestActuatorBoxVersion, null, TimerMode.Repetitive);
+          myIsoBus.MyEventGen.Add(1000, RequestActuatorBoxVersion, null, TimerMode.Periodic);
           myIsoBus.WriteStatusUpdate(Label,
             "Start sending periodic ActuatorBox version request (1Hz)");
         }

@@ -152,7 +152,7 @@ namespace Mivatix.Scu
       IbsMessage message = new IbsMessage
                            {
                              DLC             = 2,
-                             Priority        = IbsPriority.Priority6,
+                             Priority        = IbsPriority.VeryLow,
                              SourceAddress   = sender,
                              ParameterGroupNumber = PGN
                            };
@@ -175,7 +175,7 @@ namespace Mivatix.Scu
       IbsMessage message = new IbsMessage
                            {
                              DLC             = 2,
-                             Priority        = IbsPriority.Priority6,
+                             Priority        = IbsPriority.VeryLow,
                              SourceAddress   = sender,
                              ParameterGroupNumber = PGN
                            };
@@ -214,7 +214,7 @@ namespace Mivatix.Scu
       messageArray[0] = new IbsMessage
                         {
                           DLC           = (byte)(8),
-                          Priority      = IbsPriority.Priority6,
+                          Priority      = IbsPriority.VeryLow,
                           SourceAddress = sender,
                           ParameterGroupNumber = PGN
                         };
@@ -238,7 +238,7 @@ namespace Mivatix.Scu
         messageArray[1] = new IbsMessage
         {
           DLC           = (byte)(8),
-          Priority      = IbsPriority.Priority6,
+          Priority      = IbsPriority.VeryLow,
           SourceAddress = sender,
           ParameterGroupNumber = PGN
         };
@@ -257,7 +257,7 @@ namespace Mivatix.Scu
         messageArray[2] = new IbsMessage
         {
           DLC           = (byte)(8),
-          Priority      = IbsPriority.Priority6,
+          Priority      = IbsPriority.VeryLow,
           SourceAddress = sender,
           ParameterGroupNumber = PGN
         };
@@ -276,7 +276,7 @@ namespace Mivatix.Scu
         messageArray[3] = new IbsMessage
         {
           DLC           = (byte)(8),
-          Priority      = IbsPriority.Priority6,
+          Priority      = IbsPriority.VeryLow,
           SourceAddress = sender,
           ParameterGroupNumber = PGN
         };
@@ -306,7 +306,7 @@ namespace Mivatix.Scu
       IbsMessage message = new IbsMessage
                            {
                              DLC             = (byte)(8),
-                             Priority        = IbsPriority.Priority6,
+                             Priority        = IbsPriority.VeryLow,
                              SourceAddress   = sender,
                              ParameterGroupNumber = PGN
                            };
@@ -338,7 +338,7 @@ namespace Mivatix.Scu
       IbsMessage message = new IbsMessage
                            {
                              DLC = 6,
-                             Priority = IbsPriority.Priority6,
+                             Priority = IbsPriority.VeryLow,
                              SourceAddress = sender,
                              ParameterGroupNumber = PGN
                            };
@@ -371,7 +371,7 @@ namespace Mivatix.Scu
       IbsMessage message = new IbsMessage
                            {
                              DLC           = (byte)(5),
-                             Priority      = IbsPriority.Priority6,
+                             Priority      = IbsPriority.VeryLow,
                              SourceAddress = sender,
                              ParameterGroupNumber = PGN
                            };
@@ -395,7 +395,7 @@ namespace Mivatix.Scu
       IbsMessage message = new IbsMessage
                            {
                              DLC = 5,
-                             Priority = IbsPriority.Priority6,
+                             Priority = IbsPriority.VeryLow,
                              SourceAddress = sender,
                              ParameterGroupNumber = PGN
                            };

@@ -20,17 +20,17 @@ namespace Mivatix.Eldavo
             NAME = new IbsNAME {
                 SelfConfigurableAddress = false,
                 ManufacturerCode = MC.Univeinbauer,
-                IndustryGroup = IG.Agricutlural,
-                DeviceClass = DC.AgriculturalDataManagement,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.NON_SPECIFIC,
                 Function = 1,
                 FunctionInstance = 0
             };
 
             Mask = new IbsMask {
-                ManufacturerCode = IbsMaskType.Match,
-                IndustryGroup = IbsMaskType.Match,
-                DeviceClass = IbsMaskType.Match,
-                Function = IbsMaskType.Match
+                ManufacturerCode = IbsMaskType.Care,
+                IndustryGroup = IbsMaskType.Care,
+                DeviceClass = IbsMaskType.Care,
+                Function = IbsMaskType.Care
             };
 
             storedStatus = ButtonStatus.Default;

@@ -53,7 +53,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 2,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,
@@ -122,7 +122,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 2,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,
@@ -264,7 +264,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 5,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,
@@ -339,7 +339,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 4,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,
@@ -400,7 +400,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 5,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,
@@ -447,7 +447,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 3,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,
@@ -506,7 +506,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 6,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,
@@ -564,7 +564,7 @@ namespace Mivatix.Eldavo
                 {
                     DLC = 5,
                     SourceAddress = sa,
-                    Priority = IbsPriority.Lowest6,
+                    Priority = IbsPriority.VeryLow,
                     ParameterGroupNumber = new IbsParameterGroupNumber
                     {
                         PDU_Format = (byte)PGN.Proprietary_B_First,

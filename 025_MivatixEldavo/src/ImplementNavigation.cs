@@ -27,9 +27,9 @@ namespace Mivatix.Eldavo
             IbsNAME mySelfName = new IbsNAME()
             {
                 SelfConfigurableAddress = true,
-                ManufacturerCode = MC.Mivatix,
-                IndustryGroup = IG.AgriculturalForestry,
-                DeviceClass = DC.Tractor,
+                ManufacturerCode = MC.NAVTRONICS,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.TRACTOR,
                 IdentityNumber = identityNumber,
                 Function = (byte)Function.VehicleNavigation,
                 FunctionInstance = 1,
@@ -61,9 +61,9 @@ namespace Mivatix.Eldavo
             IbsNAME partnerName = new IbsNAME()
             {
                 SelfConfigurableAddress = true,
-                ManufacturerCode = MC.Mivatix,
-                IndustryGroup = IG.AgriculturalForestry,
-                DeviceClass = DC.Tractor,
+                ManufacturerCode = MC.NAVTRONICS,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.TRACTOR,
                 Function = (byte)Function.DynamIq,
                 FunctionInstance = 1,
             };
@@ -97,9 +97,9 @@ namespace Mivatix.Eldavo
 
             IbsNAME partnerName = new IbsNAME()
             {
-                IndustryGroup = IG.AgriculturalForestry,
+                IndustryGroup = IG.AGRICULTURE,
                 DeviceClass = DC.Human,
-                ManufacturerCode = MC.Mivatix,
+                ManufacturerCode = MC.NAVTRONICS,
                 Function = (byte)Function.SteeringControlUnit,
                 FunctionInstance = 1,
             };
@@ -132,9 +132,9 @@ namespace Mivatix.Eldavo
 
             IbsNAME partnerName = new IbsNAME()
             {
-                IndustryGroup = IG.AgriculturalForestry,
+                IndustryGroup = IG.AGRICULTURE,
                 DeviceClass = DC.Gateway,
-                ManufacturerCode = MC.Mivatix,
+                ManufacturerCode = MC.NAVTRONICS,
                 Function = (byte)Function.InputOutputController,
                 FunctionInstance = 1,
             };

@@ -20,9 +20,9 @@ namespace Mivatix.Eldavo
             NAME = new IbsNAME
             {
                 SelfConfigurableAddress = false,
-                ManufacturerCode = MC.WelvedexCorporation,
-                IndustryGroup = IG.AgriculturalForestry,
-                DeviceClass = DC.Combine,
+                ManufacturerCode = MC.WELVEDEX,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.HARVESTER,
                 Function = 16,
                 FunctionInstance = 0,
             };
@@ -139,7 +139,7 @@ namespace Mivatix.Eldavo
                 PDU_Specific = (byte)SourceAddress
             };
             // Eight zero bytes sent as proprietary A to the controller's address.
-            IbsMessage message = new IbsMessage { DLC = 8, Priority = IbsPriority.Lowest6, SourceAddress = MasterAddress, ParameterGroupNumber = pgn };
+            IbsMessage message = new IbsMessage { DLC = 8, Priority = IbsPriority.VeryLow, SourceAddress = MasterAddress, ParameterGroupNumber = pgn };
             message.Data = new byte[message.DLC];
 
             return message;

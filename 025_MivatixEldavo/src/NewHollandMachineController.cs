@@ -11,17 +11,17 @@ namespace Mivatix.Eldavo
             NAME = new IbsNAME {
                 SelfConfigurableAddress = false,
                 ManufacturerCode = MC.Factory725,
-                IndustryGroup = IG.Global,
-                DeviceClass = DC.NonSpecificSystem,
+                IndustryGroup = IG.GLOBAL,
+                DeviceClass = DC.NON_SPECIFIC,
                 Function = 3,
                 FunctionInstance = 0
             };
 
             Mask = new IbsMask {
-                ManufacturerCode = IbsMaskType.Match,
-                IndustryGroup = IbsMaskType.Match,
-                DeviceClass = IbsMaskType.Match,
-                Function = IbsMaskType.Match
+                ManufacturerCode = IbsMaskType.Care,
+                IndustryGroup = IbsMaskType.Care,
+                DeviceClass = IbsMaskType.Care,
+                Function = IbsMaskType.Care
             };
         }
 

@@ -36,8 +36,8 @@ using Mivatix.Common;
             IbsNAME name = new IbsNAME
             {
                 ManufacturerCode = (MC)317,
-                IndustryGroup = IG.Global,
-                DeviceClass = DC.GuidanceControlUnit,
+                IndustryGroup = IG.GLOBAL,
+                DeviceClass = DC.NON_SPECIFIC,
                 IdentityNumber = identityNumber,
                 Function = 23,
                 FunctionInstance = 0,
@@ -79,20 +79,20 @@ using Mivatix.Common;
             {
                 SelfConfigurableAddress = true,
                 ManufacturerCode = (MC)317,
-                IndustryGroup = IG.Global,
-                DeviceClass = DC.GuidanceControlUnit,
+                IndustryGroup = IG.GLOBAL,
+                DeviceClass = DC.NON_SPECIFIC,
                 Function = 45,
                 FunctionInstance = 0
             };
 
             IbsMask imuMask = new IbsMask
             {
-                SelfConfigurableAddress = IbsMask.EXACT_MATCH,
-                ManufacturerCode = IbsMask.EXACT_MATCH,
-                IndustryGroup = IbsMask.EXACT_MATCH,
-                DeviceClass = IbsMask.EXACT_MATCH,
-                Function = IbsMask.EXACT_MATCH,
-                FunctionInstance = IbsMask.EXACT_MATCH
+                SelfConfigurableAddress = IbsMaskType.Care,
+                ManufacturerCode = IbsMaskType.Care,
+                IndustryGroup = IbsMaskType.Care,
+                DeviceClass = IbsMaskType.Care,
+                Function = IbsMaskType.Care,
+                FunctionInstance = IbsMaskType.Care
             };
 
             // The mask makes every listed field, including the self-configurable bit, an exact
@@ -112,8 +112,8 @@ using Mivatix.Common;
             IbsNAME stuNAME = new IbsNAME
             {
                 ManufacturerCode = (MC)317,
-                IndustryGroup = IG.Global,
-                DeviceClass = DC.AutoSteeringSystem,
+                IndustryGroup = IG.GLOBAL,
+                DeviceClass = DC.NON_SPECIFIC,
                 Function = 16,
                 FunctionInstance = 0
             };
@@ -136,9 +136,9 @@ using Mivatix.Common;
             // manufacturer, function 16 and instance 0 matches.
             IbsMask stuMask = new IbsMask
             {
-                ManufacturerCode = IbsMask.EXACT_MATCH,
-                Function = IbsMask.EXACT_MATCH,
-                FunctionInstance = IbsMask.EXACT_MATCH
+                ManufacturerCode = IbsMaskType.Care,
+                Function = IbsMaskType.Care,
+                FunctionInstance = IbsMaskType.Care
             };
 
             mySTU = new SteeringController(stuNAME, stuMask, StuType) { Label = "STU-0" };
@@ -156,18 +156,18 @@ using Mivatix.Common;
 
             IbsNAME iocNAME = new IbsNAME
             {
-                IndustryGroup = IG.Global,
-                DeviceClass = DC.IOController,
+                IndustryGroup = IG.GLOBAL,
+                DeviceClass = DC.NON_SPECIFIC,
                 ManufacturerCode = (MC)317,
                 Function = 0x42,    // 66 Guidance IO
                 FunctionInstance = 0
             };
             IbsMask iocMask = new IbsMask
             {
-                ManufacturerCode = IbsMask.EXACT_MATCH,
-                DeviceClass = IbsMask.EXACT_MATCH,
-                Function = IbsMask.EXACT_MATCH,
-                FunctionInstance = IbsMask.EXACT_MATCH
+                ManufacturerCode = IbsMaskType.Care,
+                DeviceClass = IbsMaskType.Care,
+                Function = IbsMaskType.Care,
+                FunctionInstance = IbsMaskType.Care
             };
 
             myIOC = new IOController(iocNAME, iocMask) { Label = "IOC-0" };
@@ -184,8 +184,8 @@ using Mivatix.Common;
 
             IbsNAME ioc2NAME = new IbsNAME
             {
-                IndustryGroup = IG.Global,
-                DeviceClass = DC.IOController,
+                IndustryGroup = IG.GLOBAL,
+                DeviceClass = DC.NON_SPECIFIC,
                 ManufacturerCode = (MC)317,
                 Function = 0x42,    // 66 Guidance IO
                 FunctionInstance = 2
@@ -196,10 +196,10 @@ using Mivatix.Common;
 
             IbsMask iocMask = new IbsMask
             {
-                ManufacturerCode = IbsMask.EXACT_MATCH,
-                DeviceClass = IbsMask.EXACT_MATCH,
-                Function = IbsMask.EXACT_MATCH,
-                FunctionInstance = IbsMask.EXACT_MATCH
+                ManufacturerCode = IbsMaskType.Care,
+                DeviceClass = IbsMaskType.Care,
+                Function = IbsMaskType.Care,
+                FunctionInstance = IbsMaskType.Care
             };
 
             myIOC2 = new IOController(ioc2NAME, iocMask) { Label = "IOC-2" };
@@ -284,7 +284,7 @@ using Mivatix.Common;
                     // Each MCU connection event adds another cyclic 100 ms timer (10 Hz). Nothing
                     // here removes an earlier one, so a reconnect can leave several timers
                     // sending.
-                    myIsoBus.MyEventGen.Add(100, GuidanceStatus, null, TimerMode.Cyclic);
+                    myIsoBus.MyEventGen.Add(100, GuidanceStatus, null, TimerMode.Periodic);
                     myIsoBus.WriteStatusUpdate(Label, "Start sending periodic Guidance Status messages (10Hz)");
                 }
                 return;

@@ -34,18 +34,18 @@ namespace Mivatix.Eldavo
             NAME = new IbsNAME {
                 SelfConfigurableAddress = false,
                 ManufacturerCode = MC.Selvodex,
-                IndustryGroup = IG.Agricutlural,
-                DeviceClass = DC.AgriculturalDataManagement,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.NON_SPECIFIC,
                 Function = 132,
                 FunctionInstance = 0
             };
 
             Mask = new IbsMask {
-                SelfConfigurableAddress = IbsMaskType.Match,
-                ManufacturerCode = IbsMaskType.Match,
-                IndustryGroup = IbsMaskType.Match,
-                DeviceClass = IbsMaskType.Match,
-                Function = IbsMaskType.Match
+                SelfConfigurableAddress = IbsMaskType.Care,
+                ManufacturerCode = IbsMaskType.Care,
+                IndustryGroup = IbsMaskType.Care,
+                DeviceClass = IbsMaskType.Care,
+                Function = IbsMaskType.Care
             };
         }
 
@@ -93,7 +93,7 @@ namespace Mivatix.Eldavo
 
             var message = new IbsMessage {
                 DLC = 5,
-                Priority = IbsPriority.TxControlFunctions,
+                Priority = IbsPriority.High,
                 SourceAddress = MasterAddress,
                 ParameterGroupNumber = parameterGroupNumber
             };
@@ -159,7 +159,7 @@ namespace Mivatix.Eldavo
 
             var message = new IbsMessage {
                 DLC = 2,
-                Priority = IbsPriority.TxControlFunctions,
+                Priority = IbsPriority.High,
                 SourceAddress = MasterAddress,
                 ParameterGroupNumber = parameterGroupNumber
             };

@@ -1091,7 +1091,7 @@ namespace Mivatix.Eldavo
                 msg.Data = new Byte[8];
                 msg.DLC = (Byte)msg.Data.Length;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -1254,7 +1254,7 @@ namespace Mivatix.Eldavo
                     var msg = new IbsMessage();
                     msg.DLC = (Byte)8;
                     msg.SourceAddress = sa;
-                    msg.Priority = IbsPriority.Default;
+                    msg.Priority = IbsPriority.VeryLow;
                     msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                     {
                         PDU_Format = 0xAD,
@@ -1408,7 +1408,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)8;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.TP;
+                msg.Priority = IbsPriority.Lowest;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -1819,7 +1819,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)8;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.TP;
+                msg.Priority = IbsPriority.Lowest;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -1848,7 +1848,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)3;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.TP;
+                msg.Priority = IbsPriority.Lowest;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -2037,7 +2037,7 @@ namespace Mivatix.Eldavo
                 var msg = new IbsMessage();
                 msg.Data = new byte[8];
                 msg.DLC = (Byte)8;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.Data[0] = 0x05;
                 msg.Data[1] = (Byte)CommandByteFendt.CurvatureStatus;
                 var data = BitConverter.GetBytes(ValveFeedback);
@@ -2077,7 +2077,7 @@ namespace Mivatix.Eldavo
                 var msg = new IbsMessage();
                 msg.Data = new byte[3];
                 msg.DLC = (Byte)3;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.Data[0] = 0x05;
                 msg.Data[1] = (Byte)CommandByteFendt.AutoGuideStatus;
                 msg.Data[2] = Convert.ToByte(AutoGuideStatus);
@@ -2118,7 +2118,7 @@ namespace Mivatix.Eldavo
                 var msg = new IbsMessage();
                 msg.Data = new byte[5];
                 msg.DLC = (Byte)5;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.Data[0] = 0x05;
                 msg.Data[1] = (Byte)CommandByteFendt.WheelStatus;
                 msg.Data[2] = (Byte)0x00;
@@ -2153,7 +2153,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)6;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -2190,7 +2190,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)2;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -2213,7 +2213,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)3;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -2246,7 +2246,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)6;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -2277,7 +2277,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)2;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.Default;
+                msg.Priority = IbsPriority.VeryLow;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -2326,7 +2326,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)5;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.TP;
+                msg.Priority = IbsPriority.Lowest;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,
@@ -2512,7 +2512,7 @@ namespace Mivatix.Eldavo
                 IbsMessage msg = new IbsMessage();
                 msg.DLC = (Byte)8;
                 msg.SourceAddress = sa;
-                msg.Priority = IbsPriority.TP;
+                msg.Priority = IbsPriority.Lowest;
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                 {
                     PDU_Format = 0xEF,

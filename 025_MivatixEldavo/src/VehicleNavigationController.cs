@@ -190,8 +190,8 @@ namespace Mivatix.Eldavo
             if (!IsImuReady && myIMU != null && myIMU.Equals(pa.NAME))
             {
                 IsImuReady = true;
-                myIsoBus.MyEventGen.Add(1000, RequestDynamIQInfo, null);
-                myIsoBus.MyEventGen.Add(1000, RequestDynamIQVersion, null);
+                myIsoBus.MyEventGen.Add(1000, RequestDynamIQInfo, null, TimerMode.Periodic);
+                myIsoBus.MyEventGen.Add(1000, RequestDynamIQVersion, null, TimerMode.Periodic);
                 myIsoBus.WriteStatusUpdate(Label, "Start sending DynamIQ version request (1Hz)");
 
                 // The same flag is set in RequestStuInfo, so whichever partner connects first
@@ -199,7 +199,7 @@ namespace Mivatix.Eldavo
                 if (!flgGpsUpdatesEnabled)
                 {
                     flgGpsUpdatesEnabled = true;
-                    myIsoBus.MyEventGen.Add(200, GpsHeartBeatAndSpeedUpdate, null);
+                    myIsoBus.MyEventGen.Add(200, GpsHeartBeatAndSpeedUpdate, null, TimerMode.Periodic);
                     myIsoBus.WriteStatusUpdate(Label, "Start sending GPS heart beat and speed updates (5Hz)");
                 }
             }
@@ -211,7 +211,7 @@ namespace Mivatix.Eldavo
 
                 // Send guidance command (with/without optional ITS)
                 uint guidanceInterval = (uint)(mySTU.IsSauerDanfoss ? 40 : 100);
-                myIsoBus.MyEventGen.Add(guidanceInterval, GuidanceCommand, null);
+                myIsoBus.MyEventGen.Add(guidanceInterval, GuidanceCommand, null, TimerMode.Periodic);
                 myIsoBus.WriteStatusUpdate(Label, "Start sending Guidance Commands");
                 if (SendImplementTrackingState) myIsoBus.WriteStatusUpdate(Label, "Start sending optional Implement Tracking Status");
                 myIsoBus.WriteStatusUpdate(Label, string.Format("Message interval is {0}Hz", 1000 / guidanceInterval));
@@ -223,8 +223,8 @@ namespace Mivatix.Eldavo
 
                 if (StuType == IbsStuHardwareType.STU530)
                 {
-                    myIsoBus.MyEventGen.Add(1000, RequestStuInfo, null);
-                    myIsoBus.MyEventGen.Add(1000, RequestStuVersion, null);
+                    myIsoBus.MyEventGen.Add(1000, RequestStuInfo, null, TimerMode.Periodic);
+                    myIsoBus.MyEventGen.Add(1000, RequestStuVersion, null, TimerMode.Periodic);
                     myIsoBus.WriteStatusUpdate(Label, "Start sending info request to STU (1Hz)");
                 }
 
@@ -244,7 +244,7 @@ namespace Mivatix.Eldavo
             {
                 IsIocReady = true;
                 // A 5000 ms interval gives 0.2 Hz.
-                myIsoBus.MyEventGen.Add(5000, IocHeartBeat, null);
+                myIsoBus.MyEventGen.Add(5000, IocHeartBeat, null, TimerMode.Periodic);
                 myIsoBus.WriteStatusUpdate(Label, "Start sending heart-beat to IO Controller (0.2Hz)");
             }
 
@@ -253,7 +253,7 @@ namespace Mivatix.Eldavo
             {
                 IsIoc2Ready = true;
                 // A 100 ms interval gives 10 Hz.
-                myIsoBus.MyEventGen.Add(100, IocStatusUpdate, null);
+                myIsoBus.MyEventGen.Add(100, IocStatusUpdate, null, TimerMode.Periodic);
                 myIsoBus.WriteStatusUpdate(Label, "Start sending status updates to RCU (10Hz)");
             }
 
@@ -276,7 +276,7 @@ namespace Mivatix.Eldavo
 
         private void OnStatusChanged(object sender, EventArgs e)
         {
-            if (Status == IbsDeviceStatus.Running)
+            if (Status == IbsDeviceStatus.Online)
             {
                 InitPartnerDevices();
             }
@@ -353,7 +353,7 @@ namespace Mivatix.Eldavo
             if ((mySTU.IsDiskController || mySTU.IsPloughController || mySTU.IsSideShiftController) && !flgGpsUpdatesEnabled)
             {
                 flgGpsUpdatesEnabled = true;
-                myIsoBus.MyEventGen.Add(200, GpsHeartBeatAndSpeedUpdate, null);
+                myIsoBus.MyEventGen.Add(200, GpsHeartBeatAndSpeedUpdate, null, TimerMode.Periodic);
                 myIsoBus.WriteStatusUpdate(Label, "Start sending GPS heart beat and speed updates (5Hz)");
             }
 
@@ -688,7 +688,7 @@ namespace Mivatix.Eldavo
                 msg.DLC = 5;
                 msg.SourceAddress = sa;
                 msg.Data = new byte[msg.DLC];
-                msg.Priority = IbsPriority.INFO__APPLICATION;
+                msg.Priority = IbsPriority.VeryLow;
                 // The time update uses the same addressed format as the heading and speed update.
                 // PDU_Specific carries the destination address.
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber() { PDU_Format = 239, PDU_Specific = da };
@@ -754,7 +754,7 @@ namespace Mivatix.Eldavo
                 msg.DLC = 6;
                 msg.SourceAddress = sa;
                 msg.Data = new byte[msg.DLC];
-                msg.Priority = IbsPriority.INFO__APPLICATION;
+                msg.Priority = IbsPriority.VeryLow;
                 // PDU format 239 with PDU_Specific set to the destination address makes this a
                 // message addressed to one device, not a broadcast.
                 msg.ParameterGroupNumber = new IbsParameterGroupNumber() { PDU_Format = 239, PDU_Specific = da };

@@ -46,16 +46,16 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.IntelliSteer:
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)317;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.TRACTOR;
                     break;
                 // TrueTracker is the only type that claims the Global industry group for this
                 // unit.
                 case IbsStuHardwareType.TrueTracker:
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)116;
-                    TempName.IndustryGroup = IG.Global;
-                    TempName.DeviceClass = DC.NonSpecific;
+                    TempName.IndustryGroup = IG.GLOBAL;
+                    TempName.DeviceClass = DC.NON_SPECIFIC;
                     break;
                 // Fixed-address types pair SelfConfigurableAddress false with an explicit
                 // SourceAddress so the claimed address does not move.
@@ -63,28 +63,28 @@ namespace Mivatix.Eldavo
                     SourceAddress = 30;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.TRACTOR;
                     break;
                 case IbsStuHardwareType.EssEcu:
                     SourceAddress = 171;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.TRACTOR;
                     break;
                 case IbsStuHardwareType.DistanceSens:
                     SourceAddress = 44;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)102;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.TRACTOR;
                     break;
                 case IbsStuHardwareType.LegacyAutoPilot:
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)116;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.NonSpecific;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.NON_SPECIFIC;
                     break;                    
                 case IbsStuHardwareType.AutoPilot:
                 case IbsStuHardwareType.TaskController:
@@ -92,16 +92,16 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.DealerGuide:
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.TRACTOR;
                     break;
                 case IbsStuHardwareType.VarioGuide:
                 case IbsStuHardwareType.VarioTask:
                     SourceAddress = 44;
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.TRACTOR;
                     break;
                 // EssEhr sets its own address yet stays self-configurable, unlike the other types
                 // that set one.
@@ -109,8 +109,8 @@ namespace Mivatix.Eldavo
                     SourceAddress = 170;
                     TempName.SelfConfigurableAddress = true;
                     TempName.ManufacturerCode = (MC)317;
-                    TempName.IndustryGroup = IG.AgriculturalAndForestry;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.IndustryGroup = IG.AGRICULTURE;
+                    TempName.DeviceClass = DC.TRACTOR;
                     break;
                 // An unknown hardware type fails construction, so no instance exists with a
                 // half-built NAME.
@@ -176,8 +176,8 @@ namespace Mivatix.Eldavo
             {
                 SelfConfigurableAddress = true,
                 ManufacturerCode = (MC)317,
-                IndustryGroup = IG.AgriculturalAndForestry,
-                DeviceClass = DC.Tractor,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.TRACTOR,
                 Function = 45,
                 FunctionInstance = 0
             };
@@ -214,8 +214,8 @@ namespace Mivatix.Eldavo
 
             IbsNAME TempName = new IbsNAME
             {
-                IndustryGroup = IG.AgriculturalAndForestry,
-                DeviceClass = DC.NonSpecific,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.NON_SPECIFIC,
                 DeviceClassInstance = 0,
                 FunctionInstance = 0,
                 EcuInstance = 0,
@@ -253,7 +253,7 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.WelvedexGuide:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
-                    TempName.IndustryGroup = IG.Global;
+                    TempName.IndustryGroup = IG.GLOBAL;
                     TempName.EcuInstance = 1;
                     TempName.SelfConfigurableAddress = false;
                     TempMask.EcuInstance = MaskAll;
@@ -280,14 +280,14 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.LegacyAutoPilot:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.DeviceClass = DC.TRACTOR;
                     TempName.SelfConfigurableAddress = false;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(TempName, 19));
                     break;
                 case IbsStuHardwareType.EssEhr:
                     TempName.ManufacturerCode = (MC)57;
                     TempName.Function = 16;
-                    TempName.IndustryGroup = IG.Global;
+                    TempName.IndustryGroup = IG.GLOBAL;
                     TempName.FunctionInstance = 0;
                     TempName.EcuInstance = 1;
                     TempName.SelfConfigurableAddress = false;
@@ -296,7 +296,7 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.AutoPilot:
                     TempName.ManufacturerCode = (MC)821;
                     TempName.Function = 16;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.DeviceClass = DC.TRACTOR;
                     TempName.SelfConfigurableAddress = false;
                     break;
                 // Any other type, including VarioGuide and VarioTask, falls back to this NAME and
@@ -304,7 +304,7 @@ namespace Mivatix.Eldavo
                 default:
                     TempName.ManufacturerCode  = (MC)57;
                     TempName.Function = 16;
-                    TempName.DeviceClass = DC.Tractor;
+                    TempName.DeviceClass = DC.TRACTOR;
                     TempName.SelfConfigurableAddress = false;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(TempName, 240));
                     break;
@@ -411,8 +411,8 @@ namespace Mivatix.Eldavo
 
             IbsNAME TempName = new IbsNAME
             {
-                IndustryGroup = IG.AgriculturalAndForestry,
-                DeviceClass = DC.PoweredAuxiliaryDevices,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.AUX_UNIT,
                 ManufacturerCode = (MC)317,
                 Function = 66,
                 FunctionInstance = 0
@@ -448,8 +448,8 @@ namespace Mivatix.Eldavo
 
             IbsNAME TempName = new IbsNAME
             {
-                IndustryGroup = IG.AgriculturalAndForestry,
-                DeviceClass = DC.PoweredAuxiliaryDevices,
+                IndustryGroup = IG.AGRICULTURE,
+                DeviceClass = DC.AUX_UNIT,
                 ManufacturerCode = (MC)317,
                 Function = 66,
                 FunctionInstance = 2

@@ -551,8 +551,8 @@ namespace ObroRix.Classes
          {
             // Typical name settings for section controllers
             ManufacturerCode = MC.JCaB_Electronic_Solutions,
-            IndustryGroup = IG.AgriculturalAndForestry,
-            DeviceClass = DC.SprayerBoom,
+            IndustryGroup = IG.AGRICULTURE,
+            DeviceClass = DC.SPRAYER,
             DeviceClassInstance = 0,
             IdentityNumber = 0,
             Function = 129,
@@ -858,7 +858,7 @@ namespace ObroRix.Classes
 
       private void myTNC_StatusChanged(object sender, EventArgs e)
       {
-         if (myTNC.Status == IbsDeviceStatus.Connected)
+         if (myTNC.Status == IbsDeviceStatus.Online)
          {
             // The implement controller is set up on every transition to Connected, so a reconnect
             // runs initImplementNavigation again.
@@ -937,7 +937,7 @@ namespace ObroRix.Classes
 
       private void myINC_StatusChanged(object sender, EventArgs e)
       {
-         if (myINC.Status == IbsDeviceStatus.Connected)
+         if (myINC.Status == IbsDeviceStatus.Online)
          {
             if (ImplementNavigationStatusChanged != null) ImplementNavigationStatusChanged(this, EventArgs.Empty);
          }
@@ -1160,8 +1160,8 @@ namespace ObroRix.Classes
          {
             SelfConfigurableAddress = false,
             ManufacturerCode = MC.JCaB_Electronic_Solutions,
-            IndustryGroup = IG.AgriculturalAndForestry,
-            DeviceClass = DC.Fertilizers,
+            IndustryGroup = IG.AGRICULTURE,
+            DeviceClass = DC.FERTILIZER,
             DeviceClassInstance = 0,
             IdentityNumber = 0,
             Function = 128,

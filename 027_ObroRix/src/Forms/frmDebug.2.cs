@@ -821,7 +821,7 @@ namespace ObroRix.Forms
                 // 0.5 is sent as 50000. The decimal-to-uint cast drops any fraction below 1e-5,
                 // and it throws if the value is negative or too large for a uint.
                 uint val = (uint)(100000M * this.numDiskP.Value);
-                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x15f, IbsEcu.ParameterType.Unsigned, val);
+                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x15f, IbsEcu.ParameterType.UINT32, val);
                 this._controller.OrIBS.myIsoBus.Send(message);
             }
         }
@@ -831,7 +831,7 @@ namespace ObroRix.Forms
             if (this.dsc.myINC.IsStuReady)
             {
                 uint val = (uint)(100000M * this.numDiskI.Value);
-                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x160, IbsEcu.ParameterType.Unsigned, val);
+                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x160, IbsEcu.ParameterType.UINT32, val);
                 this._controller.OrIBS.myIsoBus.Send(message);
             }
         }
@@ -841,7 +841,7 @@ namespace ObroRix.Forms
             if (this.dsc.myINC.IsStuReady)
             {
                 uint val = (uint)(100000M * this.numDiskD.Value);
-                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x161, IbsEcu.ParameterType.Unsigned, val);
+                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x161, IbsEcu.ParameterType.UINT32, val);
                 this._controller.OrIBS.myIsoBus.Send(message);
             }
         }
@@ -851,7 +851,7 @@ namespace ObroRix.Forms
             if (this.dsc.myINC.IsStuReady)
             {
                 float val = (float)this.numDiskDealerGain.Value;
-                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x167, IbsEcu.ParameterType.Float, val);
+                IbsMessage message = this.dsc.myINC.mySTU.SetParameterValue(0x167, IbsEcu.ParameterType.FLOAT, val);
                 this._controller.OrIBS.myIsoBus.Send(message);
             }
         }

@@ -1042,7 +1042,7 @@ namespace ObroRix.UserControls {
 
       // send to unit
       Message setParam =
-        imu.SetParameterValue(ImuParamUserRollOffset, IbsEcu.ParameterType.Float, newValue);
+        imu.SetParameterValue(ImuParamUserRollOffset, IbsEcu.ParameterType.FLOAT, newValue);
       appController.OrIBS.myIsoBus.Send(setParam);
 
       // show the new value
@@ -1628,7 +1628,7 @@ namespace ObroRix.UserControls {
           appController.ShowMessageBox("lblNotAvailable");
           return;
         } else {
-          msg = imu.SetParameterValue(ImuParamDeviceOrientation, IbsEcu.ParameterType.Byte,
+          msg = imu.SetParameterValue(ImuParamDeviceOrientation, IbsEcu.ParameterType.UINT8,
               orientation);
           appController.OrIBS.myIsoBus.Send(msg);
         }

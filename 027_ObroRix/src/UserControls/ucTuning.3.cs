@@ -145,7 +145,7 @@ namespace ObroRix.UserControls
                 value = Math.Max(value, 50.0f);
                 var msg = psc.myINC.mySTU.SetParameterValue(
                     356,
-                    IbsEcu.ParameterType.ValueRequest,
+                    IbsEcu.ParameterType.FLOAT,
                     value);
                 // The request is sent on the bus, and the label shows the value that was
                 // requested, not one confirmed by the controller.
@@ -170,7 +170,7 @@ namespace ObroRix.UserControls
                 value = Math.Min(value, 200.0f);
                 var msg = psc.myINC.mySTU.SetParameterValue(
                     356,
-                    IbsEcu.ParameterType.ValueRequest,
+                    IbsEcu.ParameterType.FLOAT,
                     value);
                 appController.OrIBS.myIsoBus.Send(msg);
                 this.lblPloughZf.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -332,7 +332,7 @@ namespace ObroRix.UserControls
                     value = Math.Max(value, 50.0f);
                     var msg = dsc.myINC.mySTU.SetParameterValue(
                         358,
-                        IbsEcu.ParameterType.ValueRequest,
+                        IbsEcu.ParameterType.FLOAT,
                         value);
                     appController.OrIBS.myIsoBus.Send(msg);
                     this.lblDiskKuAmp.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -366,7 +366,7 @@ namespace ObroRix.UserControls
                     value = Math.Min(value, 400.0f);
                     var msg = dsc.myINC.mySTU.SetParameterValue(
                         358,
-                        IbsEcu.ParameterType.ValueRequest,
+                        IbsEcu.ParameterType.FLOAT,
                         value);
                     appController.OrIBS.myIsoBus.Send(msg);
                     this.lblDiskKuAmp.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -396,7 +396,7 @@ namespace ObroRix.UserControls
                     value = Math.Max(value, 50.0f);
                     var msg = dsc.myINC.mySTU.SetParameterValue(
                         356,
-                        IbsEcu.ParameterType.ValueRequest,
+                        IbsEcu.ParameterType.FLOAT,
                         value);
                     appController.OrIBS.myIsoBus.Send(msg);
                     this.lblDiskZf.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -428,7 +428,7 @@ namespace ObroRix.UserControls
                     value = Math.Min(value, 200.0f);
                     var msg = dsc.myINC.mySTU.SetParameterValue(
                         356,
-                        IbsEcu.ParameterType.ValueRequest,
+                        IbsEcu.ParameterType.FLOAT,
                         value);
                     appController.OrIBS.myIsoBus.Send(msg);
                     this.lblDiskZf.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -590,7 +590,7 @@ namespace ObroRix.UserControls
                 value = Math.Max(value, 50.0f);
                 var msg = ops.myINC.mySTU.SetParameterValue(
                     356,
-                    IbsEcu.ParameterType.ValueRequest,
+                    IbsEcu.ParameterType.FLOAT,
                     value);
                 appController.OrIBS.myIsoBus.Send(msg);
                 this.label28.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -612,7 +612,7 @@ namespace ObroRix.UserControls
                 value = Math.Min(value, 200.0f);
                 var msg = ops.myINC.mySTU.SetParameterValue(
                     356,
-                    IbsEcu.ParameterType.ValueRequest,
+                    IbsEcu.ParameterType.FLOAT,
                     value);
                 appController.OrIBS.myIsoBus.Send(msg);
                 this.label28.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -635,7 +635,7 @@ namespace ObroRix.UserControls
                 value = Math.Max(value, 50.0f);
                 var msg = ops.myINC.mySTU.SetParameterValue(
                     358,
-                    IbsEcu.ParameterType.ValueRequest,
+                    IbsEcu.ParameterType.FLOAT,
                     value);
                 appController.OrIBS.myIsoBus.Send(msg);
                 this.label30.Text = appController.DisplayNumericValue(value, "%", 0);
@@ -657,7 +657,7 @@ namespace ObroRix.UserControls
                 value = Math.Min(value, 400.0f);
                 var msg = ops.myINC.mySTU.SetParameterValue(
                     358,
-                    IbsEcu.ParameterType.ValueRequest,
+                    IbsEcu.ParameterType.FLOAT,
                     value);
                 appController.OrIBS.myIsoBus.Send(msg);
                 this.label30.Text = appController.DisplayNumericValue(value, "%", 0);

@@ -762,9 +762,9 @@ namespace ObroRix.Wizards
 			
 					// Parameter 307 holds the left minimum and 308 the right minimum, matching the
 					// reads in InitPage3.
-					IbsMessage m = this.dsc.myINC.mySTU.SetParameterValue(307, IbsEcu.ParameterType.MEMORY, this.minPwmLeft);
+					IbsMessage m = this.dsc.myINC.mySTU.SetParameterValue(307, IbsEcu.ParameterType.UINT16, this.minPwmLeft);
 					this.appController.OrIBS.myIsoBus.Send(m);
-					m = this.dsc.myINC.mySTU.SetParameterValue(308, IbsEcu.ParameterType.MEMORY, this.minPwmRight);
+					m = this.dsc.myINC.mySTU.SetParameterValue(308, IbsEcu.ParameterType.UINT16, this.minPwmRight);
 					this.appController.OrIBS.myIsoBus.Send(m);
 				}
 			}

@@ -204,9 +204,9 @@ namespace ObroRix.Configurator.Classes
                 // instead of the serial number, and asks to be self-configurable.
                 IbsNAME name = new IbsNAME()
                 {
-                    ManufacturerCode = MC.OBRORIX,
-                    IndustryGroup = IG.Agriculture,
-                    DeviceClass = DC.Auxillary_Controls_Class,
+                    ManufacturerCode = MC.NAVTRONICS,
+                    IndustryGroup = IG.AGRICULTURE,
+                    DeviceClass = DC.AUX_UNIT,
                     DeviceClassInstance = 0x00,
                     IdentityNumber = 0x00,       
                     Function = 129,
