@@ -251,8 +251,8 @@ namespace Mivatix.Flash
                     FlashDataStruct thisStruct = flashDataList[i];
                     FlashDataStruct nextStruct = flashDataList[i + 1];
 
-                    // if flash data from thisStruct does not end on an even address
-                    if ((thisStruct.FlashAddress + thisStruct.FlashData.Count) % 2 != 0)
+                    // if flash data from thisStruct does not end on an even address (and a byte still fits in a frame)
+                    if ((thisStruct.FlashAddress + thisStruct.FlashData.Count) % 2 != 0 && thisStruct.FlashData.Count < maxDataBytesPerAddress)
                     {
                         // check if addresses are consecutive
                         if (nextStruct.FlashAddress == (thisStruct.FlashAddress + thisStruct.FlashData.Count))

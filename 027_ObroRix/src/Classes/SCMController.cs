@@ -185,12 +185,12 @@ namespace ObroRix.Classes {
                 if (cntTransmits % 10 == 0) {
                     if (LinkWithBulbCounter) {
                         sendMsg_Property(ScmPropertyIds.GUIDANCE_FIELD_NAME);
-                        sendMsg_Property(ScmPropertyIds.TASK_PROPERTY_VALUE1);
-                        sendMsg_Property(ScmPropertyIds.TASK_PROPERTY_VALUE2);
-                        sendMsg_Property(ScmPropertyIds.TASK_PROPERTY_VALUE3);
-                        sendMsg_Property(ScmPropertyIds.TASK_PROPERTY_VALUE4);
-                        sendMsg_Property(ScmPropertyIds.TASK_PROPERTY_VALUE5);
-                        sendMsg_Property(ScmPropertyIds.TASK_PROPERTY_VALUE6);
+                        sendMsg_Property(ScmPropertyIds.CropRegistrationInputField1);
+                        sendMsg_Property(ScmPropertyIds.CropRegistrationInputField2);
+                        sendMsg_Property(ScmPropertyIds.CropRegistrationInputField3);
+                        sendMsg_Property(ScmPropertyIds.CropRegistrationInputField4);
+                        sendMsg_Property(ScmPropertyIds.CropRegistrationInputField5);
+                        sendMsg_Property(ScmPropertyIds.CropRegistrationInputField6);
                         sendMsg_Property(ScmPropertyIds.TASK_PROPERTY_COMMENT);
                     }
                 }
@@ -289,15 +289,15 @@ namespace ObroRix.Classes {
                             // receive thread.
                             try {
                             switch (msgId) {
-                                case ScmMessageIds.TRACTOR_POSITION_STATUS:
+                                case ScmMessageIds.PositionMain:
                                     TractorPositionStatus.Read(ref buffer, endIndex);
                                     break;
 
-                                case ScmMessageIds.TRACTOR_ATTITUDE_STATUS:
+                                case ScmMessageIds.AttitudeMain:
                                     TractorAttitudeStatus.Read(ref buffer, endIndex);
                                     break;
 
-                                case ScmMessageIds.PROPERTY:
+                                case ScmMessageIds.Property:
                                     var msg = new PropertyMsg();
                                     msg.Read(ref buffer, endIndex);
 
@@ -308,11 +308,11 @@ namespace ObroRix.Classes {
                                     }
                                     break;
 
-                                case ScmMessageIds.BULB_COUNTER_STATUS:
+                                case ScmMessageIds.PinkPlanterStatus:
                                     BulbCounterStatus.Read(ref buffer, endIndex);
                                     break;
 
-                                case ScmMessageIds.REMOTE_DIGITAL_INPUT:
+                                case ScmMessageIds.RemoteDinStatus:
                                     RemoteDinStatus.Read(ref buffer, endIndex);
                                     // Switch handling runs on the receive thread, directly after
                                     // the new input state is read.
@@ -393,7 +393,7 @@ namespace ObroRix.Classes {
             TractorPositionStatus.NavPointY = (float)appController.OrVehicles.myTractor.NRP.Y;
             TractorPositionStatus.NavPointZ = (float)appController.OrVehicles.myTractor.NRP.Z;
 
-            var message = TractorPositionStatus.Write(ScmMessageIds.TRACTOR_POSITION_STATUS);
+            var message = TractorPositionStatus.Write(ScmMessageIds.PositionMain);
 
             calculateChecksum(ref message);
             sendMessage(message);
@@ -405,7 +405,7 @@ namespace ObroRix.Classes {
             TractorAttitudeStatus.Yaw = appController.OrVehicles.myTractor.Yaw;
             TractorAttitudeStatus.Speed = appController.OrVehicles.Speed;
            
-            var message = TractorAttitudeStatus.Write(ScmMessageIds.TRACTOR_ATTITUDE_STATUS);
+            var message = TractorAttitudeStatus.Write(ScmMessageIds.AttitudeMain);
             
             calculateChecksum(ref message);
             sendMessage(message);
@@ -423,7 +423,7 @@ namespace ObroRix.Classes {
             ObroRixStatus.InField = appController.OrFields.InField;
             ObroRixStatus.SwathNumber = appController.OrFields.ActiveSwathNumber;
 
-            var message = ObroRixStatus.Write(ScmMessageIds.OBRORIX_STATUS);
+            var message = ObroRixStatus.Write(ScmMessageIds.ObroRixStatus);
             calculateChecksum(ref message);
             sendMessage(message);
         }
@@ -442,7 +442,7 @@ namespace ObroRix.Classes {
             appController.OrRaster.SCM.Signal1Event = false;
             appController.OrRaster.SCM.Signal2Event = false;
 
-            var message = RasterStatus.Write(ScmMessageIds.RASTER_STATUS);
+            var message = RasterStatus.Write(ScmMessageIds.RasterStatus);
             calculateChecksum(ref message);
             sendMessage(message);
         }
@@ -459,7 +459,7 @@ namespace ObroRix.Classes {
             GpsStatus.GpsMode = (byte)appController.OrGPS.Main.Mode;
             GpsStatus.NumberOfSatellites = appController.OrGPS.Main.NrSV;
             
-            var message = GpsStatus.Write(ScmMessageIds.GPS_STATUS);
+            var message = GpsStatus.Write(ScmMessageIds.GpsStatus);
             calculateChecksum(ref message);
             sendMessage(message);
         }
@@ -483,7 +483,7 @@ namespace ObroRix.Classes {
                         // Task value ids are taken as an offset from TASK_PROPERTY_VALUE1. For
                         // example, TASK_PROPERTY_VALUE3 gives index 2, and it is read only if the
                         // task defines at least 3 property items.
-                        int propertyId = (int)(id - ScmPropertyIds.TASK_PROPERTY_VALUE1);
+                        int propertyId = (int)(id - ScmPropertyIds.CropRegistrationInputField1);
                         if (appController.OrTask.ActiveTask.PropertyItems.Count > propertyId) {
                             value = appController.OrTask.ActiveTask.PartFields[index].PropertyValues[propertyId].Value;
                         }
@@ -500,7 +500,7 @@ namespace ObroRix.Classes {
         private void sendMsg_Property(ScmPropertyIds id, string value) {
             var msg = new PropertyMsg {
                 Id = id,
-                Type = ScmPropertyType.TEXT_STRING,
+                Type = ScmPropertyType.String,
                 Value = value
             };
 

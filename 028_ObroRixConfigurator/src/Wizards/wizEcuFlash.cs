@@ -299,7 +299,7 @@ namespace ObroRix.Configurator.Wizards
             DiagnosticServiceController.FlashMode flashMode = flashStatus.Mode;
             switch (flashMode)
             {
-                case DiagnosticServiceController.FlashMode.INFLASH:
+                case DiagnosticServiceController.FlashMode.Running:
                     // The wizard cannot be closed while bytes are being written. Every other mode
                     // clears this flag again.
                     PreventClosing = true;
@@ -311,7 +311,7 @@ namespace ObroRix.Configurator.Wizards
                     lblFlashStatus.Text = statusLabels[(int)Status.FLASHING];
                     break;
 
-                case DiagnosticServiceController.FlashMode.FLASHFAILED:
+                case DiagnosticServiceController.FlashMode.Failed:
                     PreventClosing = false;
                     // The timer stops only on a final result. DETECTEMPTY and other modes keep
                     // polling.
@@ -322,7 +322,7 @@ namespace ObroRix.Configurator.Wizards
                     EnableCancelButton = true;
                     break;
 
-                case DiagnosticServiceController.FlashMode.FLASHSUCCESS:
+                case DiagnosticServiceController.FlashMode.Finished:
                     PreventClosing = false;
                     tmrFlashStatusUpdate.Enabled = false;
                     pgbFlashProgress.Value = 100;
@@ -332,7 +332,7 @@ namespace ObroRix.Configurator.Wizards
                     EnableConfirmButton = true;
                     break;
 
-                case DiagnosticServiceController.FlashMode.DETECTEMPTY:
+                case DiagnosticServiceController.FlashMode.Idle:
                     PreventClosing = false;
                     pgbFlashProgress.Value = 0;
                     break;
