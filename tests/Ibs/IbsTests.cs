@@ -1,0 +1,47 @@
+using System.Threading;
+using CanBus;
+using Mivatix.Can;
+using Mivatix.Can.Resources.SocketCAN;
+using Mivatix.Flash;
+using Mivatix.Ibs;
+using Xunit;
+
+[Collection("CanBus")]
+public class IbsTests
+{
+    [Fact]
+    public void TwoDevicesClaimAddressesOverTheBusAndOneFindsTheOtherAsPartner()
+    {
+        VirtualCanBus bus = new VirtualCanBus(29536);
+        bus.Start();
+        try
+        {
+            MivatixSocketCan canA = new MivatixSocketCan(), canB = new MivatixSocketCan();
+            canA.Initialize(1, 250000, FrameType.EXTENDED);
+            canB.Initialize(1, 250000, FrameType.EXTENDED);
+            IbsNetworkManagement netA = new IbsNetworkManagement(canA), netB = new IbsNetworkManagement(canB);
+            Thread.Sleep(700); // the managers subscribe to received frames after 500 ms
+
+            IbsNAME nameB = new IbsNAME { ManufacturerCode = MC.NAVTRONICS, IndustryGroup = IG.GLOBAL, Function = 16, IdentityNumber = 2, SelfConfigurableAddress = true };
+            IbsDevice a = new IbsDevice(new IbsNAME { ManufacturerCode = MC.NAVTRONICS, IndustryGroup = IG.GLOBAL, Function = 23, IdentityNumber = 1, SelfConfigurableAddress = true }, 0x1C, netA);
+            IbsDevice b = new IbsDevice(nameB, 0x13, netB);
+            FlashDevice partner = new FlashDevice(nameB, new IbsMask { ManufacturerCode = IbsMaskType.Care, Function = IbsMaskType.Care });
+            ManualResetEvent found = new ManualResetEvent(false);
+            a.PartnerConnection += (s, e) => found.Set();
+            a.StatusChanged += (s, e) => { if (a.Online) a.AddPartner(partner); }; // as VehicleNavigationController does
+
+            a.Connect();
+            b.Connect();
+            Assert.True(found.WaitOne(10000));
+            Assert.True(a.Online && b.Online);
+            Assert.Equal(0x13, partner.SourceAddress);
+            Assert.Equal(0x1C, partner.MasterAddress);
+            netA.Dispose(); netB.Dispose();
+            canA.Terminate(); canB.Terminate();
+        }
+        finally
+        {
+            bus.Stop();
+        }
+    }
+}
