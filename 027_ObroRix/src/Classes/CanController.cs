@@ -285,7 +285,7 @@ namespace ObroRix.Classes
          if (HasLFI)
          {
             myLFI.GpsSpeed = speed_;
-            myLFI.DrivingDirection = reverse_ ? DirectionStatus.Backward : DirectionStatus.Forward;
+            myLFI.DrivingDirection = reverse_ ? DirectionStatus.Reverse : DirectionStatus.Forward;
          }
       }
 
@@ -430,8 +430,8 @@ namespace ObroRix.Classes
       {
          uint identity_number_ = getIdentityNumber();
          IbsStuHardwareType steering_hardware_ = appController.OrSettings.ActiveMachine.IsoBus.SteerCtrl.Type;
-         bool include_imu_ = appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MainIsoBus ||
-            (appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MainInternal &&
+         bool include_imu_ = appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto ||
+            (appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.FixedFrame &&
             appController.OrSettings.ActiveMachine.MainHeading.IncludeDynamIQ);
          bool send_implement_tracking_state_ = appController.OrSettings.ActiveMachine.IsoBus.SteerCtrl.SendImplementTrackingState;
 
@@ -441,26 +441,26 @@ namespace ObroRix.Classes
          {
             switch (steering_hardware_)
             {
-               case IbsStuHardwareType.Danfoss_EHR:
-               case IbsStuHardwareType.SauerDanfoss:
-               case IbsStuHardwareType.SAFEexpress:
-               case IbsStuHardwareType.Solectrix:
-               case IbsStuHardwareType.SauerDanfoss_EHR: myTNC = new ObroRixNavigation(steering_hardware_, identity_number_, myIsoBus); break;
+               case IbsStuHardwareType.MIVATIX:
+               case IbsStuHardwareType.OEM:
+               case IbsStuHardwareType.SelvodexCondor:
+               case IbsStuHardwareType.AsaLift:
+               case IbsStuHardwareType.MultiToolTrac: myTNC = new ObroRixNavigation(steering_hardware_, identity_number_, myIsoBus); break;
 
-               case IbsStuHardwareType.WelvedexElectric:
-               case IbsStuHardwareType.WelvedexAhrs:
-               case IbsStuHardwareType.CNHI_Electric:
-               case IbsStuHardwareType.JohnDeereElectric:
-               case IbsStuHardwareType.JohnDeereHydraulic:
-               case IbsStuHardwareType.JohnDeereHydraulicSlim:
-               case IbsStuHardwareType.New_Holland_AFS:
-               case IbsStuHardwareType.New_Holland_AFS_Apex:
-               case IbsStuHardwareType.New_Holland_AFS_Classic:
-               case IbsStuHardwareType.New_Holland_AFS_Harvestar:
-               case IbsStuHardwareType.New_Holland_AFS_Intellisteer:
-               case IbsStuHardwareType.CaseIH_Magnum_Prime:
-               case IbsStuHardwareType.CaseIH_Flight_Control:
-               case IbsStuHardwareType.NRTwinTrack: myTNC = new WelvedexNavigation(steering_hardware_, identity_number_, myIsoBus); break;
+               case IbsStuHardwareType.AmazonePantera:
+               case IbsStuHardwareType.FendtVarioGuideContainer:
+               case IbsStuHardwareType.FendtVarioGuideIntegrated:
+               case IbsStuHardwareType.MfAutoGuideIntegrated:
+               case IbsStuHardwareType.MfAutoGuide:
+               case IbsStuHardwareType.MfSmartTouchTablet:
+               case IbsStuHardwareType.DeutzFahrAgrosky:
+               case IbsStuHardwareType.DeutzFahrAgroskyPved:
+               case IbsStuHardwareType.ChallengerMtBseries:
+               case IbsStuHardwareType.ChallengerMtCDseries:
+               case IbsStuHardwareType.ClaasAtpReady:
+               case IbsStuHardwareType.ClaasXerionAtpReady:
+               case IbsStuHardwareType.JcbFastrac:
+               case IbsStuHardwareType.SauerDanfossPved: myTNC = new WelvedexNavigation(steering_hardware_, identity_number_, myIsoBus); break;
                default: myTNC = new ObroRixNavigation(IbsStuHardwareType.None, identity_number_, myIsoBus); break;
             }
 
@@ -489,19 +489,19 @@ namespace ObroRix.Classes
       {
          uint identity_number_ = getIdentityNumber();
 
-         bool include_main_imu_ = (((appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementGps) ||
-                                  (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LiftHitchGps)) &&
-                                  appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.MainIsoBus) ||
-                                  appController.OrSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.MainIsoBus;
+         bool include_main_imu_ = (((appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough) ||
+                                  (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan)) &&
+                                  appController.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto) ||
+                                  appController.OrSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.DynamIQAuto;
 
-         bool include_trailed_implement_ = appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementNoGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.RearImplementNoGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.RearTrailedAntenna ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.RearImplementGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.LiftHitchGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.LiftHitchGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.FrontImplementGps ||
-                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.FrontImplementNoGps;
+         bool include_trailed_implement_ = appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainSteering ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.DrainSteering ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.DiskCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShiftCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan ||
+                                           appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteeringDrain;
 
          HasINC = include_trailed_implement_ || include_main_imu_;
 
@@ -517,7 +517,7 @@ namespace ObroRix.Classes
             myINC.PartnerConnection += myINC_PartnerConnection;
             if (include_trailed_implement_)
             {
-               myINC.StuType = IbsStuHardwareType.Trailed;
+               myINC.StuType = IbsStuHardwareType.MIVATIX;
             }
             
             myINC.Connect();
@@ -996,13 +996,13 @@ namespace ObroRix.Classes
          DirectionStatus driving_direction_ = (DirectionStatus)sender;
 
          appController.OrVehicles.MechanicalReverseDetection = true;
-         appController.OrVehicles.Reverse = driving_direction_ == DirectionStatus.Backward;
+         appController.OrVehicles.Reverse = driving_direction_ == DirectionStatus.Reverse;
       }
 
       private void myMCU_AutoSteerButtonPressed(object sender, EventArgs e)
       {
          EngageErrorType err = appController.OrNavigation.MainSwitch();
-         if (err != EngageErrorType.Noerror)
+         if (err != EngageErrorType.NoError)
          {
             appController.DisplayEngageError (err, appController.OrNavigation.MainEngageErrorMessage);
          }

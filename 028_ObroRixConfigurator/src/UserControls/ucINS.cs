@@ -112,7 +112,7 @@ namespace ObroRix.Configurator.UserControls
 			appController.orSettings.ActiveMachine.AuxINS.SetDefaults();
 			appController.StatusMessage.WriteLine("Default values for INS (aux1)");
 			// Turn detection defaults to on only for tractor guidance.
-			if (appController.orSettings.ActiveMachine.Guidance.Main == Mivatix.Common.GuidanceType.Tractor)
+			if (appController.orSettings.ActiveMachine.Guidance.Main == Mivatix.Common.GuidanceType.WheelSteering)
 			{
 				appController.orSettings.ActiveMachine.MainINS.UseTurnDetection = true;
 			}
@@ -254,8 +254,8 @@ namespace ObroRix.Configurator.UserControls
 		/// </summary>
 		private void checkAttitudeDeterminationTypes()
 		{
-			bool iEnabled = appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.InertialSensor ||
-				appController.orSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.InertialSensor;
+			bool iEnabled = appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.Ins ||
+				appController.orSettings.ActiveMachine.Guidance.AuxAtt == AttitudeDeterminationType.Ins;
 			grpMainINS.Enabled = iEnabled;
 			if (!grpMainINS.Enabled) chkINSmain_Enabled.Checked = false;
 			grpAuxINS.Enabled = iEnabled;
