@@ -8,7 +8,6 @@ using Mivatix.Can.Resources.SocketCAN;
 using Mivatix.Can.Resources.MIVATIX_USBCAN;
 using Xunit;
 
-[Collection("CanBus")]
 public class CanBusTests
 {
     [Fact]

@@ -6,7 +6,6 @@ using Mivatix.Flash;
 using Mivatix.Ibs;
 using Xunit;
 
-[Collection("CanBus")]
 public class IbsTests
 {
     [Fact]
