@@ -153,8 +153,8 @@ namespace Mivatix.Crs
         /// <return>Cartesian coordinates</return>
         public Cartesian Convert(Geodetic position)
         {
-            // The input is stored by reference and later read by the datum properties, and
-            // ConvertToLocal may change its signs.
+            // The input is copied into gWGS84, which the datum properties read and ConvertToLocal
+            // may change the signs of.
             gWGS84 = position;
             switch (this.tCRS)
             {
@@ -457,8 +457,7 @@ namespace Mivatix.Crs
                     return local;
             }
 
-            // The hemisphere flip writes into gWGS84, which is the caller's Geodetic instance
-            // stored by Convert, so the caller's object is changed by this call.
+            // The hemisphere flip writes into gWGS84, Convert's copy of the caller's Geodetic.
             if (this.gWGS84.LatitudeHemisphere == 'S')
             	this.gWGS84.Latitude = -this.gWGS84.Latitude;
 

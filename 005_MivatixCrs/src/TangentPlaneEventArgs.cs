@@ -16,8 +16,7 @@ namespace Mivatix.Crs
 		/// <param name="reference">The center of this tangent plane</param>
 		public TangentPlaneEventArgs(Geodetic reference)
 		{
-			// The handler gets this same Geodetic instance, so changes the handler makes are seen
-			// by the sender.
+			// Geodetic is a value: the handler gets a copy.
 			this.reference	= reference;
 		}
 	}

@@ -1,0 +1,51 @@
+using Mivatix.Common;
+using Mivatix.Crs;
+using Xunit;
+
+namespace Tests.Crs
+{
+    public class CrsTests
+    {
+        static Geodetic Deg(double lat, double lon, double h)
+        {
+            var g = new Geodetic();
+            g.FromDegrees(lat, lon, h);
+            return g;
+        }
+
+        [Fact]
+        public void RdOriginAtAmersfoort()
+        {
+            // 52°09'22.178" N 5°23'15.500" E is the origin on Bessel 1841; on WGS84 it lies here.
+            Cartesian rd = new CoordinateConverter(CoordinateType.RD).Convert(Deg(52.15517440, 5.38720621, 0));
+            Assert.Equal(155000, rd.X, 0);
+            Assert.Equal(463000, rd.Y, 0);
+        }
+
+        [Fact]
+        public void UtmAndBack()
+        {
+            Cartesian utm = new CoordinateConverter(CoordinateType.UTM).Convert(Deg(52.5, 5.25, 0));
+            double[] back = CoordinateConverter.UTMToLatLon(utm.X, utm.Y, 31).ToDegrees();
+            Assert.Equal(52.5, back[0], 6);
+            Assert.Equal(5.25, back[1], 6);
+        }
+
+        [Fact]
+        public void TangentPlaneAndBack()
+        {
+            var crs = new CoordinateConverter(CoordinateType.LTP);
+            crs.SetTangentPlane(Deg(-33.9, -18.4, 10));
+            Cartesian p = crs.Convert(Deg(-33.901, -18.398, 12));
+            Assert.Equal(-111, p.Y, 0);
+            Assert.Equal(185, p.X, 0);
+            Assert.Equal(new[] { -33.901, -18.398, 12 }, crs.InverseTangentPlane(p).ToDegrees(), new Tol());
+        }
+
+        class Tol : System.Collections.Generic.IEqualityComparer<double>
+        {
+            public bool Equals(double a, double b) { return System.Math.Abs(a - b) < 1e-9; }
+            public int GetHashCode(double d) { return 0; }
+        }
+    }
+}
