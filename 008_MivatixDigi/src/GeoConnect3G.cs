@@ -41,6 +41,7 @@ namespace Mivatix.Digi {
 
         private Boolean flgIgnorePing;
         private IPAddress ipAddress = null;
+        private int httpPort = 80;
         private List<String> txCommands = null;
         private NetworkCredential adminCredentials = null;
 
@@ -123,6 +124,13 @@ namespace Mivatix.Digi {
             try {
                 // Only a literal IPv4 or IPv6 address is accepted, not a host name. The parse
                 // error goes to the console and is replaced by a generic exception.
+                // MIVATIX_DIGI_ROUTER ("address:port") points the connection at another router than
+                // the given address, such as the stand-in router of stubs/DigiRouter.
+                var router = Environment.GetEnvironmentVariable("MIVATIX_DIGI_ROUTER");
+                if (!String.IsNullOrEmpty(router)) {
+                    address = router.Remove(router.LastIndexOf(':'));
+                    httpPort = int.Parse(router.Substring(router.LastIndexOf(':') + 1));
+                }
                 ipAddress = IPAddress.Parse(address);
             }
             catch (Exception e) {
@@ -321,7 +329,7 @@ namespace Mivatix.Digi {
                 try {
 
                     // compile the request
-                    var webRequest = (HttpWebRequest)WebRequest.Create("http://" + ipAddress + "/UE/rci");
+                    var webRequest = (HttpWebRequest)WebRequest.Create("http://" + ipAddress + ":" + httpPort + "/UE/rci");
                     webRequest.Method = "POST";
                     webRequest.Credentials = adminCredentials;
                     // Character count equals byte count only because the body is written as ASCII,

@@ -61,9 +61,8 @@ namespace Mivatix.Sensor
                 else if (data_array[0].Contains("%"))
                 {
                     byte _humidity;
-                    // Keeps the first three characters, so "45%" gives "45"; a shorter field
-                    // throws.
-                    string val = data_array[0].Remove(3);
+                    // Keeps what stands before the '%', so "45%" gives "45".
+                    string val = data_array[0].Remove(data_array[0].IndexOf('%'));
                     bool success = byte.TryParse(val, out _humidity);
                     
                     if (success)

@@ -691,7 +691,7 @@ namespace Mivatix.Veh
         {
             get
             {
-                // Any attitude type other than ImplicitNone counts as having an inertial sensor,
+                // Any attitude type other than None counts as having an inertial sensor,
                 // including Accelerated.
                 return AttitudeDeterminationType != AttitudeDeterminationType.None;
             }

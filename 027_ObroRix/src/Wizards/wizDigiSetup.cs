@@ -362,11 +362,11 @@ namespace ObroRix.Wizards
 			// including -1, falls back to auto.
 			switch (cmbSim1BandSelection.SelectedIndex) 
 			{
-				case 1: sim1.BandSelection = BandSelection.BandSelection3G;
+				case 1: sim1.BandSelection = BandSelection.GPRS;
 					break;
-				case 2: sim1.BandSelection = BandSelection.BandSelection2G;
+				case 2: sim1.BandSelection = BandSelection.UMTS;
 					break;
-				default: sim1.BandSelection = BandSelection.BandSelectionAuto;
+				default: sim1.BandSelection = BandSelection.AUTO;
 					break;
 			}
 			// The first argument is the SIM slot: 0 for SIM1, 1 for SIM2.
@@ -380,11 +380,11 @@ namespace ObroRix.Wizards
 			sim2.PinCode = txtSim2Pin.Text;
 			switch (cmbSim2BandSelection.SelectedIndex)
 			{
-				case 1: sim2.BandSelection = BandSelection.BandSelection3G;
+				case 1: sim2.BandSelection = BandSelection.GPRS;
 					break;
-				case 2: sim2.BandSelection = BandSelection.BandSelection2G;
+				case 2: sim2.BandSelection = BandSelection.UMTS;
 					break;
-				default: sim2.BandSelection = BandSelection.BandSelectionAuto;
+				default: sim2.BandSelection = BandSelection.AUTO;
 					break;
 			}
 			String[] sim2Commands = appController.OrDigi.Settings.SaveSimSettings(1, sim2);
@@ -609,18 +609,18 @@ namespace ObroRix.Wizards
             // The band comes from the modem settings object, not from the stored system settings.
             switch (appController.OrDigi.Settings.SIM1.BandSelection)
             {
-                case BandSelection.BandSelection3G: cmbSim1BandSelection.SelectedIndex = 1;
+                case BandSelection.GPRS: cmbSim1BandSelection.SelectedIndex = 1;
                     break;
-                case BandSelection.BandSelection2G: cmbSim1BandSelection.SelectedIndex = 2;
+                case BandSelection.UMTS: cmbSim1BandSelection.SelectedIndex = 2;
                     break;
                 default: cmbSim1BandSelection.SelectedIndex = 0;
                     break;
             }
             switch (appController.OrDigi.Settings.SIM2.BandSelection)
             {
-                case BandSelection.BandSelection3G: cmbSim2BandSelection.SelectedIndex = 1;
+                case BandSelection.GPRS: cmbSim2BandSelection.SelectedIndex = 1;
                     break;
-                case BandSelection.BandSelection2G: cmbSim2BandSelection.SelectedIndex = 2;
+                case BandSelection.UMTS: cmbSim2BandSelection.SelectedIndex = 2;
                     break;
                 default: cmbSim2BandSelection.SelectedIndex = 0;
                     break;

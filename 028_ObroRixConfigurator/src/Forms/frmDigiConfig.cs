@@ -218,13 +218,13 @@ namespace ObroRix.Configurator.Forms
                 // Cases follow the item order of bandSelection in InitializeComboBoxes. Reordering
                 // that array changes what gets saved.
                 case 0:
-                    sim1.BandSelection = BandSelection.Auto;
+                    sim1.BandSelection = BandSelection.AUTO;
                     break;
                 case 1:
-                    sim1.BandSelection = BandSelection.TwoG;
+                    sim1.BandSelection = BandSelection.GPRS;
                     break;
                 case 2:
-                    sim1.BandSelection = BandSelection.ThreeG;
+                    sim1.BandSelection = BandSelection.UMTS;
                     break;
             }
 
@@ -245,13 +245,13 @@ namespace ObroRix.Configurator.Forms
             switch (cmbSim2BandSelection.SelectedIndex)
             {
                 case 0:
-                    sim2.BandSelection = BandSelection.Auto;
+                    sim2.BandSelection = BandSelection.AUTO;
                     break;
                 case 1:
-                    sim2.BandSelection = BandSelection.TwoG;
+                    sim2.BandSelection = BandSelection.GPRS;
                     break;
                 case 2:
-                    sim2.BandSelection = BandSelection.ThreeG;
+                    sim2.BandSelection = BandSelection.UMTS;
                     break;
             }
 
@@ -485,10 +485,10 @@ namespace ObroRix.Configurator.Forms
                 default:
                     cmbSim1BandSelection.SelectedIndex = 0;
                     break;
-                case BandSelection.TwoG:
+                case BandSelection.GPRS:
                     cmbSim1BandSelection.SelectedIndex = 1;
                     break;
-                case BandSelection.ThreeG:
+                case BandSelection.UMTS:
                     cmbSim1BandSelection.SelectedIndex = 2;
                     break;
             }
@@ -534,10 +534,10 @@ namespace ObroRix.Configurator.Forms
                 default:
                     cmbSim2BandSelection.SelectedIndex = 0;
                     break;
-                case BandSelection.TwoG:
+                case BandSelection.GPRS:
                     cmbSim2BandSelection.SelectedIndex = 1;
                     break;
-                case BandSelection.ThreeG:
+                case BandSelection.UMTS:
                     cmbSim2BandSelection.SelectedIndex = 2;
                     break;
             }
