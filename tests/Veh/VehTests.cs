@@ -1,0 +1,37 @@
+using System;
+using Mivatix.Common;
+using Mivatix.Crs;
+using Mivatix.Veh;
+using Xunit;
+
+namespace Tests.Veh
+{
+    public class VehTests
+    {
+        [Fact]
+        public void TractorPlacesItsReferencePointsFromTheAntennaAndOffsets()
+        {
+            var tractor = new Tractor { HasGpsAntenna = true };
+            var o = tractor.Settings.Offsets;
+            o.A = 3; o.B = 0.4f; o.D = 0.5f; o.E = 2; o.Cr = 1; o.Cf = 1.5f; o.L = 2.5f;
+            // Driving east at 10 m/s, one fix every 100 ms.
+            for (int i = 0; i < 9; i++)
+                tractor.Update(new GpsAntennaData { TOW = 1000 + 100 * i, cPos = new Cartesian(100 + i, 200, 3), Updated = true,
+                    PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new InertialData());
+            Assert.Equal(Math.PI / 2, tractor.Yaw, 5);
+            Assert.Equal(10, tractor.Speed, 3);
+            // Facing east, "behind" is -X and the lateral offset D lies to the south (+Y).
+            AssertAt(106, 200.5, 0.4, tractor.DRP);
+            AssertAt(108, 200.5, 0, tractor.NRP);
+            AssertAt(105, 200.5, 0.4, tractor.CRP);
+            AssertAt(108.5, 200.5, 0.4, tractor.FrontDRP);
+        }
+
+        static void AssertAt(double x, double y, double z, Cartesian p)
+        {
+            Assert.Equal(x, p.X, 4);
+            Assert.Equal(y, p.Y, 4);
+            Assert.Equal(z, p.Z, 4);
+        }
+    }
+}
