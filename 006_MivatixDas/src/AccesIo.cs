@@ -817,8 +817,8 @@ namespace Mivatix.Das
         /// <param name="Value"></param>
         public void AnalogOut(AO Channel, float Value)
         {
-            if (Channel == AO.VALVE1) Valve2 = Value;
-            if (Channel == AO.VALVE2) Valve1 = Value;
+            if (Channel == AO.VALVE1) Valve1 = Value;
+            if (Channel == AO.VALVE2) Valve2 = Value;
         }
 
         /// <summary>

@@ -243,13 +243,12 @@ namespace Mivatix.Das
 		{
 			// Clearing Running first makes both thread loops exit. The 100 ms sleep gives them at
 			// most one tick to finish before the beeper is forced off and the board is terminated.
+			if (!Running) return;
 			Running = false;
 
 			System.Threading.Thread.Sleep(100);
 
 
-			// myDasBoard is null here if Start was never called or failed before a board was
-			// created.
 			myDasBoard.DigitalOut(DO.BEEP, 0);
 
 			try

@@ -1,4 +1,4 @@
-using NDesk.DBus;
+using DBus;
 using org.freedesktop.DBus;
 
 namespace Mivatix.Das

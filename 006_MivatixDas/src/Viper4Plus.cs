@@ -1,5 +1,5 @@
 using System;
-        using NDesk.DBus;
+        using DBus;
 using System.Timers;
 using System.IO;
 using System.Diagnostics;

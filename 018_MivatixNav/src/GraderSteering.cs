@@ -257,7 +257,7 @@ namespace Mivatix.Nav
             {
                 AO analogOutChannel = (AO)Settings.AnalogOutChannel;
 
-                dasController.DOut(DO.D005, false);
+                dasController.DOut(DO.SS, false);
 
                 switch (Settings.Type)
                 {
@@ -296,16 +296,16 @@ namespace Mivatix.Nav
                 AO analogOutChannel = (AO)Settings.AnalogOutChannel;
 
                 // ACHTUNG!! Dies ist die Ausgabe der "KORREKTEN"Lenkrichtung, nicht der typischen. Der Wert down bleibt so.
-                dasController.DOut(DO.D005, true);
+                dasController.DOut(DO.SS, true);
 
                 if (down)
                 {
                     // D004 selects the direction. D005, set above, switches the supply.
-                    dasController.DOut(DO.D004, true);
+                    dasController.DOut(DO.SSLEFT, true);
                 }
                 else
                 {
-                    dasController.DOut(DO.D004, false);
+                    dasController.DOut(DO.SSLEFT, false);
                 }
 
 

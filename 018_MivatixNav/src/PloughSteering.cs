@@ -125,7 +125,7 @@ namespace Mivatix.Nav
 		private void updateTimer_Elapsed(object sender, ElapsedEventArgs e)
 		{	
 			// The width is a cubic in the sensor voltage. The result divided by 1000 gives metres.
-			SensorValue = dasController.AD(AI.AI4);
+			SensorValue = dasController.AD(AI.SS_POS);
 			//There is a cubic equation between the sensor value and the width, so we
 			//need Settings.A, B, C, and D to read the width correctly.
 			double width = Settings.A * Math.Pow(SensorValue,3) + Settings.B * Math.Pow(SensorValue,2) +
@@ -261,11 +261,11 @@ namespace Mivatix.Nav
 		private void stopSteering()
 		{
 			SteeringFlag = 0;
-			dasController.DOut(DO.DO5, false);
+			dasController.DOut(DO.SS, false);
 			// The analogue output is reset only when it was on, which avoids repeated writes.
 			if( Settings.UseAnalogOutput == true && flgAnOutOn == true ){
 				flgAnOutOn = false;
-				dasController.AOut( AO.AO1, 0 );
+				dasController.AOut( AO.VALVE2, 0 );
 		    }
 		}
 
@@ -307,11 +307,11 @@ namespace Mivatix.Nav
 
 			//Turn on the digital IO and turn on or off the expand
 			SteeringFlag = (byte)(contract ? 1 : 2);
-			dasController.DOut(DO.DO5, true);
-			dasController.DOut(DO.DO4, contract);
+			dasController.DOut(DO.SS, true);
+			dasController.DOut(DO.SSLEFT, contract);
 			if( Settings.UseAnalogOutput == true && flgAnOutOn == false ){
 				flgAnOutOn = true;
-				dasController.AOut( AO.AO1, VALVE_HIGH );
+				dasController.AOut( AO.VALVE2, VALVE_HIGH );
 		    }
         }
 

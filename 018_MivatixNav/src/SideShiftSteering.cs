@@ -280,8 +280,8 @@ namespace Mivatix.Nav
                 // Interval is switched back to 100 ms when a sensor appears after running at the 1
                 // s idle rate.
                 if (updateTimer.Interval == 1000) updateTimer.Interval = 100;
-				SensorValue = UseCanModule ? myINC.mySTU.SensorValue : dasController.AD(AI.Five);
-				SensorRate = UseCanModule ? myINC.mySTU.SensorRate : dasController.ADRate(AI.Five);
+				SensorValue = UseCanModule ? myINC.mySTU.SensorValue : dasController.AD(AI.SS_POS);
+				SensorRate = UseCanModule ? myINC.mySTU.SensorRate : dasController.ADRate(AI.SS_POS);
 
 				if (autoCentering)
 				{
@@ -415,8 +415,8 @@ namespace Mivatix.Nav
                 return;
             }
 			AO analogOutput = (AO)Settings.AnalogOutChannel;
-			dasController.DOut(DO.Five, false);
-			dasController.DOut(DO.Four, false);
+			dasController.DOut(DO.SS, false);
+			dasController.DOut(DO.SSLEFT, false);
 
             float output;
 			switch (Settings.Type)
@@ -475,8 +475,8 @@ namespace Mivatix.Nav
 
 			AO analogOutput = (AO)Settings.AnalogOutChannel;
 
-			dasController.DOut(DO.Five, true);
-			dasController.DOut(DO.Four, left);
+			dasController.DOut(DO.SS, true);
+			dasController.DOut(DO.SSLEFT, left);
 
 			switch (Settings.Type)
 			{

@@ -196,21 +196,21 @@ namespace Mivatix.Nav
                     if (Settings.Inverted)
                     {
                         dbgValve1Out = Valve1Value;
-                        dasController.AOut(AO.DIFF, Valve1Value);
+                        dasController.AOut(AO.VALVE1, Valve1Value);
                         if (!Settings.SingleOutput)
                         {
                             dbgValve2Out = Valve2Value;
-                            dasController.AOut(AO.FLOW, Valve2Value);
+                            dasController.AOut(AO.VALVE2, Valve2Value);
                         }
                     }
                     else
                     {
                         dbgValve1Out = Valve2Value;
-                        dasController.AOut(AO.DIFF, Valve2Value);
+                        dasController.AOut(AO.VALVE1, Valve2Value);
                         if (!Settings.SingleOutput)
                         {
                             dbgValve2Out = Valve1Value;
-                            dasController.AOut(AO.FLOW, Valve1Value);
+                            dasController.AOut(AO.VALVE2, Valve1Value);
                         }
                     }
                 }
@@ -225,14 +225,14 @@ namespace Mivatix.Nav
                 // Both valves are centred before the controller is unlocked and AUX3 is set, so
                 // steering starts from neutral.
                 dbgValve1Out = flgReverse ? Settings.CenterBackward : Settings.CenterForward;
-                dasController.AOut(AO.DIFF, dbgValve1Out);
+                dasController.AOut(AO.VALVE1, dbgValve1Out);
                 if (!Settings.SingleOutput)
                 {
                     dbgValve2Out = dbgValve1Out;
-                    dasController.AOut(AO.FLOW, dbgValve2Out);
+                    dasController.AOut(AO.VALVE2, dbgValve2Out);
                 }
                 dasController.Unlock();
-                dasController.DOut(DO.AUX3, true);
+                dasController.DOut(DO.STLEFT, true);
                 Engaged = true;
                 if (this.AutoSteerChanged != null) this.AutoSteerChanged(this, this.Engaged);
             }
@@ -241,13 +241,13 @@ namespace Mivatix.Nav
             {
                 // Recentres the valves using the direction of the last Update, and clears AUX3.
                 dbgValve1Out = flgReverse ? Settings.CenterBackward : Settings.CenterForward;
-                dasController.AOut(AO.DIFF, dbgValve1Out);
+                dasController.AOut(AO.VALVE1, dbgValve1Out);
                 if (!Settings.SingleOutput)
                 {
                     dbgValve2Out = dbgValve1Out;
-                    dasController.AOut(AO.FLOW, dbgValve2Out);
+                    dasController.AOut(AO.VALVE2, dbgValve2Out);
                 }
-                dasController.DOut(DO.AUX3, false);
+                dasController.DOut(DO.STLEFT, false);
                 Engaged = false;
                 if (this.AutoSteerChanged != null) this.AutoSteerChanged(this, this.Engaged);
             }

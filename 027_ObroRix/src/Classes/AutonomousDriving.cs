@@ -33,10 +33,10 @@ namespace ObroRix.Classes
             linkWithAutoSteer = appController.OrSettings.ActiveMachine.StopAndGo.LinkWithAutoSteer;
             switch (appController.OrSettings.ActiveMachine.StopAndGo.SignalOut)
             {
-                case SignalOutType.Stop: Channel = DO.DO0; break;
-                case SignalOutType.SideShift: Channel = DO.DO5; break;
-                case SignalOutType.DO1_DO3: Channel = DO.DO4; break;
-                case SignalOutType.Lamp: Channel = DO.DO1; break;
+                case SignalOutType.Stop: Channel = DO.FWD; break;
+                case SignalOutType.SideShift: Channel = DO.SS; break;
+                case SignalOutType.DO1_DO3: Channel = DO.SSLEFT; break;
+                case SignalOutType.Lamp: Channel = DO.LED; break;
                 // An unmapped SignalOut disables the feature rather than writing to an undefined
                 // channel.
                 default: appController.OrDebug.Write("Autonomous driving can not start (invalid output channel)", EntryType.Error, EntryId.AutonomousDriving); Active = false; break;
@@ -96,7 +96,7 @@ namespace ObroRix.Classes
                 // SignalOutType.SideShift maps to DO5 and is driven together with DO4, so both
                 // outputs always carry the same level; Stop repeats this pairing and must stay in
                 // step with it.
-                if (Channel == DO.DO5) appController.OrDAC.DOut(DO.DO4, flag);
+                if (Channel == DO.SS) appController.OrDAC.DOut(DO.SSLEFT, flag);
                 VehicleStopped = false;
                 appController.OrDebug.Write("Autonomous driving: start");
             }
@@ -106,7 +106,7 @@ namespace ObroRix.Classes
         {
             bool flag = invertedSignal;
             appController.OrDAC.DOut(Channel, flag);
-            if (Channel == DO.DO5) appController.OrDAC.DOut(DO.DO4, flag);
+            if (Channel == DO.SS) appController.OrDAC.DOut(DO.SSLEFT, flag);
             VehicleStopped = true;
             appController.OrDebug.Write("Autonomous driving: stop");
         }

@@ -389,7 +389,7 @@ namespace ObroRix.Classes
                     if (!_controller.OrIBS.myTNC.mySTU.ReadyToSteer)
                     {
                         // IBS STU missing error beep
-                        _controller.OrDAC.Beeper = DO_SEQ.BeepShortError;
+                        _controller.OrDAC.Beeper = DO_SEQ.ALARM5;
 
                         this.MainEngageErrorMessage = _controller.OrIBS.myTNC.mySTU.GetError();
                         return EngageErrorType.AuxImplementStuMissing;
@@ -990,10 +990,10 @@ namespace ObroRix.Classes
             ws = new WheelSteering(_controller.OrSettings.ActiveMachine.Steer, _controller.OrDAC);
 
             // WheelController interface
-            ws.WheelController.inputChannel = AI.AI1;
-            ws.WheelController.outputChannel = AO.AO1;
-            ws.WheelController.leftRightChannel = DO.DO4;
-            ws.WheelController.enableChannel = DO.DO3;
+            ws.WheelController.inputChannel = AI.WHEEL;
+            ws.WheelController.outputChannel = AO.VALVE1;
+            ws.WheelController.leftRightChannel = DO.STLEFT;
+            ws.WheelController.enableChannel = DO.UNLOCK;
 
             // Register DAC interface for wheelcontroller
             _controller.OrDAC.WheelUnit = ws.WheelController;
@@ -1019,10 +1019,10 @@ namespace ObroRix.Classes
             ds = new WheelSteering(_controller.OrSettings.ActiveMachine.Disk, _controller.OrDAC);
 
             // WheelController interface
-            ds.WheelController.inputChannel = AI.AI2;
-            ds.WheelController.outputChannel = AO.AO2;
-            ds.WheelController.leftRightChannel = DO.DO5;
-            ds.WheelController.enableChannel = DO.DO6;
+            ds.WheelController.inputChannel = AI.SS_POS;
+            ds.WheelController.outputChannel = AO.VALVE2;
+            ds.WheelController.leftRightChannel = DO.SSLEFT;
+            ds.WheelController.enableChannel = DO.SS;
 
             // Register DAC interface for diskcontroller
             _controller.OrDAC.DiskUnit = ds.WheelController;
@@ -1390,7 +1390,7 @@ namespace ObroRix.Classes
             if (!IsSteering_Main)
             {
                 // Disable beep input
-                _controller.OrDAC.Beeper = DO_SEQ.BeepHighOn;
+                _controller.OrDAC.Beeper = DO_SEQ.BEEP_1000;
             }
 
             if (this.TypeOfAux1 != GuidanceType.None)
@@ -1436,7 +1436,7 @@ namespace ObroRix.Classes
             if (!IsSteering_Aux1)
             {
                 // Disable beep input
-                _controller.OrDAC.Beeper = DO_SEQ.BeepHighOn;
+                _controller.OrDAC.Beeper = DO_SEQ.BEEP_1000;
             }
 
             // Send event

@@ -1418,19 +1418,19 @@ namespace ObroRix.Classes
           switch (this._controller.OrSettings.ActiveMachine.Raster.Signal1.Type)
           {
             case SignalOutType.ADIOPositive:
-              this._controller.OrDAC.DOut(DO.POS1, duration);
+              this._controller.OrDAC.DOut(DO.SS, duration);
               break;
             case SignalOutType.ADIONegative:
-              this._controller.OrDAC.DOut(DO.NEG1, duration);
+              this._controller.OrDAC.DOut(DO.SS, duration);
               break;
             case SignalOutType.ADIOToggle:
-              this._controller.OrDAC.DOut(DO.TOGGLE1, false);
+              this._controller.OrDAC.DOut(DO.SS, false);
               break;
             case SignalOutType.SCMPositive:
-              this._controller.OrDAC.DOut(DO.POS2, duration);
+              this._controller.OrDAC.DOut(DO.SSLEFT, duration);
               break;
             case SignalOutType.SCMNegative:
-              this._controller.OrDAC.DOut(DO.NEG2, duration);
+              this._controller.OrDAC.DOut(DO.SSLEFT, duration);
               break;
             case SignalOutType.CAN:
               this.CAN.Signal1Event = true;
@@ -1510,19 +1510,19 @@ namespace ObroRix.Classes
           switch (this._controller.OrSettings.ActiveMachine.Raster.Signal2.Type)
           {
             case SignalOutType.ADIOPositive:
-              this._controller.OrDAC.DOut(DO.POS1, duration);
+              this._controller.OrDAC.DOut(DO.SS, duration);
               break;
             case SignalOutType.ADIONegative:
-              this._controller.OrDAC.DOut(DO.NEG1, duration);
+              this._controller.OrDAC.DOut(DO.SS, duration);
               break;
             case SignalOutType.ADIOToggle:
-              this._controller.OrDAC.DOut(DO.TOGGLE1, false);
+              this._controller.OrDAC.DOut(DO.SS, false);
               break;
             case SignalOutType.SCMPositive:
-              this._controller.OrDAC.DOut(DO.POS2, duration);
+              this._controller.OrDAC.DOut(DO.SSLEFT, duration);
               break;
             case SignalOutType.SCMNegative:
-              this._controller.OrDAC.DOut(DO.NEG2, duration);
+              this._controller.OrDAC.DOut(DO.SSLEFT, duration);
               break;
             case SignalOutType.CAN:
               // On CAN, Signal2 and Signal3 from the point file are raised independently. Signal3

@@ -760,28 +760,28 @@ namespace ObroRix.Classes
                     value = this.appController.OrVehicles.Speed;
                     break;
                 case VariableInputField.AnalogInput1:
-                    value = this.appController.OrDAC.AD(AI.Input1);
+                    value = this.appController.OrDAC.AD(AI.GYRO);
                     break;
                 case VariableInputField.AnalogInput2:
-                    value = this.appController.OrDAC.AD(AI.Input2);
+                    value = this.appController.OrDAC.AD(AI.INCLINO);
                     break;
                 case VariableInputField.AnalogInput3:
-                    value = this.appController.OrDAC.AD(AI.Input3);
+                    value = this.appController.OrDAC.AD(AI.WHEEL);
                     break;
                 case VariableInputField.AnalogInput4:
-                    value = this.appController.OrDAC.AD(AI.Input4);
+                    value = this.appController.OrDAC.AD(AI.VDC);
                     break;
                 case VariableInputField.AnalogInput5:
-                    value = this.appController.OrDAC.AD(AI.Input5);
+                    value = this.appController.OrDAC.AD(AI.SS_POS);
                     break;
                 case VariableInputField.AnalogInput6:
-                    value = this.appController.OrDAC.AD(AI.Input6);
+                    value = this.appController.OrDAC.AD(AI.STATUS);
                     break;
                 case VariableInputField.AnalogInput7:
-                    value = this.appController.OrDAC.AD(AI.Input7);
+                    value = this.appController.OrDAC.AD(AI.EXT_SW1);
                     break;
                 case VariableInputField.AnalogInput8:
-                    value = this.appController.OrDAC.AD(AI.Input8);
+                    value = this.appController.OrDAC.AD(AI.EXT_SW2);
                     break;
                 default:
                     value = 0;

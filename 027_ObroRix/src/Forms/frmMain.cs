@@ -3077,7 +3077,7 @@ namespace ObroRix.Forms
 					// timestamp is updated only when a beep sounds.
 					if (((DateTime.Now - prevQualityLossAlarm).TotalSeconds > 10)) {
                         prevQualityLossAlarm = DateTime.Now;
-                        _controller.OrDAC.Beeper = DO_SEQ.BtnPressed;
+                        _controller.OrDAC.Beeper = DO_SEQ.BEEP;
                         // The MCU beeper is used only when the terminal is connected and its MCU
                         // reports ready.
                         if(_controller.OrIBS.HasTNC && _controller.OrIBS.myTNC.IsMcuReady) {

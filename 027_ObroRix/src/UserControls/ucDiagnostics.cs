@@ -798,14 +798,14 @@ namespace ObroRix.UserControls
                 // cTracker1 runs from 0 to 500 with scale labels of 0,0 / 2,5 / 5,0, so volts are
                 // scaled by 100. Example: 2.37 V gives 237.
                 cTracker1.Value = Convert.ToInt32(volts * 100);
-                lblAnInValue1.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_0));
-                lblAnInValue2.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_1));
-                lblAnInValue3.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_2));
-                lblAnInValue4.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_3));
-                lblAnInValue5.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_4));
-                lblAnInValue6.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_5));
-                lblAnInValue7.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_6));
-                lblAnInValue8.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.Channel_7));
+                lblAnInValue1.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.GYRO));
+                lblAnInValue2.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.INCLINO));
+                lblAnInValue3.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.WHEEL));
+                lblAnInValue4.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.VDC));
+                lblAnInValue5.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.SS_POS));
+                lblAnInValue6.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.STATUS));
+                lblAnInValue7.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.EXT_SW1));
+                lblAnInValue8.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.EXT_SW2));
             }
             if (ActiveTabPage == 4)
             {

@@ -766,7 +766,7 @@ namespace ObroRix.UserControls
             else
             {
                 if (e.HasBeep)
-                    controller.OrDAC.Beeper = DO_SEQ.BeeperOn;
+                    controller.OrDAC.Beeper = DO_SEQ.BEEP;
             }
         }
 

@@ -241,7 +241,7 @@ namespace ObroRix.UserControls
 
         private void btnTestAudio_Click(object sender, EventArgs e)
         {
-            appController.OrDAC.Beeper = DO_SEQ.MULTI_BEEP;
+            appController.OrDAC.Beeper = DO_SEQ.ALARM2;
         }
 
         private void chkHUD_CheckedChanged(object sender, EventArgs e)

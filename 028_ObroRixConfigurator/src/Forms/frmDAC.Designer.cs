@@ -132,35 +132,35 @@ namespace ObroRix.Configurator.Forms
 		{
 			if ( appController.OrDAC.Running )
 			{
-				analogIn[0] = appController.OrDAC.AD(AI.channel0);
+				analogIn[0] = appController.OrDAC.AD(AI.GYRO);
 				pgbAD1.Value = Convert.ToInt32(20.0f * analogIn[0]);
 				lblAD1.Text = String.Format("{0:F3}", analogIn[0]);
 
-				analogIn[1] = appController.OrDAC.AD(AI.channel1);
+				analogIn[1] = appController.OrDAC.AD(AI.INCLINO);
 				pgbAD2.Value = Convert.ToInt32(20.0f * analogIn[1]);
 				lblAD2.Text = String.Format("{0:F3}", analogIn[1]);
 
-				analogIn[2] = appController.OrDAC.AD(AI.channel2);
+				analogIn[2] = appController.OrDAC.AD(AI.WHEEL);
 				pgbAD3.Value = Convert.ToInt32(20.0f * analogIn[2]);
 				lblAD3.Text = String.Format("{0:F3}", analogIn[2]);
 
-				analogIn[3] = appController.OrDAC.AD(AI.channel3);
+				analogIn[3] = appController.OrDAC.AD(AI.VDC);
 				pgbAD4.Value = Convert.ToInt32(20.0f * analogIn[3]);
 				lblAD4.Text = String.Format("{0:F3}", analogIn[3]);
 
-				analogIn[4] = appController.OrDAC.AD(AI.channel4);
+				analogIn[4] = appController.OrDAC.AD(AI.SS_POS);
 				pgbAD5.Value = Convert.ToInt32(20.0f * analogIn[4]);
 				lblAD5.Text = String.Format("{0:F3}", analogIn[4]);
 
-				analogIn[5] = appController.OrDAC.AD(AI.channel5);
+				analogIn[5] = appController.OrDAC.AD(AI.STATUS);
 				pgbAD6.Value = Convert.ToInt32(20.0f * analogIn[5]);
 				lblAD6.Text = String.Format("{0:F3}", analogIn[5]);
 
-				analogIn[6] = appController.OrDAC.AD(AI.channel6);
+				analogIn[6] = appController.OrDAC.AD(AI.EXT_SW1);
 				pgbAD7.Value = Convert.ToInt32(20.0f * analogIn[6]);
 				lblAD7.Text = String.Format("{0:F3}", analogIn[6]);
 
-				analogIn[7] = appController.OrDAC.AD(AI.channel7);
+				analogIn[7] = appController.OrDAC.AD(AI.EXT_SW2);
 				pgbAD8.Value = Convert.ToInt32(20.0f * analogIn[7]);
 				lblAD8.Text = String.Format("{0:F3}", analogIn[7]);
 
@@ -246,10 +246,10 @@ namespace ObroRix.Configurator.Forms
 
 		private void btnStopStressTest_Click(object sender, EventArgs e)
 		{
-			appController.OrDAC.AOut(AO.channel0, 0.0f);
-			appController.OrDAC.AOut(AO.channel1, 0.0f);
-			appController.OrDAC.DOut(DO.channel5, false);
-			appController.OrDAC.DOut(DO.channel4, false);
+			appController.OrDAC.AOut(AO.VALVE1, 0.0f);
+			appController.OrDAC.AOut(AO.VALVE2, 0.0f);
+			appController.OrDAC.DOut(DO.SS, false);
+			appController.OrDAC.DOut(DO.SSLEFT, false);
 			btnStressAnalogOutputs.Enabled = true;
 			btnStressDigitalOutputs.Enabled = true;
 			btnStopStressTest.Enabled = false;
@@ -258,7 +258,7 @@ namespace ObroRix.Configurator.Forms
 		private void btnStressBeeper_Click(object sender, EventArgs e)
 		{
 			appController.OrDAC.HasBeeper = true;
-			appController.OrDAC.Beeper = DO_SEQ.DEFAULT;
+			appController.OrDAC.Beeper = DO_SEQ.BEEP;
 		}
 
 		private void updateDigitalOutputStressTest()
@@ -266,17 +266,17 @@ namespace ObroRix.Configurator.Forms
 			int tch = random.Next(30);
 			if ( tch < 10 )
 			{
-				appController.OrDAC.DOut(DO.channel5, true);
-				appController.OrDAC.DOut(DO.channel4, true);
+				appController.OrDAC.DOut(DO.SS, true);
+				appController.OrDAC.DOut(DO.SSLEFT, true);
 			}
 			else if ( tch < 20 )
 			{
-				appController.OrDAC.DOut(DO.channel5, false);
+				appController.OrDAC.DOut(DO.SS, false);
 			}
 			else
 			{
-				appController.OrDAC.DOut(DO.channel5, true);
-				appController.OrDAC.DOut(DO.channel4, false);
+				appController.OrDAC.DOut(DO.SS, true);
+				appController.OrDAC.DOut(DO.SSLEFT, false);
 			}
 		}
 
@@ -286,13 +286,13 @@ namespace ObroRix.Configurator.Forms
 
 			if (cntAOStressTest < 10)
 			{
-				appController.OrDAC.AOut(AO.channel0, channel2Value * 10);
-				appController.OrDAC.AOut(AO.channel1, 10 - (channel2Value * 10));
+				appController.OrDAC.AOut(AO.VALVE1, channel2Value * 10);
+				appController.OrDAC.AOut(AO.VALVE2, 10 - (channel2Value * 10));
 			}
 			else
 			{
-				appController.OrDAC.AOut(AO.channel0, 10 - (channel2Value * 10));
-				appController.OrDAC.AOut(AO.channel1, channel2Value * 10);
+				appController.OrDAC.AOut(AO.VALVE1, 10 - (channel2Value * 10));
+				appController.OrDAC.AOut(AO.VALVE2, channel2Value * 10);
 			}
 			cntAOStressTest++;
 			if ( cntAOStressTest > 20 )

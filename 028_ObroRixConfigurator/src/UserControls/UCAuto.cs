@@ -90,10 +90,10 @@ namespace ObroRix.Configurator.UserControls
 			                                  appController.OrDAC);
 				// Channels are set before the controller is given to the DAC as its WheelUnit.
 				// Every later read and test output goes through these channels.
-				steering.WheelController.inputChannel      = AI.Ad2;
-				steering.WheelController.outputChannel     = AO.Ao0;
-				steering.WheelController.leftRightChannel  = DO.Do3;
-				steering.WheelController.enableChannel     = DO.Do2;
+				steering.WheelController.inputChannel      = AI.WHEEL;
+				steering.WheelController.outputChannel     = AO.VALVE1;
+				steering.WheelController.leftRightChannel  = DO.STLEFT;
+				steering.WheelController.enableChannel     = DO.UNLOCK;
 				appController.OrDAC.WheelUnit                = steering.WheelController;
 				SetLabels();
 				settingsLoaded = true;

@@ -73,10 +73,10 @@ namespace ObroRix.Configurator.UserControls {
             appController = controller;
             if (appController != null) {
                 steering = new Mivatix.Nav.WheelSteering(appController.orSettings.ActiveMachine.Disk, appController.OrDAC);
-                steering.WheelController.inputChannel = Mivatix.Das.AI.disk;
-                steering.WheelController.outputChannel = Mivatix.Das.AO.disk;
-                steering.WheelController.leftRightChannel = Mivatix.Das.DO.diskLeftRight;
-                steering.WheelController.enableChannel = Mivatix.Das.DO.diskEnable;
+                steering.WheelController.inputChannel = Mivatix.Das.AI.SS_POS;
+                steering.WheelController.outputChannel = Mivatix.Das.AO.VALVE2;
+                steering.WheelController.leftRightChannel = Mivatix.Das.DO.SSLEFT;
+                steering.WheelController.enableChannel = Mivatix.Das.DO.SS;
                 appController.OrDAC.DiskUnit = steering.WheelController;
                 appController.OrDAC.HasDiskSteering = true;
             }

@@ -198,13 +198,13 @@ namespace ObroRix.Configurator.UserControls
                 // written and AO_2 keeps its previous level.
                 if (this.appController.orSettings.ActiveMachine.Track.Inverted)
                 {
-                    appController.OrDAC.AOut(Mivatix.Das.AO.AO_1, trackOutput2);
-                    if (!singleOutput) appController.OrDAC.AOut(Mivatix.Das.AO.AO_2, trackOutput1);
+                    appController.OrDAC.AOut(Mivatix.Das.AO.VALVE1, trackOutput2);
+                    if (!singleOutput) appController.OrDAC.AOut(Mivatix.Das.AO.VALVE2, trackOutput1);
                 }
                 else
                 {
-                    appController.OrDAC.AOut(Mivatix.Das.AO.AO_1, trackOutput1);
-                    if (!singleOutput) appController.OrDAC.AOut(Mivatix.Das.AO.AO_2, trackOutput2);
+                    appController.OrDAC.AOut(Mivatix.Das.AO.VALVE1, trackOutput1);
+                    if (!singleOutput) appController.OrDAC.AOut(Mivatix.Das.AO.VALVE2, trackOutput2);
                 }
             }
         }
@@ -219,12 +219,12 @@ namespace ObroRix.Configurator.UserControls
                     // The controller is unlocked first, then DO_4 is set to signal the unlocked
                     // state; the disabled checkbox only mirrors that output.
                     appController.OrDAC.Unlock();
-                    appController.OrDAC.DOut(Mivatix.Das.DO.DO_4, true); // set digital out for Unlocked
+                    appController.OrDAC.DOut(Mivatix.Das.DO.STLEFT, true); // set digital out for Unlocked
                     chkTrackDOut.Checked = true;
                 }
                 else
                 {
-                    appController.OrDAC.DOut(Mivatix.Das.DO.DO_4, false);
+                    appController.OrDAC.DOut(Mivatix.Das.DO.STLEFT, false);
                     chkTrackDOut.Checked = false;
                 }
                 // Both on and off return the slider to centre so the valves start from, or go back
