@@ -3,6 +3,7 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
+bash stubs/axdrv32/build.sh
 dotnet build ObroRix.sln -c Debug -nologo -v q
 out=tests/bin/Debug/net48
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
