@@ -518,7 +518,7 @@ namespace ObroRix.Classes
                     }
 
                     // Check the hardware version of STU
-                    if (_controller.OrIBS.myTNC.mySTU.HardwareType == IbsStuHardwareType.Revision2)
+                    if (_controller.OrIBS.myTNC.mySTU.HardwareType == IbsStuHardwareType.MultiToolTrac)
                     {
                         return EngageErrorType.InvalidStuHardware;
                     }
@@ -565,7 +565,7 @@ namespace ObroRix.Classes
                 _controller.OrDebug.Write("Engage main steering");
             }
 
-            return EngageErrorType.None;
+            return EngageErrorType.NoError;
         }
 
         /// <summary>
@@ -577,27 +577,27 @@ namespace ObroRix.Classes
         {
             if (this.TypeOfMain == GuidanceType.CenterShiftCan || this.TypeOfAux1 == GuidanceType.CenterShiftCan)
             {
-                return ss.myINC.IsStuReady && ss.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotTwo;
+                return ss.myINC.IsStuReady && ss.myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING;
             }
             else if (this.TypeOfAux1 == GuidanceType.DiskCan)
             {
-                return dsc.myINC.IsStuReady && dsc.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotFour;
+                return dsc.myINC.IsStuReady && dsc.myINC.mySTU.ApplicationType == IbsStuApplicationType.DISKSTEERING;
             }
             else if (this.TypeOfMain == GuidanceType.CanModulePlough)
             {
-                return psc.myINC.IsStuReady && (psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotThree || psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotSeven);
+                return psc.myINC.IsStuReady && (psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.PLOUGHSTEERING || psc.myINC.mySTU.ApplicationType == IbsStuApplicationType.LEMKEN_PLOUGH);
             }
             else if (this.TypeOfAux1 == GuidanceType.OnlandPloughCan)
 			{
-			    return ops.myINC.IsStuReady && ops.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotEleven;
+			    return ops.myINC.IsStuReady && ops.myINC.mySTU.ApplicationType == IbsStuApplicationType.ONLAND_PLOUGH;
 			}
             else if (this.TypeOfMain == GuidanceType.DrainDiggerCan)
             {
-                return gs.myINC.IsStuReady && gs.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotTwo;
+                return gs.myINC.IsStuReady && gs.myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING;
             }
             else if (this.TypeOfAux1 == GuidanceType.DrainSteering)
             {
-                return drs.myINC.IsStuReady && drs.myINC.mySTU.ApplicationType == IbsStuApplicationType.CenterPivotTwo;
+                return drs.myINC.IsStuReady && drs.myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING;
             }
           
             return false;
@@ -634,7 +634,7 @@ namespace ObroRix.Classes
         /// </summary>
         private bool validateImuConnection()
         {
-            if (_controller.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQSafe)
+            if (_controller.OrSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto)
             {
                 if (_controller.OrVehicles.IsImplementGuidanceOnly)
                 {
@@ -741,7 +741,7 @@ namespace ObroRix.Classes
                 _controller.OrDebug.Write("Engage aux steering");
             }
 
-            return EngageErrorType.None;
+            return EngageErrorType.NoError;
         }
 
         public void ManualOverride(bool left)
@@ -1288,11 +1288,11 @@ namespace ObroRix.Classes
         /// </summary>
         private bool accuracyUnlockValid()
         {
-            if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.DecimeterOnly && _controller.OrGPS.FixMode != PositionFixMode.Normal)
+            if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.DecimeterOnly && _controller.OrGPS.FixMode != PositionFixMode.SBAS)
             {
                 return false;
             }
-            else if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.SubDecimeter && _controller.OrGPS.FixMode == PositionFixMode.Fine)
+            else if (_controller.OrLic.AccuracyLevelUnlock == AccuracyLevel.SubDecimeter && _controller.OrGPS.FixMode == PositionFixMode.RTK)
             {
                 return false;
             }

@@ -110,7 +110,7 @@ namespace ObroRix.Classes
                 writeLogMessage("    > Enable Heading v2");
 
                 // Lookahead Type
-                settings.ActiveMachine.Steer.lookaheadCfg.Type = LookAheadType.ADAPTIVE;
+                settings.ActiveMachine.Steer.lookaheadCfg.Type = LookAheadType.Adaptive;
                 settings.ActiveMachine.Steer.lookaheadCfg.Gain = 1.4f;
                 settings.ActiveMachine.Steer.lookaheadCfg.Max = 6.0f;
                 writeLogMessage(" > Set default lookahead settings");
@@ -119,17 +119,17 @@ namespace ObroRix.Classes
 
                 // Guidance
                 settings.ActiveMachine.Guidance.SetDefaults();
-                settings.ActiveMachine.Guidance.Main = GuidanceType.ISOBUS;
+                settings.ActiveMachine.Guidance.Main = GuidanceType.IsobusSteering;
                 writeLogMessage(" > Set default guidance settings");
                 writeLogMessage("    > Enable ISOBUS guidance");
 
                 // Steering controller
-                settings.ActiveMachine.IsoBus.SteerCtrl.Type = IbsStuHardwareType.SELVODEX;
+                settings.ActiveMachine.IsoBus.SteerCtrl.Type = IbsStuHardwareType.SelvodexCondor;
                 writeLogMessage("    > Enable Selvodex steering (CAN)");
 
                 // Controller
                 settings.ActiveMachine.Steer.SetDefaults();
-                settings.ActiveMachine.Steer.controllerCfg.Type = ControllerType.PID2;
+                settings.ActiveMachine.Steer.controllerCfg.Type = ControllerType.PID2Controller;
                 writeLogMessage(" > Set default steering controller settings");
                 writeLogMessage("    > Enable PID2 controller");
             }

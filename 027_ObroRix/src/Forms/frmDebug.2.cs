@@ -625,7 +625,7 @@ namespace ObroRix.Forms
         {
             // Only a fully Checked state selects four-wheel steering. An indeterminate state
             // counts as front steering.
-            this._controller.OrVehicles.myTractor.SteeringType = (this.chk4WheelSteering.CheckState == CheckState.Checked) ? SteeringStatus.FourWheel : SteeringStatus.Front;
+            this._controller.OrVehicles.myTractor.SteeringType = (this.chk4WheelSteering.CheckState == CheckState.Checked) ? SteeringStatus.FourWheelSteering : SteeringStatus.Normal;
         }
 
         private void updateHeadingStats()
@@ -648,7 +648,7 @@ namespace ObroRix.Forms
             this.numAntennaOffset.Value = (decimal)this._controller.OrVehicles.myTractor.GpsHeading.L;
             // Setting Checked fires chk4WheelSteering_CheckedChanged, which sets the same steering
             // type again.
-            this.chk4WheelSteering.Checked = this._controller.OrVehicles.myTractor.SteeringType != SteeringStatus.Front;
+            this.chk4WheelSteering.Checked = this._controller.OrVehicles.myTractor.SteeringType != SteeringStatus.Normal;
             this.lblSteeringMode.Text = this._controller.OrVehicles.myTractor.SteeringType.ToString();
         }
 
@@ -928,7 +928,7 @@ namespace ObroRix.Forms
         {
             // dxs is read only when the main controller is DualAxle. Any other type leaves the
             // controls unchanged.
-            if (this._controller.OrNavigation.TypeOfMain == ControllerType.DualAxle)
+            if (this._controller.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering)
             {
                 this.chkFrontRangeLimiter.Checked = this.dxs.frontRangeLimiter.Active;
                 this.numFrontSteerRangeMin.Value = (decimal)this.dxs.frontRangeLimiter.Min;
@@ -940,7 +940,7 @@ namespace ObroRix.Forms
 
         private void updateStatus_DualAxle()
         {
-            if (this._controller.OrNavigation.TypeOfMain == ControllerType.DualAxle)
+            if (this._controller.OrNavigation.TypeOfMain == GuidanceType.DualAxleSteering)
             {
                 // The labels are left as they were until the TNC exists and its STU is ready.
                 if (this._controller.OrIBS.HasTNC && this._controller.OrIBS.myTNC.IsStuReady)

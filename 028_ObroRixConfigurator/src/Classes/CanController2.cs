@@ -51,12 +51,12 @@ namespace ObroRix.Configurator.Classes
         /// <summary>
         /// Indicates whether a side sift STU device is connected
         /// </summary>
-        public Boolean HasSideShiftController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.MIVATIX_SAW; } }
+        public Boolean HasSideShiftController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING; } }
 
         /// <summary>
         /// Indicates whether a on-land plough STU device is connected
         /// </summary>
-        public Boolean HasOnlandPloughController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.MIVATIX_Plough_OnLand; } }
+        public Boolean HasOnlandPloughController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.ONLAND_PLOUGH; } }
 
         /// <summary>
         /// Indicates whether section controller (SCU) is connected
@@ -167,7 +167,7 @@ namespace ObroRix.Configurator.Classes
                 myINC = new ImplementNavigation(getIdentityNumber(), myIsoBus);
                 myINC.Label = "INC";
                 myINC.HasIMU = true;
-                myINC.StuType = IbsStuHardwareType.Cool_STU800; 
+                myINC.StuType = IbsStuHardwareType.MIVATIX; 
                 myINC.StatusChanged += new EventHandler(OnDeviceStatusChanged);
             }
             if (!myINC.Online)
@@ -184,7 +184,7 @@ namespace ObroRix.Configurator.Classes
         {
             if (myTNC == null)
             {
-                myTNC = new ObroRixNavigation(IbsStuHardwareType.Cool_STU800, getIdentityNumber(), myIsoBus);
+                myTNC = new ObroRixNavigation(IbsStuHardwareType.MIVATIX, getIdentityNumber(), myIsoBus);
                 myTNC.Label = "TNC";
                 myTNC.HasIMU = true;
                 myTNC.StatusChanged += new EventHandler(OnDeviceStatusChanged);
@@ -292,13 +292,13 @@ namespace ObroRix.Configurator.Classes
                     myCanCard = new CAN.Vector.VectorCan();
                     devIndex = 2;
                     break;
-                case CanManufacturer.Cc:
+                case CanManufacturer.CC_Systems:
                     myCanCard = new CAN.CC_Systems.CC_Systems();
                     break;
                 case CanManufacturer.Lawicel:
                     myCanCard = new CAN.Lawicel.LawicelCan();
                     break;
-                case CanManufacturer.Viper:
+                case CanManufacturer.Viper4:
                     myCanCard = new CAN.Viper4.Viper4Can();
                     // Viper uses channel 0 when the ISO channel is selected and channel 3
                     // otherwise.
@@ -310,10 +310,10 @@ namespace ObroRix.Configurator.Classes
                     // otherwise.
                     devIndex = appController.orSettings.ActiveMachine.IsoBus.UseIsoChannel ? (byte)2 : (byte)1;
                     break;
-                case CanManufacturer.SGB:
+                case CanManufacturer.MIVATIX_USB:
                     myCanCard = new CAN.MIVATIX_USBCAN.MivatixUsbCan();
                     break;
-                case CanManufacturer.Systec:
+                case CanManufacturer.SYSTEC:
                     myCanCard = new CAN.Systec.SysWorxxCan();
                     break;
                 default:
