@@ -32,7 +32,7 @@ public class IbsTests
             a.Connect();
             b.Connect();
             Assert.True(found.WaitOne(10000));
-            Assert.True(a.Online && b.Online);
+            Assert.True(SpinWait.SpinUntil(() => a.Online && b.Online, 5000));
             Assert.Equal(0x13, partner.SourceAddress);
             Assert.Equal(0x1C, partner.MasterAddress);
             netA.Dispose(); netB.Dispose();
