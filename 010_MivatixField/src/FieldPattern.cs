@@ -62,8 +62,8 @@ namespace Mivatix.Field
                 pElement.SetAttribute("M", M.ToString());
                 // F2 rounds the path shares to two decimals, so a round trip can change them and
                 // make Equals fail.
-                pElement.SetAttribute("L", (PathLeft).ToString("F2", format));
-                pElement.SetAttribute("R", (PathRight).ToString("F2", format));
+                pElement.SetAttribute("L", (PathLeft).ToString("F2", CultureInfo.InvariantCulture));
+                pElement.SetAttribute("R", (PathRight).ToString("F2", CultureInfo.InvariantCulture));
             }
 
             return pElement;
@@ -80,10 +80,10 @@ namespace Mivatix.Field
             {
                 N = int.Parse(node.Attributes[0].Value);
                 M = int.Parse(node.Attributes[1].Value);
-                // The dot is swapped for the given decimal separator because float.Parse here uses
-                // the current culture.
-                PathLeft = float.Parse(node.Attributes[2].InnerText.Replace(".", format.NumberDecimalSeparator));
-                PathRight = float.Parse(node.Attributes[3].InnerText.Replace(".", format.NumberDecimalSeparator));
+                // The dot is swapped for the given decimal separator, which float.Parse reads with
+                // the given format, whatever the current culture.
+                PathLeft = float.Parse(node.Attributes[2].InnerText.Replace(".", format.NumberDecimalSeparator), format);
+                PathRight = float.Parse(node.Attributes[3].InnerText.Replace(".", format.NumberDecimalSeparator), format);
             }
         }
         #endregion

@@ -208,7 +208,7 @@ namespace Mivatix.Reg
 			// resume a second empty field is added, so the active field is a fresh one.
 			if (resume) 
 			{
-				Status = TaskStatus.Paused;
+				Status = TaskStatus.Pauzed;
 			}
 			else
 			{
@@ -445,11 +445,11 @@ namespace Mivatix.Reg
 			te = doc.CreateElement("Created");
 			// The date format written here must be one of TaskInfo.SupportedDateTimeFormats or
 			// LoadXml will leave Created and Updated unset.
-			te.InnerText = Created.ToString("dd/MM/yyyy HH:mm:ss");
+			te.InnerText = Created.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 			e.AppendChild(te);
 
 			te = doc.CreateElement("Updated");
-			te.InnerText = Updated.ToString("dd/MM/yyyy HH:mm:ss");
+			te.InnerText = Updated.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 			e.AppendChild(te);
 
 			te = doc.CreateElement("AreaUnit");
@@ -591,9 +591,9 @@ namespace Mivatix.Reg
 
 			// In AutoSave mode every sample is recorded while running; Manual mode records only
 			// through StoreSample.
-			if (Status == TaskStatus.Running && Mode == TaskMode.AutoSave)
+			if (Status == TaskStatus.Recording && Mode == TaskMode.AutoSave)
 			{
-				latestSample.Status = TaskStatus.Running;
+				latestSample.Status = TaskStatus.Recording;
 				PartFields[ActivePartFieldIndex].HighSampleDensity = HighSampleDensity;
 				PartFields[ActivePartFieldIndex].Update(latestSample, false);
 			}
@@ -616,7 +616,7 @@ namespace Mivatix.Reg
 		/// <param name="sample">New vehicle sample</param>
 		public void StoreSample(PartFieldSample sample)
 		{
-			if (Status == TaskStatus.Running && Mode == TaskMode.Manual)
+			if (Status == TaskStatus.Recording && Mode == TaskMode.Manual)
 			{
 				PartFields[ActivePartFieldIndex].Update(sample, true);
 			}
@@ -633,11 +633,11 @@ namespace Mivatix.Reg
 			// the implement switch in use and the implement raised, the task starts paused.
 			if (UseImplementSwitch && latestSample.OperationMode == 0)
 			{
-				Status = TaskStatus.Paused;
+				Status = TaskStatus.Pauzed;
 			}
 			else 
 			{
-				Status = TaskStatus.Running;
+				Status = TaskStatus.Recording;
 			}
 
 			latestSample.Status = Status;
@@ -651,9 +651,9 @@ namespace Mivatix.Reg
 		/// </summary>
 		public void Pauze()
 		{
-			if (Status != TaskStatus.Running) return;
+			if (Status != TaskStatus.Recording) return;
 
-			Status = TaskStatus.Paused;
+			Status = TaskStatus.Pauzed;
 			if (Mode == TaskMode.AutoSave) 
 			{
 				latestSample.Status = Status;
@@ -668,9 +668,9 @@ namespace Mivatix.Reg
 		/// </summary>
 		public void Continue()
 		{
-			if (Status != TaskStatus.Paused) return;
+			if (Status != TaskStatus.Pauzed) return;
 
-			Status = TaskStatus.Running;
+			Status = TaskStatus.Recording;
 			if (Mode == TaskMode.AutoSave) 
 			{
 				latestSample.Status = Status;
@@ -763,7 +763,7 @@ namespace Mivatix.Reg
 
 			// While recording, the nearest field is always the active one, no matter where the
 			// vehicle is.
-			if (Status == TaskStatus.Running || Status == TaskStatus.Paused)
+			if (Status == TaskStatus.Recording || Status == TaskStatus.Pauzed)
 			{
 				NearestPartFieldIndex = ActivePartFieldIndex;
 				return;

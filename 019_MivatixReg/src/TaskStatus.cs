@@ -24,5 +24,10 @@ namespace Mivatix.Reg
 		/// The task or task source is pauzed.
 		/// </summary>
 		Pauzed = 3,
+
+		/// <summary>
+		/// The task or task source is interrupted by an outage.
+		/// </summary>
+		Outage = 4,
 	}
 }

@@ -81,7 +81,7 @@ namespace ObroRix.Classes
         {
             // A periodic save runs only when the task has left recording, i.e. on entering Standby
             // or RecordingPaused, so files are never written while samples are being added.
-            if (this.ActiveTask.Status == TaskStatus.Standby || this.ActiveTask.Status == TaskStatus.RecordingPaused)
+            if (this.ActiveTask.Status == TaskStatus.Stopped || this.ActiveTask.Status == TaskStatus.Pauzed)
             {
                 // skipPeriodicSafe is set by a forced Save just before it calls Stop, so the
                 // status change raised by that Stop is not saved here a second time; the flag
@@ -135,11 +135,11 @@ namespace ObroRix.Classes
             {
                 this.ActiveTask.Pauze();
             }
-            if (this.ActiveTask.Status == TaskStatus.RecordingPaused && this.isOperating )
+            if (this.ActiveTask.Status == TaskStatus.Pauzed && this.isOperating )
             {
                 this.ActiveTask.Continue();
             }
-            if (this.ActiveTask.Status == TaskStatus.Standby && this.isOperating)
+            if (this.ActiveTask.Status == TaskStatus.Stopped && this.isOperating)
             {
                 // Starting from Standby is never automatic. The user must confirm, and answering
                 // No leaves the task in Standby until the next switch event.
@@ -251,7 +251,7 @@ namespace ObroRix.Classes
             if (ActiveTask.TotalLength > 0)
             {
                 // stop the task
-                if (ActiveTask.Status != TaskStatus.Standby)
+                if (ActiveTask.Status != TaskStatus.Stopped)
                 {
                     // A forced save stops a running or paused task without asking. A normal save
                     // refuses and returns while recording is in progress. That early return leaves
@@ -263,12 +263,12 @@ namespace ObroRix.Classes
                         this.skipPeriodicSafe = true;
                         ActiveTask.Stop();
                     }
-                    else // (ActiveTask.Status != TaskStatus.Standby)
+                    else // (ActiveTask.Status != TaskStatus.Stopped)
                     {
                         appController.ShowMessageBox("msgRecordingInProgress", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                }//end: if (ActiveTask.Status != TaskStatus.Standby)
+                }//end: if (ActiveTask.Status != TaskStatus.Stopped)
 
                 // save the task
                 ActiveTask.Save(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Registrations));

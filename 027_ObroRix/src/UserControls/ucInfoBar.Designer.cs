@@ -817,12 +817,12 @@ namespace ObroRix.UserControls
         {
             switch ((TaskStatus)sender)
             {
-                case TaskStatus.Paused:
+                case TaskStatus.Pauzed:
                     blinkTaskIcon = true;
                     bmpTaskIcon = Controller.GetResourceBitmap("0018s.png");
                     flgTaskIconUpdate = true;
                     break;
-                case TaskStatus.Interrupted:
+                case TaskStatus.Outage:
                     blinkTaskIcon = true;
                     bmpTaskIcon = Controller.GetResourceBitmap("0103s.png");
                     flgTaskIconUpdate = true;
