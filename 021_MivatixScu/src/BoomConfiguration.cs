@@ -559,7 +559,7 @@ namespace Mivatix.Scu
          Ibs.IbsParameterGroupNumber pgn             = new Ibs.IbsParameterGroupNumber() { PDU_Format = BoomConfiguration.MSG_PROPRIETARY, PDU_Specific = destinationAddress };
 
          // Hitch configuration part 1
-         message[0]                              = new Ibs.IbsMessage() { DLC = 8, Priority = Ibs.IbsPriority.MEDIUM, SourceAddress = sourceAddress, ParameterGroupNumber = pgn };
+         message[0]                              = new Ibs.IbsMessage() { DLC = 8, Priority = Ibs.IbsPriority.MediumLow, SourceAddress = sourceAddress, ParameterGroupNumber = pgn };
          message[0].Data                         = new Byte[message[0].DLC];
          message[0].Data[0]                      = 0x30;
          // This is a conversion from meters into message units
@@ -570,7 +570,7 @@ namespace Mivatix.Scu
          message[0].Data[7]                      = 0;
 
          // Hitch configuration part2
-         message[1]                              = new Ibs.IbsMessage() { DLC = 8, Priority = Ibs.IbsPriority.MEDIUM, SourceAddress = sourceAddress, ParameterGroupNumber = pgn };
+         message[1]                              = new Ibs.IbsMessage() { DLC = 8, Priority = Ibs.IbsPriority.MediumLow, SourceAddress = sourceAddress, ParameterGroupNumber = pgn };
          message[1].Data                         = new Byte[message[1].DLC];
          message[1].Data[0]                      = 0x31;
          // Both enums must fit in 4 bits, otherwise the steering nibble is corrupted.
@@ -581,7 +581,7 @@ namespace Mivatix.Scu
          Array.Copy(BitConverter.GetBytes(Convert.ToInt16(this.DrawbarSteeringOffset / BoomConfiguration.SCALE)), 0, message[1].Data, 6, 2);
 
          // Sprayer configuration
-         message[2]                              = new Ibs.IbsMessage() { DLC = 8, Priority = Ibs.IbsPriority.MEDIUM, SourceAddress = sourceAddress, ParameterGroupNumber = pgn };
+         message[2]                              = new Ibs.IbsMessage() { DLC = 8, Priority = Ibs.IbsPriority.MediumLow, SourceAddress = sourceAddress, ParameterGroupNumber = pgn };
          message[2].Data                         = new Byte[message[2].DLC];
          message[2].Data[0]                      = 0x32;
          Array.Copy(BitConverter.GetBytes(TipSectionFlags),0,message[2].Data,1,2);

@@ -686,13 +686,13 @@ namespace Mivatix.Scu
       }
       IbsMask mask = new IbsMask // all must match
         {
-          SelfConfigurableAddress = (IbsMaskType)(~0),
-          ManufacturerCode = (IbsMaskType) (~0),
-          IndustryGroup = (IbsMaskType) (~0),
-          DeviceClass = (IbsMaskType) (~0),
-          Function = (IbsMaskType) (~0),
-          FunctionInstance = (IbsMaskType) (~0),
-          EcuInstance = (IbsMaskType) (~0)
+          SelfConfigurableAddress = unchecked((IbsMaskType)(~0)),
+          ManufacturerCode = unchecked((IbsMaskType)(~0)),
+          IndustryGroup = unchecked((IbsMaskType)(~0)),
+          DeviceClass = unchecked((IbsMaskType)(~0)),
+          Function = unchecked((IbsMaskType)(~0)),
+          FunctionInstance = unchecked((IbsMaskType)(~0)),
+          EcuInstance = unchecked((IbsMaskType)(~0))
         };
       SprayerController controller = new SprayerController(name, mask)
       {
@@ -710,7 +710,7 @@ namespace Mivatix.Scu
         Sprayer.Boom.SteeringType = ImplementSteeringType.Strait;
         Sprayer.Boom.DrawbarSteeringOffset = 0f;
         Sprayer.Boom.TipSectionFlags = 0;
-        Sprayer.Boom.TipSprayingOffset = 0f;
+        Sprayer.Boom.TipSprayingOffset = 0;
       }
       AddPartner(Sprayer);
       myIsoBus.WriteStatusUpdate(Label, "Set Sprayer Controller partner");

@@ -310,7 +310,7 @@ namespace Mivatix.Scu
                 FieldBoundary.LeftPoints[pointPairs] = coords[pointPairs];
                 // Adding the next point and halving gives the midpoint between the middle point
                 // and its successor.
-                PointF pf = coords[pointPairs] + new SizeF(coords[pointPairs + 1]);
+                PointF pf = coords[pointPairs] + coords[pointPairs + 1];
                 FieldBoundary.RightPoints[pointPairs].X = pf.X / 2f;
                 FieldBoundary.RightPoints[pointPairs].Y = pf.Y / 2f;
             }
