@@ -1,0 +1,90 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using System.Xml;
+using Mivatix.Common;
+using Mivatix.Crs;
+using Mivatix.Field;
+using Mivatix.Reg;
+using Xunit;
+
+namespace Tests.Reg
+{
+    public class RegTests
+    {
+        [Fact]
+        public void OperationSavesAndLoadsBack()
+        {
+            var op = new OperationInfo { ID = 2, Name = "SPRAY", Creator = "Jan", OperationMode = FieldType.Curve, Offset = -1.25f, MachineWidth = 3.5f, SprayerWidth = 21f, SwathLimit = 4 };
+            op.ReferenceIds.Add(0);
+            op.HeadlandList.Add(new HeadlandObject { ReferenceId = 0, Offset = 12.5f });
+            op.Pattern.Create(3.5f, 21f, 0.5f);
+
+            string file = Tests.Field.FieldTests.NewFieldFile("South");
+            try
+            {
+                var doc = new XmlDocument();
+                doc.Load(file);
+                doc.SelectSingleNode("//Document/Folder[name='operations']").AppendChild(doc.ImportNode(op.SaveAsKml(), true));
+                doc.Save(file);
+
+                var back = new OperationInfo();
+                back.Load(file, 2);
+                Assert.True(op.Equals(back));
+                Assert.Equal(FieldType.Curve, back.OperationMode);
+                Assert.Equal(new List<int> { 0 }, back.ReferenceIds);
+                Assert.False(back.IsGuidanceLine);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // Saved in German, read back in English; the samples keep their place, time and status.
+        [Fact]
+        public void TaskSavesItsSamplesAndLoadsBack()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "task_" + Guid.NewGuid().ToString("N"));
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                var task = new Task { Mode = TaskMode.AutoSave, WorkWidth = 6.5f };
+                task.Create("20200517143015", "Spraying", new List<PartFieldProperty> { new PartFieldProperty { Name = "Crop" } });
+                var t0 = new DateTime(2020, 5, 17, 14, 30, 15);
+                for (int i = 0; i < 4; i++)
+                {
+                    var s = new PartFieldSample { TimeStamp = t0.AddSeconds(3 * i), GpsMode = SolutionType.Rtk, OperationMode = 1, NrSV = 9, Rating = 1.5f, XYZ = new Cartesian(0, 10 * i) };
+                    s.LLA.FromDegrees(52.1 + 0.0001 * i, 5.2, 10);
+                    task.Update(s);
+                    if (i == 0) task.Start();
+                }
+                Assert.Equal(TaskStatus.Recording, task.Status);
+                task.Stop();
+                task.Save(root);
+
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                var back = new Task();
+                Assert.True(back.Load(Path.Combine(root, task.Created.Year.ToString()), task.ID, false));
+                Assert.Equal("Spraying", back.Name);
+                Assert.Equal(task.Created.ToString("s"), back.Created.ToString("s"));
+                Assert.Equal(6.5f, back.WorkWidth);
+                List<PartFieldSample> path = back.PartFields[0].TravelledPath;
+                Assert.Equal(task.PartFields[0].TravelledPath.Count, path.Count);
+                Assert.Equal(TaskStatus.Recording, path[0].Status);
+                Assert.Equal(t0.AddSeconds(3), path[0].TimeStamp);
+                Assert.Equal(1.5f, path[0].Rating);
+                Assert.Equal(52.1001, path[0].LLA.ToDegrees()[0], 6);
+                Assert.Equal(TaskStatus.Stopped, back.Status);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
+    }
+}
