@@ -63,6 +63,8 @@ namespace Mivatix.Common
         {
             MachineSettings,
             DevicesXml,
+            SystemXml,
+            UserXml,
             RegisterFile,
             personalLicenseFile
         }
@@ -144,6 +146,8 @@ namespace Mivatix.Common
             {
                 case SpecialFiles.MachineSettings: return Path.Combine(MachineSettingsFolder, "settings.xml");
                 case SpecialFiles.DevicesXml: return Path.Combine(mivatixFolder("Settings"), "devices.xml");
+                case SpecialFiles.SystemXml: return Path.Combine(mivatixFolder("Settings"), "system.xml");
+                case SpecialFiles.UserXml: return Path.Combine(mivatixFolder("Settings"), "user.xml");
                 case SpecialFiles.RegisterFile: return Path.Combine(mivatixFolder("Settings"), "register.xml");
                 default: return Path.Combine(mivatixFolder("Settings"), "license.slf");
             }

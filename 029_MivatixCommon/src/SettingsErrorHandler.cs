@@ -7,6 +7,19 @@ namespace Mivatix.Common
     {
         public class SettingsError
         {
+            public string File;
+            public string Message;
+
+            public SettingsError(string file, string message)
+            {
+                File = file;
+                Message = message;
+            }
+
+            public override string ToString()
+            {
+                return File + ": " + Message;
+            }
         }
     }
 }
