@@ -55,7 +55,7 @@ namespace Mivatix.Nav
             this.myTNC = navigationController;
 
             // Initialize curvature range & offset
-            float K = 1 / vehicleOffsets.R;
+            float K = 1 / vehicleOffsets.MinimumRadius;
             // should be always have same sign, this is confusing:
             this.steeringRange = -1000F * K / CURVATURE_RES;
             this.steeringOffset = CURVATURE_OFFSET;

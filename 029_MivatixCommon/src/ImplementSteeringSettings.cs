@@ -54,10 +54,10 @@ namespace Mivatix.Common
 
     public class PloughSettings : SettingsObject
     {
-        public double A;
-        public double B;
-        public double C;
-        public int D;
+        public float A;
+        public float B;
+        public float C;
+        public float D;
         public float MinWidth;
         public float MaxWidth;
         public float MinUserWidth;

@@ -23,7 +23,7 @@ namespace Mivatix.Common
         public int Zoom2D;
         public int Zoom3D;
         public float LightBarScale = 0.1f;
-        public double UserShift;
+        public float UserShift;
         public SortMethod FieldSorting;
         public SortMethod OperationSorting;
         public SortMethod MapSorting;

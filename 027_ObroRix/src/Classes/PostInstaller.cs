@@ -36,7 +36,7 @@ namespace ObroRix.Classes
 
             // A load failure is only logged and skips just that file; the machine settings are
             // still tried. The same controller is reused for both loads.
-            if (settings.Load(new List<SettingsErrorHandler.SettingsError>(), null, SettingsController.SettingsType.USER))
+            if (settings.Load(new List<SettingsErrorHandler.SettingsError>(), null, SettingsController.SettingsType.User))
             {
                 upgradeUserFile();
             }
@@ -45,7 +45,7 @@ namespace ObroRix.Classes
                 writeLogMessage("ERROR: Failed to load user settings!");
             }
 
-            if (settings.Load(new List<SettingsErrorHandler.SettingsError>(), null, SettingsController.SettingsType.MACHINE))
+            if (settings.Load(new List<SettingsErrorHandler.SettingsError>(), null, SettingsController.SettingsType.Machine))
             {
                 upgradeSettingsFile();
             }

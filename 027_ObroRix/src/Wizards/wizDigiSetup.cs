@@ -576,7 +576,7 @@ namespace ObroRix.Wizards
 
         private void UpdatePage1()
         {
-            DigiSettings digi = appController.OrSettings.ActiveSystem.Digi;
+            var digi = appController.OrSettings.ActiveSystem.Digi;
 
             // Setting Checked raises CheckedChanged, which sets which controls are enabled for the
             // stored mode.
