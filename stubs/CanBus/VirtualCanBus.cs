@@ -2,7 +2,7 @@
 // 127.0.0.1:29536). It speaks the socketcand text protocol as that back end uses it: it greets "< hi >", answers
 // "< ok >" to "< open canN >", "< rawmode >" and the other commands, and relays each "< send ID DLC b0 ... >" of a
 // client to every other client as "< frame ID sec.usec HEX >" (raw mode), like frames on one shared bus.
-// Start: mono CanBus.exe [port]
+// Start: mono CanBus.exe [port] [-ecu [address]] (-ecu also starts the stand-in ECU of StandInEcu.cs, address in hex)
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -124,9 +124,16 @@ namespace CanBus
 
         static void Main(string[] args)
         {
-            VirtualCanBus bus = new VirtualCanBus(args.Length > 0 ? int.Parse(args[0]) : 29536);
+            int ecu = Array.IndexOf(args, "-ecu");
+            VirtualCanBus bus = new VirtualCanBus(args.Length > 0 && ecu != 0 ? int.Parse(args[0]) : 29536);
             bus.Start();
             Console.WriteLine("CAN bus stand-in (socketcand protocol) listening on 127.0.0.1:" + bus.Port);
+            if (ecu >= 0)
+            {
+                byte address = ecu + 1 < args.Length ? Convert.ToByte(args[ecu + 1], 16) : (byte)0x13;
+                StandInEcu.Start(address);
+                Console.WriteLine("Stand-in steering unit ECU joined the bus at address 0x" + address.ToString("X2"));
+            }
             Thread.Sleep(Timeout.Infinite);
         }
     }
