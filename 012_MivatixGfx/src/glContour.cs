@@ -99,7 +99,7 @@ namespace Mivatix.Gfx
 		
 		double[] boundingBox;
 		
-		Mivatix.Crs.CoordinateConverter crs;
+		Mivatix.Crs.CoordinateConverter crs = new Mivatix.Crs.CoordinateConverter(Mivatix.Common.CoordinateType.LTP);
 		
 		// threshold for detecting corners: the angle between three points ABC
 		float CORNER_THRESHOLD = 170f;	// default value of 170 deg.
@@ -1049,7 +1049,7 @@ namespace Mivatix.Gfx
 			// Fewer than 3 points enclose no area, so no direction can be found.
 			if (size < 3) return LineDirection.Unknown;
 			
-			int rotDir = 0;
+			double rotDir = 0;
 			for (int i = 0; i < size; i++) {
 				int j = (i + 1) % size;
 				int k = (i + 2) % size;
@@ -1058,13 +1058,9 @@ namespace Mivatix.Gfx
 				Sample_t q = polyline[j];
 				Sample_t r = polyline[k];
 				
-				// determinant of matrix
-				double angle = (q.XYZ.X - p.XYZ.X) * (r.XYZ.Y - q.XYZ.Y) - (q.XYZ.Y - p.XYZ.Y) * (r.XYZ.X - q.XYZ.X);
-				
-				// Each consecutive turn is counted as +1 for left (positive cross product) or -1
-				// for right or straight. The majority decides the direction, and a tie gives
-				// Unknown.
-				if (angle > 0) rotDir++; else rotDir--;
+				// signed area of edge p-q (shoelace): the sum is positive for a clockwise polyline
+				// (X east, Y north) and 0 gives Unknown.
+				rotDir += (q.XYZ.X - p.XYZ.X) * (q.XYZ.Y + p.XYZ.Y);
 			}
 			
 			if (rotDir < 0) return LineDirection.CounterClockwise;
@@ -1193,7 +1189,7 @@ namespace Mivatix.Gfx
 
 				// draw expanded contour
 				if (lineWidth != 0) {
-					GL.Color3(0, 0, 255);
+					GL.Color3(Color.Blue);
 					GL.LineWidth(2.5f);
 				
 					GL.Begin(PrimitiveType.LineStrip);

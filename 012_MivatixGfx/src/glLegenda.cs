@@ -129,7 +129,7 @@ namespace Mivatix.Gfx {
                     // Places the arrow at the right edge of the box and undoes the move
                     // afterwards, so later steps stay aligned.
                     GL.Translate(rect.Size.Width, (float)(rect.Size.Height * 0.7 / 2), 0);
-                    GL.Color3(255, 255, 0);
+                    GL.Color3(Color.Yellow);
                     GL.Begin(PrimitiveType.Triangles);
                     GL.Vertex3(-15, 0, 0);
                     GL.Vertex3(0, 10, 0);

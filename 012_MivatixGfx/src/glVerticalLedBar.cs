@@ -66,7 +66,7 @@ namespace Mivatix.Gfx
                 triangle.Draw();
             }
 
-            if (NightView == false) GL.Color3(0, 0, 0); else if (NightView == true) GL.Color3(255, 255, 255);
+            if (NightView == false) GL.Color3(0, 0, 0); else if (NightView == true) GL.Color3(Color.White);
 
             GL.Translate(0, -(triangle.Size.Height + 10), 0); GL.Translate(0, -25, 0);
             triangle.Angle = 180;

@@ -76,14 +76,14 @@ namespace Mivatix.Shp {
 
         #region Attributes
         /// <summary>
-        /// Counts the turn direction at each vertex with the 2D cross product and returns the
-        /// majority; ties count as clockwise. A zero cross product counts as a left turn. Rings in
-        /// Parts are not separated, and with no points the sum is 0, so the result is true.
+        /// Sums the edges' signed area (shoelace, positive when clockwise with Y up); a zero sum
+        /// counts as clockwise. Rings in Parts are not separated, and with no points the sum is 0,
+        /// so the result is true.
         /// </summary>
         public bool IsClockwise {
             get {
                 Point A, B, C;
-                int sum = 0;
+                double sum = 0;
 
                 for (int i = 0; i < NumPoints; ++i) {
                     // Wraps around so the last two vertices are tested against the start of the
@@ -95,11 +95,7 @@ namespace Mivatix.Shp {
                     B = Points[idx1];
                     C = Points[idx2];
 
-                    double d = (B.X - A.X) * (C.Y - B.Y) - (B.Y - A.Y) * (C.X - B.X);
-                    if (d > 0)
-                        sum++;
-                    else
-                        sum--;
+                    sum += (B.X - A.X) * (B.Y + A.Y);
                 }
                 return sum >= 0;
             }

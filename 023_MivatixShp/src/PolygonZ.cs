@@ -43,7 +43,7 @@ namespace Mivatix.Shp {
 
         public byte[] Write() {
             int i;
-            // Size allows 16 bytes per point, yet each point writes 24 bytes below.
+            // 16 bytes per point: the record is written as a plain Polygon (X, Y), as Read reads it.
             int rawData_size = 44 + 4 * NumParts + 16 * NumPoints;
             byte[] rawData = new byte[rawData_size];
 
@@ -69,9 +69,6 @@ namespace Mivatix.Shp {
             for (i = 0; i < NumPoints; ++i) {
                 Array.Copy(System.BitConverter.GetBytes(Points[i].X), 0, rawData, start + 2 * (8 * i), 8);
                 Array.Copy(System.BitConverter.GetBytes(Points[i].Y), 0, rawData, start + 2 * (8 * i) + 8, 8);
-                // Z sits at offset 16 of each 16-byte stride, which is where the next point's X
-                // then goes.
-                Array.Copy(System.BitConverter.GetBytes(Points[i].Z), 0, rawData, start + 2 * (8 * i) + 16, 8);
             }
             return rawData;
         }
@@ -79,12 +76,12 @@ namespace Mivatix.Shp {
 
         #region Attributes
         /// <summary>
-        /// Same majority vote of turn directions as Polygon; Z is ignored.
+        /// Same signed-area test as Polygon; Z is ignored.
         /// </summary>
         public bool IsClockwise {
             get {
                 PointZ A, B, C;
-                int sum = 0;
+                double sum = 0;
 
                 for (int i = 0; i < NumPoints; ++i) {
                     int idx1 = (i + 1) % NumPoints;
@@ -94,11 +91,7 @@ namespace Mivatix.Shp {
                     B = Points[idx1];
                     C = Points[idx2];
 
-                    double d = (B.X - A.X) * (C.Y - B.Y) - (B.Y - A.Y) * (C.X - B.X);
-                    if (d > 0)
-                        sum++;
-                    else
-                        sum--;
+                    sum += (B.X - A.X) * (B.Y + A.Y);
                 }
                 return sum >= 0;
             }
