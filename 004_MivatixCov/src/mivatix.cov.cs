@@ -432,12 +432,12 @@ namespace Mivatix.Cov
             xmlcovattrib.InnerText = FieldUrl;
             xmlcov.AppendChild(xmlcovattrib);
             xmlcovattrib = xmldoc.CreateElement("Created");
-            // Written in a single fixed format that also appears in SupportedDateTimeFormats, so
-            // LoadXml can read it back.
-            xmlcovattrib.InnerText = Created.ToString("dd/MM/yyyy HH:mm:ss");
+            // Written in a single fixed format that also appears in SupportedDateTimeFormats, with
+            // the invariant culture LoadXml parses with, so it reads back in any language.
+            xmlcovattrib.InnerText = Created.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             xmlcov.AppendChild(xmlcovattrib);
             xmlcovattrib = xmldoc.CreateElement("Modified");
-            xmlcovattrib.InnerText = Modified.ToString("dd/MM/yyyy HH:mm:ss");
+            xmlcovattrib.InnerText = Modified.ToString("dd/MM/yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             xmlcov.AppendChild(xmlcovattrib);
             xmlcovattrib = xmldoc.CreateElement("Dbase");
             xmlcovattrib.InnerText = DBASE_VERSION.ToString(CultureInfo.InvariantCulture);
