@@ -773,6 +773,9 @@ namespace Mivatix.Ext
                         SerialConn.StopBits = stopBits;
                         SerialConn.Handshake = Handshake.None;
                         SerialConn.Open();
+                        // Mono never raises DataReceived: a read loop calls the handler instead.
+                        if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Linux)
+                            new System.Threading.Thread(() => { try { while (SerialConn.IsOpen) if (SerialConn.BytesToRead > 0) SerialConn_DataReceived(SerialConn, EventArgs.Empty); else System.Threading.Thread.Sleep(20); } catch (Exception) { } }) { IsBackground = true }.Start();
                         // Auto-request runs only after Open succeeds. An exception thrown by it
                         // also makes Connect return false even though the port stays open.
                         StartAutoRequest();
