@@ -1,0 +1,125 @@
+using System;
+using Mivatix.Common;
+using Mivatix.Veh;
+
+namespace ObroRix.Classes
+{
+    /// <summary>
+    /// The vehicles of the active machine (Controller.OrVehicles): the tractor and the front and
+    /// rear implement with their settings, the latest data of the main and the aux1 antenna, and
+    /// the driving direction. The controller's update loop hands each new fix to Update.
+    /// </summary>
+    public class VehicleController
+    {
+        public Tractor myTractor = new Tractor();
+        public RearImplement myRearImplement = new RearImplement();
+        public FrontImplement myFrontImplement = new FrontImplement();
+        public GpsAntennaData MainAntennaData;
+        public GpsAntennaData Aux1AntennaData;
+
+        public event EventHandler DrivingDirectionChanged;
+
+        MachineSettings settings;
+        bool prevReverse;
+
+        public VehicleController(MachineSettings machine)
+        {
+            settings = machine;
+            myTractor.Settings = machine.Tractor;
+            myRearImplement.Settings = machine.Implement;
+            myRearImplement.myTractor = myTractor;
+            myTractor.myRearImplement = myRearImplement;
+            myTractor.AttitudeDeterminationType = machine.Guidance.MainAtt;
+            // The main antenna sits on the tractor unless only the implement is guided; the aux1
+            // antenna is on the implement.
+            myTractor.HasGpsAntenna = !IsImplementGuidanceOnly;
+            myRearImplement.HasGpsAntenna = IsImplementGuidanceOnly || (HasImplementGuidance && !IsFixedFrame);
+        }
+
+        /// <summary>
+        /// New antenna data (Updated set when it holds a new fix) moves the vehicles.
+        /// </summary>
+        public void Update(GpsAntennaData main, GpsAntennaData aux1, InertialData mainIns, InertialData auxIns)
+        {
+            MainAntennaData = main;
+            Aux1AntennaData = aux1;
+            if (IsImplementGuidanceOnly)
+            {
+                myRearImplement.Update(main, mainIns);
+            }
+            else
+            {
+                myTractor.Update(main, mainIns);
+                if (IsFixedFrame) myTractor.UpdateAux(aux1, auxIns, settings.Implement.Offsets);
+                else if (HasRearImplement) myRearImplement.Update(aux1, auxIns);
+            }
+            if (Reverse != prevReverse)
+            {
+                prevReverse = Reverse;
+                if (DrivingDirectionChanged != null) DrivingDirectionChanged(this, EventArgs.Empty);
+            }
+        }
+
+        public float Speed
+        {
+            get { return IsImplementGuidanceOnly ? myRearImplement.Speed : myTractor.Speed; }
+        }
+
+        public bool Reverse
+        {
+            get { return IsImplementGuidanceOnly ? myRearImplement.Reverse : myTractor.Reverse; }
+            set { myTractor.Reverse = value; myRearImplement.Reverse = value; }
+        }
+
+        /// <summary>
+        /// Set when a CAN device reports the driving direction.
+        /// </summary>
+        public bool MechanicalReverseDetection { get; set; }
+
+        public float FixedFrameYawOffset
+        {
+            get { return settings.MainHeading.YawOffset; }
+            set { settings.MainHeading.YawOffset = value; }
+        }
+
+        public bool IsImplementGuidanceOnly
+        {
+            get { return settings.Guidance.Main == GuidanceType.None && settings.Guidance.Aux != GuidanceType.None; }
+        }
+
+        public bool HasImplementGuidance
+        {
+            get { return settings.Guidance.Aux != GuidanceType.None; }
+        }
+
+        public bool IsFixedFrame
+        {
+            get { return settings.Guidance.MainAtt == AttitudeDeterminationType.FixedFrame; }
+        }
+
+        public bool HasTractor
+        {
+            get { return !IsImplementGuidanceOnly || UseTractorFromDevices; }
+        }
+
+        public bool HasRearImplement
+        {
+            get { return HasImplementGuidance || UseRearImplementFromDevices; }
+        }
+
+        public bool HasFrontImplement
+        {
+            get { return settings.AttachedDevices.FrontImplementId != 0; }
+        }
+
+        public bool UseTractorFromDevices
+        {
+            get { return settings.AttachedDevices.TractorId != 0; }
+        }
+
+        public bool UseRearImplementFromDevices
+        {
+            get { return settings.AttachedDevices.RearImplementId != 0; }
+        }
+    }
+}
