@@ -3,6 +3,7 @@ namespace Mivatix.Common
     /// <summary>
     /// Bit flags.
     /// </summary>
+    [System.Flags]
     public enum RasterSignalOutput
     {
         Primary = 1,
