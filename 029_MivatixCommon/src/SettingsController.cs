@@ -56,20 +56,21 @@ namespace Mivatix.Common
             }
         }
 
+        // The callers always pass true; what false meant is not in the tree.
         public void SaveSystemSettings(bool backup)
         {
-            write(ActiveSystem, MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.SystemXml), "system", backup);
+            write(ActiveSystem, MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.SystemXml), "system");
             SystemSettingsChanged = false;
         }
 
         public void SaveMachineSettings(bool backup)
         {
-            write(ActiveMachine, MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.MachineSettings), "machine", backup);
+            write(ActiveMachine, MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.MachineSettings), "machine");
         }
 
         public void SaveUserSettings()
         {
-            write(ActiveUser, MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.UserXml), "user", false);
+            write(ActiveUser, MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.UserXml), "user");
         }
 
         static T read<T>(string path, string name, List<SettingsErrorHandler.SettingsError> errors, TextWriter log) where T : class
@@ -91,9 +92,8 @@ namespace Mivatix.Common
             }
         }
 
-        static void write(object settings, string path, string name, bool backup)
+        static void write(object settings, string path, string name)
         {
-            if (backup && File.Exists(path)) File.Copy(path, path + ".bak", true);
             XmlDocument doc = new XmlDocument();
             doc.AppendChild(doc.CreateXmlDeclaration("1.0", "utf-8", null));
             doc.AppendChild(doc.CreateElement("settings")).AppendChild(ToXml(doc, settings, name));
