@@ -1624,8 +1624,8 @@ namespace ObroRix.Forms
                     if(ucEditOperation.L1_MouseUp()) ChangeAppSts(AppSts.MAIN3D);
                     break;
                 case AppSts.REG_LINE:
-                    var ucPolyline = (ucPolyLine)getUserControl("ucPolyline1");
-                    if (ucPolyline.L1_MouseUp()) ChangeAppSts(AppSts.MAIN);
+                    // ChangeAppSts asks the page itself through disposeUserControlAllowed
+                    ChangeAppSts(AppSts.MAIN);
                     break;
                 case AppSts.OPERATION_LOADFAST:
                     // The fast load page always returns to 3D without asking the page.

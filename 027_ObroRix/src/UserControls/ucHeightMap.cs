@@ -127,7 +127,7 @@ namespace ObroRix.UserControls
                     this.chkShowHeightmap.Enabled = true;
                     // The checkbox mirrors the layer currently shown, and assigning it raises
                     // CheckedChanged.
-                    this.chkShowHeightmap.Checked = this.appController.OrOpenGL.ActiveLayer == Mivatix.Gfx.Layer.HeightMapLayer;
+                    this.chkShowHeightmap.Checked = this.appController.OrOpenGL.ActiveLayer == Mivatix.Gfx.Layer.HeightMap;
                     this.btnRefresh.Enabled = true;
                     this.btnRefresh.BackColor = Color.FromName("Maroon");
                     this.btnRecord.Enabled = true;
@@ -208,7 +208,7 @@ namespace ObroRix.UserControls
             {
                 // Showing the map switches to a top view zoomed to the full extent, with swaths
                 // hidden. Unchecking restores the field layer and swaths.
-                this.appController.OrOpenGL.ActiveLayer = Mivatix.Gfx.Layer.HeightMapLayer;
+                this.appController.OrOpenGL.ActiveLayer = Mivatix.Gfx.Layer.HeightMap;
                 this.appController.OrOpenGL.HideActiveLayer = false;
                 this.appController.OrOpenGL.TopView = true;
                 this.appController.OrOpenGL.ZoomExtend = true;

@@ -6,7 +6,7 @@ using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Dbg;
 using Mivatix.Field;
-using Mivatix.GPS;
+using Mivatix.Gps;
 using Mivatix.Reg;
 
 namespace ObroRix.UserControls

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Field;
-using Mivatix.Vehicle;
 
 namespace ObroRix.UserControls
 {
