@@ -11,21 +11,6 @@ using System.Threading;
 
 namespace Mivatix.Gps
 {
-    public enum ResetType
-    {
-        Hard,
-        Soft,
-        StoredPosition,
-        Configuration,
-        Ephemeris,
-        RTK,
-        Attitude,
-        Invalidate
-    }
-
-    public delegate void GpsModeChangedEventHandler(SolutionType mode, AntennaType Ant);
-    public delegate void ConnectionChangedEventHandler(bool isConnected);
-
     /// <summary>
     /// Base for serial-connected receivers: queued commands go out one per timer tick, and Update()
     /// must be polled to read and parse incoming data.
