@@ -127,6 +127,14 @@ namespace Mivatix.Gps
 				}
 			}
 
+		public override PVT Aux1 {
+			get { return new PVT(); }
+			}
+
+		public override SatUsage Sats_Aux {
+			get { return new SatUsage(); }
+			}
+
 		public override int ElevationMask {
 			set {
 				}

@@ -171,6 +171,8 @@ namespace Mivatix.Gps
         public LBandDecoderStatus Status;
         public LBandAccessStatus Access;
         public string ProductActivationCode;
+        public byte PowerStatus;
+        public float DcBlockCurrent;
     }
 
     public enum NmeaMessageType
@@ -351,14 +353,14 @@ namespace Mivatix.Gps
                 str += NmeaEncoder.ToLatitudeString(Latitude);
                 str += NmeaEncoder.ToLongitudeString(Longitude);
 
-                // NoFix, RTK_Float and RTK_Fix map to the GGA quality codes 0, 2 and 5; every
+                // NoFix, RTK_Float and RTK_Fix map to the GGA quality codes 0, 5 and 4; every
                 // other solution type is written as its raw enum value, so that enum's numbering
                 // must match the GGA codes.
                 switch (Mode)
                 {
                     case Common.SolutionType.NoSolution: str += "0,"; break;
-                    case Common.SolutionType.RTK_Float: str += "2,"; break;
-                    case Common.SolutionType.RTK_Fixed: str += "5,"; break;
+                    case Common.SolutionType.RTK_Float: str += "5,"; break;
+                    case Common.SolutionType.RTK_Fixed: str += "4,"; break;
                     default: str += (byte)(Mode) + ","; break;
                 }
                 str += String.Format(NmeaEncoder.Culture, "{0:00},", NrSV);
@@ -372,8 +374,8 @@ namespace Mivatix.Gps
                 switch (Mode)
                 {
                     case Common.SolutionType.NoSolution: str += "0,"; break;
-                    case Common.SolutionType.RTK_Float: str += "2,"; break;
-                    case Common.SolutionType.RTK_Fixed: str += "5,"; break;
+                    case Common.SolutionType.RTK_Float: str += "5,"; break;
+                    case Common.SolutionType.RTK_Fixed: str += "4,"; break;
                     default: str += (byte)(Mode) + ","; break;
                 }
                 str += String.Format(NmeaEncoder.Culture, "{0:00},", NrSV);

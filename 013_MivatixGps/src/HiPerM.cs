@@ -154,6 +154,10 @@ namespace Mivatix.Gps
             get { return nmea.cntGPGSA; }
         }
 
+        public override PVT Aux1 { get { return new PVT(); } }
+
+        public override SatUsage Sats_Aux { get { return new SatUsage(); } }
+
         public override LBandInfo LBAS
         {
             get { return new LBandInfo(); }

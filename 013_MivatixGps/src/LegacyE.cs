@@ -440,6 +440,10 @@ namespace Mivatix.Gps
             }
         }
 
+        public override PVT Aux1 { get { return new PVT(); } }
+
+        public override void ResetMsgCounters() { }
+
         public override SatUsage Sats_Aux
         {
             get { return new SatUsage(); }
@@ -492,10 +496,10 @@ namespace Mivatix.Gps
                 int iHours = Convert.ToInt32(diff + ((iMinutes - (iMinutes % 60)) / 60));
                 iMinutes = iMinutes % 60;
 
-                _result.AddHours((double)iHours);
-                _result.AddMinutes((double)iMinutes);
-                _result.AddSeconds((double)iSeconds);
-                _result.AddMilliseconds((double)iMilliseconds);
+                _result = _result.AddHours((double)iHours);
+                _result = _result.AddMinutes((double)iMinutes);
+                _result = _result.AddSeconds((double)iSeconds);
+                _result = _result.AddMilliseconds((double)iMilliseconds);
 
                 return _result;
             }

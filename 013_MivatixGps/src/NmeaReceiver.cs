@@ -72,6 +72,7 @@ namespace Mivatix.Gps
             }
 
             // Parse valid sentences only, rest is discarded.
+            memoryStream.SetLength(rxBuffer.Length - previousBuffer.Length);
             var data = streamReader.ReadLine();
             // ReadLine returns "" for a blank line, so parsing stops there and any lines after it
             // are skipped.

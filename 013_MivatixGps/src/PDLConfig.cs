@@ -125,6 +125,7 @@ namespace Mivatix.Gps
             try
             {
                 serialConn.Open();
+                new System.Threading.Thread(() => { while (serialConn.IsOpen) serialConn_DataReceived(serialConn, EventArgs.Empty); }) { IsBackground = true }.Start(); // Mono never raises DataReceived
                 if (StatusMessageReceived != null)
                     StatusMessageReceived("COM opened");
             }

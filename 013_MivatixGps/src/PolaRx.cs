@@ -719,6 +719,7 @@ namespace Mivatix.Gps
         public override float Heading_Main { get { return SpeedAndHeading_Main.Heading; } }
         public override float Heading_Aux1 { get { return SpeedAndHeading_Aux1.Heading; } }
         public override LBandInfo LBAS { get { return new LBandInfo(); } }
+        public override void ResetMsgCounters() { }
 
         #region Structs
         // ******************************************************************

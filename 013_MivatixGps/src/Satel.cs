@@ -237,7 +237,7 @@ namespace Mivatix.Gps
                 cntUnknownId++;
                 i++;
             }
-            while (i != rxBuffer.Length - 3);
+            while (i < rxBuffer.Length - 3);
 
             // Caps unparsed data: once more than 1000 bytes build up without a reply, they are all
             // dropped.

@@ -387,7 +387,7 @@ namespace ObroRix.UserControls
         /// </summary>
         private void btnGpsRestart_Click(object sender, System.EventArgs e)
         {
-            appController.OrGPS.Reset(ResetType.Reboot);
+            appController.OrGPS.Reset(ResetType.Soft);
             appController.ShowMessageBox("msgRebootDelayGps", "msgWaitAMoment", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         }
 
@@ -475,7 +475,7 @@ namespace ObroRix.UserControls
 
             // The filter is restarted after every mode change so the new correction source takes
             // effect.
-            appController.OrGPS.Reset(ResetType.StartKalman);
+            appController.OrGPS.Reset(ResetType.RTK);
 
             // Colours are read back from the receiver's FixMode, not from the value just
             // requested, so the buttons show what the receiver reports.
@@ -522,7 +522,7 @@ namespace ObroRix.UserControls
                     appController.OrGPS.ChangeOperationMode(PositionFixMode.TERRASTAR);
                     appController.OrSettings.ActiveSystem.Gps.FixMode = PositionFixMode.TERRASTAR;
                 }
-                appController.OrGPS.Reset(ResetType.StartKalman);
+                appController.OrGPS.Reset(ResetType.RTK);
 
                 var active = appController.OrGPS.FixMode == PositionFixMode.TERRASTAR;
                 btnTerraSTAR.BackColor = active ? Color.FromName("Green") : Color.FromName("Maroon");

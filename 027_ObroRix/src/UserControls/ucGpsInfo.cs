@@ -772,12 +772,12 @@ namespace ObroRix.UserControls
             // The main antenna resets the RTK solution; the aux antenna resets attitude instead.
             if (this.activeAntenna == 1)
             {
-                this.appController.OrGPS.Reset(MIVATIX.ResetType.RESET_RTK);
+                this.appController.OrGPS.Reset(MIVATIX.ResetType.RTK);
                 this.appController.OrDebug.Write("Reset RTK (main antenna)");
             }
             if (this.activeAntenna == 2)
             {
-                this.appController.OrGPS.Reset(MIVATIX.ResetType.RESET_ATTITUDE);
+                this.appController.OrGPS.Reset(MIVATIX.ResetType.Attitude);
                 this.appController.OrDebug.Write("Reset Attitude (aux antenna)");
             }
         }

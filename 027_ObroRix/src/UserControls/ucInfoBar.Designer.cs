@@ -598,7 +598,7 @@ namespace ObroRix.UserControls
                             controller.OrDebug.Write(string.Format("Stored value: {0}", prevGpsRxBytes));
                             lblTime.ForeColor = Color.Red;
                             // invalidate MIVATIX communicator with GPS
-                            controller.OrGPS.Reset(ResetType.PositionVelocityInvalid);
+                            controller.OrGPS.Reset(ResetType.Invalidate);
                             // Prepare for another freeze
                             prevGpsRxBytes = 0;
                             prevGpsFreezeWatch = prevGpsFreezeWatch.AddSeconds(30d);

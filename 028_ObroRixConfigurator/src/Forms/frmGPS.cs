@@ -609,13 +609,13 @@ namespace ObroRix.Configurator.Forms
 							gpsReceiver.Reset(ResetType.Hard);
 							break;
 						case "erst,soft":
-							gpsReceiver.Reset(ResetType.SoftPvt);
+							gpsReceiver.Reset(ResetType.Soft);
 							break;
 						case "erst,soft,pvtdata":
-							gpsReceiver.Reset(ResetType.SoftPvtPosition);
+							gpsReceiver.Reset(ResetType.StoredPosition);
 							break;
 						case "erst,soft,config":
-							gpsReceiver.Reset(ResetType.SoftFactory);
+							gpsReceiver.Reset(ResetType.Configuration);
 							break;
 						default:
 							proceed = false;
