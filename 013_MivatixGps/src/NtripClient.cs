@@ -442,7 +442,7 @@ namespace Mivatix.Gps
         /// name must both match. Returns true only when a stream with a non-empty name matches
         /// conn.Stream.
         /// </summary>
-        public static bool FindCaster(NtripSettings.NtripConnectionDetails conn, ref NtripCaster caster, ref NtripStream stream)
+        public static bool FindCaster(NtripSettings.NtripConnectionDetails conn, out NtripCaster caster, out NtripStream stream)
         {
             caster = (conn.Country == CountryCode.Undefined) ?
                 Casters.Find(delegate(NtripCaster c) { return c.Name == conn.Name; }) :
@@ -454,7 +454,7 @@ namespace Mivatix.Gps
                 stream = caster.Streams.Find(delegate(NtripStream s) { return s.Name == conn.Stream; });
                 return !string.IsNullOrEmpty(stream.Name);
             }
-            else return false;
+            else { stream = new NtripStream(); return false; }
         }
 
         public static List<NtripCaster> GetCasters(CountryCode country)
@@ -624,9 +624,12 @@ namespace Mivatix.Gps
                 byte[] data = new byte[available];
                 RxBytes += myNtripConnection.Receive(data);
                 WriteLogMessage(myAsciiEncoder.GetChars(data));
+                // The caster's answer ("ICY 200 OK" and its line end) is no correction data.
+                string answer = myAsciiEncoder.GetString(data);
+                int skip = answer.StartsWith("ICY 200 OK\r\n\r\n", StringComparison.Ordinal) ? 14 : answer.StartsWith("ICY 200 OK\r\n", StringComparison.Ordinal) ? 12 : 0;
                 // Data received while the serial port is closed is counted and logged but not
                 // forwarded.
-                if (myNtripPort.IsOpen) myNtripPort.Write(data, 0, available);
+                if (myNtripPort.IsOpen) myNtripPort.Write(data, skip, available - skip);
                 ntripDataReceived = DateTime.Now;
             }
 
