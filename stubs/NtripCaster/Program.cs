@@ -30,13 +30,18 @@ namespace NtripCaster
             this.corrections = corrections;
         }
 
+        /// <summary>Serves clients until the listener is stopped.</summary>
         public void Serve(TcpListener listener)
         {
-            while (true)
+            try
             {
-                TcpClient client = listener.AcceptTcpClient();
-                new Thread(() => Talk(client)) { IsBackground = true }.Start();
+                while (true)
+                {
+                    TcpClient client = listener.AcceptTcpClient();
+                    new Thread(() => Talk(client)) { IsBackground = true }.Start();
+                }
             }
+            catch (SocketException) { }
         }
 
         private void Talk(TcpClient client)

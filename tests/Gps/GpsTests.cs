@@ -13,9 +13,18 @@ namespace Tests.Gps
         // A socat pty pair linked as /dev/ttyUSB<n> and /dev/ttyUSB<n+1> (SerialPort opens it through stubs/ptyshim).
         static Process PtyPair(int n)
         {
+            File.Delete($"/dev/ttyUSB{n}");
+            File.Delete($"/dev/ttyUSB{n + 1}");
             var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link=/dev/ttyUSB{n} pty,raw,echo=0,link=/dev/ttyUSB{n + 1}") { UseShellExecute = false });
-            for (int i = 0; i < 50 && !File.Exists($"/dev/ttyUSB{n + 1}"); i++) Thread.Sleep(50);
+            for (int i = 0; i < 50 && !(File.Exists($"/dev/ttyUSB{n}") && File.Exists($"/dev/ttyUSB{n + 1}")); i++) Thread.Sleep(50);
             return socat;
+        }
+
+        // SIGTERM, so that socat removes its links.
+        static void Stop(Process socat)
+        {
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
+            socat.WaitForExit(2000);
         }
 
         static void Send(int n, string text)
@@ -54,7 +63,7 @@ namespace Tests.Gps
             finally
             {
                 gps.Dispose();
-                socat.Kill();
+                Stop(socat);
             }
         }
 
