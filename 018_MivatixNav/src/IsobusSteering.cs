@@ -55,7 +55,7 @@ namespace Mivatix.Nav
             this.myTNC = navigationController;
 
             // Initialize curvature range & offset
-            float K = 1 / vehicleOffsets.R;
+            float K = 1 / vehicleOffsets.MinimumRadius;
             // should be always have same sign, this is confusing:
             this.steeringRange = -1000F * K / CURVATURE_RES;
             this.steeringOffset = CURVATURE_OFFSET;
@@ -391,7 +391,7 @@ namespace Mivatix.Nav
                     value = Math.Max(value, 50);
                     value = Math.Min(value, 150);
 
-                    this.myTNC.Send(this.myTNC.mySTU.SetParameterValue(356, IbsEcu.ParameterType.IbsStuHardwareTypeParam_Float, value));
+                    this.myTNC.Send(this.myTNC.mySTU.SetParameterValue(356, IbsEcu.ParameterType.FLOAT, value));
                 }
             }
         }
@@ -401,7 +401,7 @@ namespace Mivatix.Nav
             get
             {
                 return this.myTNC != null
-                    && this.myTNC.Status == IbsDeviceStatus.Ready
+                    && this.myTNC.Status == IbsDeviceStatus.Online
                     && this.myTNC.IsStuReady;
             }
         }

@@ -1,6 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
 using Mivatix.Common;
 using Mivatix.Gps;
@@ -76,6 +79,44 @@ namespace Tests.Gps
             Assert.Equal(1, nmea.cntGPVTG);
             Assert.Equal(1, nmea.cntCRCErrors);
             Assert.Equal(45f, nmea.sGPVTG.TrueTrack);
+        }
+
+        [Fact]
+        public void NtripClientForwardsTheCasterCorrectionsWithoutItsAnswerToTheReceiverPort()
+        {
+            var corrections = new byte[] { 0xD3, 0x00, 0x02, 0x3E, 0xD0, 0x01, 0x02, 0x03 };
+            var caster = new NtripCaster.Caster("MOUNT", "user", "pass", corrections);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() => caster.Serve(listener)) { IsBackground = true }.Start();
+            Process gpsPty = PtyPair(72), correctionPty = PtyPair(74);
+            var gps = new NmeaSimulator { Port = "/dev/ttyUSB72" };
+            var end = new SerialPort("/dev/ttyUSB75") { ReadTimeout = 5000 };
+            NTRIP ntrip = null;
+            try
+            {
+                gps.Connect();
+                end.Open();
+                Send(73, new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode());
+                for (int i = 0; i < 100 && gps.BytesReceived == 0; i++) { Thread.Sleep(20); gps.Update(); }
+                ntrip = new NTRIP(gps, "/dev/ttyUSB74", false);
+                ntrip.Connect(new NtripSettings.NtripConnectionDetails { Address = "127.0.0.1", Port = ((IPEndPoint)listener.LocalEndpoint).Port, Stream = "MOUNT", Username = "user", Password = "pass" }, "Tests");
+
+                var received = new byte[corrections.Length];
+                for (int n = 0; n < received.Length; ) n += end.Read(received, n, received.Length - n);
+                Assert.Equal(corrections, received);
+                for (int i = 0; i < 100 && caster.Gga.Count == 0; i++) Thread.Sleep(20);
+                Assert.Contains(",5130.0000000,N,00415.0000000,E,1,", caster.Gga[0]);
+            }
+            finally
+            {
+                ntrip?.Dispose();
+                end.Close();
+                gps.Dispose();
+                listener.Stop();
+                Stop(gpsPty);
+                Stop(correctionPty);
+            }
         }
     }
 }

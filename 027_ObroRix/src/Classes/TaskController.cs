@@ -81,7 +81,7 @@ namespace ObroRix.Classes
         {
             // A periodic save runs only when the task has left recording, i.e. on entering Standby
             // or RecordingPaused, so files are never written while samples are being added.
-            if (this.ActiveTask.Status == TaskStatus.Standby || this.ActiveTask.Status == TaskStatus.RecordingPaused)
+            if (this.ActiveTask.Status == TaskStatus.Stopped || this.ActiveTask.Status == TaskStatus.Pauzed)
             {
                 // skipPeriodicSafe is set by a forced Save just before it calls Stop, so the
                 // status change raised by that Stop is not saved here a second time; the flag
@@ -135,11 +135,11 @@ namespace ObroRix.Classes
             {
                 this.ActiveTask.Pauze();
             }
-            if (this.ActiveTask.Status == TaskStatus.RecordingPaused && this.isOperating )
+            if (this.ActiveTask.Status == TaskStatus.Pauzed && this.isOperating )
             {
                 this.ActiveTask.Continue();
             }
-            if (this.ActiveTask.Status == TaskStatus.Standby && this.isOperating)
+            if (this.ActiveTask.Status == TaskStatus.Stopped && this.isOperating)
             {
                 // Starting from Standby is never automatic. The user must confirm, and answering
                 // No leaves the task in Standby until the next switch event.
@@ -251,7 +251,7 @@ namespace ObroRix.Classes
             if (ActiveTask.TotalLength > 0)
             {
                 // stop the task
-                if (ActiveTask.Status != TaskStatus.Standby)
+                if (ActiveTask.Status != TaskStatus.Stopped)
                 {
                     // A forced save stops a running or paused task without asking. A normal save
                     // refuses and returns while recording is in progress. That early return leaves
@@ -263,12 +263,12 @@ namespace ObroRix.Classes
                         this.skipPeriodicSafe = true;
                         ActiveTask.Stop();
                     }
-                    else // (ActiveTask.Status != TaskStatus.Standby)
+                    else // (ActiveTask.Status != TaskStatus.Stopped)
                     {
                         appController.ShowMessageBox("msgRecordingInProgress", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         return;
                     }
-                }//end: if (ActiveTask.Status != TaskStatus.Standby)
+                }//end: if (ActiveTask.Status != TaskStatus.Stopped)
 
                 // save the task
                 ActiveTask.Save(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Registrations));
@@ -760,28 +760,28 @@ namespace ObroRix.Classes
                     value = this.appController.OrVehicles.Speed;
                     break;
                 case VariableInputField.AnalogInput1:
-                    value = this.appController.OrDAC.AD(AI.Input1);
+                    value = this.appController.OrDAC.AD(AI.GYRO);
                     break;
                 case VariableInputField.AnalogInput2:
-                    value = this.appController.OrDAC.AD(AI.Input2);
+                    value = this.appController.OrDAC.AD(AI.INCLINO);
                     break;
                 case VariableInputField.AnalogInput3:
-                    value = this.appController.OrDAC.AD(AI.Input3);
+                    value = this.appController.OrDAC.AD(AI.WHEEL);
                     break;
                 case VariableInputField.AnalogInput4:
-                    value = this.appController.OrDAC.AD(AI.Input4);
+                    value = this.appController.OrDAC.AD(AI.VDC);
                     break;
                 case VariableInputField.AnalogInput5:
-                    value = this.appController.OrDAC.AD(AI.Input5);
+                    value = this.appController.OrDAC.AD(AI.SS_POS);
                     break;
                 case VariableInputField.AnalogInput6:
-                    value = this.appController.OrDAC.AD(AI.Input6);
+                    value = this.appController.OrDAC.AD(AI.STATUS);
                     break;
                 case VariableInputField.AnalogInput7:
-                    value = this.appController.OrDAC.AD(AI.Input7);
+                    value = this.appController.OrDAC.AD(AI.EXT_SW1);
                     break;
                 case VariableInputField.AnalogInput8:
-                    value = this.appController.OrDAC.AD(AI.Input8);
+                    value = this.appController.OrDAC.AD(AI.EXT_SW2);
                     break;
                 default:
                     value = 0;
