@@ -9,29 +9,27 @@ namespace Tests.Das
 {
     public class DasTests
     {
-        // Through the Ax10410 board on the axDrv32 stand-in (stubs/axdrv32): DasController needs the settings model.
+        // DasController with the Ax10410 board on the axDrv32 stand-in (stubs/axdrv32).
         [Fact]
-        public void Ax10410ReadsTheAnalogInputsAndWritesTheDigitalOutputs()
+        public void DasControllerReadsTheAnalogInputsAndWritesTheDigitalOutputs()
         {
             string state = Path.GetTempFileName();
             File.WriteAllText(state, "AI 0 0 3.25 0 0 0 0 0\n");
             Environment.SetEnvironmentVariable("AXDRV_STATE", state);
-            var board = new Ax10410();
-            board.Initialize();
+            var das = new DasController(Mivatix.Common.BoardType.Ax10410);
+            das.Start();
             try
             {
-                for (int i = 0; i < 40 && board.ADConversionCounter == 0; i++)
+                for (int i = 0; i < 40 && das.AD(AI.WHEEL) == 0; i++)
                     Thread.Sleep(50);
-                Assert.Equal(3.25f, board.AnalogIn(AI.WHEEL));
-                Assert.Equal(0f, board.AnalogIn(AI.GYRO));
-                board.DigitalOut(DO.UNLOCK, 255);
-                board.DigitalOut(DO.BEEP, 255);
-                board.DigitalOut(DO.BEEP, 0);
+                Assert.Equal(3.25f, das.AD(AI.WHEEL));
+                Assert.Equal(0f, das.AD(AI.GYRO));
+                das.DOut(DO.UNLOCK, true);
                 Assert.Contains("DO 4", File.ReadAllLines(state));
             }
             finally
             {
-                board.Terminate();
+                das.Stop();
             }
         }
     }
