@@ -1240,7 +1240,7 @@ namespace ObroRix.UserControls
       btnCoverageColor.BackColor = appController.OrSettings.ActiveUser.Coverage.AlternatingColor;
       // The box shows as checked whenever coverage is not the visible layer, even if
       // HideActiveLayer is false.
-      chkHideOverlap.Checked = (appController.OrOpenGL.ActiveLayer != Layer.Coverage || appController.OrOpenGL.HideActiveLayer);
+      chkHideOverlap.Checked = (appController.OrOpenGL.ActiveLayer != Layer.Overlap || appController.OrOpenGL.HideActiveLayer);
       this.chkOverlapDirection.Checked = appController.OrSettings.ActiveUser.Coverage.UseDirection;
       this.chkInvertOpMode.Checked = appController.OrExternalEvents.InvertOpMode;
       // Invert only applies to the OpMode trigger, so it is hidden otherwise.
@@ -1253,14 +1253,14 @@ namespace ObroRix.UserControls
     {
       if (!this.chkHideOverlap.Checked)
       {
-        appController.OrOpenGL.ActiveLayer = Layer.Coverage;
+        appController.OrOpenGL.ActiveLayer = Layer.Overlap;
         appController.OrOpenGL.HideActiveLayer = false;
       }
       else 
       {
         // Coverage is hidden only when it is the active layer. Another active layer is left as it
         // is.
-        if(appController.OrOpenGL.ActiveLayer == Layer.Coverage) appController.OrOpenGL.HideActiveLayer = true;
+        if(appController.OrOpenGL.ActiveLayer == Layer.Overlap) appController.OrOpenGL.HideActiveLayer = true;
       }
       this.chkHideOverlap.Image = this.chkHideOverlap.Checked ? Controller.GetResourceBitmap("preferences.png") : null;
     }

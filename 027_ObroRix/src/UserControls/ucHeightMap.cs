@@ -216,7 +216,7 @@ namespace ObroRix.UserControls
             }
             else
             {
-                this.appController.OrOpenGL.ActiveLayer = Mivatix.Gfx.Layer.FieldLayer;
+                this.appController.OrOpenGL.ActiveLayer = Mivatix.Gfx.Layer.Overlap;
                 this.appController.OrOpenGL.TopView = false;
                 this.appController.OrOpenGL.HideSwaths = false;
             }

@@ -559,7 +559,7 @@ namespace ObroRix.UserControls
             // converted. It takes fields[selectedField], so selectedField must already point to
             // the field being drawn.
             appController.OrCrs.UpdateTangentPlane(fields[selectedField].ReferencePoint);
-            appController.OrOpenGL.ActiveScene = Scene.Arable;
+            appController.OrOpenGL.ActiveScene = Scene.MAIN;
             appController.OrOpenGL.KeepVehicleInTopView = false;
 
             for (int i = 0; i < field.ReferenceLines.Count; i++)
@@ -582,7 +582,7 @@ namespace ObroRix.UserControls
                 }
                 appController.OrOpenGL.PolylineList.Add(pl);
 
-                glLocationMarker lm = new glLocationMarker(MarkerType.Ring, Color.Red);
+                glLocationMarker lm = new glLocationMarker(MarkerType.Circle2D, Color.Red);
                 lm.Render();
                 lm.Location.X = pl.Points[0].X;
                 lm.Location.Y = pl.Points[0].Y;
@@ -619,7 +619,7 @@ namespace ObroRix.UserControls
             // No field boundary? Add marker
             if (!field.HasContour)
             {
-                glLocationMarker lm = new glLocationMarker(MarkerType.Ring, Color.Red);
+                glLocationMarker lm = new glLocationMarker(MarkerType.Circle2D, Color.Red);
                 lm.Render();
                 lm.Location.X = anchor.X;
                 lm.Location.Y = anchor.Y;

@@ -205,7 +205,7 @@ namespace ObroRix.UserControls
 			// Start gets the same geodetic point that was just set as the tangent plane origin, so
 			// the new contour is measured relative to the current GPS position.
 			appController.OrOpenGL.contour.Start(geo);
-			appController.OrOpenGL.ActiveScene = Scene.GridSampling;
+			appController.OrOpenGL.ActiveScene = Scene.CONTOUR;
 
 			// subscribe to contour events
 			appController.OrOpenGL.contour.SampleTimeElapsed += new ElapsedEventHandler(appController.OnContourSample);
