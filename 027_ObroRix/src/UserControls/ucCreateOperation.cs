@@ -138,7 +138,7 @@ namespace ObroRix.UserControls
             doc.Save(field.FilePath);
             appController.OrDebug.Write(string.Format("Operation {0} created in {1}", id, field.FilePath));
 
-            new ucLoadOperation(appController).LoadAtStartup(field.FilePath, id);
+            using (ucLoadOperation loader = new ucLoadOperation(appController)) loader.LoadAtStartup(field.FilePath, id);
             return true;
         }
     }
