@@ -41,6 +41,7 @@ namespace ObroRix {
         DEFAULT = 1,
         ON,
         OFF,
-        ACTIVE
+        ACTIVE,
+        DISABLED
     }
 }

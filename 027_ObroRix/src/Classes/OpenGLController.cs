@@ -3223,7 +3223,7 @@ namespace ObroRix.Classes
         #endregion
 
         #region mouse control
-        public void SetLaserMarker(Crs.Cartesian location, float orientation, float slope1, float slope2)
+        public void SetLaserMarker(Cartesian location, float orientation, float slope1, float slope2)
 		{
             laserOrientation = (float)(orientation * 57.29577951308232);
             laserLocation.X = (float)location.X;
@@ -3283,7 +3283,7 @@ namespace ObroRix.Classes
 				if (i != 0) LaserMarker.Add(marker);
             }
 		}
-		public void SetLaserMarker2(Crs.Cartesian location, float orientation, float slope)
+		public void SetLaserMarker2(Cartesian location, float orientation, float slope)
 		{
             laserOrientation = (float)(orientation * 57.29577951308232);
             laserLocation.X = (float)location.X;
