@@ -324,9 +324,9 @@ namespace NmeaSimulator
         private void btnStop_Click(object sender, EventArgs e)
         {
             // The timer is disposed before the port is closed. A callback already running can
-            // still reach writeToSerialPort, which checks IsOpen.
+            // still reach writeToSerialPort, which checks IsOpen under the same lock.
             mySimulatorTimer.Dispose();
-            mySerialPort.Close();
+            lock (mySerialPort) mySerialPort.Close();
             btnStart.Enabled = true;
             btnStop.Enabled = false;
         }
@@ -831,7 +831,8 @@ namespace NmeaSimulator
             // on. Any other flag turns it off.
             if (words[1] == "1")
             {
-                ObroRixSteeringSignal = float.Parse(words[2], NmeaCultureInfo);
+                // The signal is held to ±100 %, the trackbar's ±STEERRANGE.
+                ObroRixSteeringSignal = Math.Max(-100, Math.Min(100, float.Parse(words[2], NmeaCultureInfo)));
                 AutoSteer = (words[3] == "A" ? true : false);
             }
             // Type 3 carries a new reference position in radians. The tangent plane is moved
@@ -1003,7 +1004,7 @@ namespace NmeaSimulator
             // time zone
             sZDA += "00,";
             // time zone
-            sZDA += currentTime.Minute.ToString("00") + "*";
+            sZDA += "00*";
             // checksum
             sZDA += buildChecksum(sZDA) + "\r\n";
             return sZDA;
@@ -1053,8 +1054,11 @@ namespace NmeaSimulator
         /// <param name="message"></param>
         private void writeToSerialPort(string message)
         {
-            if (!mySerialPort.IsOpen) return;
-            mySerialPort.Write(message);
+            lock (mySerialPort)
+            {
+                if (!mySerialPort.IsOpen) return;
+                mySerialPort.Write(message);
+            }
         }
 
         private DateTime startTime;
