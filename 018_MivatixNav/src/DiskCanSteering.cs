@@ -38,7 +38,7 @@ namespace Mivatix.Nav
                 // the next Update.
                 initialized = true;
  
-                IbsMessage request_params = myINC.mySTU.RequestParameter(IbsEcu.PARAMETER__ADMINISTRATION__NODE_LIST);
+                IbsMessage request_params = myINC.mySTU.RequestParameter(64255);
                 myINC.Send(request_params);
             }
 
@@ -250,8 +250,8 @@ namespace Mivatix.Nav
                     // no value or a real zero.
                     try
                     {
-                        ushort sensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_LEFT, typeof(ushort)));
-                        float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER_INC__WSK_MM_PER_DIGIT, typeof(float)));
+                        ushort sensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 312, typeof(ushort)));
+                        float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
                         return constant * sensor;
                     }
                     catch (Exception e)
@@ -265,7 +265,7 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER_INC__WSK_MM_PER_DIGIT, typeof(float)));
+                    float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
                     // Reverse of the getter: 1000 / 0.5 gives raw 2000. The cast truncates toward
                     // zero, so a read-back can be below the written value. This setter has no try,
                     // so a failed constant query throws to the caller.
@@ -273,7 +273,7 @@ namespace Mivatix.Nav
 
                     // The value is written to the unit by message. The getter shows the new value
                     // only after QueryParameter returns the updated parameter.
-                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_LEFT, IbsEcu.ParameterType.UINT16, sensor);
+                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(312, IbsEcu.ParameterType.UINT16, sensor);
                     myINC.Send(paramMessage);
                 }
             }
@@ -290,8 +290,8 @@ namespace Mivatix.Nav
                 {
                     try
                     {
-                        ushort sensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_RIGHT, typeof(ushort)));
-                        float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER_INC__WSK_MM_PER_DIGIT, typeof(float)));
+                        ushort sensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 313, typeof(ushort)));
+                        float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
                         return constant * sensor;
                     }
                     catch (Exception e)
@@ -305,10 +305,10 @@ namespace Mivatix.Nav
             {
                 if (Ready)
                 {
-                    float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER_INC__WSK_MM_PER_DIGIT, typeof(float)));
+                    float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
                     ushort sensor = (ushort)(value / constant);
 
-                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_RIGHT, IbsEcu.ParameterType.UINT16, sensor);
+                    IbsMessage paramMessage = myINC.mySTU.SetParameterValue(313, IbsEcu.ParameterType.UINT16, sensor);
                     myINC.Send(paramMessage);
                 }
             }
@@ -325,8 +325,8 @@ namespace Mivatix.Nav
                 {
                     try
                     {
-                        ushort sensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_CENTER, typeof(ushort)));
-                        float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER_INC__WSK_MM_PER_DIGIT, typeof(float)));
+                        ushort sensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 314, typeof(ushort)));
+                        float constant = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
                         return constant * sensor;
                     }
                     catch (Exception e)
@@ -342,12 +342,12 @@ namespace Mivatix.Nav
                 {
                     float constant =
                         Convert.ToSingle(myINC.QueryParameter(myINC.mySTU,
-                                                              IbsEcu.PARAMETER_INC__WSK_MM_PER_DIGIT,
+                                                              329,
                                                               typeof (float)));
                     ushort sensor = (ushort) (value/constant);
 
                     IbsMessage paramMessage = myINC.mySTU.SetParameterValue(
-                        IbsEcu.PARAMETER__IMPLEMENT_STEERING__SENSOR_CENTER, IbsEcu.ParameterType.UINT16,
+                        314, IbsEcu.ParameterType.UINT16,
                         sensor);
                     myINC.Send(paramMessage);
                 }
@@ -364,8 +364,7 @@ namespace Mivatix.Nav
                     {
                         // The flag is stored on the unit, and a failed read shows as false.
                         return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU,
-                                                                      IbsEcu.
-                                                                          PARAMETER__IMPLEMENT_STEERING__INVERTED_AUTO_STEER,
+                                                                      311,
                                                                       typeof (bool)));
                     }
                     catch (Exception e)
@@ -381,7 +380,7 @@ namespace Mivatix.Nav
                 {
                     IbsMessage paramMessage =
                         myINC.mySTU.SetParameterValue(
-                            IbsEcu.PARAMETER__IMPLEMENT_STEERING__INVERTED_AUTO_STEER,
+                            311,
                             IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(paramMessage);
                 }
@@ -398,7 +397,7 @@ namespace Mivatix.Nav
                 {
                     try
                     {
-                        return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, IbsEcu.IMPLEMENT_STEERING__HAS_AUTOCENTER,
+                        return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, 344,
                                                                       typeof(bool)));
                     }
                     catch (Exception e)
@@ -414,7 +413,7 @@ namespace Mivatix.Nav
                 {
                     IbsMessage paramMessage =
                         myINC.mySTU.SetParameterValue(
-                        IbsEcu.IMPLEMENT_STEERING__HAS_AUTOCENTER,
+                        344,
                             IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(paramMessage);
 
@@ -432,7 +431,7 @@ namespace Mivatix.Nav
                 {
                     try
                     {
-                        return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__AUTOCENTER_AT_MANUAL_RELEASE,
+                        return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, 360,
                                                                       typeof(bool)));
                     }
                     catch (Exception e)
@@ -448,7 +447,7 @@ namespace Mivatix.Nav
                 {
                     IbsMessage paramMessage =
                         myINC.mySTU.SetParameterValue(
-                            IbsEcu.PARAMETER__IMPLEMENT_STEERING__AUTOCENTER_AT_MANUAL_RELEASE,
+                            360,
                             IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
                     myINC.Send(paramMessage);
 

@@ -28,7 +28,7 @@ namespace Mivatix.Nav
         {
             if (myINC != null && myINC.IsStuReady)
             {
-				IbsMessage message = myINC.mySTU.RequestParameter(IbsEcu.PARAMETER__IMPLEMENT_STEERING__DRAIN_USER_GAIN);
+				IbsMessage message = myINC.mySTU.RequestParameter(356);
                 myINC.Send(message);
             }
         }
@@ -149,7 +149,7 @@ namespace Mivatix.Nav
         {
             set
             {
-                IbsMessage msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__DRAIN_USER_GAIN,
+                IbsMessage msg = myINC.mySTU.SetParameterValue(356,
                                                                IbsEcu.ParameterType.FLOAT, value);
                 myINC.Send(msg);
             }
@@ -157,7 +157,7 @@ namespace Mivatix.Nav
             {
                 try
                 {
-                    return Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__DRAIN_USER_GAIN, typeof(float)));
+                    return Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 356, typeof(float)));
                 }
                 catch (Exception e)
                 {

@@ -3,7 +3,7 @@ using Mivatix.Ibs;
 using Mivatix.Eldavo;
 using Mivatix.Common;
 using Mivatix.Crs;
-using Mivatix.Eldavo.SteeringController;
+using static Mivatix.Eldavo.SteeringController;
 
 namespace Mivatix.Nav
 {
@@ -120,9 +120,9 @@ namespace Mivatix.Nav
 					return;
 				}
 				// Controller aktiviert
-				this.myTNC.mySTU.CommandStatus = CurvatureCommandStatus.Engaged;
+				this.myTNC.mySTU.CommandStatus = CurvatureCommandStatus.IntendedToSteer;
 				this.myTNC.mySTU.CommandStatusRear = (WheelSteeringMode == SteeringStatus.Normal) ? 
-					CurvatureCommandStatus.Disengaged : CurvatureCommandStatus.Engaged;
+					CurvatureCommandStatus.NotIntendedToSteer : CurvatureCommandStatus.IntendedToSteer;
 				
 				// Wenn Geschwindigkeit > 0 vorhanden ist
 				if (Speed > 0) {
@@ -131,8 +131,8 @@ namespace Mivatix.Nav
 					desiredSteerValueRear = (useDefaultOutput) ? 0f : rearUi;
 				} 
 			} else {
-				this.myTNC.mySTU.CommandStatus = CurvatureCommandStatus.Disengaged;
-				this.myTNC.mySTU.CommandStatusRear = CurvatureCommandStatus.Disengaged;
+				this.myTNC.mySTU.CommandStatus = CurvatureCommandStatus.NotIntendedToSteer;
+				this.myTNC.mySTU.CommandStatusRear = CurvatureCommandStatus.NotIntendedToSteer;
 				
 				desiredSteerValueFront = 0f;
 				desiredSteerValueRear = 0f;

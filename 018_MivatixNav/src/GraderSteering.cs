@@ -54,7 +54,7 @@ namespace Mivatix.Nav
             if (UseCanModule && !flgRequestPrms)
             {
                 flgRequestPrms = true;
-                IbsMessage request_params = myINC.mySTU.RequestParameter(IbsEcu.PARAMETER__ADMINISTRATION__NODE_LIST);
+                IbsMessage request_params = myINC.mySTU.RequestParameter(64255);
                 myINC.Send(request_params);
             }
 
@@ -455,7 +455,7 @@ namespace Mivatix.Nav
             {
                 try
                 {
-                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MIN, typeof(ushort)));
+                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 307, typeof(ushort)));
                     // Stored on the unit in hundredths. Integer division drops the remainder, so
                     // 7550 reads as 75. The setter multiplies by 100, and a value above 655 wraps
                     // when cast to ushort.
@@ -469,7 +469,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MIN, IbsEcu.ParameterType.UINT16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(307, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -479,7 +479,7 @@ namespace Mivatix.Nav
             {
                 try
                 {
-                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MAX, typeof(ushort)));
+                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 309, typeof(ushort)));
                     wert = wert / 100;
                     return wert;
                 }
@@ -491,7 +491,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_LEFT_MAX, IbsEcu.ParameterType.UINT16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(309, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -500,7 +500,7 @@ namespace Mivatix.Nav
             get {
                 try
                 {
-                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MIN, typeof(ushort)));
+                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 308, typeof(ushort)));
                     wert = wert/100; 
                     return wert;
                 }
@@ -512,7 +512,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MIN, IbsEcu.ParameterType.UINT16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(308, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -522,7 +522,7 @@ namespace Mivatix.Nav
             {
                 try
                 {
-                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MAX, typeof(ushort)));
+                    int wert = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 310, typeof(ushort)));
                     wert = wert / 100;
                     return wert;
                 }
@@ -534,7 +534,7 @@ namespace Mivatix.Nav
             set
             {
                 ushort paramValue = (ushort)(value * 100);
-                myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAMETER__IMPLEMENT_STEERING__PWM_RIGHT_MAX, IbsEcu.ParameterType.UINT16, paramValue));
+                myINC.Send(myINC.mySTU.SetParameterValue(310, IbsEcu.ParameterType.UINT16, paramValue));
             }
         }
 
@@ -621,7 +621,7 @@ namespace Mivatix.Nav
                 {
                     try
                     {
-                        return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAMETER__IMPLEMENT_STEERING__INVERTED_AUTO_STEER, typeof(bool)));
+                        return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, 311, typeof(bool)));
                     }
                     catch (Exception e)
                     {
@@ -640,7 +640,7 @@ namespace Mivatix.Nav
                 {
                     IbsMessage paramMessage = myINC.mySTU.SetParameterValue
                         (
-                            IbsEcu.PARAMETER__IMPLEMENT_STEERING__INVERTED_AUTO_STEER,
+                            311,
                             IbsEcu.ParameterType.UINT8,
                             Convert.ToByte(value)
                         );

@@ -157,7 +157,7 @@ namespace Mivatix.Nav
                     else
                     {
                         // STU/SCU does not support zero speed steering mode
-                        this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.OpControl;                     
+                        this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.NotIntendedToSteer;                     
                         // Echoing the estimated curvature and the current angle hands steering
                         // back to the operator without moving the wheels.
                         this.myTNC.mySTU.DesiredCurvature = this.myTNC.mySTU.EstimatedCurvature;
@@ -171,7 +171,7 @@ namespace Mivatix.Nav
                     // setter clears it, so Disengage alone does not end centring.
                     if (flgManualCenter == true) useDefaultOutput = true;  
 
-                    this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.MivatixControl;
+                    this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.IntendedToSteer;
                     // The ushort cast needs the scaled value to stay in 0..65535. It does when the
                     // output is clamped to ±10 and the range is at most 32128 in size.
                     this.myTNC.mySTU.DesiredCurvature = (ushort)(useDefaultOutput ? this.steeringOffset : calculatedSteeringValue);
@@ -181,7 +181,7 @@ namespace Mivatix.Nav
             else
             {
                 // Monitoring mode: send same curvature as SteerCommand is omitted
-                this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.OpControl;
+                this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.NotIntendedToSteer;
                 // Sending the zero-curvature value under OpControl keeps the bus supplied with a
                 // neutral command while auto steering is off.
                 this.myTNC.mySTU.DesiredCurvature = (ushort)this.steeringOffset;

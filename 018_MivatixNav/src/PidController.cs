@@ -171,10 +171,7 @@ namespace Mivatix.Nav
 
             // Map SpeedTable
             float spd = (float)Math.Max(0, speed);
-            // Math.Min takes the raw speed and not spd, so the lower clamp on the line above has
-            // no effect. A negative speed would give a negative index, but Update only calls this
-            // method when the speed is above 0.01.
-            spd = (float)Math.Min(speed, 9.99F);
+            spd = (float)Math.Min(spd, 9.99F);
             // Example: a speed of 3.3 gives index 6 and a fraction of 0.6, so the result is 60% of
             // the way from the entry for 3.0 to the entry for 3.5.
             int index = (int)(2 * spd);

@@ -634,7 +634,7 @@ namespace Mivatix.Nav
                 {
                     // The module parameter is written as the negation of the value passed in.
                     byte val = Convert.ToByte(!value);
-                    myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_IS_PROP_SIDE_SHIFT_STEERING, IbsEcu.ParameterType.UINT8, val));
+                    myINC.Send(myINC.mySTU.SetParameterValue(388, IbsEcu.ParameterType.UINT8, val));
                 }
             }
         }
@@ -647,10 +647,10 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						ushort leftRaw = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_LEFT, typeof(ushort)));
+						ushort leftRaw = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 312, typeof(ushort)));
 						// Resolution converts raw counts to sensor units; which parameter supplies
 						// it depends on the application type.
-						float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
+						float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 331, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
                         float val = resolution * leftRaw;
 						return val;
 					}
@@ -666,10 +666,10 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
+					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 331, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
 					// Value is converted back to raw counts; the ushort cast truncates fractions.
 					ushort val = (ushort)(value / resolution);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_LEFT, IbsEcu.ParameterType.UINT16, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(312, IbsEcu.ParameterType.UINT16, val));
 				}
 				else
 				{
@@ -686,8 +686,8 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						ushort rightRaw = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_RIGHT, typeof(ushort)));
-						float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
+						ushort rightRaw = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 313, typeof(ushort)));
+						float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 331, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
 						float val = resolution * rightRaw;
 						return val;
 					}
@@ -702,9 +702,9 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
+					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 331, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
 					ushort val = (ushort)(value / resolution);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_RIGHT, IbsEcu.ParameterType.UINT16, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(313, IbsEcu.ParameterType.UINT16, val));
 				}
 				else
 				{
@@ -723,22 +723,22 @@ namespace Mivatix.Nav
 					{
 						if (myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl)
 						{
-							ushort leftOut = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PROP_SIDE_SHIFT_LO_LEFT, typeof(ushort)));
-							ushort centerOut = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PROP_SIDE_SHIFT_LO_CENTER, typeof(ushort)));
-							ushort rightOut = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PROP_SIDE_SHIFT_LO_RIGHT, typeof(ushort)));
-							ushort leftSensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_LEFT, typeof(ushort)));
-							ushort rightSensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_RIGHT, typeof(ushort)));
+							ushort leftOut = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 380, typeof(ushort)));
+							ushort centerOut = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 382, typeof(ushort)));
+							ushort rightOut = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 381, typeof(ushort)));
+							ushort leftSensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 312, typeof(ushort)));
+							ushort rightSensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 313, typeof(ushort)));
 							// Centre is interpolated from the output points and sensor limits;
 							// equal centre and left outputs would divide by zero, landing in the
 							// catch and returning 0.
 							int centerRaw = ((rightOut - leftOut) * (rightSensor - leftSensor)) / (centerOut - leftOut) + leftSensor;
-							float resolution = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float)));
+							float resolution = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 331, typeof(float)));
 							return resolution * centerRaw;
 						}
 						else
 						{
-							ushort setpointRaw = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PROP_SIDE_SHIFT_SETPOINT, typeof(ushort)));
-							float resolution = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
+							ushort setpointRaw = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 314, typeof(ushort)));
+							float resolution = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
 							return resolution * setpointRaw;
 						}
 					}
@@ -753,9 +753,9 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_LC_SENSOR_RESOLUTION, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_ANALOG_INPUT_RESOLUTION, typeof(float)));
+					float resolution = myINC.mySTU.ApplicationType == IbsStuApplicationType.LoadControl ? Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 331, typeof(float))) : Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 329, typeof(float)));
 					ushort val = (ushort)(value / resolution);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PROP_SIDE_SHIFT_SETPOINT, IbsEcu.ParameterType.UINT16, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(314, IbsEcu.ParameterType.UINT16, val));
 				}
 				else
 				{
@@ -772,7 +772,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SWAP_SIDES, typeof(bool)));
+						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, 311, typeof(bool)));
 					}
 					catch (Exception)
 					{
@@ -785,7 +785,7 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SWAP_SIDES, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
+					var msg = myINC.mySTU.SetParameterValue(311, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
 					myINC.Send(msg);
 				}
 				else
@@ -803,7 +803,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_SENSOR, typeof(bool)));
+						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, 343, typeof(bool)));
 					}
 					catch (Exception)
 					{
@@ -816,7 +816,7 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_SENSOR, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
+					var msg = myINC.mySTU.SetParameterValue(343, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
 					myINC.Send(msg);
 				}
 				else
@@ -834,7 +834,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_AUTOCENTER, typeof(bool)));
+						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, 344, typeof(bool)));
 					}
 					catch (Exception)
 					{
@@ -847,7 +847,7 @@ namespace Mivatix.Nav
 			{
 				if (UseCanModule)
 				{
-					var msg = myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_AUTOCENTER, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
+					var msg = myINC.mySTU.SetParameterValue(344, IbsEcu.ParameterType.UINT8, Convert.ToByte(value));
 					myINC.Send(msg);
 				}
 				else
@@ -865,7 +865,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_PULSE_LENGTH, typeof(byte)));
+						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, 346, typeof(byte)));
 						// Module stores pulse length in 100 ms units, e.g. 5 means 500 ms.
 						return val * 100;
 					}
@@ -885,7 +885,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)(value / 100);
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_PULSE_LENGTH, IbsEcu.ParameterType.UINT8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(346, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -902,7 +902,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_SAMPLE_DISTANCE, typeof(byte)));
+						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, 345, typeof(byte)));
 						return val;
 					}
 					catch (Exception)
@@ -922,7 +922,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)value;
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_SAMPLE_DISTANCE, IbsEcu.ParameterType.UINT8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(345, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -939,7 +939,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_MIN_INPUT_ERROR, typeof(byte)));
+						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, 347, typeof(byte)));
 						return val;
 					}
 					catch (Exception)
@@ -957,7 +957,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)value;
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_MIN_INPUT_ERROR, IbsEcu.ParameterType.UINT8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(347, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -974,7 +974,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_MAX_INPUT_ERROR, typeof(byte)));
+						byte val = Convert.ToByte(myINC.QueryParameter(myINC.mySTU, 348, typeof(byte)));
 						return val;
 					}
 					catch (Exception)
@@ -992,7 +992,7 @@ namespace Mivatix.Nav
 				if (UseCanModule)
 				{
 					byte val = (byte)value;
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_MAX_INPUT_ERROR, IbsEcu.ParameterType.UINT8, val));
+					myINC.Send(myINC.mySTU.SetParameterValue(348, IbsEcu.ParameterType.UINT8, val));
 				}
 				else
 				{
@@ -1007,7 +1007,7 @@ namespace Mivatix.Nav
 			{
 				try
 				{
-					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PWM_LEFT_MIN, typeof(ushort)));
+					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 307, typeof(ushort)));
 					// Module stores PWM in hundredths; integer division drops the remainder, e.g.
 					// 8050 gives 80.
 					return val / 100;
@@ -1020,7 +1020,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_LEFT_MIN, IbsEcu.ParameterType.UINT16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(307, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1030,7 +1030,7 @@ namespace Mivatix.Nav
 			{
 				try
 				{
-					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PWM_LEFT_MAX, typeof(ushort)));
+					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 309, typeof(ushort)));
 					return val / 100;
 				}
 				catch (Exception)
@@ -1041,7 +1041,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_LEFT_MAX, IbsEcu.ParameterType.UINT16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(309, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1051,7 +1051,7 @@ namespace Mivatix.Nav
 			{
 				try
 				{
-					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PWM_RIGHT_MIN, typeof(ushort)));
+					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 308, typeof(ushort)));
 					return val / 100;
 				}
 				catch (Exception)
@@ -1062,7 +1062,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_RIGHT_MIN, IbsEcu.ParameterType.UINT16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(308, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1072,7 +1072,7 @@ namespace Mivatix.Nav
 			{
 				try
 				{
-					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_PWM_RIGHT_MAX, typeof(ushort)));
+					ushort val = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 310, typeof(ushort)));
 					return val / 100;
 				}
 				catch (Exception)
@@ -1083,7 +1083,7 @@ namespace Mivatix.Nav
 			set
 			{
 				ushort val = (ushort)(value * 100);
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_PWM_RIGHT_MAX, IbsEcu.ParameterType.UINT16, val));
+				myINC.Send(myINC.mySTU.SetParameterValue(310, IbsEcu.ParameterType.UINT16, val));
 			}
 		}
 
@@ -1093,7 +1093,7 @@ namespace Mivatix.Nav
 			{
 				try
 				{
-					return Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_SIDE_SHIFT_GAIN, typeof(float)));
+					return Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 356, typeof(float)));
 				}
 				catch (Exception)
 				{
@@ -1102,7 +1102,7 @@ namespace Mivatix.Nav
 			}
 			set
 			{
-				myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_SIDE_SHIFT_GAIN, IbsEcu.ParameterType.FLOAT, value));
+				myINC.Send(myINC.mySTU.SetParameterValue(356, IbsEcu.ParameterType.FLOAT, value));
 			}
 		}
 
@@ -1114,7 +1114,7 @@ namespace Mivatix.Nav
 				{
 					try
 					{
-						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, IbsEcu.PARAM_STV_ALWAYS_ENABLED, typeof(bool)));
+						return Convert.ToBoolean(myINC.QueryParameter(myINC.mySTU, 390, typeof(bool)));
 					}
 					catch (Exception)
 					{
@@ -1128,7 +1128,7 @@ namespace Mivatix.Nav
 			{
 				if(UseCanModule)
 				{
-					myINC.Send(myINC.mySTU.SetParameterValue(IbsEcu.PARAM_STV_ALWAYS_ENABLED, IbsEcu.ParameterType.UINT8, value));
+					myINC.Send(myINC.mySTU.SetParameterValue(390, IbsEcu.ParameterType.UINT8, value));
 				}
 				else
 				{

@@ -230,6 +230,10 @@ namespace Mivatix.Eldavo
             /// </summary>
             public bool HeadlandSignal;
             /// <summary>
+            /// Headland signal of the rear implement (HeadlandSignal is the front one)
+            /// </summary>
+            public bool HeadlandSignalRear;
+            /// <summary>
             /// 
             /// </summary>
             public bool IsSprayerSwath;
@@ -288,7 +292,7 @@ namespace Mivatix.Eldavo
                 Array.Copy(BitConverter.GetBytes((ushort)(GpsBasedSpeed * 1000.0f)), 0, message.Data, 2, 2);
                 // Speed is sent in mm/s as unsigned 16 bits, so 2.5 m/s becomes 2500; negative or
                 // above 65.535 m/s is not representable.
-                message.Data[4] = (byte)(Convert.ToByte(InField) | (Convert.ToByte(HasFieldBoundary) << 1));
+                message.Data[4] = (byte)(Convert.ToByte(InField) | (Convert.ToByte(HasFieldBoundary) << 1) | (Convert.ToByte(HeadlandSignalRear) << 2));
                 return message;
             }
 
@@ -314,6 +318,10 @@ namespace Mivatix.Eldavo
             /// 
             /// </summary>
             public bool SecondaryEventFlag;
+            /// <summary>
+            /// Third raster signal (raised with the secondary one from a point file)
+            /// </summary>
+            public bool Signal3EventFlag;
             /// <summary>
             /// 
             /// </summary>
@@ -353,7 +361,8 @@ namespace Mivatix.Eldavo
                                          | (Convert.ToByte(PrimaryEventFlag) << 2)
                                          | (Convert.ToByte(SecondaryEventFlag) << 3)
                                          | (Convert.ToByte(PrimaryInHeadlandState) << 4)
-                                         | (Convert.ToByte(SecondaryInHeadlandState) << 5));
+                                         | (Convert.ToByte(SecondaryInHeadlandState) << 5)
+                                         | (Convert.ToByte(Signal3EventFlag) << 6));
 
                 // Centimetres clamped to the signed 16-bit range, so -12.34 m becomes -1234 and
                 // anything past ±327 m saturates.

@@ -73,9 +73,9 @@ namespace Mivatix.Eldavo
             // compared.
             IbsMask mask = new IbsMask()
             {
-                SelfConfigurableAddress = unchecked((IbsMaskType)-1),
-                Function = unchecked((IbsMaskType)-1),
-                FunctionInstance = unchecked((IbsMaskType)-1),
+                SelfConfigurableAddress = unchecked((IbsMaskType)(-1)),
+                Function = unchecked((IbsMaskType)(-1)),
+                FunctionInstance = unchecked((IbsMaskType)(-1)),
             };
 
             myIMU = new DynamIQ(partnerName, mask)
@@ -108,9 +108,9 @@ namespace Mivatix.Eldavo
             // device class or industry group is accepted.
             IbsMask mask = new IbsMask()
             {
-                ManufacturerCode = unchecked((IbsMaskType)-1),
-                Function = unchecked((IbsMaskType)-1),
-                FunctionInstance = unchecked((IbsMaskType)-1),
+                ManufacturerCode = unchecked((IbsMaskType)(-1)),
+                Function = unchecked((IbsMaskType)(-1)),
+                FunctionInstance = unchecked((IbsMaskType)(-1)),
             };
 
             mySTU = new SteeringController(partnerName, mask, StuType)
@@ -143,10 +143,10 @@ namespace Mivatix.Eldavo
             // gateway-class controller is taken.
             IbsMask mask = new IbsMask()
             {
-                ManufacturerCode = unchecked((IbsMaskType)-1),
-                DeviceClass = unchecked((IbsMaskType)-1),
-                Function = unchecked((IbsMaskType)-1),
-                FunctionInstance = unchecked((IbsMaskType)-1),
+                ManufacturerCode = unchecked((IbsMaskType)(-1)),
+                DeviceClass = unchecked((IbsMaskType)(-1)),
+                Function = unchecked((IbsMaskType)(-1)),
+                FunctionInstance = unchecked((IbsMaskType)(-1)),
             };
 
             myIOC = new IOController(partnerName, mask)

@@ -29,10 +29,10 @@ namespace Mivatix.Eldavo
 
             Mask = new IbsMask
             {
-                ManufacturerCode = unchecked((IbsMaskType)-1),
-                IndustryGroup = unchecked((IbsMaskType)-1),
-                DeviceClass = unchecked((IbsMaskType)-1),
-                Function = unchecked((IbsMaskType)-1),
+                ManufacturerCode = unchecked((IbsMaskType)(-1)),
+                IndustryGroup = unchecked((IbsMaskType)(-1)),
+                DeviceClass = unchecked((IbsMaskType)(-1)),
+                Function = unchecked((IbsMaskType)(-1)),
             };
         }
         /// <summary>

@@ -423,9 +423,8 @@ namespace Mivatix.Eldavo
             //Keep history of disengage reasons
             if(disengageReasonsQueue == null)
                 disengageReasonsQueue = new Queue<string>();
-            // The raw message is stored, not the parsed text. The queue holds the 10 most recent
-            // entries, and the oldest is dropped first.
-            disengageReasonsQueue.Enqueue(String.Format("{0:HH:mm:ss} - {1}", DateTime.Now, msg));
+            // The queue holds the 10 most recent entries, and the oldest is dropped first.
+            disengageReasonsQueue.Enqueue(String.Format("{0:HH:mm:ss} - {1}", DateTime.Now, str));
             if (disengageReasonsQueue.Count > 10)
                 disengageReasonsQueue.Dequeue();
         }
@@ -1636,12 +1635,11 @@ namespace Mivatix.Eldavo
 
             public void Parse(IbsMessage message)
             {
-                // All four digital inputs read the same bit 0 of byte 1, so they always hold the
-                // same value.
+                // The four digital inputs sit at bits 0, 2, 4 and 6 of byte 1.
                 Din0 = Convert.ToBoolean(message.Data[1] & 0x01);
-                Din1 = Convert.ToBoolean(message.Data[1] & 0x01);
-                Din2 = Convert.ToBoolean(message.Data[1] & 0x01);
-                Din3 = Convert.ToBoolean(message.Data[1] & 0x01);
+                Din1 = Convert.ToBoolean(message.Data[1] & 0x04);
+                Din2 = Convert.ToBoolean(message.Data[1] & 0x10);
+                Din3 = Convert.ToBoolean(message.Data[1] & 0x40);
 
                 // Each analog input is 10 bits: the low byte comes from bytes 2-5 and two high
                 // bits from byte 6. For example, byte6 = 0x01 and byte2 = 0x10 give Ain0 = 0x110.

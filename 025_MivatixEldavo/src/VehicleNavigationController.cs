@@ -249,7 +249,7 @@ namespace Mivatix.Eldavo
             }
 
             // IOC2
-            if (!IsIoc2Ready && myIOC2 != null)
+            if (!IsIoc2Ready && myIOC2 != null && myIOC2.Equals(pa.NAME))
             {
                 IsIoc2Ready = true;
                 // A 100 ms interval gives 10 Hz.
@@ -374,7 +374,7 @@ namespace Mivatix.Eldavo
             // has connected, and sends only while the IMU is waiting for or ready for a heading.
             if (!IsImuReady) return;
 
-            if (myIMU.Status == DynamIQ.OperatingStatus.ReadyForHeadingUpdate ||
+            if (myIMU.Status == DynamIQ.OperatingStatus.Normal ||
                 myIMU.Status == DynamIQ.OperatingStatus.WaitingForHeadingUpdate)
             {
                 // Firmware from 0.3.2 up receives every update. Older firmware gets updates only

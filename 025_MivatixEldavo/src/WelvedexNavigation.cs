@@ -90,6 +90,7 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.ChallengerMtCDseries:
                 case IbsStuHardwareType.ClaasAtpReady:
                 case IbsStuHardwareType.ClaasXerionAtpReady:
+                case IbsStuHardwareType.JcbFastrac:
                     TempName.SelfConfigurableAddress = false;
                     TempName.ManufacturerCode = (MC)317;
                     TempName.IndustryGroup = IG.AGRICULTURE;

@@ -11,7 +11,7 @@ using Mivatix.Gfx;
 
 using Mivatix.Can;
 using Mivatix.Ibs;
-using Mivatix.Eldavo.DynamIQ;
+using static Mivatix.Eldavo.DynamIQ;
 
 using Mivatix.Scu;
 using Mivatix.Eldavo;
@@ -227,7 +227,7 @@ namespace ObroRix.Classes
             myTNC.myIOC2.ObroRixStatus.AutoSteerMain = autosteer_status_;
             myTNC.myIOC2.ObroRixStatus.PositionFixMain = appController.OrVehicles.MainAntennaData.PositionFix;
             myTNC.myIOC2.ObroRixStatus.ReverseDriving = reverse_;
-            myTNC.myIOC2.ObroRixStatus.HeadlandSignalFront = in_headland_front_;
+            myTNC.myIOC2.ObroRixStatus.HeadlandSignal = in_headland_front_;
             myTNC.myIOC2.ObroRixStatus.HeadlandSignalRear = in_headland_rear_;
             myTNC.myIOC2.ObroRixStatus.IsSprayerSwath = isSprayerSwath;
             myTNC.myIOC2.ObroRixStatus.InField = isInField_;
@@ -1203,15 +1203,15 @@ namespace ObroRix.Classes
          {
             bool msgchanged = false;
             // The raster message is sent only when a signal flag changed, not every cycle.
-            if (myTNC.myIOC2.RasterStatus.Signal1EventFlag != appController.OrRaster.CAN.Signal1Event)
+            if (myTNC.myIOC2.RasterStatus.PrimaryEventFlag != appController.OrRaster.CAN.Signal1Event)
             {
-               myTNC.myIOC2.RasterStatus.Signal1EventFlag = appController.OrRaster.CAN.Signal1Event;
+               myTNC.myIOC2.RasterStatus.PrimaryEventFlag = appController.OrRaster.CAN.Signal1Event;
                msgchanged = true;
             }
 
-            if (myTNC.myIOC2.RasterStatus.Signal2EventFlag != appController.OrRaster.CAN.Signal2Event)
+            if (myTNC.myIOC2.RasterStatus.SecondaryEventFlag != appController.OrRaster.CAN.Signal2Event)
             {
-               myTNC.myIOC2.RasterStatus.Signal2EventFlag = appController.OrRaster.CAN.Signal2Event;
+               myTNC.myIOC2.RasterStatus.SecondaryEventFlag = appController.OrRaster.CAN.Signal2Event;
                msgchanged = true;
             }
 

@@ -898,12 +898,12 @@ namespace ObroRix.Classes
 
             switch (cs.myTNC.mySTU.WheelSteering)
             {
-                case Mivatix.Eldavo.SteeringController.WheelSteeringType.AllWheelSelective:
+                case Mivatix.Eldavo.SteeringController.WheelSteeringType.Xerion:
                     // Smooth transition of all-wheel steering error to dog-walk
                     _controller.OrVehicles.myTractor.DogWalkOffset = (float)(-_controller.OrVehicles.myTractor.Settings.Offsets.L * Math.Sin(rearAngle));
                     break;
 
-                case Mivatix.Eldavo.SteeringController.WheelSteeringType.FrontWheelSteering:
+                case Mivatix.Eldavo.SteeringController.WheelSteeringType.Vredo:
                     // Update the dog walk position using the front and rear sensors
                     UpdateDogWalkPosition();
                     // DogWalkPosition is -1, 0 or 1, so the offset is plus or minus |D| or zero.
@@ -911,7 +911,7 @@ namespace ObroRix.Classes
                     _controller.OrVehicles.myTractor.DogWalkOffset = -1 * _controller.OrVehicles.myTractor.DogWalkPosition * Math.Abs(_controller.OrVehicles.myTractor.Settings.Offsets.D);
                     break;
 
-                case Mivatix.Eldavo.SteeringController.WheelSteeringType.RearWheelSteering:
+                case Mivatix.Eldavo.SteeringController.WheelSteeringType.Terragator:
                     // Offset is due to antenna and potentially also an implement
                     _controller.OrVehicles.myTractor.DogWalkOffset = (float)(-AntennaReferenceDistance * Math.Sin(rearAngle));
                     break;

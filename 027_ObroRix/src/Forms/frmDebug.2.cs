@@ -18,7 +18,6 @@ namespace ObroRix.Forms
     using Mivatix.Sensor;
     using Mivatix.Shp;
     using Mivatix.Sys;
-    using Mivatix.Eldavo.Can;
     using System;
     using System.Diagnostics;
     using System.Drawing;

@@ -11,7 +11,7 @@ using Mivatix.Web;
 using Mivatix.Sensor;
 using Mivatix.Common;
 using Mivatix.Digi;
-using Mivatix.Eldavo.SteeringController;
+using static Mivatix.Eldavo.SteeringController;
 
 namespace ObroRix.Forms
 {
@@ -256,7 +256,7 @@ namespace ObroRix.Forms
                     lblScITS.Text = ibs.CommandStatus.ToString();
                     // Green marks the one expected healthy value for each field. Every other value
                     // shows red.
-                    lblScITS.ForeColor = ibs.CommandStatus == CurvatureCommandStatus.Operation ? Color.Green : Color.Red;
+                    lblScITS.ForeColor = ibs.CommandStatus == CurvatureCommandStatus.IntendedToSteer ? Color.Green : Color.Red;
                     lblScMSL.Text = msg.MechanicalSystemLockout.ToString();
                     lblScMSL.ForeColor = msg.MechanicalSystemLockout == MechanicalSystemLockoutType.Unlocked ? Color.Green : Color.Red;
                     lblScRRCS.Text = msg.RequestResetCommand.ToString();
