@@ -1,0 +1,68 @@
+using System;
+using System.Threading;
+using CanBus;
+using Mivatix.Can;
+using Mivatix.Can.Resources.SocketCAN;
+using Mivatix.Common;
+using Mivatix.Eldavo;
+using Mivatix.Ibs;
+using Xunit;
+
+namespace Tests.Eldavo
+{
+    public class EldavoTests
+    {
+        static IbsNetworkManagement Join(MivatixSocketCan can)
+        {
+            can.Initialize(1, 250000, FrameType.EXTENDED);
+            return new IbsNetworkManagement(can);
+        }
+
+        // Over the CAN bus stand-in: a steering unit (a plain IbsDevice here) claims an address with the NAME
+        // ObroRixNavigation's steering partner asks for; ReadyToSteer then follows the unit's guidance status.
+        [Fact]
+        public void ObroRixNavigationFindsTheSteeringUnitAndFollowsItsReadiness()
+        {
+            var bus = new VirtualCanBus(29536);
+            bus.Start();
+            MivatixSocketCan canStu = new MivatixSocketCan(), canTnc = new MivatixSocketCan();
+            try
+            {
+                IbsNetworkManagement stuNet = Join(canStu), tncNet = Join(canTnc);
+                var stu = new IbsDevice(new IbsNAME { ManufacturerCode = (MC)317, IndustryGroup = IG.GLOBAL, Function = 16, IdentityNumber = 7 }, 0x20, stuNet);
+                var tnc = new ObroRixNavigation(IbsStuHardwareType.OEM, 1, tncNet);
+                Thread.Sleep(700); // the managers subscribe to received frames after 500 ms
+                tnc.Connect();
+                stu.Connect();
+                Assert.True(SpinWait.SpinUntil(() => tnc.IsStuReady, 5000));
+                Assert.Equal(0x20, tnc.mySTU.SourceAddress);
+
+                Action<SteeringController.SteeringSystemReadinessType> status = r =>
+                {
+                    IbsMessage m = new SteeringController.GuidanceMachineStatus
+                    {
+                        EstimatedCurvature = 0x7D80,
+                        SteeringSystemReadiness = r,
+                        SteeringInputPosition = SteeringController.SteeringInputPositionStatus.CorrectPosition
+                    }.ToIbsMessage();
+                    m.SourceAddress = 0x20;
+                    m.Priority = IbsPriority.High;
+                    m.ParameterGroupNumber = new IbsParameterGroupNumber { PDU_Format = 0xAC, PDU_Specific = 0xFF };
+                    stuNet.Send(m);
+                };
+                status(SteeringController.SteeringSystemReadinessType.SystemIsReady);
+                Assert.True(SpinWait.SpinUntil(() => tnc.mySTU.ReadyToSteer, 3000));
+                status(SteeringController.SteeringSystemReadinessType.SystemIsNotReady);
+                Assert.True(SpinWait.SpinUntil(() => !tnc.mySTU.ReadyToSteer, 3000));
+                stuNet.Dispose();
+                tncNet.Dispose();
+            }
+            finally
+            {
+                canStu.Terminate();
+                canTnc.Terminate();
+                bus.Stop();
+            }
+        }
+    }
+}
