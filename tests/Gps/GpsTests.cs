@@ -1,0 +1,122 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Ports;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+using Mivatix.Common;
+using Mivatix.Gps;
+using Xunit;
+
+namespace Tests.Gps
+{
+    public class GpsTests
+    {
+        // A socat pty pair linked as /dev/ttyUSB<n> and /dev/ttyUSB<n+1> (SerialPort opens it through stubs/ptyshim).
+        static Process PtyPair(int n)
+        {
+            File.Delete($"/dev/ttyUSB{n}");
+            File.Delete($"/dev/ttyUSB{n + 1}");
+            var socat = Process.Start(new ProcessStartInfo("socat", $"pty,raw,echo=0,link=/dev/ttyUSB{n} pty,raw,echo=0,link=/dev/ttyUSB{n + 1}") { UseShellExecute = false });
+            for (int i = 0; i < 50 && !(File.Exists($"/dev/ttyUSB{n}") && File.Exists($"/dev/ttyUSB{n + 1}")); i++) Thread.Sleep(50);
+            return socat;
+        }
+
+        // SIGTERM, so that socat removes its links.
+        static void Stop(Process socat)
+        {
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
+            socat.WaitForExit(2000);
+        }
+
+        static void Send(int n, string text)
+        {
+            using (var end = new FileStream($"/dev/ttyUSB{n}", FileMode.Open, FileAccess.Write))
+            {
+                var bytes = NmeaEncoder.ToByteArray(text);
+                end.Write(bytes, 0, bytes.Length);
+            }
+        }
+
+        [Fact]
+        public void NmeaSimulatorDecodesPositionSpeedFixModeAndTimeFromItsPort()
+        {
+            var socat = PtyPair(70);
+            var gps = new NmeaSimulator { Port = "/dev/ttyUSB70" };
+            try
+            {
+                gps.Connect();
+                var time = new DateTime(2020, 5, 4, 12, 34, 56);
+                Send(71, new GPZDA { SatelliteTime = time }.Encode()
+                    + new GPGGA { SatelliteTime = time, Latitude = 51.5, Longitude = -4.25, Altitude = 12.5, NrSV = 9, Mode = SolutionType.RTK_Fixed }.Encode()
+                    + new GPVTG { TrueTrack = 90, SpeedKpH = 36 }.Encode() + "$GPGGA,1");
+                for (int i = 0; i < 100 && gps.BytesReceived == 0; i++) { Thread.Sleep(20); gps.Update(); }
+
+                Assert.Equal(51.5 * Math.PI / 180, gps.Main.geoPos.lat, 9);
+                Assert.Equal(-4.25 * Math.PI / 180, gps.Main.geoPos.lon, 9);
+                Assert.Equal(12.5, gps.Main.geoPos.alt, 6);
+                Assert.Equal(SolutionType.RTK_Fixed, gps.Main.Mode);
+                Assert.True(gps.Main.PositionFix);
+                Assert.Equal(10f, gps.Speed, 3);
+                Assert.Equal(time, gps.UTC);
+                Assert.Equal(0, gps.CrcErrors);
+                Assert.Equal(8, gps.BytesInBuffer); // the partial "$GPGGA,1" waits for its end
+            }
+            finally
+            {
+                gps.Dispose();
+                Stop(socat);
+            }
+        }
+
+        [Fact]
+        public void NmeaDecoderRejectsABadChecksum()
+        {
+            var nmea = new NmeaDecoder();
+            nmea.Parse("$GPVTG,045.0,T,045.0,M,010.0,N,018.5,K,D*2B");
+            nmea.Parse("$GPVTG,145.0,T,045.0,M,010.0,N,018.5,K,D*2B");
+            Assert.Equal(1, nmea.cntGPVTG);
+            Assert.Equal(1, nmea.cntCRCErrors);
+            Assert.Equal(45f, nmea.sGPVTG.TrueTrack);
+        }
+
+        [Fact]
+        public void NtripClientForwardsTheCasterCorrectionsWithoutItsAnswerToTheReceiverPort()
+        {
+            var corrections = new byte[] { 0xD3, 0x00, 0x02, 0x3E, 0xD0, 0x01, 0x02, 0x03 };
+            var caster = new NtripCaster.Caster("MOUNT", "user", "pass", corrections);
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            new Thread(() => caster.Serve(listener)) { IsBackground = true }.Start();
+            Process gpsPty = PtyPair(72), correctionPty = PtyPair(74);
+            var gps = new NmeaSimulator { Port = "/dev/ttyUSB72" };
+            var end = new SerialPort("/dev/ttyUSB75") { ReadTimeout = 5000 };
+            NTRIP ntrip = null;
+            try
+            {
+                gps.Connect();
+                end.Open();
+                Send(73, new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode());
+                for (int i = 0; i < 100 && gps.BytesReceived == 0; i++) { Thread.Sleep(20); gps.Update(); }
+                ntrip = new NTRIP(gps, "/dev/ttyUSB74", false);
+                ntrip.Connect(new NtripSettings.NtripConnectionDetails { Address = "127.0.0.1", Port = ((IPEndPoint)listener.LocalEndpoint).Port, Stream = "MOUNT", Username = "user", Password = "pass" }, "Tests");
+
+                var received = new byte[corrections.Length];
+                for (int n = 0; n < received.Length; ) n += end.Read(received, n, received.Length - n);
+                Assert.Equal(corrections, received);
+                for (int i = 0; i < 100 && caster.Gga.Count == 0; i++) Thread.Sleep(20);
+                Assert.Contains(",5130.0000000,N,00415.0000000,E,1,", caster.Gga[0]);
+            }
+            finally
+            {
+                ntrip?.Dispose();
+                end.Close();
+                gps.Dispose();
+                listener.Stop();
+                Stop(gpsPty);
+                Stop(correctionPty);
+            }
+        }
+    }
+}
