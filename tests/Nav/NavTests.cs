@@ -106,6 +106,7 @@ namespace Tests.Nav
             }
             finally
             {
+                das.DOut(DO.STLEFT, false); // the stand-in keeps its outputs for the next board
                 das.Stop();
             }
         }
