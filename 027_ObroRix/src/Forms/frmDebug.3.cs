@@ -258,13 +258,13 @@ namespace ObroRix.Forms
                     // shows red.
                     lblScITS.ForeColor = ibs.CommandStatus == CurvatureCommandStatus.IntendedToSteer ? Color.Green : Color.Red;
                     lblScMSL.Text = msg.MechanicalSystemLockout.ToString();
-                    lblScMSL.ForeColor = msg.MechanicalSystemLockout == MechanicalSystemLockoutType.Unlocked ? Color.Green : Color.Red;
+                    lblScMSL.ForeColor = msg.MechanicalSystemLockout == MechanicalSystemLockoutType.NotActive ? Color.Green : Color.Red;
                     lblScRRCS.Text = msg.RequestResetCommand.ToString();
-                    lblScRRCS.ForeColor = msg.RequestResetCommand == RequestResetCommandStatus.None ? Color.Green : Color.Red;
+                    lblScRRCS.ForeColor = msg.RequestResetCommand == RequestResetCommandStatus.ResetNotRequired ? Color.Green : Color.Red;
                     lblScSIPS.Text = msg.SteeringInputPosition.ToString();
-                    lblScSIPS.ForeColor = msg.SteeringInputPosition == SteeringInputPositionStatus.SteeringWheel ? Color.Green : Color.Red;
+                    lblScSIPS.ForeColor = msg.SteeringInputPosition == SteeringInputPositionStatus.CorrectPosition ? Color.Green : Color.Red;
                     lblScSSR.Text = msg.SteeringSystemReadiness.ToString();
-                    lblScSSR.ForeColor = msg.SteeringSystemReadiness == SteeringSystemReadinessType.SystemReadyToSteer ? Color.Green : Color.Red;
+                    lblScSSR.ForeColor = msg.SteeringSystemReadiness == SteeringSystemReadinessType.SystemIsReady ? Color.Green : Color.Red;
 
                     // The run LED drives both the check state and the colour, which is green when
                     // lit and black otherwise.
