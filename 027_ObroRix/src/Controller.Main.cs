@@ -35,7 +35,6 @@ namespace ObroRix
         public NtripController OrNtrip;
 
         frmMain mainForm;
-        frmDebug debugWindow;
         AutonomousDriving autonomousDriving;
         readonly System.Windows.Forms.Timer updateTimer = new System.Windows.Forms.Timer { Interval = UPDATE_INTERVAL };
         int prevTow;
@@ -207,15 +206,13 @@ namespace ObroRix
         /// </summary>
         public void ControlDebugWindow()
         {
-            if (debugWindow != null && !debugWindow.IsDisposed)
-            {
-                debugWindow.Close();
-                debugWindow = null;
-                return;
-            }
-            debugWindow = new frmDebug(this);
-            debugWindow.Show();
+            openOrCloseDebugWindow();
         }
+
+        /// <summary>
+        /// Controller.Debug.cs (with frmDebug).
+        /// </summary>
+        partial void openOrCloseDebugWindow();
 
         /// <summary>
         /// L1 held 2 s: steering off, the sub-controllers stopped, the settings saved, and the

@@ -655,9 +655,9 @@ namespace ObroRix.Classes
 			// by the vehicle yaw.
 			if (MeasurementOffset != 0)
 			{
-				Crs.Cartesian cP = new Crs.Cartesian(p.X, p.Y);
-				Crs.Cartesian c = new Crs.Cartesian(MeasurementOffset, 0);
-				Crs.Cartesian offset = CrsDefs.Transform(cP, c, 0, -GLPos_Main.orientation.Z);
+				Cartesian cP = new Cartesian(p.X, p.Y);
+				Cartesian c = new Cartesian(MeasurementOffset, 0);
+				Cartesian offset = CrsDefs.Transform(cP, c, 0, -GLPos_Main.orientation.Z);
                 p.X = (float)offset.X;
                 p.Y = (float)offset.Y;
 			}

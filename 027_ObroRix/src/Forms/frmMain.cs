@@ -16,8 +16,6 @@ using Mivatix.Ibs;
 using Mivatix.Lfi;
 using Mivatix.Lic;
 using Mivatix.Nav;
-using Mivatix.Nav.Vra;
-using Mivatix.OpenGL;
 using Mivatix.Scm;
 using ObroRix.UserControls;
 using ObroRix.Components;

@@ -874,7 +874,13 @@ namespace ObroRix.UserControls
 
         private static SolutionType getLowestGpsMode(SolutionType mode1, SolutionType mode2)
         {
-            return (int)mode1 < (int)mode2 ? mode1 : mode2;
+            return rank(mode1) < rank(mode2) ? mode1 : mode2;
+        }
+
+        // RTK float ranks below RTK fixed, though their GGA codes (5, 4) run the other way.
+        private static int rank(SolutionType mode)
+        {
+            return mode == SolutionType.RTK_Fixed ? (int)SolutionType.RTK_Float : mode == SolutionType.RTK_Float ? (int)SolutionType.RTK_Fixed : (int)mode;
         }
 
         #endregion

@@ -1,0 +1,33 @@
+#!/usr/bin/env bash
+# Starts ObroRix here: builds the solution and the stand-ins, starts the CAN bus stand-in with its ECU, links a
+# socat pty pair (/dev/ttyUSB90 <-> /dev/ttyUSB91), starts the NmeaSimulator program (choose /dev/ttyUSB90 in its
+# port list and press Start) and then ObroRix on a copy of the sample settings (-m Sample: the NmeaSimulator receiver
+# on /dev/ttyUSB91). Uses $DISPLAY, or Xvfb when there is none. The stand-ins stop when ObroRix exits.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+top=$PWD
+bash stubs/ptyshim/build.sh
+bash stubs/axdrv32/build.sh
+dotnet build ObroRix.sln -c Debug -nologo -v q
+
+run=$(mktemp -d /tmp/obrorix.XXXXXX)
+cp -r 027_ObroRix/settings/. "$run/"
+export MIVATIX_ROOT=$run
+export AXDRV_STATE=$run/axdrv.state
+export MIVATIX_DIGI_ROUTER=127.0.0.1:29580
+export MONO_IOMAP=all
+pids=()
+cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
+trap cleanup EXIT
+
+if [ -z "${DISPLAY:-}" ]; then
+  Xvfb :91 -screen 0 1024x768x24 & pids+=($!)
+  export DISPLAY=:91
+  sleep 1
+fi
+mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu & pids+=($!)
+socat pty,raw,echo=0,link=/dev/ttyUSB90 pty,raw,echo=0,link=/dev/ttyUSB91 & pids+=($!)
+sleep 1
+LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono 001_NmeaSimulator/bin/Debug/net48/NmeaSimulator.exe & pids+=($!)
+cd 027_ObroRix/bin/Debug/net48
+LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono ObroRix.exe -m Sample

@@ -1,0 +1,65 @@
+using System;
+using System.IO;
+using Mivatix.Common;
+using Mivatix.Lic;
+using ObroRix;
+using ObroRix.Forms;
+using Xunit;
+
+namespace Tests.ObroRix
+{
+    /// <summary>
+    /// The ObroRix start on a copy of the sample settings (027_ObroRix/settings, machine Sample).
+    /// </summary>
+    [Collection("MIVATIX_ROOT")]
+    public class ControllerTests : IDisposable
+    {
+        readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_ctl_" + Guid.NewGuid().ToString("N"));
+        readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
+
+        public ControllerTests()
+        {
+            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ControllerTests).Assembly.Location), "../../../../027_ObroRix/settings"));
+            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(root, file.Substring(sample.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
+            MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+        }
+
+        [Fact]
+        public void StartWithTheSampleSettingsCreatesTheSubControllers()
+        {
+            var controller = new Controller();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            Assert.Equal(GuidanceType.WheelSteering, controller.OrSettings.ActiveMachine.Guidance.Main);
+            Assert.NotNull(controller.OrVehicles.myTractor);
+            Assert.NotNull(controller.OrWorkRecorder[2]);
+            Assert.NotNull(controller.OrExternalEvents);
+            Assert.False(controller.OrLic.Valid);
+            Assert.True(File.Exists(Path.Combine(root, "MIVATIX", "Diagnostics", "Debug", "debug.log")));
+        }
+
+        [Fact]
+        public void AnUnknownResourceStringIsItsKey()
+        {
+            Assert.Equal("msgNoSuchKey", Controller.GetResourceString("msgNoSuchKey"));
+        }
+
+        [Fact]
+        public void WithoutALicenceFileNothingIsActivated()
+        {
+            var lic = new LicenseManager();
+            Assert.False(lic.HasLicenseFile);
+            Assert.False(lic.HasActivation(CategoryId.Guidance, GuidanceId.AutoSteering));
+        }
+    }
+}
