@@ -18,7 +18,7 @@ export MIVATIX_DIGI_ROUTER=127.0.0.1:29580
 export MONO_IOMAP=all
 pids=()
 cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
-trap cleanup EXIT
+trap cleanup EXIT INT TERM
 
 if [ -z "${DISPLAY:-}" ]; then
   Xvfb :91 -screen 0 1024x768x24 & pids+=($!)
