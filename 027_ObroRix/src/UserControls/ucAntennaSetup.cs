@@ -11,7 +11,7 @@ using Mivatix.Ext;
 using Mivatix.Dbg;
 
 using ObroRix.PresentationLayer;
-using ObroRix.Wizards.wizDeviceOffsets;
+using static ObroRix.Wizards.wizDeviceOffsets;
 
 namespace ObroRix.UserControls {
 	/// <summary>

@@ -412,8 +412,8 @@ namespace ObroRix.UserControls
 
                 this.Speed = _speedSum / N;
 
-                if (controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDigger
-                || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan && controller.OrGrader != null)
+                if ((controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDigger
+                || controller.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.DrainDiggerCan) && controller.OrGrader != null)
                 {
                     ErrorMain = -controller.OrGrader.HeightDifference;
                 }
