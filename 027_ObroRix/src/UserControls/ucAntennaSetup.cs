@@ -10,7 +10,7 @@ using static Mivatix.Common.SettingsErrorHandler;
 using Mivatix.Ext;
 using Mivatix.Dbg;
 
-using ObroRix.PresentationLayer;
+using ObroRix.Wizards;
 using static ObroRix.Wizards.wizDeviceOffsets;
 
 namespace ObroRix.UserControls {

@@ -606,7 +606,7 @@ namespace ObroRix.UserControls
                 try
                 {
                     // User gain
-                    bool showEhv = !psc.IsOnOffSteering && !psc.IsLemkenTurnControlPro;
+                    bool showEhv = !psc.IsOnOffSteering && !psc.IsMivotraTurnControlPro;
                     if (showEhv)
                     {
                         float ZF = Convert.ToSingle(psc.myINC.QueryParameter(psc.myINC.mySTU, (ushort)356, typeof(float)));
@@ -619,7 +619,7 @@ namespace ObroRix.UserControls
                     btnPloughZfPlus.Visible = showEhv;
 
                     // When call direction settable
-                    btnPloughDirection.Enabled = !psc.IsLemkenTurnControlPro;
+                    btnPloughDirection.Enabled = !psc.IsMivotraTurnControlPro;
                     btnPloughDirection.BackColor = btnPloughDirection.Enabled ? Color.FromName("Maroon") : Color.FromName("DimGray");
                 }
                 catch (Exception)

@@ -787,9 +787,6 @@ namespace ObroRix.Wizards
         /// Only settable from outside. If it is never set, it stays TractorFromSettings, the first
         /// enum value.
         /// </summary>
-        /// <summary>Which device the wizard edits: the machine file's own tractor or implement, or one from devices.xml.</summary>
-        public enum EditingType { TractorFromSettings, TractorFromDevices, ImplementFromSettings, ImplementFromDevices }
-
         public EditingType Type { private get; set; }
         protected override void Dispose(bool disposing)
         {

@@ -670,10 +670,10 @@ namespace ObroRix.Wizards
 	            
 				switch (this.dsc.myINC.mySTU.msgCalibrationStatus.Status)
 				{
-					case SteeringController.CalibrationStatus.BUSY_WAITING_FOR_CONFIRMATION:
+					case SteeringController.CalibrationStatus.Passed:
 						this.btnAutoCalibration.Text = Controller.GetResourceString("lblSave").ToUpper();
 						break;
-					case SteeringController.CalibrationStatus.BUSY_WORKING:
+					case SteeringController.CalibrationStatus.Running:
 						this.btnAutoCalibration.Text = Controller.GetResourceString("lblAbort").ToUpper();
 						break;
 					default:
@@ -682,9 +682,9 @@ namespace ObroRix.Wizards
 				}
 
 				bool calibrationRunning = this.dsc.myINC.mySTU.msgCalibrationStatus.Status
-						== SteeringController.CalibrationStatus.BUSY_WORKING;
+						== SteeringController.CalibrationStatus.Running;
 				this.isWaitingForConfirmation = this.dsc.myINC.mySTU.msgCalibrationStatus.Status
-						== SteeringController.CalibrationStatus.BUSY_WAITING_FOR_CONFIRMATION;
+						== SteeringController.CalibrationStatus.Passed;
 		        
 				if (calibrationRunning)
 				{
@@ -740,9 +740,9 @@ namespace ObroRix.Wizards
 							MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 	    
 					SteeringController.CalibrationCommandMessage msg = new SteeringController.CalibrationCommandMessage();
-					msg.CalSequenceId = SteeringController.CalibrationSequenceId.SET_VALUE_LEFT;
-					msg.CommandId = (answer == DialogResult.Yes) ? SteeringController.CalibrationCommandId.ACKNOWLEDGE
-							: SteeringController.CalibrationCommandId.ABORT;
+					msg.CalSequenceId = SteeringController.CalibrationSequenceId.MinimumValveOutput;
+					msg.CommandId = (answer == DialogResult.Yes) ? SteeringController.CalibrationCommandId.Store
+							: SteeringController.CalibrationCommandId.Abort;
 					IbsMessage ibsMsg = msg.ToIbsMessage(
 							this.dsc.myINC.mySTU.MasterAddress, this.dsc.myINC.mySTU.SourceAddress);
 					this.appController.OrIBS.myIsoBus.Send(ibsMsg);
