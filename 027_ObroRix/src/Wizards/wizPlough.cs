@@ -97,7 +97,7 @@ namespace ObroRix.Wizards
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            appController.OrSettings.SaveMachineSettings(false);
+            appController.OrSettings.SaveMachineSettings(true);
         }
 
         private void SetColors()

@@ -109,7 +109,7 @@ namespace ObroRix.Wizards
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            appController.OrSettings.SaveMachineSettings(false);
+            appController.OrSettings.SaveMachineSettings(true);
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

@@ -154,7 +154,7 @@ namespace ObroRix.Wizards
         private void btnOK_Click(object sender, EventArgs e)
         {
             SetSteeringOutput(0f, 0f);
-            appController.OrSettings.SaveMachineSettings(false);
+            appController.OrSettings.SaveMachineSettings(true);
         }
 
         private void wizWheel_FormClosing(object sender, FormClosingEventArgs e)

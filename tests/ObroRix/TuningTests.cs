@@ -1,0 +1,64 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Mivatix.Common;
+using Mivatix.Nav;
+using Xunit;
+
+namespace Tests.ObroRix
+{
+    /// <summary>
+    /// The jobs of the CONFIG vehicle screens (ucTuning, wizTuning, ucAntennaSetup, ucGrader),
+    /// through the classes they call, on a copy of the sample settings of 027_ObroRix.
+    /// </summary>
+    [Collection("MIVATIX_ROOT")]
+    public class TuningTests : IDisposable
+    {
+        readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_tun_" + Guid.NewGuid().ToString("N"));
+        readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
+        readonly List<SettingsErrorHandler.SettingsError> errors = new List<SettingsErrorHandler.SettingsError>();
+
+        public TuningTests()
+        {
+            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TuningTests).Assembly.Location), "../../../../027_ObroRix/settings"));
+            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(root, file.Substring(sample.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
+            MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            Directory.Delete(root, true);
+        }
+
+        SettingsController loadMachine()
+        {
+            SettingsController settings = new SettingsController();
+            Assert.True(settings.Load(errors, null, SettingsController.SettingsType.Machine));
+            return settings;
+        }
+
+        [Fact]
+        public void GainOfAParameterSetIsSavedAndLoadedBack()
+        {
+            // The wheel steering PID of the sample machine, stepped as ucTuning's gain button does
+            // and saved as wizTuning's OK does.
+            SettingsController settings = loadMachine();
+            PidController pid = new PidController(settings.ActiveMachine.Steer.controllerCfg);
+            Assert.Equal(3, pid.Settings.Parameters.Count);
+            pid.Gain_Amplifier += 0.05f;
+            settings.SaveMachineSettings(true);
+
+            pid = new PidController(loadMachine().ActiveMachine.Steer.controllerCfg);
+            Assert.Equal(1.05f, pid.Gain_Amplifier, 3);
+            Assert.Equal(3, pid.Settings.Parameters.Count);
+            Assert.Empty(errors);
+        }
+    }
+}
