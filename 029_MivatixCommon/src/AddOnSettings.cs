@@ -39,6 +39,11 @@ namespace Mivatix.Common
     {
         public ExtDevType Type;
         public string Port = "";
+        public int BaudRate = 9600;
+        /// <summary>Scale factor on the map's ratings.</summary>
+        public float Scale = 1;
+        /// <summary>The rate map (shapefile) last loaded.</summary>
+        public string Map = "";
     }
 
     public class SCMSettings
@@ -73,7 +78,7 @@ namespace Mivatix.Common
     {
         public int Baudrate = 38400;
         public int Messages;
-        public double Interval = 1;
+        public float Interval = 1;
         public bool UseImplementAntenna;
         public PointF AntennaOffset;
     }

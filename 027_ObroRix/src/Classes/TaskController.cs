@@ -158,8 +158,8 @@ namespace ObroRix.Classes
             // It could be, while recording, that new samples are passed for some reason while no actual field is opened
             if (this.appController.OrFields.ActiveSwathNumber == -2000000) return;
 
-            // Only Sample events are recorded; other raster event types are ignored.
-            if (e.Type != RasterEventType.Sample) return;
+            // Only Primary events are recorded; other raster event types are ignored.
+            if (e.Type != RasterEventType.Primary) return;
 
             // ps is shared with Update. Only status and position are refreshed here, so the stored
             // sample keeps the time stamp, GPS, steering and variable values from the most recent
@@ -558,8 +558,8 @@ namespace ObroRix.Classes
                 cnt = (cnt + 1) % ColorTable.Length;
             }
 
-            // The part fields are drawn on Reserved1, and that layer is made visible.
-            appController.OrOpenGL.ActiveLayer = Layer.Reserved1;
+            // The part fields are drawn on the Task layer, and that layer is made visible.
+            appController.OrOpenGL.ActiveLayer = Layer.Task;
             appController.OrOpenGL.HideActiveLayer = false;
         }
 

@@ -554,9 +554,9 @@ namespace ObroRix.UserControls
                 if (myPdl.IsConnected)
                 {
                     myPdl.CommandMode = true;
-                    // These handlers are added on every setup but removed only once in
-                    // pnlTab1_Dispose. Each time tab 1 opens with the same myPdl, one more
-                    // subscription is added.
+                    // Removed first, so a repeated setup with the same myPdl keeps one subscription.
+                    myPdl.CommandModeChanged -= onPDLCommandModeChanged;
+                    myPdl.StatusMessageReceived -= onPDLStatusMessageReceived;
                     myPdl.CommandModeChanged += onPDLCommandModeChanged;
                     myPdl.StatusMessageReceived += onPDLStatusMessageReceived;
                     flg3 = true;
@@ -570,9 +570,9 @@ namespace ObroRix.UserControls
                 }
             } while (!flg3);
 
-            // Setting the cached protocol to None makes the first poll rewrite the protocol label
+            // Setting the cached protocol to UnKnown makes the first poll rewrite the protocol label
             // even if the modem reports the same value as before.
-            prevProtocol = PdlProtocol.None;
+            prevProtocol = PdlProtocol.UnKnown;
             pollPdlModem = true;
         }
 
@@ -607,7 +607,7 @@ namespace ObroRix.UserControls
                 prevProtocol = myPdl.Protocol;
                 switch (prevProtocol)
                 {
-                    case PdlProtocol.Transparent:
+                    case PdlProtocol.TransparentEOTtimeout:
                         lblProtocol.Text = "Transparent";
                         break;
                    
@@ -629,11 +629,11 @@ namespace ObroRix.UserControls
             bool igCheck = false;
             switch (myPdl.Protocol)
             {
-                case PdlProtocol.Transparent:
+                case PdlProtocol.TransparentEOTtimeout:
                     myPdl.Protocol = PdlProtocol.TrimTalk;
                     break;
                 case PdlProtocol.TrimTalk:
-                    myPdl.Protocol = PdlProtocol.Transparent;
+                    myPdl.Protocol = PdlProtocol.TransparentEOTtimeout;
                     igCheck = true;
                     break;
             }
@@ -1087,6 +1087,8 @@ namespace ObroRix.UserControls
                 if (myAdl.IsConnected)
                 {
                     myAdl.CommandMode = true;
+                    myAdl.CommandModeChanged -= onADLCommandModeChanged;
+                    myAdl.StatusMessageReceived -= onADLStatusMessageReceived;
                     myAdl.CommandModeChanged += onADLCommandModeChanged;
                     myAdl.StatusMessageReceived += onADLStatusMessageReceived;
                     flg3 = true;
@@ -1100,7 +1102,7 @@ namespace ObroRix.UserControls
                 }
             } while (!flg3);
 
-            prevAdlProtocol = AdlProtocol.None;
+            prevAdlProtocol = AdlProtocol.UnKnown;
             pollAdlModem = true;
         }
 
@@ -1135,9 +1137,7 @@ namespace ObroRix.UserControls
             if (prevAdlBandwidth != myAdl.Bandwidth)
             {
                 prevAdlBandwidth = myAdl.Bandwidth;
-                // Hz25k is labelled "12.5 kHz" and every other value "25.0 kHz". The labels are
-                // the opposite of the enum names.
-                lblAdlBandwidth.Text = prevAdlBandwidth == AdlBandwidth.Hz25k ? "12.5 kHz" : "25.0 kHz";
+                lblAdlBandwidth.Text = prevAdlBandwidth == AdlBandwidth.kHz25_0 ? "25.0 kHz" : "12.5 kHz";
             }
 
             if (prevAdlProtocol != myAdl.Protocol)
@@ -1145,7 +1145,7 @@ namespace ObroRix.UserControls
                 prevAdlProtocol = myAdl.Protocol;
                 switch (prevAdlProtocol)
                 {
-                    case AdlProtocol.Transparent:
+                    case AdlProtocol.TransparentEOTtimeout:
                         lblAdlProtocol.Text = "Transparent";
                         break;
 
@@ -1164,29 +1164,31 @@ namespace ObroRix.UserControls
             }
         }
 
-        private void changeAdlProtocol()
+        private void changeAdlProtocol(bool previous = false)
         {
             bool igCheck = false;
             // Cycles Transparent, TrimTalk, Satel and back to Transparent, setting the modulation
-            // and 9600 baud each time, so both protocol buttons move in the same direction.
-            switch (myAdl.Protocol)
+            // and 9600 baud each time; "previous" starts from the next one, which lands one back.
+            AdlProtocol current = myAdl.Protocol;
+            if (previous) current = current == AdlProtocol.TransparentEOTtimeout ? AdlProtocol.TrimTalk : current == AdlProtocol.TrimTalk ? AdlProtocol.Satel : AdlProtocol.TransparentEOTtimeout;
+            switch (current)
             {
-                case AdlProtocol.Transparent:
+                case AdlProtocol.TransparentEOTtimeout:
                     myAdl.Protocol = AdlProtocol.TrimTalk;
-                    myAdl.Modulation = PdlModulation.Gfsk;
+                    myAdl.Modulation = PdlModulation.GMSK;
                     myAdl.LinkSpeed = 9600;
                     break;
                     
                 case AdlProtocol.TrimTalk:
                     myAdl.Protocol = AdlProtocol.Satel;
-                    myAdl.Modulation = PdlModulation.Bpsk;
+                    myAdl.Modulation = PdlModulation.FSK_4Level;
                     myAdl.LinkSpeed = 9600;
                     igCheck = true;
                     break;
 
                 case AdlProtocol.Satel:
-                    myAdl.Protocol = AdlProtocol.Transparent;
-                    myAdl.Modulation = PdlModulation.Gfsk;
+                    myAdl.Protocol = AdlProtocol.TransparentEOTtimeout;
+                    myAdl.Modulation = PdlModulation.GMSK;
                     myAdl.LinkSpeed = 9600;
                     igCheck = true;
                     break;
@@ -1200,7 +1202,7 @@ namespace ObroRix.UserControls
         {
             // GFSK cycles 4800, 9600, 19200. BPSK only toggles 9600 and 19200. An unknown current
             // speed restarts at 9600.
-            if (myAdl.Modulation == PdlModulation.Gfsk)
+            if (myAdl.Modulation == PdlModulation.GMSK)
             {
                 switch (myAdl.LinkSpeed)
                 {
@@ -1210,7 +1212,7 @@ namespace ObroRix.UserControls
                     default: myAdl.LinkSpeed = 9600; break;
                 }
             }
-            else if (myAdl.Modulation == PdlModulation.Bpsk)
+            else if (myAdl.Modulation == PdlModulation.FSK_4Level)
             {
                 switch (myAdl.LinkSpeed)
                 {
@@ -1227,7 +1229,7 @@ namespace ObroRix.UserControls
 
         private void changeAdlBandwidth()
         {
-            myAdl.Bandwidth = myAdl.Bandwidth == AdlBandwidth.Hz25k ? AdlBandwidth.Hz12d5k : AdlBandwidth.Hz25k;
+            myAdl.Bandwidth = myAdl.Bandwidth == AdlBandwidth.kHz25_0 ? AdlBandwidth.kHz12_5 : AdlBandwidth.kHz25_0;
         }
 
         private void onADLStatusMessageReceived(string message)
@@ -1283,7 +1285,7 @@ namespace ObroRix.UserControls
 
         private void btnAdlPreviousProtocol_Click(object sender, EventArgs e)
         {
-            changeAdlProtocol();
+            changeAdlProtocol(true);
         }
 
         private void btnAdlNextProtocol_Click(object sender, EventArgs e)

@@ -9,6 +9,7 @@ using Mivatix.Common;
 using Mivatix.Shp;
 using ObroRix.Classes;
 using ObroRix.Wizards;
+using Point = System.Drawing.Point;
 
 #endregion
 
@@ -345,7 +346,7 @@ namespace ObroRix.UserControls
             if (selectedDevice.HasRatingMap)
             {
                 sf.LineAlignment = StringAlignment.Near;
-                gr.DrawString(selectedDevice.DeviceSettings.MapName, fnt, written, rect, sf);
+                gr.DrawString(selectedDevice.DeviceSettings.Map, fnt, written, rect, sf);
                 drawLegend(gr);
                 drawShapefile(gr);
                 // The refresh timer is switched on only from here, once a device with a rating map
