@@ -1,0 +1,55 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text;
+using System.Threading;
+using System.Threading.Tasks;
+using Mivatix.Gps;
+using Xunit;
+
+namespace Tests.ObroRix
+{
+    public class ConfigScreenTests
+    {
+        // ucGpsConfig's NMEA output 2 (OrNmeaOutput): an enabled message is written to the port at
+        // the chosen rate, and the far end of the pty reads the sentence with its position.
+        [Fact]
+        public void NmeaOutputWritesEnabledSentencesToItsPort()
+        {
+            File.Delete("/dev/ttyUSB76");
+            File.Delete("/dev/ttyUSB77");
+            var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyUSB76 pty,raw,echo=0,link=/dev/ttyUSB77") { UseShellExecute = false });
+            for (int i = 0; i < 50 && !File.Exists("/dev/ttyUSB77"); i++) Thread.Sleep(50);
+            var output = new NmeaTransmitter("/dev/ttyUSB76", false) { Interval = 10, Baudrate = 38400 };
+            try
+            {
+                output.GGA.Latitude = 52.25;
+                output.GGA.Longitude = 5.5;
+                output.GGA.Altitude = 12;
+                output.EnableMessage(NmeaMessageType.GGA);
+                var text = new StringBuilder();
+                var reader = Task.Run(() =>
+                {
+                    using (var end = new FileStream("/dev/ttyUSB77", FileMode.Open, FileAccess.Read))
+                    {
+                        var buffer = new byte[256];
+                        while (!text.ToString().Contains("*")) text.Append(Encoding.ASCII.GetString(buffer, 0, end.Read(buffer, 0, buffer.Length)));
+                    }
+                });
+                for (int tow = 1; tow < 50 && !reader.IsCompleted; tow++) { output.Transmit(tow); Thread.Sleep(20); }
+
+                Assert.True(reader.Wait(5000));
+                Assert.StartsWith("$GPGGA,", text.ToString());
+                Assert.Contains(",5215.", text.ToString());
+                Assert.Contains(",00530.", text.ToString());
+            }
+            finally
+            {
+                output.Terminate();
+                output.DisableMessage(NmeaMessageType.GGA);
+                Process.Start("kill", socat.Id.ToString()).WaitForExit();
+                socat.WaitForExit(2000);
+            }
+        }
+    }
+}
