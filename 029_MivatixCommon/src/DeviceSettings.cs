@@ -67,6 +67,7 @@ namespace Mivatix.Common
         public float L;
         public float S;
         public float MinimumRadius = 5;
+        public float MaxSteeringAngle;
 
         public OffsetSettings ShallowCopy()
         {

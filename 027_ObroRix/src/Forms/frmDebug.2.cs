@@ -3,12 +3,9 @@ namespace ObroRix.Forms
     using Microsoft.Win32;
     using OpenTK.Graphics.OpenGL;
     using Mivatix.Common;
-    using Mivatix.Crs.Core;
     using Mivatix.Das;
     using Mivatix.Digi;
-    using Mivatix.Dual;
     using Mivatix.Ext;
-    using Mivatix.Ext.Web;
     using Mivatix.Gfx;
     using Mivatix.Ibs;
     using Mivatix.Mathematics;
@@ -17,8 +14,6 @@ namespace ObroRix.Forms
     using Mivatix.Scu;
     using Mivatix.Sensor;
     using Mivatix.Shp;
-    using Mivatix.Sys;
-    using Mivatix.Eldavo.Can;
     using System;
     using System.Diagnostics;
     using System.Drawing;

@@ -11,7 +11,7 @@ using Mivatix.Web;
 using Mivatix.Sensor;
 using Mivatix.Common;
 using Mivatix.Digi;
-using Mivatix.Eldavo.SteeringController;
+using static Mivatix.Eldavo.SteeringController;
 
 namespace ObroRix.Forms
 {
@@ -256,15 +256,15 @@ namespace ObroRix.Forms
                     lblScITS.Text = ibs.CommandStatus.ToString();
                     // Green marks the one expected healthy value for each field. Every other value
                     // shows red.
-                    lblScITS.ForeColor = ibs.CommandStatus == CurvatureCommandStatus.Operation ? Color.Green : Color.Red;
+                    lblScITS.ForeColor = ibs.CommandStatus == CurvatureCommandStatus.IntendedToSteer ? Color.Green : Color.Red;
                     lblScMSL.Text = msg.MechanicalSystemLockout.ToString();
-                    lblScMSL.ForeColor = msg.MechanicalSystemLockout == MechanicalSystemLockoutType.Unlocked ? Color.Green : Color.Red;
+                    lblScMSL.ForeColor = msg.MechanicalSystemLockout == MechanicalSystemLockoutType.NotActive ? Color.Green : Color.Red;
                     lblScRRCS.Text = msg.RequestResetCommand.ToString();
-                    lblScRRCS.ForeColor = msg.RequestResetCommand == RequestResetCommandStatus.None ? Color.Green : Color.Red;
+                    lblScRRCS.ForeColor = msg.RequestResetCommand == RequestResetCommandStatus.ResetNotRequired ? Color.Green : Color.Red;
                     lblScSIPS.Text = msg.SteeringInputPosition.ToString();
-                    lblScSIPS.ForeColor = msg.SteeringInputPosition == SteeringInputPositionStatus.SteeringWheel ? Color.Green : Color.Red;
+                    lblScSIPS.ForeColor = msg.SteeringInputPosition == SteeringInputPositionStatus.CorrectPosition ? Color.Green : Color.Red;
                     lblScSSR.Text = msg.SteeringSystemReadiness.ToString();
-                    lblScSSR.ForeColor = msg.SteeringSystemReadiness == SteeringSystemReadinessType.SystemReadyToSteer ? Color.Green : Color.Red;
+                    lblScSSR.ForeColor = msg.SteeringSystemReadiness == SteeringSystemReadinessType.SystemIsReady ? Color.Green : Color.Red;
 
                     // The run LED drives both the check state and the colour, which is green when
                     // lit and black otherwise.
