@@ -399,11 +399,11 @@ namespace ObroRix.Forms
       this.label166.Name = "label166";
       this.label166.Size = new Size(64, 16);
       this.label166.Text = "-";
-      this.label165.Location = new Point(184, 136);
+      this.label165.Location = new Point(184, 120);
       this.label165.Name = "label165";
       this.label165.Size = new Size(48, 16);
       this.label165.Text = "-";
-      this.label167.Location = new Point(184, 152);
+      this.label167.Location = new Point(184, 136);
       this.label167.Name = "label167";
       this.label167.Size = new Size(48, 16);
       this.label167.Text = "-";
