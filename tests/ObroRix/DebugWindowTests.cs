@@ -1,0 +1,48 @@
+using System;
+using System.Reflection;
+using System.Windows.Forms;
+using Mivatix.Common;
+using Mivatix.Das;
+using ObroRix;
+using ObroRix.Classes;
+using ObroRix.Forms;
+using Xunit;
+
+namespace Tests.ObroRix
+{
+    public class DebugWindowTests
+    {
+        // frmDebug binds the main steering by its guidance type when it loads; its O key raises
+        // that steering's gain amplifier by 0.05, which the Tuning tab then shows.
+        [Fact]
+        public void GainKeyReachesTheWheelSteering()
+        {
+            var c = new Controller();
+            c.OrSettings = new SettingsController { ActiveMachine = new MachineSettings() };
+            c.OrSettings.ActiveMachine.Guidance.Main = GuidanceType.WheelSteering;
+            c.OrSettings.ActiveMachine.Steer.controllerCfg.Parameters.Add(new ControllerSettings.Set { Speed = 2, PGain = 1 });
+            c.OrDAC = new DasController(BoardType.Ax10410);
+            c.OrVehicles = new VehicleController(c.OrSettings.ActiveMachine);
+            c.OrExternalEvents = new ExternalEventController(c.OrSettings.ActiveMachine.ExtEvents);
+            c.OrNavigation = new NavigationController(c);
+            c.OrNavigation.Initialize();
+            var ws = (Mivatix.Nav.WheelSteering)c.OrNavigation.Main;
+            float amplifier = ws.PID.Gain_Amplifier;
+
+            using (var f = new frmDebug(c))
+            {
+                Call(f, "frmDebug_Load", f, EventArgs.Empty);
+                Call(f, "frmDebug_KeyDown", f, new KeyEventArgs(Keys.O));
+                Assert.Equal(amplifier + 0.05f, ws.PID.Gain_Amplifier, 4);
+                Call(f, "updateStatus_Tuning");
+                var lblGain = (Label)typeof(frmDebug).GetField("lblGain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Assert.Equal(string.Format("{0:F2} x {1:F2} = {2:F2}", ws.PID.Gain, ws.PID.Gain_Amplifier, ws.PID.Gain * ws.PID.Gain_Amplifier), lblGain.Text);
+            }
+        }
+
+        static void Call(frmDebug f, string name, params object[] args)
+        {
+            typeof(frmDebug).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
+        }
+    }
+}
