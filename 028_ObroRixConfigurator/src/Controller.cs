@@ -11,7 +11,6 @@ using ObroRix.Configurator.Wizards;
 using Mivatix.Common;
 using Mivatix.Gps;
 using Mivatix.Das;
-using ObroRix.Classes;
 using ObroRix.Configurator.Classes;
 using System.IO;
 
@@ -75,6 +74,14 @@ namespace ObroRix.Configurator
                 }
                 return resourceManagerHandle;
             }
+        }
+
+        /// <summary>
+        /// Version of the Configurator assembly, shown in the main window's title.
+        /// </summary>
+        public static Version Version
+        {
+            get { return Assembly.GetExecutingAssembly().GetName().Version; }
         }
 
         public void Start()

@@ -6,10 +6,7 @@ using System.Xml.Serialization;
 using System.Windows.Forms;
 using Mivatix.Shp;
 using Mivatix.Crs;
-using Mivatix.GPS;
-using Mivatix.DAS;
 using Mivatix.Common;
-using ObroRix.Configurator.Dialogs;
 
 namespace ObroRix.Configurator.Classes
 {

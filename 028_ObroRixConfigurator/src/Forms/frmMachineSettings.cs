@@ -118,14 +118,14 @@ namespace ObroRix.Configurator.Forms
                 ucSideShift1.Location = new System.Drawing.Point(0, 0);
                 ucSideShift1.Size = tpSideShift.Size;
                 // Side shift shows when either the Main or the Aux guidance type is side shift.
-                ucSideShift1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShift || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShift);
+                ucSideShift1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShift || appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CenterShiftCan || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShift || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.CenterShiftCan);
             }
             if (tpSchijf.Visible)
             {
                 ucDisk1.Location = new System.Drawing.Point(0, 0);
                 ucDisk1.Size = tpSchijf.Size;
                 // The disc control depends on the Aux type only.
-                ucDisk1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk);
+                ucDisk1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.DiskCan);
             }
             if (tpTracks.Visible)
             {
@@ -158,9 +158,9 @@ namespace ObroRix.Configurator.Forms
                 ucOnlandPlough1.Size = tpPloeg.Size;
                 
                 // ucPlough1 is shown only for a Main type of tePlough.
-                ucPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough);
+                ucPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough || appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough);
                 // ucOnlandPlough1 is shown only for an Aux type of teOnlandPlough.
-                ucOnlandPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPlough);
+                ucOnlandPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPlough || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughCan);
             }
         }
         #endregion
@@ -367,7 +367,7 @@ namespace ObroRix.Configurator.Forms
         {
             // The disk control group in the control tab shows for an Aux type of teDisc, or for a
             // Main type of teVariableRateControl.
-            ucControl1.grpDiskControl.Visible = appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk ||
+            ucControl1.grpDiskControl.Visible = appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.DiskCan ||
                                                     appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering;
         }
         #endregion

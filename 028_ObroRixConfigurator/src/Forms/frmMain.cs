@@ -11,7 +11,6 @@ namespace ObroRix.Configurator.Forms
 
     using Mivatix;
 
-    using ObroRix.Classes;
     using ObroRix.Configurator.Wizards;
 
     public partial class frmMain : System.Windows.Forms.Form

@@ -9,7 +9,6 @@ using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Field;
 using Mivatix.Kml;
-using ObroRix.Classes;
 using DateTime = System.DateTime;
 
 namespace ObroRix.Configurator.Forms

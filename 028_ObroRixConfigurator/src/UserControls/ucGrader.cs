@@ -2,13 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Mivatix.DAC;
 using Mivatix.Nav;
 using Mivatix.Can;
-using Mivatix.Can.Stu;
 using ObroRix.Configurator.Components;
 using ObroRix.Configurator.Forms;
-using ObroRix.Control;
 
 namespace ObroRix.Configurator.UserControls
 {

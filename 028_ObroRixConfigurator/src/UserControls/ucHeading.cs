@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 using System.Globalization;
 
-using Mivatix.Device;
 using ObroRix.Configurator.Forms;
 
 using Mivatix.Common;
-using Mivatix.Utility;
 
 namespace ObroRix.Configurator.UserControls
 {

@@ -8,8 +8,6 @@ namespace ObroRix.Configurator.UserControls
 
 	using Mivatix.Common;
 
-	using ObroRix.Common;
-	using ObroRix.VirtualMachine;
 		
 	/// <summary>
 	/// Settings tab for the main and auxiliary INS. Controls are filled from the active machine by

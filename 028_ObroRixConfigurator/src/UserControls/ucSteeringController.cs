@@ -1,9 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using ObroRix.Comm;
-using ObroRix.Config;
-using ObroRix.Message;
-using ObroRix.Devices.Manifold;
 
 namespace ObroRix.Configurator.UserControls
 {
