@@ -26,7 +26,7 @@ namespace Mivatix.Common
         public bool AscLog;
         public bool BinLog;
         public int BinLogMessages;
-        public int BinLogInterval = 1;
+        public int BinLogInterval = 1000;
 
         /// <summary>
         /// The SIM cards of the cellular router, as the user entered them.
@@ -48,7 +48,7 @@ namespace Mivatix.Common
         public bool PvtModeFilter;
         public bool OutlierDetection;
         public int MaxDiffAge = 30;
-        public int BaselineWarning;
+        public int BaselineWarning = 10;
         public bool LogToFile;
         public bool DiagnosticLogging;
         public bool HasRadio;

@@ -349,17 +349,17 @@ namespace ObroRix.Configurator.Forms
             // The case numbers are the item positions set in frmADLConfig_Load.
             switch (cmbProtocol.SelectedIndex)
             {
-                case 0: myADL.Protocol = AdlProtocol.TransparentWithTimeout; break;
-                case 1: myADL.Protocol = AdlProtocol.TransparentWithEOT; break;
+                case 0: myADL.Protocol = AdlProtocol.TransparentEOTtimeout; break;
+                case 1: myADL.Protocol = AdlProtocol.TransparentEOTcharacter; break;
                 case 2: myADL.Protocol = AdlProtocol.Packet; break;
                 case 3: myADL.Protocol = AdlProtocol.Digipeater; break;
-                case 4: myADL.Protocol = AdlProtocol.FastAsync; break;
+                case 4: myADL.Protocol = AdlProtocol.FastAsynchronous; break;
                 case 5: myADL.Protocol = AdlProtocol.TrimMarkII; break;
                 case 6: myADL.Protocol = AdlProtocol.TrimTalk; break;
                 case 7: myADL.Protocol = AdlProtocol.Satel; break;
                 case 8: myADL.Protocol = AdlProtocol.TT450S; break;
                 case 9: myADL.Protocol = AdlProtocol.TrimMarkIII; break;
-                case 10: myADL.Protocol = AdlProtocol.FsTransparent; break;
+                case 10: myADL.Protocol = AdlProtocol.TransparentFST; break;
             }
         }
         private void cmbFEC_SelectedIndexChanged(object sender,System.EventArgs e)
@@ -384,16 +384,16 @@ namespace ObroRix.Configurator.Forms
         {
             switch (cmbModulation.SelectedIndex)
             {
-                case 0: myADL.Modulation = PdlModulation.Gmsk; break;
-                case 1: myADL.Modulation = PdlModulation.FourLevelFsk; break;
+                case 0: myADL.Modulation = PdlModulation.GMSK; break;
+                case 1: myADL.Modulation = PdlModulation.FSK_4Level; break;
             }
         }
         private void cmbBandwidth_SelectedIndexChanged(object sender,System.EventArgs e)
         {
             switch(cmbBandwidth.SelectedIndex)
             {
-                case 0: myADL.Bandwidth = AdlBandwidth.Narrow; break;
-                case 1: myADL.Bandwidth = AdlBandwidth.Wide; break;
+                case 0: myADL.Bandwidth = AdlBandwidth.kHz12_5; break;
+                case 1: myADL.Bandwidth = AdlBandwidth.kHz25_0; break;
             }
         }
         private void cmbScrambling_SelectedIndexChanged(object sender,System.EventArgs e)

@@ -319,47 +319,47 @@ namespace ObroRix.Configurator.Forms
 				// chkSbfProcInfo is not read here.
 				if (!ProcInfo)	// Always
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_PROCESSINFO);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.ProcInfo);
 					ProcInfo = true;
 				}
 				if (!Sensor)	// Always
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_SENSORS);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SysInfo);
 					Sensor = true;
 				}
 				if (!Veypos)	// Always
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_VEHPOSITION);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.GpsInfo);
 					Veypos = true;
 				}
 				if (!Att)		// Always
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_ATTITUDE);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Time);
 					Att = true;
 				}
 				if ((chkSbfPos.Checked) && (!Pos))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_VEHPOSITIONMAIN);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.VehPos);
 					Pos = true;
 				}
 				if ((chkSbfCtrlOut.Checked) && (!CtrlOut))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_CTRLOUTPUTMAIN);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.CtrlOutput);
 					CtrlOut = true;
 				}
 				if ((chkSbfAI.Checked) && (!AI))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_ANALOGIN);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.AnalogIn);
 					AI = true;
 				}
 				if ((chkSbfAtt.Checked) && (!AttMain))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_ATTITUDEMAIN);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Attitude);
 					AttMain = true;
 				}
 				if ((chkSbfImuSensors.Checked) && (!ImuSensors))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SBF_IMUSENSORS);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.ImuSensors);
 					ImuSensors = true;
 				}
 				
@@ -394,27 +394,27 @@ namespace ObroRix.Configurator.Forms
 			{
 				if ((chkIbsPVTGeo.Checked) && (!PVTGeo))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.IBS_PVTGEO);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Ibs_PvtLLA);
 					PVTGeo = true;
 				}
 				if ((chkIbsPVTCar.Checked) && (!PVTCar))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.IBS_PVTCAR);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Ibs_PvtXYZ);
 					PVTCar = true;
 				}
 				if ((chkIbsNav.Checked) && (!Navi))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.IBS_NAVIGATION);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Ibs_Nav);
 					Navi = true;
 				}
 				if ((chkIbsSwath.Checked) && (!Swath))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.IBS_SWATH);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Ibs_Swath);
 					Swath = true;
 				}
 				if ((chkIbsCtrl.Checked) && (!Ctrl))
 				{
-					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.IBS_CONTROLSTATE);
+					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Ibs_Ctrl);
 					Ctrl = true;
 				}
 				

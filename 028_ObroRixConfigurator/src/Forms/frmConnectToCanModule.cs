@@ -14,6 +14,17 @@ namespace ObroRix.Configurator.Forms
         private const byte OP_Scan = 255;
 
         /// <summary>
+        /// The check a caller asks for; the values are the OP_ constants.
+        /// </summary>
+        public enum CanFunction : byte
+        {
+            SteeringController = OP_TSC,
+            SideShiftController = OP_SSSC,
+            OnlandPloughController = OP_OSPSC,
+            Scan = OP_Scan
+        }
+
+        /// <summary>
         /// Mode selects which check sequence worker_DoWork runs; OP_Scan also hides the OK button
         /// and makes the form close itself once done.
         /// </summary>
@@ -42,13 +53,13 @@ namespace ObroRix.Configurator.Forms
         /// modus is expected to be one of the OP_ constants; any other value shows dashes and
         /// finishes at once.
         /// </summary>
-        public frmConnectToCanModule(Controller controller, byte modus)
+        public frmConnectToCanModule(Controller controller, CanFunction modus)
         {
             InitializeComponent();
 
             appController = controller;
 
-            opMode = modus;
+            opMode = (byte)modus;
 
             // In scan mode nobody confirms the result, so refreshStatus closes the form instead of
             // waiting for OK.

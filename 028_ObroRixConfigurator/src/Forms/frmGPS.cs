@@ -794,10 +794,10 @@ namespace ObroRix.Configurator.Forms
 			// outside 0 to 3 leaves the previous value.
 			switch (cmbAntenneConfig.SelectedIndex)
 			{
-				case 0: selectedChannelConfig = ChannelConfiguration.SingleAntenna; break;
-				case 1: selectedChannelConfig = ChannelConfiguration.HeadingDualAntenna; break;
-				case 2: selectedChannelConfig = ChannelConfiguration.AttitudeDualAntenna; break;
-				case 3: selectedChannelConfig = ChannelConfiguration.HeadingAttitudeDualAntenna; break;
+				case 0: selectedChannelConfig = ChannelConfiguration.DualFreq; break;
+				case 1: selectedChannelConfig = ChannelConfiguration.HeadingDF; break;
+				case 2: selectedChannelConfig = ChannelConfiguration.AttitudeDF; break;
+				case 3: selectedChannelConfig = ChannelConfiguration.HeadingAllDF; break;
 			}
 		}
 

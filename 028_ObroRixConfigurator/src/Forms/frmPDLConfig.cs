@@ -515,11 +515,11 @@ namespace ObroRix.Configurator.Forms
 		private void cmbProtocol_SelectedIndexChanged(object sender, System.EventArgs e)
 			{
 			switch(cmbProtocol.SelectedIndex)
-			{case 0: PDL.Protocol = PdlProtocol.Transparent1; break;
-			 case 1: PDL.Protocol = PdlProtocol.Transparent2; break;
+			{case 0: PDL.Protocol = PdlProtocol.TransparentEOTtimeout; break;
+			 case 1: PDL.Protocol = PdlProtocol.TransparentEOTcharacter; break;
 			 case 2: PDL.Protocol = PdlProtocol.Packet; break;
 			 case 3: PDL.Protocol = PdlProtocol.Digipeater; break;
-			 case 4: PDL.Protocol = PdlProtocol.FastAsync; break;
+			 case 4: PDL.Protocol = PdlProtocol.FastAsynchronous; break;
 			 case 5: PDL.Protocol = PdlProtocol.TrimMark; break;
 			 case 6: PDL.Protocol = PdlProtocol.TrimTalk; break;}
 		}
@@ -551,7 +551,7 @@ namespace ObroRix.Configurator.Forms
 		{
 			switch(cmbModulation.SelectedIndex)
 			{case 0: PDL.Modulation = PdlModulation.GMSK; break;
-			 case 1: PDL.Modulation = PdlModulation.FourLevelFsk; break;
+			 case 1: PDL.Modulation = PdlModulation.FSK_4Level; break;
 			}
 		}
 		#endregion

@@ -831,7 +831,7 @@ namespace ObroRix.Configurator.Forms
             double lat = p.Box[1] + (p.Box[3] - p.Box[1]) / 2;
             double lon = p.Box[0] + (p.Box[2] - p.Box[0]) / 2;
 
-            datum0.FromRadians(lat * CrsDefs.DEG2RAD, lon * CrsDefs.DEG2RAD, 0);
+            datum0.FromRadians(lat * Constants.DEG2RAD, lon * Constants.DEG2RAD, 0);
             CoordinateConverter cc = new CoordinateConverter(CoordinateType.LTP);
             cc.SetTangentPlane(datum0);
 
@@ -843,7 +843,7 @@ namespace ObroRix.Configurator.Forms
             {
                 // Each vertex is projected onto the plane that touches the earth at the centre,
                 // which gives local metres.
-                datum0.FromRadians(p.Points[i].Y * CrsDefs.DEG2RAD, p.Points[i].X * CrsDefs.DEG2RAD, 0);
+                datum0.FromRadians(p.Points[i].Y * Constants.DEG2RAD, p.Points[i].X * Constants.DEG2RAD, 0);
                 cart[i] = cc.Convert(datum0);
             }
 

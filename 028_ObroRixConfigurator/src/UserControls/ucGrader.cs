@@ -298,7 +298,7 @@ namespace ObroRix.Configurator.UserControls
                 tmrUpdate.Enabled = true;
                 // The CAN setting is read again each time the panel is shown, because it comes
                 // from the guidance settings on another panel.
-                steering.Settings.UseCanModule = (appController.orSettings.ActiveMachine.Guidance.Main == Guidance.Can) ? true : false;
+                steering.Settings.UseCanModule = (appController.orSettings.ActiveMachine.Guidance.Main == Mivatix.Common.GuidanceType.DrainDiggerCan) ? true : false;
 
                 if (steering.Settings.UseCanModule)
                 {
@@ -326,7 +326,7 @@ namespace ObroRix.Configurator.UserControls
 
         private void btnConnectToStu_Click(object sender, EventArgs e)
         {
-            frmConnectToCanModule frm = new frmConnectToCanModule(this.appController, StuDeviceType.Grader);
+            frmConnectToCanModule frm = new frmConnectToCanModule(this.appController, frmConnectToCanModule.CanFunction.SteeringController);
             frm.ShowDialog(this.ParentForm);
 
             // After the dialog closes, the steering takes over the CAN device only when one was

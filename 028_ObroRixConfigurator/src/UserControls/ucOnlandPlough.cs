@@ -251,7 +251,7 @@ namespace ObroRix.Configurator.UserControls
 		{
 			// ShowDialog blocks until the form closes, so the CAN state below is read after the
 			// connection attempt.
-			Forms.frmConnectToCanModule form = new Forms.frmConnectToCanModule(appController, CanModuleType.OnlandPlough);
+			Forms.frmConnectToCanModule form = new Forms.frmConnectToCanModule(appController, Forms.frmConnectToCanModule.CanFunction.OnlandPloughController);
 			form.ShowDialog(this.ParentForm);
 			// myINC is handed over only when a plough controller was found. Otherwise the steering
 			// object keeps its previous value.

@@ -1,0 +1,15 @@
+#!/usr/bin/env bash
+# Starts the Configurator with the sample machine "Sample" and the CAN bus stand-in (with its steering ECU).
+# Settings live in a root of their own (028_ObroRixConfigurator/run, copied from 027_ObroRix/settings on first start).
+# Uses the user's display, or Xvfb when there is none.
+set -euo pipefail
+cd "$(dirname "$0")/.."
+export MIVATIX_ROOT="$PWD/028_ObroRixConfigurator/run" MONO_IOMAP=all
+[ -d "$MIVATIX_ROOT/MIVATIX" ] || { mkdir -p "$MIVATIX_ROOT"; cp -r 027_ObroRix/settings/MIVATIX "$MIVATIX_ROOT/"; }
+bash stubs/axdrv32/build.sh
+dotnet build ObroRix.sln -nologo -v q
+mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu &
+bus=$!
+trap 'kill $bus' EXIT
+exe=028_ObroRixConfigurator/bin/Debug/net48/ObroRixConfigurator.exe
+if [ -n "${DISPLAY:-}" ]; then mono "$exe" -m Sample; else xvfb-run -a -s "-screen 0 1024x768x24" mono "$exe" -m Sample; fi
