@@ -43,7 +43,7 @@ namespace Tests.Gps
         public void NmeaSimulatorDecodesPositionSpeedFixModeAndTimeFromItsPort()
         {
             var socat = PtyPair(70);
-            var gps = new NmeaSimulator { Port = "/dev/ttyUSB70" };
+            var gps = new Mivatix.Gps.NmeaSimulator { Port = "/dev/ttyUSB70" };
             try
             {
                 gps.Connect();
@@ -90,7 +90,7 @@ namespace Tests.Gps
             listener.Start();
             new Thread(() => caster.Serve(listener)) { IsBackground = true }.Start();
             Process gpsPty = PtyPair(72), correctionPty = PtyPair(74);
-            var gps = new NmeaSimulator { Port = "/dev/ttyUSB72" };
+            var gps = new Mivatix.Gps.NmeaSimulator { Port = "/dev/ttyUSB72" };
             var end = new SerialPort("/dev/ttyUSB75") { ReadTimeout = 5000 };
             NTRIP ntrip = null;
             try
