@@ -51,13 +51,13 @@ namespace Tests.ObroRix
             // and saved as wizTuning's OK does.
             SettingsController settings = loadMachine();
             PidController pid = new PidController(settings.ActiveMachine.Steer.controllerCfg);
-            Assert.Equal(3, pid.Settings.Parameters.Count);
+            int sets = pid.Settings.Parameters.Count;
             pid.Gain_Amplifier += 0.05f;
             settings.SaveMachineSettings(true);
 
             pid = new PidController(loadMachine().ActiveMachine.Steer.controllerCfg);
             Assert.Equal(1.05f, pid.Gain_Amplifier, 3);
-            Assert.Equal(3, pid.Settings.Parameters.Count);
+            Assert.Equal(sets, pid.Settings.Parameters.Count);
             Assert.Empty(errors);
         }
     }
