@@ -12,7 +12,7 @@ namespace Tests.ObroRix
     /// through the classes they call, on a copy of the sample settings of 027_ObroRix.
     /// </summary>
     [Collection("MIVATIX_ROOT")]
-    public class TuningTests : IDisposable
+    public partial class TuningTests : IDisposable
     {
         readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_tun_" + Guid.NewGuid().ToString("N"));
         readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
