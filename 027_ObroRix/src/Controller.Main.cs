@@ -106,7 +106,6 @@ namespace ObroRix
             OrExternalEvents.ExternalAuxGoEvent += mainForm.OnExternalAuxGoEvent;
             OrExternalEvents.OperationModeEvent += mainForm.OnOperationModeEvent;
             OrExternalEvents.OperatorSeatEvent += mainForm.OnOperatorSeatEvent;
-            OrDAC.EmergencyStopDetection += mainForm.OnEmergencyStopDetection;
             mainForm.Show();
         }
 
