@@ -12,7 +12,7 @@ using Mivatix.Eldavo;
 using Mivatix.Lfi;
 using Mivatix.Kml;
 using Mivatix.Ice;
-using Mivatix.GPS;
+using Mivatix.Gps;
 using Mivatix.Cov;
 using Mivatix.Crs;
 
@@ -102,7 +102,7 @@ namespace ObroRix.UserControls
 			yaw = (float)(yaw * (180.0 / Math.PI));
 
 			Geodetic geo = appController.OrCrs.InverseTangentPlane(drp);
-			PointF pt = coverageMap.GetMapCoordinate(geo);
+			System.Drawing.PointF pt = coverageMap.GetMapCoordinate(geo);
 			// After moving the origin to the vehicle position, the arrow is drawn 16 pixels up and
 			// left of it.
 			e.Graphics.TranslateTransform(pt.X, pt.Y);

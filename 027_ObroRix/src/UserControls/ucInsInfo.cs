@@ -1617,7 +1617,7 @@ namespace ObroRix.UserControls {
       // by writing their current orientation parameter back to them, so that path needs the
       // orientation to be known already.
       if (s.CompareTo(new Version(0, 3, 0)) >= 0) {
-        msg = imu.RequestReset(DynamIQ.ResetType.Partial);
+        msg = imu.RequestReset(DynamIQ.ResetType.Soft);
         appController.OrIBS.myIsoBus.Send(msg);
       } else {
         int orientation = imu.DeviceOrientation;
@@ -1708,7 +1708,7 @@ namespace ObroRix.UserControls {
             lblImuYawCorrection.Text = appController.DisplayNumericValue(yawCorrection, "");
           }
           catch (Exception) {
-            String msg = String.Format("Failed to get parameter {0} from DynamIQ", DynamIQ.ParameterId.OffsetBoresightAngle);
+            String msg = String.Format("Failed to get parameter {0} from DynamIQ", DynamIQ.ParameterId.GzCorrectionFactor);
             appController.OrDebug.Write(msg, EntryType.Warning, EntryId.Ibs);
           }
         }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 using System.Xml;
 using System.Globalization;
-using Mivatix.Ext.ThreadSafe;
 using Mivatix.Crs;
 using Mivatix.Web;
 using Mivatix.Common;
