@@ -1,0 +1,58 @@
+using System.Linq;
+using System.Threading;
+using CanBus;
+using Mivatix.Can;
+using Mivatix.Can.Resources.SocketCAN;
+using Mivatix.Crs;
+using Mivatix.Ibs;
+using ObroRix.Classes;
+using ObroRix.UserControls;
+using Xunit;
+
+public class InfoScreenTests
+{
+    [Fact]
+    public void WorkRegisterCountsAreaAndDistanceOfATrackAndResetsOneRegister()
+    {
+        WorkRecorderCollection registers = new WorkRecorderCollection();
+        registers.Update(new Cartesian(0, 0), 2f, 3f);
+        registers.Pauzed = false; // the implement starts working at (0,0)
+        registers.Update(new Cartesian(30, 40), 2f, 3f);
+        registers.Pauzed = true; // 50 m driven with 3 m width
+
+        Assert.Equal(150f, registers[0].TotalArea, 3);
+        Assert.Equal(50f, registers[0].TotalDistance, 3);
+        registers.Reset(1);
+        Assert.Equal(new[] { 150f, 0f }, new[] { registers[0].TotalArea, registers[1].TotalArea });
+    }
+
+    [Fact]
+    public void CanPageListsTheDevicesThatClaimedAnAddressOnTheBus()
+    {
+        VirtualCanBus bus = new VirtualCanBus(29536);
+        bus.Start();
+        try
+        {
+            MivatixSocketCan canA = new MivatixSocketCan(), canB = new MivatixSocketCan();
+            canA.Initialize(1, 250000, FrameType.EXTENDED);
+            canB.Initialize(1, 250000, FrameType.EXTENDED);
+            IbsNetworkManagement terminal = new IbsNetworkManagement(canA), other = new IbsNetworkManagement(canB);
+            Thread.Sleep(700); // the managers subscribe to received frames after 500 ms
+            IbsDevice own = new IbsDevice(new IbsNAME { ManufacturerCode = MC.NAVTRONICS, IndustryGroup = IG.GLOBAL, Function = 23, IdentityNumber = 1, SelfConfigurableAddress = true }, 0x1C, terminal) { Label = "TNC" };
+            IbsDevice ecu = new IbsDevice(new IbsNAME { ManufacturerCode = MC.NAVTRONICS, IndustryGroup = IG.GLOBAL, Function = 16, IdentityNumber = 2, SelfConfigurableAddress = true }, 0x13, other);
+            own.Connect();
+            ecu.Connect();
+
+            Assert.True(SpinWait.SpinUntil(() => own.Online && terminal.BusDevices.Any(d => d.SourceAddress == 0x13), 10000));
+            string[][] rows = ucCanInfo.DeviceRows(terminal).ToArray();
+            Assert.Contains(rows, r => r[0] == "0x1C" && r[1] == "TNC" && r[3] == "Online");
+            Assert.Contains(rows, r => r[0] == "0x13" && r[2] == "NAVTRONICS");
+            terminal.Dispose(); other.Dispose();
+            canA.Terminate(); canB.Terminate();
+        }
+        finally
+        {
+            bus.Stop();
+        }
+    }
+}
