@@ -10,8 +10,8 @@ using static Mivatix.Common.SettingsErrorHandler;
 using Mivatix.Ext;
 using Mivatix.Dbg;
 
-using ObroRix.PresentationLayer;
-using ObroRix.Wizards.wizDeviceOffsets;
+using ObroRix.Wizards;
+using static ObroRix.Wizards.wizDeviceOffsets;
 
 namespace ObroRix.UserControls {
 	/// <summary>
