@@ -101,8 +101,7 @@ namespace Tests.Nav
 
                 ws.Disengage();
                 Assert.False(ws.Engaged);
-                Thread.Sleep(200);
-                Assert.Equal("AO 0 0", ao());
+                Assert.True(SpinWait.SpinUntil(() => ao() == "AO 0 0", 3000), ao());
             }
             finally
             {
