@@ -112,9 +112,7 @@ namespace ObroRix.Configurator.Wizards
             deviceNames[(int)SupportedEcus.SCU_ACTUATORBOX] = "SCU_ABX";
             deviceNames[(int)SupportedEcus.SCU_SWITCHBOX] = "SCU_SBX";
             deviceNames[(int)SupportedEcus.STU_PLOUGH_LEMKEN] = "STU_PLOUGH_LEMKEN";
-            // STU_ONLAND_PLOUGH gets no entry and stays null. The name check only indexes entries
-            // below EMPTY, so an onland plough selection is compared against null and can never
-            // pass.
+            deviceNames[(int)SupportedEcus.STU_ONLAND_PLOUGH] = "STU_ONLAND_PLOUGH";
             deviceNames[(int)SupportedEcus.EMPTY] = "";
 
             // watchdog
