@@ -655,9 +655,9 @@ namespace ObroRix.Classes
 			// by the vehicle yaw.
 			if (MeasurementOffset != 0)
 			{
-				Crs.Cartesian cP = new Crs.Cartesian(p.X, p.Y);
-				Crs.Cartesian c = new Crs.Cartesian(MeasurementOffset, 0);
-				Crs.Cartesian offset = CrsDefs.Transform(cP, c, 0, -GLPos_Main.orientation.Z);
+				Cartesian cP = new Cartesian(p.X, p.Y);
+				Cartesian c = new Cartesian(MeasurementOffset, 0);
+				Cartesian offset = CrsDefs.Transform(cP, c, 0, -GLPos_Main.orientation.Z);
                 p.X = (float)offset.X;
                 p.Y = (float)offset.Y;
 			}
@@ -3223,7 +3223,7 @@ namespace ObroRix.Classes
         #endregion
 
         #region mouse control
-        public void SetLaserMarker(Crs.Cartesian location, float orientation, float slope1, float slope2)
+        public void SetLaserMarker(Cartesian location, float orientation, float slope1, float slope2)
 		{
             laserOrientation = (float)(orientation * 57.29577951308232);
             laserLocation.X = (float)location.X;
@@ -3283,7 +3283,7 @@ namespace ObroRix.Classes
 				if (i != 0) LaserMarker.Add(marker);
             }
 		}
-		public void SetLaserMarker2(Crs.Cartesian location, float orientation, float slope)
+		public void SetLaserMarker2(Cartesian location, float orientation, float slope)
 		{
             laserOrientation = (float)(orientation * 57.29577951308232);
             laserLocation.X = (float)location.X;

@@ -2,13 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
-using Mivatix.DAC;
 using Mivatix.Nav;
 using Mivatix.Can;
-using Mivatix.Can.Stu;
 using ObroRix.Configurator.Components;
 using ObroRix.Configurator.Forms;
-using ObroRix.Control;
 
 namespace ObroRix.Configurator.UserControls
 {
@@ -301,7 +298,7 @@ namespace ObroRix.Configurator.UserControls
                 tmrUpdate.Enabled = true;
                 // The CAN setting is read again each time the panel is shown, because it comes
                 // from the guidance settings on another panel.
-                steering.Settings.UseCanModule = (appController.orSettings.ActiveMachine.Guidance.Main == Guidance.Can) ? true : false;
+                steering.Settings.UseCanModule = (appController.orSettings.ActiveMachine.Guidance.Main == Mivatix.Common.GuidanceType.DrainDiggerCan) ? true : false;
 
                 if (steering.Settings.UseCanModule)
                 {
@@ -329,7 +326,7 @@ namespace ObroRix.Configurator.UserControls
 
         private void btnConnectToStu_Click(object sender, EventArgs e)
         {
-            frmConnectToCanModule frm = new frmConnectToCanModule(this.appController, StuDeviceType.Grader);
+            frmConnectToCanModule frm = new frmConnectToCanModule(this.appController, frmConnectToCanModule.CanFunction.SteeringController);
             frm.ShowDialog(this.ParentForm);
 
             // After the dialog closes, the steering takes over the CAN device only when one was
