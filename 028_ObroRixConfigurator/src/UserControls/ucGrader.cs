@@ -331,7 +331,7 @@ namespace ObroRix.Configurator.UserControls
 
             // After the dialog closes, the steering takes over the CAN device only when one was
             // found.
-            if (appController.OrCAN.HasSideShiftController)
+            if (appController.OrCAN.HasImplementController)
             {
                 steering.myINC = appController.OrCAN.myINC;
             }

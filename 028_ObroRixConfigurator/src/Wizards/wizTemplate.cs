@@ -65,6 +65,8 @@ namespace ObroRix.Configurator.Wizards
         {
             Text = title;
             PageCount = splitContainer1.Panel1.Controls.Count;
+            // The designer spreads the pages over the panel; they are shown one at a time in its corner.
+            foreach (Control page in splitContainer1.Panel1.Controls) page.Location = new Point(3, 12);
             EnableConfirmButton = false;
         }
 
