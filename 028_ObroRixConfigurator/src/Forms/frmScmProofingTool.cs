@@ -62,6 +62,20 @@ namespace ObroRix.Configurator.Forms
         private void tmrSend_Tick(object sender, EventArgs e)
         {
             if (!port.IsOpen) return;
+            try
+            {
+                exchange();
+            }
+            catch (Exception ex)
+            {
+                // A port that went away (or an SCM that stopped reading) ends the proof.
+                tmrSend.Stop();
+                txtLog.AppendText(ex.Message + Environment.NewLine);
+            }
+        }
+
+        private void exchange()
+        {
             byte[] gps = new GpsStatusMsg { GpsMode = 4, NumberOfSatellites = 12 }.Write(ScmMessageIds.GpsStatus);
             byte[] status = new ObroRixStatusMsg { MainPositionFix = true, InField = true }.Write(ScmMessageIds.ObroRixStatus);
             port.Write(gps, 0, gps.Length);
