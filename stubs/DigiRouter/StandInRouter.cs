@@ -2,7 +2,8 @@
 // requests the code POSTs to http://127.0.0.1:<port>/UE/rci: first a 401 with a Basic WWW-Authenticate challenge,
 // then, with the right credentials, <rci_reply> documents for query_state (mobile_stats, ppp_stats, device_info),
 // query_setting and set_setting (mobile, mobileppp of both SIMs, kept in memory: what is set is read back) and reboot.
-// Start: mono DigiRouter.exe [port] (login root, password "<device-password>" as 027 sends);
+// Start: mono DigiRouter.exe [port [password]] (login root, password "<device-password>" as 027 sends; 028's
+// frmDigiConfig sends "<modem-password>");
 // MIVATIX_DIGI_ROUTER=127.0.0.1:<port> points GeoConnect3G at it.
 using System;
 using System.IO;
@@ -129,7 +130,7 @@ namespace DigiRouter
 
         static void Main(string[] args)
         {
-            var router = new StandInRouter(args.Length > 0 ? int.Parse(args[0]) : 29580, "root", "<device-password>");
+            var router = new StandInRouter(args.Length > 0 ? int.Parse(args[0]) : 29580, "root", args.Length > 1 ? args[1] : "<device-password>");
             router.Start();
             Console.WriteLine("Digi router stand-in on 127.0.0.1, RCI at /UE/rci");
             Thread.Sleep(Timeout.Infinite);
