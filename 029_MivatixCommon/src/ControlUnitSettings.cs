@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Xml.Serialization;
 
 namespace Mivatix.Common
 {
@@ -37,9 +38,9 @@ namespace Mivatix.Common
         public bool HasAutoCenter;
         public bool HasManualReleaseCenter;
         public float MinLeft;
-        public float MaxLeft = 100;
+        public float MaxLeft = 9.9f;
         public float MinRight;
-        public float MaxRight = 100;
+        public float MaxRight = 9.9f;
         public float UserGain = 1;
         public float DealerGain = 1;
         public float PGain = 1;
@@ -53,7 +54,12 @@ namespace Mivatix.Common
         public ControllerType Type = ControllerType.ProportionalGain;
         public float ReverseGain = 1;
         public PidSettings PID2 = new PidSettings();
-        public List<Set> Parameters = new List<Set>();
+        // One set by default (PidController needs one). The file's sets replace it: the list is
+        // read and written through an array, which XmlSerializer assigns instead of adding to.
+        [XmlIgnore]
+        public List<Set> Parameters = new List<Set> { new Set() };
+        [XmlArray("Parameters")]
+        public Set[] ParameterSets { get { return Parameters.ToArray(); } set { Parameters = new List<Set>(value); } }
 
         /// <summary>
         /// Gains for driving up to Speed.
@@ -101,7 +107,7 @@ namespace Mivatix.Common
         public float Zf;
         public float MinOutputLeft;
         public float MinOutputRight;
-        public float MaxOutput = 100;
+        public float MaxOutput = 2;
     }
 
     public class DualAxleSettings

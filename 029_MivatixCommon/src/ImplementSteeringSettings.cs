@@ -19,7 +19,7 @@ namespace Mivatix.Common
         public int PulseLength = 100;
         public float PropGain = 1;
         public int AnalogOutChannel;
-        public float AnalogOutRange = 10;
+        public float AnalogOutRange = 9.9f;
         public float AnalogOutDBLeft;
         public float AnalogOutDBRight;
     }
@@ -31,7 +31,7 @@ namespace Mivatix.Common
         public float PloughWidthCenter;
         public float PloughWidthMax;
         public bool ReverseDirection;
-        public int PWM;
+        public int PWM = 100;
     }
 
     public class GraderSettings : SettingsObject
@@ -45,9 +45,9 @@ namespace Mivatix.Common
         public float SampleDistance = 1;
         public int PulseLength = 100;
         public float PropGain = 1;
-        public int PWM;
+        public int PWM = 100;
         public int AnalogOutChannel;
-        public float AnalogOutRange = 10;
+        public float AnalogOutRange = 9.9f;
         public float AnalogOutDBLeft;
         public float AnalogOutDBRight;
     }

@@ -50,7 +50,7 @@ namespace Tests.Nav
         static ControllerSettings Sets()
         {
             var s = new ControllerSettings();
-            s.Parameters.Add(new ControllerSettings.Set { Speed = 2, PGain = 1 });
+            s.Parameters[0] = new ControllerSettings.Set { Speed = 2, PGain = 1 };
             s.Parameters.Add(new ControllerSettings.Set { Speed = 10, PGain = 3 });
             return s;
         }
