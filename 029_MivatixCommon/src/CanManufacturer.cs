@@ -1,7 +1,7 @@
 namespace Mivatix.Common
 {
     /// <summary>
-    /// CAN adapter the programs open; the value is the configurator's CAN hardware combo index (SocketCAN has no combo entry).
+    /// CAN adapter the programs open; the value is the configurator's CAN hardware combo index.
     /// </summary>
     public enum CanManufacturer
     {

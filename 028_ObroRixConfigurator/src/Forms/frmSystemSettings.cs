@@ -312,6 +312,7 @@ namespace ObroRix.Configurator.Forms
             this.cmbCanHardware.Items.Add("Viper 4");
             this.cmbCanHardware.Items.Add("Viper 4+");
             this.cmbCanHardware.Items.Add("Systec");
+            this.cmbCanHardware.Items.Add("SocketCAN");
             this.cmbCanHardware.SelectedIndex = 0;
             this.cmbCanHardware.EndUpdate();
 
@@ -524,6 +525,9 @@ namespace ObroRix.Configurator.Forms
                     break;
                 case CanManufacturer.SYSTEC:
                     this.cmbCanHardware.SelectedIndex = 8;
+                    break;
+                case CanManufacturer.SocketCAN:
+                    this.cmbCanHardware.SelectedIndex = 9;
                     break;
                 default:
                     this.cmbCanHardware.SelectedIndex = 0;
@@ -898,6 +902,9 @@ namespace ObroRix.Configurator.Forms
                     break;
                 case 8:
                     appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.SYSTEC;
+                    break;
+                case 9:
+                    appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.SocketCAN;
                     break;
                 default:
                     appController.orSettings.ActiveSystem.CanHardware = CanManufacturer.None;
