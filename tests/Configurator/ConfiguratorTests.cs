@@ -2,7 +2,10 @@ using System;
 using System.IO;
 using System.Linq;
 using Mivatix.Common;
+using System.Windows.Forms;
+using ObroRix.Configurator;
 using ObroRix.Configurator.Forms;
+using ObroRix.Configurator.UserControls;
 using Xunit;
 
 public class ConfiguratorTests
@@ -23,6 +26,42 @@ public class ConfiguratorTests
         finally
         {
             Environment.SetEnvironmentVariable("MIVATIX_ROOT", old);
+        }
+    }
+
+    static Controller NewController()
+    {
+        return new Controller { orSettings = new SettingsController { ActiveSystem = new SystemSettings(), ActiveMachine = new MachineSettings() } };
+    }
+
+    // Save in the machine settings stops at the control tab when a gain is negative.
+    [Fact]
+    public void MachineSettingsRefuseANegativeGain()
+    {
+        var c = NewController();
+        using (var uc = new ucControl())
+        using (var closer = new Timer { Interval = 200 })
+        {
+            uc.LoadSettings(c);
+            uc.grpSteerControl.Controls.OfType<TextBox>().First().Text = "-1";
+            closer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Close(); };
+            closer.Start();
+            Assert.False(uc.ValidateController1Parameters(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
+            Assert.Equal(1f, c.orSettings.ActiveMachine.Steer.controllerCfg.PID2.pGain);
+        }
+    }
+
+    // On the Ax10410 board a serial number is "T" + 3 digits + "-" + 4 digits; saving reads the box's colour.
+    [Fact]
+    public void SystemSettingsRefuseASerialNumberInTheWrongFormat()
+    {
+        using (var f = new frmSystemSettings(NewController()))
+        {
+            var box = (TextBox)f.Controls.Find("txtSerialNumber", true)[0];
+            box.Text = "T01-12345";
+            Assert.NotEqual(System.Drawing.Color.White, box.BackColor);
+            box.Text = "T010-1234";
+            Assert.Equal(System.Drawing.Color.White, box.BackColor);
         }
     }
 }
