@@ -4,11 +4,13 @@
 # Uses the user's display, or Xvfb when there is none.
 set -euo pipefail
 cd "$(dirname "$0")/.."
-export MIVATIX_ROOT="$PWD/028_ObroRixConfigurator/run" MONO_IOMAP=all
+export MIVATIX_ROOT="$PWD/028_ObroRixConfigurator/run" MONO_IOMAP=all AXDRV_STATE="$PWD/028_ObroRixConfigurator/run/axdrv.state" MIVATIX_DIGI_ROUTER=127.0.0.1:29580
 [ -d "$MIVATIX_ROOT/MIVATIX" ] || { mkdir -p "$MIVATIX_ROOT"; cp -r 027_ObroRix/settings/MIVATIX "$MIVATIX_ROOT/"; }
 bash stubs/axdrv32/build.sh
+bash stubs/ptyshim/build.sh
+export LD_PRELOAD="$PWD/stubs/ptyshim/ptyshim.so"   # serial ports on ptys (README)
 dotnet build ObroRix.sln -nologo -v q
-mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu &
+LD_PRELOAD= mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu &
 bus=$!
 trap 'kill $bus' EXIT
 exe=028_ObroRixConfigurator/bin/Debug/net48/ObroRixConfigurator.exe
