@@ -1,7 +1,8 @@
 namespace Mivatix.Gfx
 {
 	/// <summary>
-	/// Size steps ordered from smallest to largest.
+	/// Size steps ordered from smallest to largest; ScaleFree and FitInView (markers that follow the
+	/// view) are drawn at scale 1.
 	/// </summary>
 	public enum ScaleMode
 	{
@@ -9,6 +10,8 @@ namespace Mivatix.Gfx
 		Small,
 		Normal,
 		Large,
-		VeryLarge
+		VeryLarge,
+		ScaleFree,
+		FitInView
 	}
 }

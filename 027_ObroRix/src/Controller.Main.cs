@@ -337,11 +337,14 @@ namespace ObroRix
         }
 
         /// <summary>
-        /// The contour being recorded takes the vehicle's position at each sample time.
+        /// The contour being recorded takes the main antenna's position at each sample time (as
+        /// ucPolygon starts it), while the vehicle moves.
         /// </summary>
         public void OnContourSample(object sender, ElapsedEventArgs e)
         {
-            OrOpenGL.contour.AddPoint(OrVehicles.myTractor.DRP);
+            Geodetic geo = new Geodetic();
+            geo.FromRadians(OrGPS.Main.geoPos.lat, OrGPS.Main.geoPos.lon, OrGPS.Main.geoPos.alt);
+            OrOpenGL.contour.Add(geo, OrVehicles.Speed);
         }
 
         public void OnContourClosed(object sender, EventArgs e)

@@ -20,6 +20,11 @@ namespace Mivatix.Common
         public float OnHeadlandSignalOffset;
         public float OffHeadlandSignalOffset;
 
+        public bool HasHeadlandSignal
+        {
+            get { return HasHeadlandBeepSignal || HasHeadlandCanSignal; }
+        }
+
         public bool IsTractor
         {
             get { return Type == DeviceType.Tractor || Type == DeviceType.TrackedTractor; }
@@ -66,6 +71,7 @@ namespace Mivatix.Common
         public float E;
         public float L;
         public float S;
+        public float F;
         public float MinimumRadius = 5;
         public float MaxSteeringAngle;
 

@@ -49,6 +49,15 @@ namespace Tests.ObroRix
         }
 
         [Fact]
+        public void WithoutALicenceMainSteeringDoesNotEngage()
+        {
+            var controller = new Controller();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            Assert.Equal(EngageErrorType.NoLicenseValid, controller.OrNavigation.MainSwitch());
+            Assert.False(controller.OrNavigation.Main.Engaged);
+        }
+
+        [Fact]
         public void AnUnknownResourceStringIsItsKey()
         {
             Assert.Equal("msgNoSuchKey", Controller.GetResourceString("msgNoSuchKey"));

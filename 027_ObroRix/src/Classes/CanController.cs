@@ -252,8 +252,8 @@ namespace ObroRix.Classes
             if (appController.OrSettings.ActiveMachine.Raster.IsActive)
             {
                myTNC.myIOC2.RasterStatus.ActiveState = appController.OrRaster.Enabled;
-               myTNC.myIOC2.RasterStatus.Signal1_InHeadlandState = appController.OrRaster.Primary.InsideHeadlandZone;
-               myTNC.myIOC2.RasterStatus.Signal2_InHeadlandState = appController.OrRaster.Secondary.InsideHeadlandZone;
+               myTNC.myIOC2.RasterStatus.PrimaryInHeadlandState = appController.OrRaster.Primary.InsideHeadlandZone;
+               myTNC.myIOC2.RasterStatus.SecondaryInHeadlandState = appController.OrRaster.Secondary.InsideHeadlandZone;
                myTNC.myIOC2.RasterStatus.DistanceToNRC = appController.OrRaster.Primary.DistanceToNRC;
 
                updateGridSignals();
@@ -824,7 +824,7 @@ namespace ObroRix.Classes
          appController.OrDebug.Write(" > ActiveField.Name: " + appController.OrFields.ActiveField.Name);
          appController.OrDebug.Write(" > ActiveOperation.Invalid: " + appController.OrFields.ActiveOperation.InValid);
 
-         mySectionController.SavePolygonData(currentOverlapFile, appController.OrCrs);
+         mySectionController.SavePolygonData(currentOverlapFile, appController.OrCrs, false);
 
          // The polygons are cleared only after they have been saved, so the saved file holds the
          // full coverage.

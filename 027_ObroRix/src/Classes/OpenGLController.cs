@@ -182,7 +182,7 @@ namespace ObroRix.Classes
 			heightMap = new glHeightMap2();
 			_activeSwathIndex = -1;
             coverage = new glCoverage();
-            ActiveLayer = Layer.Coverage;
+            ActiveLayer = Layer.Overlap;
             Enabled = true;
 		}
         #endregion
@@ -2772,7 +2772,7 @@ namespace ObroRix.Classes
         private void DrawWorldObjects()
         {
 			// draw guidance coverage if present
-			if (ActiveLayer == Layer.Coverage && !HideActiveLayer)
+			if (ActiveLayer == Layer.Overlap && !HideActiveLayer)
 			{
                 if (flgDisplaySectionOverlap)
                 {
@@ -2788,7 +2788,7 @@ namespace ObroRix.Classes
 			}
 
 			// draw partfield if present
-			if (ActiveLayer == Layer.PartFields && !HideActiveLayer)
+			if (ActiveLayer == Layer.Task && !HideActiveLayer)
 			{
 				DrawPartFields();
 			}
@@ -3231,11 +3231,11 @@ namespace ObroRix.Classes
 
 			LaserMarker.Clear();
 
-			glLocationMarker marker = new glLocationMarker(MarkerType.X, Color.Lime);
+			glLocationMarker marker = new glLocationMarker(MarkerType.Cross2D, Color.Lime);
 			marker.Render();
 			LaserMarker.Add(marker);
 
-			marker = new glLocationMarker(MarkerType.Square, Color.OrangeRed) 
+			marker = new glLocationMarker(MarkerType.Square2D, Color.OrangeRed) 
             {
                 Width = 0.5f,
                 Height = 2f,
@@ -3247,11 +3247,11 @@ namespace ObroRix.Classes
 			// slope 1 markers
 			for (int i = -10; i < MIN_ZOOM_2D; i++)
             {
-                marker = new glLocationMarker(MarkerType.Arrow, Color.Green);
+                marker = new glLocationMarker(MarkerType.VShape2D, Color.Green);
                 // A zero slope shows small points instead of arrows.
                 if (slope1 == 0)
                 {
-                    marker.Type = MarkerType.Point;
+                    marker.Type = MarkerType.Circle2D;
                     marker.Height = 0.2f;
                 }
                 marker.Transparency = 5;
@@ -3268,10 +3268,10 @@ namespace ObroRix.Classes
 			// slope 2 markers
             for (int i = -10; i < MIN_ZOOM_2D; i++)
             {
-                marker = new glLocationMarker(MarkerType.Arrow, Color.Blue);
+                marker = new glLocationMarker(MarkerType.VShape2D, Color.Blue);
                 if (slope2 == 0)
                 {
-                    marker.Type = MarkerType.Point;
+                    marker.Type = MarkerType.Circle2D;
                     marker.Height = 0.2f;
                 }
                 marker.Transparency = 5;
@@ -3292,22 +3292,22 @@ namespace ObroRix.Classes
 			LaserMarker.Clear();
 			SlopeMarkers.Clear();
 
-			glLocationMarker marker = new glLocationMarker(MarkerType.X, Color.Lime);
+			glLocationMarker marker = new glLocationMarker(MarkerType.Cross2D, Color.Lime);
 			marker.Height = 2f;
 			marker.Render();
 			LaserMarker.Add(marker);
 
-			marker = new glLocationMarker(MarkerType.Square, Color.OrangeRed) { Width = 0.5f, AnimateRotation = true };
+			marker = new glLocationMarker(MarkerType.Square2D, Color.OrangeRed) { Width = 0.5f, AnimateRotation = true };
 			marker.Render();
 			LaserMarker.Add(marker);
 
 			// slope 1 markers
 			for (int i = -10; i < MIN_ZOOM_2D; i++)
 			{
-				marker = new glLocationMarker(MarkerType.Arrow, Color.Green);
+				marker = new glLocationMarker(MarkerType.VShape2D, Color.Green);
 				if (slope == 0)
 				{
-					marker.Type = MarkerType.Point;
+					marker.Type = MarkerType.Circle2D;
 					marker.Height = 0.2f;
 				}
 				marker.Transparency = 5;
@@ -3322,7 +3322,7 @@ namespace ObroRix.Classes
 		}
 		public void AddPointOfInterest(PointObject poi)
         {
-            glLocationMarker marker = new glLocationMarker(MarkerType.Balloon, Color.FromName(poi.ColorName))
+            glLocationMarker marker = new glLocationMarker(MarkerType.Diamond3D, Color.FromName(poi.ColorName))
             {
                 Scale = (ScaleMode)poi.Scale,
                 Location = 
