@@ -60,8 +60,8 @@ namespace ObroRix
             splash.ShowStatus("Starting the controllers...");
             OrIBS = new CanController(this);
             OrNavigation = new NavigationController(this);
-            OrFields = new FieldController(this);
             OrOpenGL = new OpenGLController(this, new Size(800, 600));
+            OrFields = new FieldController(this);
             OrRaster = new RasterController(this);
             OrTask = new TaskController(this);
             OrSCM = new SCMController(this);

@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Mivatix.Common;
 using Mivatix.Lic;
 using ObroRix;
@@ -16,6 +18,7 @@ namespace Tests.ObroRix
     {
         readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_ctl_" + Guid.NewGuid().ToString("N"));
         readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
+        Controller controller;
 
         public ControllerTests()
         {
@@ -33,12 +36,17 @@ namespace Tests.ObroRix
         public void Dispose()
         {
             Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            // its I/O thread would write the board stand-in's outputs, the NMEA output thread would
+            // keep the test process alive, the main form's map would render in other tests
+            controller?.OrDAC?.Stop();
+            controller?.OrNmeaOutput?.Terminate();
+            foreach (Form f in Application.OpenForms.OfType<frmMain>().ToArray()) f.Hide();
         }
 
         [Fact]
         public void StartWithTheSampleSettingsCreatesTheSubControllers()
         {
-            var controller = new Controller();
+            controller = new Controller();
             Assert.True(controller.Start(new frmSplash(controller)));
             Assert.Equal(GuidanceType.WheelSteering, controller.OrSettings.ActiveMachine.Guidance.Main);
             Assert.NotNull(controller.OrVehicles.myTractor);
@@ -51,7 +59,7 @@ namespace Tests.ObroRix
         [Fact]
         public void WithoutALicenceMainSteeringDoesNotEngage()
         {
-            var controller = new Controller();
+            controller = new Controller();
             Assert.True(controller.Start(new frmSplash(controller)));
             Assert.Equal(EngageErrorType.NoLicenseValid, controller.OrNavigation.MainSwitch());
             Assert.False(controller.OrNavigation.Main.Engaged);

@@ -17,7 +17,7 @@ namespace Tests.ObroRix
         [Fact]
         public void GainKeyReachesTheWheelSteering()
         {
-            var c = new Controller();
+            var c = new Controller { OrDebug = new Mivatix.Dbg.EventTrace(System.IO.Path.GetTempFileName()) };
             c.OrSettings = new SettingsController { ActiveMachine = new MachineSettings() };
             c.OrSettings.ActiveMachine.Guidance.Main = GuidanceType.WheelSteering;
             c.OrSettings.ActiveMachine.Steer.controllerCfg.Parameters.Add(new ControllerSettings.Set { Speed = 2, PGain = 1 });
