@@ -143,6 +143,9 @@ namespace ObroRix
                 if (updated)
                 {
                     OrWorkRecorder.Update(OrVehicles.myTractor.DRP, OrVehicles.Speed, OrSettings.ActiveMachine.Workwidth.Machine);
+                    // The NMEA output repeats the main antenna's fix (degrees).
+                    OrNmeaOutput.UTC = main.UTC;
+                    OrNmeaOutput.GGA = new GPGGA { Latitude = main.geoPos.lat * 180 / Math.PI, Longitude = main.geoPos.lon * 180 / Math.PI, Altitude = main.geoPos.alt, NrSV = main.NrSV, Mode = main.Mode };
                     OrNmeaOutput.Transmit(main.TOW);
                 }
                 OrNavigation.Update();

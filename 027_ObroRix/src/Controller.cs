@@ -204,6 +204,10 @@ namespace ObroRix
             OrCrs = new CoordinateConverter(OrSettings.ActiveSystem.Gps.Crs);
             OrDAC = new DasController(OrSettings.ActiveSystem.DasBoard);
             OrDigi = new GeoConnect3G();
+            // The router's address as wizDigiSetup reconnects to it.
+            if (HasDigi)
+                try { OrDigi.Connect(OrSettings.ActiveSystem.Gps.Ntrip.InternetProvider == InternetProviderHardware.GeoconnectWAN ? "192.168.1.2" : "192.168.1.1", "root", "<device-password>", IsViper4PlusTerminal); }
+                catch (Exception e) { OrDebug.Write("GeoConnect: " + e.Message); }
             OrBinTrace = new BinTrace();
             OrLineRecorder = new LineRecorder();
             AviosysUSB8871 weatherSensor = new AviosysUSB8871 { Type = OrSettings.ActiveMachine.WeatherSensor.Type, Port = OrSettings.ActiveMachine.WeatherSensor.Port };
