@@ -4,7 +4,9 @@ using System.IO;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Mivatix.Crs;
 using Mivatix.Gps;
+using ObroRix.Classes;
 using Xunit;
 
 namespace Tests.ObroRix
@@ -50,6 +52,18 @@ namespace Tests.ObroRix
                 Process.Start("kill", socat.Id.ToString()).WaitForExit();
                 socat.WaitForExit(2000);
             }
+        }
+
+        // OrDrainage: the desired drain height falls with the slope along the drain from the base point.
+        [Fact]
+        public void DrainageDesiredHeightFollowsTheSlope()
+        {
+            var position = new Cartesian { X = 0, Y = 50, Z = 9.6 };
+            var drain = new DrainageReference(() => position);
+            drain.Initialize(new Cartesian(), 0, 10, 0);
+            drain.Slope = -1;
+            Assert.Equal(9.5f, drain.DesiredHeight, 3);
+            Assert.Equal(0.1f, drain.HeightDifference, 3);
         }
     }
 }
