@@ -50,7 +50,7 @@ namespace Tests.Nav
         static ControllerSettings Sets()
         {
             var s = new ControllerSettings();
-            s.Parameters.Add(new ControllerSettings.Set { Speed = 2, PGain = 1 });
+            s.Parameters[0] = new ControllerSettings.Set { Speed = 2, PGain = 1 };
             s.Parameters.Add(new ControllerSettings.Set { Speed = 10, PGain = 3 });
             return s;
         }
@@ -101,8 +101,7 @@ namespace Tests.Nav
 
                 ws.Disengage();
                 Assert.False(ws.Engaged);
-                Thread.Sleep(200);
-                Assert.Equal("AO 0 0", ao());
+                Assert.True(SpinWait.SpinUntil(() => ao() == "AO 0 0", 3000), ao());
             }
             finally
             {
