@@ -17,14 +17,12 @@ namespace ObroRix.UserControls
 
             // Tuning frame: the three tab buttons above the tab panel
             this.pnlTuning = newPanel(this, "pnlTuning", 0, 0, 600, 376);
-            this.pnlTuning.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.btnTractor = newButton(pnlTuning, "btnTractor", 14, 24, 160, 40, "TRACTOR");
             this.btnImplement = newButton(pnlTuning, "btnImplement", 178, 24, 160, 40, "IMPLEMENT");
             this.btnOptions = newButton(pnlTuning, "btnOptions", 342, 24, 56, 40, "");
             this.btnTractor.Enabled = false;
             this.btnImplement.Enabled = false;
             this.pnlTab = newPanel(pnlTuning, "pnlTab", 14, 64, 570, 300);
-            this.pnlTab.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
 
             // Wheel (and ISOBUS) steering
             this.pnlTuningWheel = newPanel(pnlTab, "pnlTuningWheel", 0, 0, 570, 300);
@@ -297,7 +295,8 @@ namespace ObroRix.UserControls
 
         private static Panel newPanel(Control parent, string name, int x, int y, int w, int h)
         {
-            Panel p = new Panel { Name = name, Location = new Point(x, y), Size = new Size(w, h), BackColor = Color.Transparent };
+            Panel p = new Panel { Name = name, Location = new Point(x, y), Size = new Size(w, h), BackColor = Color.Transparent,
+                Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right };
             parent.Controls.Add(p);
             return p;
         }

@@ -139,14 +139,15 @@ namespace ObroRix.Wizards
 
         /// <summary>
         /// Drives the valve through the I/O board: the direction output (flipped when inverted)
-        /// and the magnitude on the analog output; (0, 0) switches it off.
+        /// and the magnitude on the analog output, with the enable output set but not the control loop,
+        /// which would drive it back to 0; (0, 0) switches it off.
         /// </summary>
         private void SetSteeringOutput(float outLeft, float outRight)
         {
             if (flgIsoBusSteering) return;
             bool left = outLeft > 0;
             if (ws.WheelController.manifoldCfg.Inverted) left = !left;
-            ws.WheelController.IsSteering = outLeft > 0 || outRight > 0;
+            appController.OrDAC.DOut(ws.WheelController.enableChannel, outLeft > 0 || outRight > 0);
             appController.OrDAC.DOut(ws.WheelController.leftRightChannel, left);
             appController.OrDAC.AOut(ws.WheelController.outputChannel, outLeft > 0 ? outLeft : outRight);
         }
