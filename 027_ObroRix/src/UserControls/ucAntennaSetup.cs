@@ -681,7 +681,10 @@ namespace ObroRix.UserControls {
 			DialogResult result = appController.ShowMessageBox("msgDeleteTractor", null, MessageBoxButtons.YesNo, MessageBoxIcon.Warning);
 			if (result == DialogResult.Yes){
 				DeviceSettings settings = (DeviceSettings) cmbTractors.SelectedItem;
+				int index = cmbTractors.SelectedIndex;
 				tractors.Remove(settings);
+				// Mono leaves no item selected after the removal; .NET moves to the item at the same place
+				cmbTractors.SelectedIndex = Math.Min(index, tractors.Count - 1);
 				cmbTractors_SelectedIndexChanged(null, null);
 				removeTractorFromXml(settings.ID);
 			}
