@@ -85,6 +85,7 @@ namespace ObroRix
             OrVehicles.DrivingDirectionChanged += OrRaster.OnDrivingDirectionChanged;
             OrNavigation.AutoSteerChanged += OrFields.OnAutoSteerChanged;
             OrExternalEvents.OperationModeEvent += OrTask.OnOperationModeEvent;
+            OrExternalEvents.OperationModeEvent += (s, operating) => OrWorkRecorder.Pauzed = !operating;
 
             autonomousDriving = new AutonomousDriving(this);
             autonomousDriving.SetEventHandlers();
@@ -154,7 +155,7 @@ namespace ObroRix
             }
             catch (Exception ex)
             {
-                OrDebug.Write("Update: " + ex.Message);
+                OrDebug.Write("Update: " + ex);
             }
         }
 
@@ -163,7 +164,7 @@ namespace ObroRix
             Geodetic g = new Geodetic();
             g.FromRadians(pvt.geoPos.lat, pvt.geoPos.lon, pvt.geoPos.alt);
             // The map's tangent plane starts at the first fix; a loaded field moves it.
-            if (g.IsValid && OrSettings.ActiveSystem.Gps.Crs == CoordinateType.LTP && !tangentPlaneSet) tangentPlaneSet = OrCrs.SetTangentPlane(g);
+            if (updated && g.IsValid && OrSettings.ActiveSystem.Gps.Crs == CoordinateType.LTP && !tangentPlaneSet) tangentPlaneSet = OrCrs.SetTangentPlane(g);
             return new GpsAntennaData
             {
                 TOW = pvt.TOW,

@@ -56,7 +56,7 @@ namespace ObroRix.Classes
             if (Reverse != prevReverse)
             {
                 prevReverse = Reverse;
-                if (DrivingDirectionChanged != null) DrivingDirectionChanged(this, EventArgs.Empty);
+                if (DrivingDirectionChanged != null) DrivingDirectionChanged(Reverse, EventArgs.Empty);
             }
         }
 
