@@ -16,6 +16,7 @@ export MIVATIX_ROOT=$run
 export AXDRV_STATE=$run/axdrv.state
 export MIVATIX_DIGI_ROUTER=127.0.0.1:29580
 export MONO_IOMAP=all
+export FONTCONFIG_FILE=$top/stubs/fonts/fonts.conf
 pids=()
 cleanup() { for p in "${pids[@]}"; do kill "$p" 2>/dev/null || true; done; }
 trap cleanup EXIT INT TERM

@@ -435,8 +435,6 @@ namespace ObroRix.Classes
             appController.OrSettings.ActiveMachine.MainHeading.IncludeDynamIQ);
          bool send_implement_tracking_state_ = appController.OrSettings.ActiveMachine.IsoBus.SteerCtrl.SendImplementTrackingState;
 
-         HasTNC = true;
-
          try
          {
             switch (steering_hardware_)
@@ -464,6 +462,7 @@ namespace ObroRix.Classes
                default: myTNC = new ObroRixNavigation(IbsStuHardwareType.None, identity_number_, myIsoBus); break;
             }
 
+            HasTNC = true;
             myTNC.Label = "TNC";
             myTNC.HasIMU = include_imu_;
             myTNC.HasIOC = appController.OrSettings.ActiveMachine.ExtEvents.UseIoControlFromImu;
