@@ -40,6 +40,20 @@ namespace Tests.ObroRix
             }
         }
 
+        // Without a steering controller type the TNC can't be made: the IMU tab then finds no tractor IMU
+        // instead of reading the missing controller.
+        [Fact]
+        public void ImuTabWithoutSteeringController()
+        {
+            var c = new Controller { OrDebug = new Mivatix.Dbg.EventTrace(System.IO.Path.GetTempFileName()) };
+            c.OrSettings = new SettingsController { ActiveMachine = new MachineSettings(), ActiveSystem = new SystemSettings(), ActiveUser = new UserSettings() };
+            c.OrIBS = new CanController(c);
+            typeof(CanController).GetMethod("initTractorNavigation", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c.OrIBS, null);
+            using (var f = new frmDebug(c))
+                Call(f, "updateStatus_IMU");
+            Assert.False(c.OrIBS.HasTNC);
+        }
+
         static void Call(frmDebug f, string name, params object[] args)
         {
             typeof(frmDebug).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
