@@ -143,6 +143,7 @@ namespace ObroRix
                 if (updated)
                 {
                     OrWorkRecorder.Update(OrVehicles.myTractor.DRP, OrVehicles.Speed, OrSettings.ActiveMachine.Workwidth.Machine);
+                    OrLineRecorder.Update(OrLineRecorder.UseAuxAntenna ? OrVehicles.Aux1AntennaData.gPos : OrVehicles.MainAntennaData.gPos);
                     OrNmeaOutput.Transmit(main.TOW);
                 }
                 OrNavigation.Update();
@@ -154,7 +155,7 @@ namespace ObroRix
             }
             catch (Exception ex)
             {
-                OrDebug.Write("Update: " + ex.Message);
+                OrDebug.Write("Update: " + ex);
             }
         }
 
