@@ -155,7 +155,7 @@ namespace ObroRix
             }
             catch (Exception ex)
             {
-                OrDebug.Write("Update: " + ex);
+                OrDebug.Write("Update: " + ex.Message);
             }
         }
 
