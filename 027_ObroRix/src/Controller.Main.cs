@@ -82,6 +82,7 @@ namespace ObroRix
             OrFields.ActiveSwathChanged += OrRaster.OnActiveSwathChanged;
             OrFields.ActiveOperation.OperationConfirmed += OrOpenGL.OnOperationConfirmed;
             OrFields.ActiveOperation.OperationConfirmed += OrRaster.OnOperationConfirmed;
+            OrFields.ActiveOperation.OperationConfirmed += OrFields.LoadPOIs;
             OrVehicles.DrivingDirectionChanged += OrRaster.OnDrivingDirectionChanged;
             OrNavigation.AutoSteerChanged += OrFields.OnAutoSteerChanged;
             OrExternalEvents.OperationModeEvent += OrTask.OnOperationModeEvent;
@@ -315,11 +316,12 @@ namespace ObroRix
 
         #region Points and contours
 
+        /// <summary>
+        /// The map marker of a point of the active field (FieldController.LoadPOIs).
+        /// </summary>
         public void AddPointOfInterest(PointObject point)
         {
-            OrFields.ActiveField.PointsOfInterest.Add(point);
-            OrFields.ActiveField.HasPoiUpdates = true;
-            OrFields.LoadPOIs();
+            OrOpenGL.AddPointOfInterest(point);
         }
 
         /// <summary>
@@ -328,6 +330,9 @@ namespace ObroRix
         public void AddDrainPoi(bool start)
         {
             PointObject point = new PointObject { Name = GetResourceString(start ? "lblStart" : "lblStop"), CoordinateLLA = OrVehicles.Aux1AntennaData.gPos };
+            point.CoordinateXYZ = OrCrs.Convert(point.CoordinateLLA);
+            OrFields.ActiveField.PointsOfInterest.Add(point);
+            OrFields.ActiveField.HasPoiUpdates = true;
             AddPointOfInterest(point);
         }
 
@@ -400,10 +405,11 @@ namespace ObroRix
                 FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 60, FlowDirection = FlowDirection.RightToLeft };
                 foreach (DialogResult result in buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.Cancel, DialogResult.OK } : new[] { DialogResult.OK })
                     bar.Controls.Add(new Button { Text = GetResourceString(result == DialogResult.OK ? "lblOK" : "lblCancel"), DialogResult = result, Size = new Size(120, 50), ForeColor = Color.White, BackColor = Color.DimGray });
+                Size size = content.Size;   // before docking fits it to the form
                 content.Dock = DockStyle.Fill;
                 form.Controls.Add(content);
                 form.Controls.Add(bar);
-                form.ClientSize = fullScreen ? ClientArea : new Size(content.Width, content.Height + bar.Height);
+                form.ClientSize = fullScreen ? ClientArea : new Size(size.Width, size.Height + bar.Height);
                 return form.ShowDialog(mainForm);
             }
         }
