@@ -1,7 +1,15 @@
+using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Field;
 using Mivatix.Reg;
+using ObroRix;
+using ObroRix.Forms;
+using ObroRix.UserControls;
 using Xunit;
 
 namespace Tests.ObroRix
@@ -45,6 +53,74 @@ namespace Tests.ObroRix
             {
                 File.Delete(file);
             }
+        }
+    }
+
+    /// <summary>
+    /// The FIELD and REG screens in a started ObroRix, on a copy of the sample settings and fields.
+    /// </summary>
+    [Collection("MIVATIX_ROOT")]
+    public class FieldScreenControllerTests : IDisposable
+    {
+        readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_fld_" + Guid.NewGuid().ToString("N"));
+        readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
+        readonly Controller controller = new Controller();
+        readonly string sample;
+
+        public FieldScreenControllerTests()
+        {
+            string settings = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FieldScreenControllerTests).Assembly.Location), "../../../../027_ObroRix/settings"));
+            foreach (string file in Directory.GetFiles(settings, "*", SearchOption.AllDirectories))
+            {
+                string target = Path.Combine(root, file.Substring(settings.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(target));
+                File.Copy(file, target);
+            }
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
+            MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
+            sample = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), "sample.kml");
+            Assert.True(controller.Start(new frmSplash(controller)));
+        }
+
+        public void Dispose()
+        {
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            controller.OrDAC?.Stop();
+            controller.OrNmeaOutput?.Terminate();
+            foreach (Form f in Application.OpenForms.OfType<frmMain>().ToArray()) f.Hide();
+        }
+
+        // ucCreateOperation's Ready: the operation is written into the chosen field's file and
+        // reads back with its name and the machine's work width.
+        [Fact]
+        public void NewOperationIsSavedInTheField()
+        {
+            var screen = new ucCreateOperation(controller);
+            ((TextBox)typeof(ucCreateOperation).GetField("txtName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text = "Rolling";
+            Assert.True(screen.L2_MouseUp());
+
+            var back = new OperationInfo();
+            back.Load(sample, 1);
+            Assert.Equal("Rolling", back.Name);
+            Assert.Equal(controller.OrSettings.ActiveMachine.Workwidth.Machine, back.MachineWidth);
+            Assert.Equal(FieldType.Curve, back.OperationMode);
+        }
+
+        // ucPoint lists the active field's points: confirming an operation loads them and marks
+        // each on the map.
+        [Fact]
+        public void ConfirmedOperationLoadsTheFieldsPoints()
+        {
+            var field = new FieldObject();
+            field.Load(sample);
+            var well = new Geodetic();
+            well.FromDegrees(52.81, 5.0075, 43);
+            field.PointsOfInterest = new System.Collections.Generic.List<PointObject> { new PointObject("POI") { ID = 7, Name = "Well", ColorName = "Red", CoordinateLLA = well } };
+            field.SavePointsOfInterest();
+            controller.OrFields.ActiveField = field;
+            controller.OrFields.ActiveOperation.Confirm();
+            Assert.Equal("Well", controller.OrFields.ActiveField.PointsOfInterest.Single().Name);
+            Assert.Single(controller.OrOpenGL.PoiMarkers);
         }
     }
 }
