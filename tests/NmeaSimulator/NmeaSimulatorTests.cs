@@ -61,6 +61,8 @@ namespace Tests.NmeaSimulator
             finally
             {
                 ((Button)form.Controls.Find("btnStop", true)[0]).PerformClick();
+                // a timer callback already running still invokes on the form: let it finish first
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 form.Close();
                 form.Dispose();
                 socat.Kill();
