@@ -82,9 +82,11 @@ namespace ObroRix
             OrFields.ActiveSwathChanged += OrRaster.OnActiveSwathChanged;
             OrFields.ActiveOperation.OperationConfirmed += OrOpenGL.OnOperationConfirmed;
             OrFields.ActiveOperation.OperationConfirmed += OrRaster.OnOperationConfirmed;
+            OrFields.ActiveOperation.OperationConfirmed += OrFields.LoadPOIs;
             OrVehicles.DrivingDirectionChanged += OrRaster.OnDrivingDirectionChanged;
             OrNavigation.AutoSteerChanged += OrFields.OnAutoSteerChanged;
             OrExternalEvents.OperationModeEvent += OrTask.OnOperationModeEvent;
+            OrExternalEvents.OperationModeEvent += (s, operating) => OrWorkRecorder.Pauzed = !operating;
 
             autonomousDriving = new AutonomousDriving(this);
             autonomousDriving.SetEventHandlers();
@@ -146,6 +148,7 @@ namespace ObroRix
                     // The NMEA output repeats the main antenna's fix (degrees).
                     OrNmeaOutput.UTC = main.UTC;
                     OrNmeaOutput.GGA = new GPGGA { Latitude = main.geoPos.lat * 180 / Math.PI, Longitude = main.geoPos.lon * 180 / Math.PI, Altitude = main.geoPos.alt, NrSV = main.NrSV, Mode = main.Mode };
+                    OrLineRecorder.Update(OrLineRecorder.UseAuxAntenna ? OrVehicles.Aux1AntennaData.gPos : OrVehicles.MainAntennaData.gPos);
                     OrNmeaOutput.Transmit(main.TOW);
                 }
                 OrNavigation.Update();
@@ -166,7 +169,7 @@ namespace ObroRix
             Geodetic g = new Geodetic();
             g.FromRadians(pvt.geoPos.lat, pvt.geoPos.lon, pvt.geoPos.alt);
             // The map's tangent plane starts at the first fix; a loaded field moves it.
-            if (g.IsValid && OrSettings.ActiveSystem.Gps.Crs == CoordinateType.LTP && !tangentPlaneSet) tangentPlaneSet = OrCrs.SetTangentPlane(g);
+            if (updated && g.IsValid && OrSettings.ActiveSystem.Gps.Crs == CoordinateType.LTP && !tangentPlaneSet) tangentPlaneSet = OrCrs.SetTangentPlane(g);
             return new GpsAntennaData
             {
                 TOW = pvt.TOW,
@@ -317,11 +320,12 @@ namespace ObroRix
 
         #region Points and contours
 
+        /// <summary>
+        /// The map marker of a point of the active field (FieldController.LoadPOIs).
+        /// </summary>
         public void AddPointOfInterest(PointObject point)
         {
-            OrFields.ActiveField.PointsOfInterest.Add(point);
-            OrFields.ActiveField.HasPoiUpdates = true;
-            OrFields.LoadPOIs();
+            OrOpenGL.AddPointOfInterest(point);
         }
 
         /// <summary>
@@ -330,6 +334,9 @@ namespace ObroRix
         public void AddDrainPoi(bool start)
         {
             PointObject point = new PointObject { Name = GetResourceString(start ? "lblStart" : "lblStop"), CoordinateLLA = OrVehicles.Aux1AntennaData.gPos };
+            point.CoordinateXYZ = OrCrs.Convert(point.CoordinateLLA);
+            OrFields.ActiveField.PointsOfInterest.Add(point);
+            OrFields.ActiveField.HasPoiUpdates = true;
             AddPointOfInterest(point);
         }
 
@@ -402,10 +409,11 @@ namespace ObroRix
                 FlowLayoutPanel bar = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 60, FlowDirection = FlowDirection.RightToLeft };
                 foreach (DialogResult result in buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.Cancel, DialogResult.OK } : new[] { DialogResult.OK })
                     bar.Controls.Add(new Button { Text = GetResourceString(result == DialogResult.OK ? "lblOK" : "lblCancel"), DialogResult = result, Size = new Size(120, 50), ForeColor = Color.White, BackColor = Color.DimGray });
+                Size size = content.Size;   // before docking fits it to the form
                 content.Dock = DockStyle.Fill;
                 form.Controls.Add(content);
                 form.Controls.Add(bar);
-                form.ClientSize = fullScreen ? ClientArea : new Size(content.Width, content.Height + bar.Height);
+                form.ClientSize = fullScreen ? ClientArea : new Size(size.Width, size.Height + bar.Height);
                 return form.ShowDialog(mainForm);
             }
         }
