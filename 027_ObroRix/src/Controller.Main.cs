@@ -85,6 +85,8 @@ namespace ObroRix
             OrVehicles.DrivingDirectionChanged += OrRaster.OnDrivingDirectionChanged;
             OrNavigation.AutoSteerChanged += OrFields.OnAutoSteerChanged;
             OrExternalEvents.OperationModeEvent += OrTask.OnOperationModeEvent;
+            // A lost GPS (the info bar's freeze detector) leaves no speed or heading standing
+            OrGPS.GpsDataInvalidated += delegate { OrVehicles.myTractor.TimeOut(); OrVehicles.myRearImplement.TimeOut(); };
 
             autonomousDriving = new AutonomousDriving(this);
             autonomousDriving.SetEventHandlers();
@@ -162,8 +164,8 @@ namespace ObroRix
         {
             Geodetic g = new Geodetic();
             g.FromRadians(pvt.geoPos.lat, pvt.geoPos.lon, pvt.geoPos.alt);
-            // The map's tangent plane starts at the first fix; a loaded field moves it.
-            if (g.IsValid && OrSettings.ActiveSystem.Gps.Crs == CoordinateType.LTP && !tangentPlaneSet) tangentPlaneSet = OrCrs.SetTangentPlane(g);
+            // The map's tangent plane starts at the first fix (the simulator's aux1 lies 3 m off 0,0 before it); a loaded field moves it.
+            if (g.IsValid && pvt.Mode != SolutionType.NoSolution && OrSettings.ActiveSystem.Gps.Crs == CoordinateType.LTP && !tangentPlaneSet) tangentPlaneSet = OrCrs.SetTangentPlane(g);
             return new GpsAntennaData
             {
                 TOW = pvt.TOW,

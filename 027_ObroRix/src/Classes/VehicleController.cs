@@ -17,6 +17,7 @@ namespace ObroRix.Classes
         public GpsAntennaData MainAntennaData;
         public GpsAntennaData Aux1AntennaData;
 
+        /// <summary>The sender is the new Reverse state (a boxed bool), as NavigationController reads it.</summary>
         public event EventHandler DrivingDirectionChanged;
 
         MachineSettings settings;
@@ -56,7 +57,7 @@ namespace ObroRix.Classes
             if (Reverse != prevReverse)
             {
                 prevReverse = Reverse;
-                if (DrivingDirectionChanged != null) DrivingDirectionChanged(this, EventArgs.Empty);
+                if (DrivingDirectionChanged != null) DrivingDirectionChanged(Reverse, EventArgs.Empty);
             }
         }
 
