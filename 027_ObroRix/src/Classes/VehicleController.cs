@@ -17,6 +17,7 @@ namespace ObroRix.Classes
         public GpsAntennaData MainAntennaData;
         public GpsAntennaData Aux1AntennaData;
 
+        /// <summary>The sender is the new Reverse state (a boxed bool), as NavigationController reads it.</summary>
         public event EventHandler DrivingDirectionChanged;
 
         MachineSettings settings;
