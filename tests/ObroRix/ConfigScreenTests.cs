@@ -1,9 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
+using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Gps;
 using ObroRix.Classes;
@@ -64,6 +68,27 @@ namespace Tests.ObroRix
             drain.Slope = -1;
             Assert.Equal(9.5f, drain.DesiredHeight, 3);
             Assert.Equal(0.1f, drain.HeightDifference, 3);
+        }
+    }
+
+    public partial class FieldScreenControllerTests
+    {
+        // TaskController: with a GPS fix, a primary raster signal stores a sample in the recording task.
+        [Fact]
+        public void RasterSamplesAreStoredByTaskController()
+        {
+            var nmea = (NmeaDecoder)typeof(NmeaReceiver).GetField("nmea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller.OrGPS);
+            nmea.Parse(new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 52.81, Longitude = 5.0075, Altitude = 43, NrSV = 9, Mode = SolutionType.RTK_Fixed }.Encode());
+            controller.OrOpenGL.AddSwath(new[] { new PointF(0, 0), new PointF(0, 100) }, 0, 0, false);
+            controller.OrFields.ActiveSwathNumber = 0;
+            var task = new Mivatix.Reg.Task();
+            task.Create("TSK-0101-0001", "Raster", new List<Mivatix.Reg.PartFieldProperty>());
+            controller.OrTask.ActiveTask = task;
+            controller.OrTask.Mode = TaskMode.Manual;
+            controller.OrTask.Update();
+            task.Start();
+            controller.OrTask.OnRasterSignalRaised(controller.OrRaster, new RasterEventArgs(RasterEventType.Primary, 0));
+            Assert.Single(task.PartFields[0].TravelledPath);
         }
     }
 }

@@ -60,7 +60,7 @@ namespace Tests.ObroRix
     /// The FIELD and REG screens in a started ObroRix, on a copy of the sample settings and fields.
     /// </summary>
     [Collection("MIVATIX_ROOT")]
-    public class FieldScreenControllerTests : IDisposable
+    public partial class FieldScreenControllerTests : IDisposable
     {
         readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_fld_" + Guid.NewGuid().ToString("N"));
         readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
