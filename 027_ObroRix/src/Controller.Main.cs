@@ -66,6 +66,7 @@ namespace ObroRix
             OrTask = new TaskController(this);
             OrSCM = new SCMController(this);
             if (OrSettings.ActiveMachine.SCM.IsActive) OrSCM.Connect(OrSettings.ActiveMachine.SCM.Port, OrSettings.ActiveMachine.SCM.Baudrate);
+            OrExternalEvents.Attach(OrDAC);
             OrDAC.Start();
 
             // CanController.Update runs before Initialize ("usually before Initialize")
@@ -82,6 +83,7 @@ namespace ObroRix
             OrFields.ActiveSwathChanged += OrRaster.OnActiveSwathChanged;
             OrFields.ActiveOperation.OperationConfirmed += OrOpenGL.OnOperationConfirmed;
             OrFields.ActiveOperation.OperationConfirmed += OrRaster.OnOperationConfirmed;
+            OrFields.ActiveOperation.OperationConfirmed += OrFields.LoadCoverage;
             OrVehicles.DrivingDirectionChanged += OrRaster.OnDrivingDirectionChanged;
             OrNavigation.AutoSteerChanged += OrFields.OnAutoSteerChanged;
             OrExternalEvents.OperationModeEvent += OrTask.OnOperationModeEvent;

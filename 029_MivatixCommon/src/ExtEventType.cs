@@ -2,7 +2,7 @@ namespace Mivatix.Common
 {
     /// <summary>
     /// Action of an external input. 0..5 are the combo index of the analog input events
-    /// (4: operation mode, 5: reverse signal have no name in the code).
+    /// (frmExternalSignals: lblOperationMode, lblReverseSignal).
     /// </summary>
     public enum ExtEventType
     {
@@ -10,6 +10,8 @@ namespace Mivatix.Common
         FwdCable = 1,
         Go = 2,
         StopCable = 3,
+        OperationMode = 4,
+        ReverseSignal = 5,
         GoBck = 6,
         JoystickUpDown,
         JoystickBcrFwd,

@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Mivatix.Common;
+using Mivatix.Das;
 
 namespace ObroRix.Classes
 {
@@ -11,11 +12,6 @@ namespace ObroRix.Classes
     /// </summary>
     public class ExternalEventController
     {
-        /// <summary>
-        /// ExtEventType 4 is the operation mode input (ExtEventType.cs).
-        /// </summary>
-        const ExtEventType OPERATION_MODE = (ExtEventType)4;
-
         public event ExternalEventHandler ExternalMainGoEvent;
         public event ExternalEventHandler ExternalAuxGoEvent;
         public event ExternalEventHandler ExternalDriveEvent;
@@ -83,22 +79,40 @@ namespace ObroRix.Classes
         }
 
         /// <summary>
+        /// The I/O board's analog inputs 2, 3, 4, 6 and 7 as switches (DasController.EventControl: at or
+        /// below 1 V low, at or above 4 V high, in between released), for the inputs that have a function.
+        /// </summary>
+        public void Attach(DasController das)
+        {
+            das.UseEventChannel2 = settings.AI2Low != ExtEventType.None || settings.AI2High != ExtEventType.None;
+            das.UseEventChannel3 = settings.AI3Low != ExtEventType.None || settings.AI3High != ExtEventType.None;
+            das.UseEventChannel4 = settings.AI4Low != ExtEventType.None || settings.AI4High != ExtEventType.None;
+            das.UseEventChannel6 = settings.AI6Low != ExtEventType.None || settings.AI6High != ExtEventType.None;
+            das.UseEventChannel7 = settings.AI7Low != ExtEventType.None || settings.AI7High != ExtEventType.None;
+            das.AnalogInPressed += (s, channel, value) => raise(functions((byte)channel, value >= 4), true);
+            das.AnalogInReleased += (s, channel, value) => { raise(functions((byte)channel, true), false); raise(functions((byte)channel, false), false); };
+        }
+
+        /// <summary>
         /// Input AIn has a function for its high and one for its low level.
         /// </summary>
         void onDinStatusChanged(byte pinNumber, bool pinStatus)
         {
-            ExtEventType low, high;
+            raise(functions(pinNumber, true), pinStatus);
+            raise(functions(pinNumber, false), !pinStatus);
+        }
+
+        ExtEventType functions(byte pinNumber, bool high)
+        {
             switch (pinNumber)
             {
-                case 2: low = settings.AI2Low; high = settings.AI2High; break;
-                case 3: low = settings.AI3Low; high = settings.AI3High; break;
-                case 4: low = settings.AI4Low; high = settings.AI4High; break;
-                case 6: low = settings.AI6Low; high = settings.AI6High; break;
-                case 7: low = settings.AI7Low; high = settings.AI7High; break;
-                default: return;
+                case 2: return high ? settings.AI2High : settings.AI2Low;
+                case 3: return high ? settings.AI3High : settings.AI3Low;
+                case 4: return high ? settings.AI4High : settings.AI4Low;
+                case 6: return high ? settings.AI6High : settings.AI6Low;
+                case 7: return high ? settings.AI7High : settings.AI7Low;
+                default: return ExtEventType.None;
             }
-            raise(high, pinStatus);
-            raise(low, !pinStatus);
         }
 
         void raise(ExtEventType function, bool status)
@@ -110,7 +124,7 @@ namespace ObroRix.Classes
                 case ExtEventType.GoBck: handler = ExternalAuxGoEvent; break;
                 case ExtEventType.FwdCable: handler = ExternalDriveEvent; break;
                 case ExtEventType.StopCable: handler = ExternalStopEvent; break;
-                case OPERATION_MODE:
+                case ExtEventType.OperationMode:
                     operationMode = status;
                     handler = OperationModeEvent;
                     status = OperationMode;
