@@ -406,6 +406,7 @@ namespace ObroRix.UserControls
             {
                 Wizards.wizGrader myWizard = new Wizards.wizGrader(appController);
                 myWizard.ShowDialog();
+                appController.OrSettings.SaveMachineSettings(true);
             }		
 		}
 
