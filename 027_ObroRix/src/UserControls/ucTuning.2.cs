@@ -864,6 +864,7 @@ namespace ObroRix.UserControls
 			{
 				wizSideShift form = new wizSideShift(appController);
 				form.ShowDialog();
+				appController.OrSettings.SaveMachineSettings(true);
 
 				// Refresh calibration stuff
 				pnlTuningSideShift_Init();

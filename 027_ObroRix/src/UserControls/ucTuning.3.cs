@@ -487,6 +487,7 @@ namespace ObroRix.UserControls
             {
                 Wizards.wizDisk wiz = new Wizards.wizDisk(appController, this.flgCanBasedSteering);
                 wiz.ShowDialog();
+                appController.OrSettings.SaveMachineSettings(true);
             }
 
         }
@@ -693,6 +694,7 @@ namespace ObroRix.UserControls
                 {
                     var frm = new Wizards.wizOnlandPlough(appController);
                     frm.ShowDialog();
+                    appController.OrSettings.SaveMachineSettings(true);
                 }
         }
 
