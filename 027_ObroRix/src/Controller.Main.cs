@@ -161,6 +161,8 @@ namespace ObroRix
                 OrTask.Update();
                 OrIBS.Update();
                 OrOpenGL.UpdateScene();
+                // Once a second the softkeys are drawn again: screens change their keys without changing the screen state.
+                if (++ticks % (1000 / UPDATE_INTERVAL) == 0 && mainForm != null) mainForm.InvalidateButtons();
             }
             catch (Exception ex)
             {
@@ -185,6 +187,15 @@ namespace ObroRix
             };
         }
         bool tangentPlaneSet;
+        int ticks;
+
+        /// <summary>
+        /// Converts the last fix again on the current tangent plane, for a screen that moves the plane and measures at once.
+        /// </summary>
+        public void UpdateVehiclePosition()
+        {
+            OrVehicles.Update(antennaData(OrGPS.Main, true), antennaData(OrGPS.Aux1, true), new InertialData(), new InertialData());
+        }
 
         #region Main form
 

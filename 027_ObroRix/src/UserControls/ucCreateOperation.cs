@@ -138,6 +138,9 @@ namespace ObroRix.UserControls
             doc.Save(field.FilePath);
             appController.OrDebug.Write(string.Format("Operation {0} created in {1}", id, field.FilePath));
 
+            // The vehicle is measured against the line on the field's tangent plane, so it moves there first.
+            appController.OrCrs.UpdateTangentPlane(field.ReferencePoint);
+            appController.UpdateVehiclePosition();
             using (ucLoadOperation loader = new ucLoadOperation(appController)) loader.LoadAtStartup(field.FilePath, id);
             return true;
         }
