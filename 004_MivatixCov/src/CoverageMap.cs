@@ -281,7 +281,7 @@ namespace Mivatix.Cov
             double boundingBoxHeight = maxY - minY;
 
             // compute the scale
-            if (boundingBoxWidth == 0.0 || boundingBoxHeight == 0.0) 
+            if (boundingBoxWidth == 0.0 && boundingBoxHeight == 0.0) 
             {
                 mapScale = 0;
                 mapOffset = new PointF();
