@@ -149,8 +149,8 @@ namespace ObroRix.UserControls
                 // The control is resized to fit the active page and kept at the bottom of the
                 // screen area.
                 pnlModemConfig.Height = (pnlTab.Height + 76);
+                Top = appController.ScreenArea.Height - pnlModemConfig.Height;
                 Height = pnlModemConfig.Height;
-                Top = appController.ScreenArea.Height - Height;
 
                 pnlTab.Invalidate();
                 pnlModemConfig.Invalidate();
