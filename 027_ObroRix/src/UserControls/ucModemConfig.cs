@@ -149,8 +149,7 @@ namespace ObroRix.UserControls
                 // The control is resized to fit the active page and kept at the bottom of the
                 // screen area.
                 pnlModemConfig.Height = (pnlTab.Height + 76);
-                Top = appController.ScreenArea.Height - pnlModemConfig.Height;
-                Height = pnlModemConfig.Height;
+                SetBounds(Left, appController.ScreenArea.Height - pnlModemConfig.Height, Width, pnlModemConfig.Height);
 
                 pnlTab.Invalidate();
                 pnlModemConfig.Invalidate();
