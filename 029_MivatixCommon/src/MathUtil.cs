@@ -7,6 +7,6 @@ namespace Mivatix.Common
         /// <summary>
         /// Multiply radians by this to get degrees.
         /// </summary>
-        public const double rad2deg = 180.0 / Math.PI;
+        public const double rad2deg = Mivatix.Crs.Constants.RAD2DEG;
     }
 }

@@ -53,6 +53,6 @@ namespace Mivatix.Kml
 
     public static class SafeConvert
     {
-        public const double RadiansToDegrees = 180.0 / Math.PI;
+        public const double RadiansToDegrees = Mivatix.Crs.Constants.RAD2DEG;
     }
 }
