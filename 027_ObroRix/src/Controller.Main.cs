@@ -355,9 +355,12 @@ namespace ObroRix
             AddPointOfInterest(point);
         }
 
+        /// <summary>
+        /// Starts or stops measuring the drain's length at the implement antenna, where its points are put.
+        /// </summary>
         public void ToggleDrainLengthRecorder(bool start)
         {
-            if (start) { OrLineRecorder.Start(); OrLineRecorder.Update(OrVehicles.Aux1AntennaData.gPos); OrLineRecorder.Add(); }
+            if (start) { OrLineRecorder.UseAuxAntenna = true; OrLineRecorder.Start(); OrLineRecorder.Update(OrVehicles.Aux1AntennaData.gPos); OrLineRecorder.Add(); }
             else { OrLineRecorder.Update(OrVehicles.Aux1AntennaData.gPos); OrLineRecorder.Add(); OrLineRecorder.Stop(); }
         }
 

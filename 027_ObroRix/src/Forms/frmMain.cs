@@ -994,7 +994,8 @@ namespace ObroRix.Forms
             int y = (_controller.ActiveScreenType == ScreenType.OTHER) ? this.Height - 40 : this.Height;
             // Looked up by type, so this assumes one page of each type is present.
             Control control = getUserControl(sender);
-            control.Top = y - control.Height;
+            // Set after the resize has finished: Mono keeps the stale top of a move made while the control is still resizing.
+            BeginInvoke((MethodInvoker)delegate { control.Top = y - control.Height; });
 
             // Resize and reposition the main GLControl
             glControl1.Height = y - ucInfoBar1.Height - control.Height;
