@@ -61,7 +61,7 @@ namespace ObroRix.Classes
             get { return (float)currentPosition().Z; }
         }
 
-        public float DesiredHeight
+        public virtual float DesiredHeight
         {
             get { return ReferenceHeight + (Slope1 * DistanceToBaseLine1 + Slope2 * DistanceToBaseLine2) / 100f; }
         }
@@ -81,15 +81,21 @@ namespace ObroRix.Classes
             XmlDocument doc = new XmlDocument();
             XmlElement folder = doc.CreateElement("Folder");
             add(folder, "name", "leveling");
-            add(folder, "X", BasePoint.X.ToString("R", CultureInfo.InvariantCulture));
-            add(folder, "Y", BasePoint.Y.ToString("R", CultureInfo.InvariantCulture));
-            add(folder, "Z", BasePoint.Z.ToString("R", CultureInfo.InvariantCulture));
-            add(folder, "Orientation", Orientation.ToString("R", CultureInfo.InvariantCulture));
-            add(folder, "ReferenceHeight", ReferenceHeight.ToString("R", CultureInfo.InvariantCulture));
-            add(folder, "Slope1", Slope1.ToString("R", CultureInfo.InvariantCulture));
-            add(folder, "Slope2", Slope2.ToString("R", CultureInfo.InvariantCulture));
+            add(folder, "X", BasePoint.X);
+            add(folder, "Y", BasePoint.Y);
+            add(folder, "Z", BasePoint.Z);
+            add(folder, "Orientation", Orientation);
+            add(folder, "ReferenceHeight", ReferenceHeight);
+            saveSettings(folder);
             doc.AppendChild(folder);
             return folder;
+        }
+
+        /// <summary>The slopes, after the base point, orientation and height.</summary>
+        protected virtual void saveSettings(XmlElement folder)
+        {
+            add(folder, "Slope1", Slope1);
+            add(folder, "Slope2", Slope2);
         }
 
         public void Load(XmlNode node)
@@ -99,8 +105,18 @@ namespace ObroRix.Classes
             p.Y = read(node, "Y");
             p.Z = read(node, "Z");
             Initialize(p, (float)read(node, "Orientation"), (float)read(node, "ReferenceHeight"));
+            loadSettings(node);
+        }
+
+        protected virtual void loadSettings(XmlNode node)
+        {
             Slope1 = (float)read(node, "Slope1");
             Slope2 = (float)read(node, "Slope2");
+        }
+
+        protected static void add(XmlElement parent, string name, double value)
+        {
+            add(parent, name, value.ToString("R", CultureInfo.InvariantCulture));
         }
 
         private static void add(XmlElement parent, string name, string value)
@@ -110,7 +126,7 @@ namespace ObroRix.Classes
             parent.AppendChild(e);
         }
 
-        private static double read(XmlNode node, string name)
+        protected static double read(XmlNode node, string name)
         {
             XmlNode n = node.SelectSingleNode(name);
             return n == null ? 0 : double.Parse(n.InnerText, CultureInfo.InvariantCulture);
