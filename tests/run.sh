@@ -8,7 +8,7 @@ bash stubs/axdrv32/build.sh
 dotnet build ObroRix.sln -c Debug -nologo -v q
 out=tests/bin/Debug/net48
 runner=~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe
-mkdir -p testresults
+mkdir -p testresults; rm -f testresults/results.xml
 set +e
 LD_PRELOAD=$PWD/stubs/ptyshim/ptyshim.so xvfb-run -a -s "-screen 0 1024x768x24" mono "$runner" "$out/Tests.dll" -noappdomain -xml testresults/results.xml
 rc=$?
