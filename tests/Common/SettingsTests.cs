@@ -11,28 +11,13 @@ namespace Tests.Common
     /// Runs on a copy of the sample settings that ship with ObroRix (027_ObroRix/settings).
     /// </summary>
     [Collection("MIVATIX_ROOT")]
-    public class SettingsTests : IDisposable
+    public class SettingsTests : SampleSettingsRoot
     {
-        readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_set_" + Guid.NewGuid().ToString("N"));
-        readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
         readonly List<SettingsErrorHandler.SettingsError> errors = new List<SettingsErrorHandler.SettingsError>();
 
-        public SettingsTests()
+        public override void Dispose()
         {
-            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SettingsTests).Assembly.Location), "../../../../027_ObroRix/settings"));
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(root, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
-            MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            base.Dispose();
             Directory.Delete(root, true);
         }
 

@@ -14,28 +14,13 @@ namespace Tests.ObroRix
     /// The ObroRix start on a copy of the sample settings (027_ObroRix/settings, machine Sample).
     /// </summary>
     [Collection("MIVATIX_ROOT")]
-    public class ControllerTests : IDisposable
+    public class ControllerTests : SampleSettingsRoot
     {
-        readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_ctl_" + Guid.NewGuid().ToString("N"));
-        readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
         Controller controller;
 
-        public ControllerTests()
+        public override void Dispose()
         {
-            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(ControllerTests).Assembly.Location), "../../../../027_ObroRix/settings"));
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(root, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
-            MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            base.Dispose();
             // its I/O thread would write the board stand-in's outputs, the NMEA output thread would
             // keep the test process alive, the main form's map would render in other tests
             controller?.OrDAC?.Stop();

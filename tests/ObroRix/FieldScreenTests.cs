@@ -60,31 +60,20 @@ namespace Tests.ObroRix
     /// The FIELD and REG screens in a started ObroRix, on a copy of the sample settings and fields.
     /// </summary>
     [Collection("MIVATIX_ROOT")]
-    public partial class FieldScreenControllerTests : IDisposable
+    public partial class FieldScreenControllerTests : SampleSettingsRoot
     {
-        readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_fld_" + Guid.NewGuid().ToString("N"));
-        readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
         readonly Controller controller = new Controller();
         readonly string sample;
 
         public FieldScreenControllerTests()
         {
-            string settings = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FieldScreenControllerTests).Assembly.Location), "../../../../027_ObroRix/settings"));
-            foreach (string file in Directory.GetFiles(settings, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(root, file.Substring(settings.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
-            MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
             sample = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Fields), "sample.kml");
             Assert.True(controller.Start(new frmSplash(controller)));
         }
 
-        public void Dispose()
+        public override void Dispose()
         {
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            base.Dispose();
             controller.OrDAC?.Stop();
             controller.OrNmeaOutput?.Terminate();
             foreach (Form f in Application.OpenForms.OfType<frmMain>().ToArray()) f.Hide();

@@ -12,28 +12,13 @@ namespace Tests.ObroRix
     /// through the classes they call, on a copy of the sample settings of 027_ObroRix.
     /// </summary>
     [Collection("MIVATIX_ROOT")]
-    public partial class TuningTests : IDisposable
+    public partial class TuningTests : SampleSettingsRoot
     {
-        readonly string root = Path.Combine(Path.GetTempPath(), "mivatix_tun_" + Guid.NewGuid().ToString("N"));
-        readonly string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
         readonly List<SettingsErrorHandler.SettingsError> errors = new List<SettingsErrorHandler.SettingsError>();
 
-        public TuningTests()
+        public override void Dispose()
         {
-            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(TuningTests).Assembly.Location), "../../../../027_ObroRix/settings"));
-            foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-            {
-                string target = Path.Combine(root, file.Substring(sample.Length + 1));
-                Directory.CreateDirectory(Path.GetDirectoryName(target));
-                File.Copy(file, target);
-            }
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
-            MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
-        }
-
-        public void Dispose()
-        {
-            Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            base.Dispose();
             Directory.Delete(root, true);
         }
 
