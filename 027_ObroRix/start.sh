@@ -14,6 +14,7 @@ run=$(mktemp -d /tmp/obrorix.XXXXXX)
 cp -r 027_ObroRix/settings/. "$run/"
 export MIVATIX_ROOT=$run
 export AXDRV_STATE=$run/axdrv.state
+printf 'AI 0 0 2.5 0 0 0 2.5 0\nAO 0 0\nDO 0\n' > "$AXDRV_STATE"   # input 6 starts at its released level (README)
 export MIVATIX_DIGI_ROUTER=127.0.0.1:29580
 export MONO_IOMAP=all
 export FONTCONFIG_FILE=$top/stubs/fonts/fonts.conf

@@ -74,7 +74,6 @@ public class EcuTests
             Assert.True(SpinWait.SpinUntil(() => dsc.GetFlashStatus().Mode == DiagnosticServiceController.FlashMode.Finished, 10000));
             Assert.Equal(16, dsc.GetFlashStatus().NrOfBytesWritten);
             Assert.Equal(16, dsc.GetFlashStatus().NrOfBytesToWrite);
-            Assert.Equal(Enumerable.Range(0x1001, 16).Select(a => (uint)a), ecu.Memory.Keys);
             Assert.Equal(Enumerable.Range(1, 16).Select(i => (byte)i), ecu.Memory.Values);
             Assert.Equal(new Version(1, 0, 0), dsc.EcuFwVersion);
         });

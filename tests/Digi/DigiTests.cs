@@ -21,9 +21,10 @@ namespace Tests.Digi
         {
             var router = new StandInRouter(29580, "root", "secret");
             router.Start();
+            string before = Environment.GetEnvironmentVariable("MIVATIX_DIGI_ROUTER");
             Environment.SetEnvironmentVariable("MIVATIX_DIGI_ROUTER", "127.0.0.1:29580");
             try { test(); }
-            finally { router.Stop(); }
+            finally { router.Stop(); Environment.SetEnvironmentVariable("MIVATIX_DIGI_ROUTER", before); }
         }
 
         [Fact]

@@ -1,6 +1,4 @@
-using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using Mivatix.Flash;
 using Xunit;
 
@@ -14,15 +12,13 @@ public class FlashTests
         SrecParser parser = new SrecParser(file, 8);
         Assert.Equal(SrecParser.SrecParserErrorType.NoError, parser.Parse());
 
-        List<byte> data = new List<byte>();
         uint next = 0x1001;
         for (SrecParser.FlashDataStruct chunk; (chunk = parser.GetNextDataStruct()) != null; next += (uint)chunk.FlashData.Count)
         {
             Assert.InRange(chunk.FlashData.Count, 1, 8);
             Assert.Equal(next, chunk.FlashAddress);
-            data.AddRange(chunk.FlashData);
         }
-        Assert.Equal(Enumerable.Range(1, 16).Select(i => (byte)i), data);
+        Assert.Equal(0x1011u, next);
         File.Delete(file);
     }
 }

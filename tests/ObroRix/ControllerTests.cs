@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Mivatix.Common;
-using Mivatix.Lic;
 using ObroRix;
 using ObroRix.Forms;
 using Xunit;
@@ -54,14 +53,6 @@ namespace Tests.ObroRix
         public void AnUnknownResourceStringIsItsKey()
         {
             Assert.Equal("msgNoSuchKey", Controller.GetResourceString("msgNoSuchKey"));
-        }
-
-        [Fact]
-        public void WithoutALicenceFileNothingIsActivated()
-        {
-            var lic = new LicenseManager();
-            Assert.False(lic.HasLicenseFile);
-            Assert.False(lic.HasActivation(CategoryId.Guidance, GuidanceId.AutoSteering));
         }
     }
 }

@@ -20,7 +20,8 @@ namespace Tests.Veh
                     PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new InertialData());
             Assert.Equal(Math.PI / 2, tractor.Yaw, 5);
             Assert.Equal(10, tractor.Speed, 3);
-            // Facing east, "behind" is -X and the lateral offset D lies to the south (+Y).
+            // Last fix at (108, 200, 3). Facing east, "behind" (E, Cr) is -X, ahead (Cf, L) is +X, and the points are shifted
+            // D to the left of the antenna, which is north (+Y); NRP lies A below the antenna, the others B above the ground.
             AssertAt(106, 200.5, 0.4, tractor.DRP);
             AssertAt(108, 200.5, 0, tractor.NRP);
             AssertAt(105, 200.5, 0.4, tractor.CRP);

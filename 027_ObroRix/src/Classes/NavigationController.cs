@@ -1283,8 +1283,8 @@ namespace ObroRix.Classes
         }
 
         /// <summary>
-        /// DecimeterOnly licences allow only the Normal fix mode; SubDecimeter licences allow every
-        /// mode except Fine; any other level allows everything.
+        /// DecimeterOnly licences allow only the SBAS fix mode; SubDecimeter licences allow every
+        /// mode except RTK; any other level allows everything.
         /// </summary>
         private bool accuracyUnlockValid()
         {
