@@ -1,8 +1,8 @@
 #!/usr/bin/env bash
 # Starts ObroRix here: builds the solution and the stand-ins, starts the CAN bus stand-in with its ECU, links a
 # socat pty pair (/dev/ttyUSB90 <-> /dev/ttyUSB91), starts the NmeaSimulator program (choose /dev/ttyUSB90 in its
-# port list and press Start) and then ObroRix on a copy of the sample settings (-m Sample: the NmeaSimulator receiver
-# on /dev/ttyUSB91). Uses $DISPLAY, or Xvfb when there is none. The stand-ins stop when ObroRix exits.
+# port list and press Start), the map server stand-in (ObroRix's http_proxy) and then ObroRix on a copy of the sample
+# settings (-m Sample: the NmeaSimulator receiver on /dev/ttyUSB91). Uses $DISPLAY, or Xvfb when there is none. The stand-ins stop when ObroRix exits.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 top=$PWD
@@ -28,8 +28,9 @@ if [ -z "${DISPLAY:-}" ]; then
   sleep 1
 fi
 mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu & pids+=($!)
+mono stubs/MapServer/bin/Debug/net48/MapServer.exe & pids+=($!)
 socat pty,raw,echo=0,link=/dev/ttyUSB90 pty,raw,echo=0,link=/dev/ttyUSB91 & pids+=($!)
 sleep 1
 LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono 001_NmeaSimulator/bin/Debug/net48/NmeaSimulator.exe & pids+=($!)
 cd 027_ObroRix/bin/Debug/net48
-LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono ObroRix.exe -m Sample
+http_proxy=http://127.0.0.1:29582 no_proxy=127.0.0.1,localhost LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono ObroRix.exe -m Sample
