@@ -7,10 +7,13 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Gps;
+using Mivatix.Shp;
 using ObroRix.Classes;
+using ObroRix.Wizards;
 using Xunit;
 
 namespace Tests.ObroRix
@@ -89,6 +92,30 @@ namespace Tests.ObroRix
             task.Start();
             controller.OrTask.OnRasterSignalRaised(controller.OrRaster, new RasterEventArgs(RasterEventType.Primary, 0));
             Assert.Single(task.PartFields[0].TravelledPath);
+        }
+
+        // ucVRA's map button (wizLoadShapefile): the maps in Data/VRA whose table has a numeric
+        // field the DBF filter names are listed, and the chosen one gives its ratings.
+        [Fact]
+        public void VraWizardListsTheRatedMapsOfTheVraFolder()
+        {
+            string folder = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Shapefiles);
+            var ring = new[] { new Mivatix.Shp.Point(5, 52.8), new Mivatix.Shp.Point(5.01, 52.8), new Mivatix.Shp.Point(5.01, 52.81), new Mivatix.Shp.Point(5, 52.8) };
+            var shp = new ShapeFile();
+            shp.Polygons.Add(new Polygon { Box = new[] { 5, 52.8, 5.01, 52.81 }, NumParts = 1, NumPoints = 4, Parts = new[] { 0 }, Points = ring });
+            shp.SavePolygonFile(folder, "rates");
+            var dbf = new DbaseFile { Fields = new[] { new DbaseFile.FieldDescriptor("RATE", "N", 3, 0) } };
+            dbf.Records.Add(new DbaseFile.Record { RecordData = Encoding.ASCII.GetBytes(" 250") });
+            dbf.Save(folder, "rates");
+            controller.OrSettings.ActiveMachine.VRA.DbfFilter = "rate";
+
+            using (var wizard = new wizLoadShapefile(controller, wizLoadShapefile.MapMode.Polygon, "VRA", true))
+            {
+                wizard.Show();
+                for (int i = 0; i < 250 && !wizard.HasRating; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.Equal("rates", wizard.MyFileName);
+                Assert.Equal(new[] { 250f }, wizard.Ratings);
+            }
         }
     }
 }

@@ -13,21 +13,25 @@ using Mivatix.Crs;
 using Mivatix.Nav;
 namespace ObroRix.Wizards
 {
-    public class wizLoadVRAMap : Form
+    public class wizLoadShapefile : Form
     {
+        public enum MapMode { Polygon }
+
         private const int MAP_BORDER = 40;
         private const int MAX_POLYGON_COUNT = 250;
         private const int MAX_LEGEND_VALUES = 8;
 
         private readonly string[] dbfFilter;
+        private readonly string pcFolder;
 
         private readonly BackgroundWorker worker;
         private readonly Controller appController;
 
-        public wizLoadVRAMap(Controller controller)
+        public wizLoadShapefile(Controller controller, MapMode mapMode, string dataFolder, bool requireRating)
         {
             InitializeComponent();
             appController = controller;
+            pcFolder = Path.GetFullPath(Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Shapefiles), "..", dataFolder));
             dbfFilter = appController.OrSettings.ActiveMachine.VRA.DbfFilter.Split(',');
             worker = new BackgroundWorker { WorkerSupportsCancellation = true };
             worker.DoWork += new DoWorkEventHandler(worker_DoWork);
@@ -43,7 +47,7 @@ namespace ObroRix.Wizards
             // removableDrive must be set before GetRemovableDrives, because binding the combo box
             // fires its change handler, which compares against removableDrive.
             removableDrive = "";
-            selectedPath = "C:\\ObroRix\\Shapefiles";
+            selectedPath = pcFolder;
             SetLabelCulture();
             SetButtonImages();
             NumPages = 1;
@@ -89,14 +93,14 @@ namespace ObroRix.Wizards
             if (worker.IsBusy) return;
             // Pressing PC again while already on the PC folder does nothing. Both source buttons
             // are ignored while a scan is running.
-            if (selectedPath != "C:\\ObroRix\\Shapefiles") {
+            if (selectedPath != pcFolder) {
                 usbMode = false;
                 btnPC.BackColor = Color.FromName("Green");
                 btnUSB.BackColor = Color.FromName("Maroon");
                 btnCopy.Image = Controller.GetResourceBitmap("0050.png");
                 btnOK.Enabled = true;
                 btnOK.BackColor = Color.FromName("Maroon");
-                selectedPath = "C:\\ObroRix\\Shapefiles";
+                selectedPath = pcFolder;
                 StartVraSearch();
             }
         }
@@ -129,7 +133,7 @@ namespace ObroRix.Wizards
 
                 // Copying goes from the PC folder to "Shapefiles\" on the USB drive, or from the
                 // USB drive to the PC folder.
-                if (selectedPath == "C:\\ObroRix\\Shapefiles") {
+                if (selectedPath == pcFolder) {
                     if (!Directory.Exists(removableDrive)) {
                         appController.ShowMessageBox("msgUSBNotFound", null, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                         return;
@@ -139,7 +143,7 @@ namespace ObroRix.Wizards
                     if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
                 }
                 else {
-                    folder = "C:\\ObroRix\\Shapefiles\\";
+                    folder = pcFolder + "\\";
                     if (!Directory.Exists(folder)) Directory.CreateDirectory(folder);
                 }
 
