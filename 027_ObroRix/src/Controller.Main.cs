@@ -85,6 +85,8 @@ namespace ObroRix
             OrFields.ActiveOperation.OperationConfirmed += OrRaster.OnOperationConfirmed;
             OrFields.ActiveOperation.OperationConfirmed += OrFields.LoadPOIs;
             OrFields.ActiveOperation.OperationConfirmed += OrFields.LoadCoverage;
+            // The last operation, for the restore at the next start (SaveUserSettings writes it)
+            OrFields.ActiveOperation.OperationConfirmed += delegate { OrSettings.ActiveUser.LastField = OrFields.ActiveField.FilePath; OrSettings.ActiveUser.LastOperationId = OrFields.ActiveOperation.ID; };
             OrVehicles.DrivingDirectionChanged += OrRaster.OnDrivingDirectionChanged;
             OrNavigation.AutoSteerChanged += OrFields.OnAutoSteerChanged;
             OrExternalEvents.OperationModeEvent += OrTask.OnOperationModeEvent;

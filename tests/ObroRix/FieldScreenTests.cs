@@ -111,5 +111,16 @@ namespace Tests.ObroRix
             Assert.Equal("Well", controller.OrFields.ActiveField.PointsOfInterest.Single().Name);
             Assert.Single(controller.OrOpenGL.PoiMarkers);
         }
+
+        // frmMain's restore at start reads the last operation: confirming one records it.
+        [Fact]
+        public void ConfirmedOperationIsTheLastOperation()
+        {
+            controller.OrFields.ActiveField.Load(sample);
+            controller.OrFields.ActiveOperation.ID = 3;
+            controller.OrFields.ActiveOperation.Confirm();
+            Assert.Equal(sample, controller.OrSettings.ActiveUser.LastField);
+            Assert.Equal(3, controller.OrSettings.ActiveUser.LastOperationId);
+        }
     }
 }
