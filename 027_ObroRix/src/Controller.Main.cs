@@ -254,6 +254,7 @@ namespace ObroRix
                 OrDAC.Stop();
                 OrGPS.Disconnect();
                 OrSettings.SaveUserSettings();
+                OrSettings.SaveMachineSettings(false);
                 if (OrSettings.SystemSettingsChanged) OrSettings.SaveSystemSettings(false);
             }
             catch (Exception e)
