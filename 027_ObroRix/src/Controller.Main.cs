@@ -56,6 +56,21 @@ namespace ObroRix
             }
             OrNtrip = new NtripController(OrGPS, gps);
             OrNmeaOutput = new NmeaTransmitter(String.IsNullOrEmpty(OrGPS.NmeaPort) ? gps.Port : OrGPS.NmeaPort, false);
+            // The NMEA 2 output as the machine settings left it (ucGpsConfig reads its state back from the output)
+            NMEASettings nmea2 = OrSettings.ActiveMachine.Nmea2;
+            OrNmeaOutput.Baudrate = nmea2.Baudrate;
+            OrNmeaOutput.Interval = nmea2.Interval;
+            OrNmeaOutput.UseImplementAntenna = nmea2.UseImplementAntenna;
+            OrNmeaOutput.AntennaOffset = new Cartesian(nmea2.AntennaOffset.X, nmea2.AntennaOffset.Y);
+            try
+            {
+                foreach (NmeaMessageType message in Enum.GetValues(typeof(NmeaMessageType)))
+                    if (message != NmeaMessageType.OFF && (nmea2.Messages & (int)message) != 0) OrNmeaOutput.EnableMessage(message);
+            }
+            catch (Exception e)
+            {
+                OrDebug.Write("NMEA 2: " + e.Message);
+            }
 
             splash.ShowStatus("Starting the controllers...");
             OrIBS = new CanController(this);
