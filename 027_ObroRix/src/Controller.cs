@@ -202,7 +202,7 @@ namespace ObroRix
 
             splash.ShowStatus("Starting devices...");
             OrCrs = new CoordinateConverter(OrSettings.ActiveSystem.Gps.Crs);
-            OrDAC = new DasController(OrSettings.ActiveSystem.DasBoard);
+            OrDAC = new DasController(OrSettings.ActiveSystem.DasBoard) { HasBeeper = OrSettings.ActiveSystem.Beeper };
             OrDigi = new GeoConnect3G();
             // The router's address as wizDigiSetup reconnects to it.
             if (HasDigi)
