@@ -210,8 +210,10 @@ namespace ObroRix
                 catch (Exception e) { OrDebug.Write("GeoConnect: " + e.Message); }
             OrBinTrace = new BinTrace();
             OrLineRecorder = new LineRecorder();
-            AviosysUSB8871 weatherSensor = new AviosysUSB8871 { Type = OrSettings.ActiveMachine.WeatherSensor.Type, Port = OrSettings.ActiveMachine.WeatherSensor.Port };
-            if (weatherSensor.Type != ExtSensorType.None) weatherSensor.Connect();
+            AviosysUSB8871 weatherSensor = new AviosysUSB8871 { Type = OrSettings.ActiveMachine.WeatherSensor.Type, Port = OrSettings.ActiveMachine.WeatherSensor.Port, Baudrate = OrSettings.ActiveMachine.WeatherSensor.Baudrate };
+            if (weatherSensor.Type != ExtSensorType.None)
+                try { weatherSensor.Connect(); }
+                catch (Exception e) { OrDebug.Write("Weather sensor: " + e.Message); }
             OrWeatherSensor = weatherSensor;
             OrVehicles = new VehicleController(OrSettings.ActiveMachine);
             OrWorkRecorder = new WorkRecorderCollection();

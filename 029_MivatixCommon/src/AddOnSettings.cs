@@ -59,6 +59,7 @@ namespace Mivatix.Common
     {
         public ExtSensorType Type;
         public string Port = "";
+        public int Baudrate = 9600;
     }
 
     public class RegistrationSettings
