@@ -14,6 +14,16 @@ namespace Mivatix.Common
         public ControllerSettings controllerCfg = new ControllerSettings();
         public LookAheadSettings lookaheadCfg = new LookAheadSettings();
         public LineAcquisitionSettings lineAcquistionCfg = new LineAcquisitionSettings();
+
+        /// <summary>
+        /// The controller's defaults; the look-ahead stays as set (PostInstaller sets it first).
+        /// </summary>
+        public override void SetDefaults()
+        {
+            LookAheadSettings lookahead = lookaheadCfg;
+            base.SetDefaults();
+            lookaheadCfg = lookahead;
+        }
     }
 
     public class AngleSensorSettings : SettingsObject

@@ -8,7 +8,7 @@ namespace Mivatix.Common
     /// </summary>
     public abstract class SettingsObject
     {
-        public void SetDefaults()
+        public virtual void SetDefaults()
         {
             CopyFrom(Activator.CreateInstance(GetType()));
         }
