@@ -14,7 +14,7 @@ namespace Tests.Gps
     public class GpsTests
     {
         // A socat pty pair linked as /dev/ttyUSB<n> and /dev/ttyUSB<n+1> (SerialPort opens it through stubs/ptyshim).
-        static Process PtyPair(int n)
+        internal static Process PtyPair(int n)
         {
             File.Delete($"/dev/ttyUSB{n}");
             File.Delete($"/dev/ttyUSB{n + 1}");
@@ -24,7 +24,7 @@ namespace Tests.Gps
         }
 
         // SIGTERM, so that socat removes its links.
-        static void Stop(Process socat)
+        internal static void Stop(Process socat)
         {
             Process.Start("kill", socat.Id.ToString()).WaitForExit();
             socat.WaitForExit(2000);

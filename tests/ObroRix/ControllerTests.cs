@@ -1,11 +1,18 @@
 using System;
+using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Mivatix.Common;
+using Mivatix.Gps;
 using Mivatix.Lic;
 using ObroRix;
+using ObroRix.Classes;
 using ObroRix.Forms;
+using Tests.Gps;
 using Xunit;
 
 namespace Tests.ObroRix
@@ -38,6 +45,8 @@ namespace Tests.ObroRix
             Assert.NotNull(controller.OrWorkRecorder[2]);
             Assert.NotNull(controller.OrExternalEvents);
             Assert.False(controller.OrLic.Valid);
+            // ActiveSystem.Beeper (on unless set off): ucSystemConfig's box and the beeps follow it
+            Assert.True(controller.OrDAC.HasBeeper);
             Assert.True(File.Exists(Path.Combine(root, "MIVATIX", "Diagnostics", "Debug", "debug.log")));
         }
 
@@ -48,6 +57,106 @@ namespace Tests.ObroRix
             Assert.True(controller.Start(new frmSplash(controller)));
             Assert.Equal(EngageErrorType.NoLicenseValid, controller.OrNavigation.MainSwitch());
             Assert.False(controller.OrNavigation.Main.Engaged);
+        }
+
+        // L1 held 2 s: a machine setting changed on a screen is in the machine file afterwards. Terminate
+        // ends the process, so a second runner starts ObroRix on this test's settings and ends it.
+        [Fact]
+        public void TerminateSavesTheMachineSettings()
+        {
+            string childRoot = Environment.GetEnvironmentVariable("TERMINATE_ROOT");
+            if (childRoot != null)
+            {
+                Environment.SetEnvironmentVariable("MIVATIX_ROOT", childRoot);
+                MivatixEnvironment.MachineSettingsFolder = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.SettingsFolder), "Sample");
+                controller = new Controller();
+                Assert.True(controller.Start(new frmSplash(controller)));
+                controller.OrSettings.ActiveMachine.Nmea2.Baudrate = 115200;
+                controller.Terminate(Keys.None);
+            }
+            var info = new ProcessStartInfo("mono", $"\"{Environment.GetCommandLineArgs()[0]}\" \"{GetType().Assembly.Location}\" -noappdomain -method {GetType().FullName}.{nameof(TerminateSavesTheMachineSettings)}") { UseShellExecute = false, RedirectStandardOutput = true };
+            info.EnvironmentVariables["TERMINATE_ROOT"] = root;
+            using (Process runner = Process.Start(info))
+            {
+                runner.StandardOutput.ReadToEnd();
+                runner.WaitForExit();
+                Assert.Equal(0, runner.ExitCode);
+            }
+            Assert.Equal(115200, loadSettings().ActiveMachine.Nmea2.Baudrate);
+        }
+
+        // The NMEA 2 output starts as the machine settings left it (ucGpsConfig reads its state back from the output).
+        [Fact]
+        public void NmeaOutputStartsFromTheMachineSettings()
+        {
+            Process socat = GpsTests.PtyPair(60);
+            try
+            {
+                SettingsController settings = loadSettings();
+                settings.ActiveSystem.Gps.Port = "/dev/ttyUSB60";
+                settings.ActiveMachine.Nmea2.Baudrate = 115200;
+                settings.ActiveMachine.Nmea2.Messages = (int)(NmeaMessageType.GGA | NmeaMessageType.ZDA);
+                settings.SaveSystemSettings(true);
+                settings.SaveMachineSettings(true);
+                controller = new Controller();
+                Assert.True(controller.Start(new frmSplash(controller)));
+                Assert.Equal(115200, controller.OrNmeaOutput.Baudrate);
+                Assert.True(controller.OrNmeaOutput.IsMessageEnabled(NmeaMessageType.ZDA));
+                Assert.True(controller.OrNmeaOutput.IsTransmitting);
+            }
+            finally
+            {
+                controller?.OrGPS?.Disconnect();
+                GpsTests.Stop(socat);
+            }
+        }
+
+        // The outdoor sensor of the machine settings is read from its port (INFO, outdoor sensor page).
+        [Fact]
+        public void WeatherSensorIsReadFromItsPort()
+        {
+            Process socat = GpsTests.PtyPair(62);
+            try
+            {
+                SettingsController settings = loadSettings();
+                settings.ActiveMachine.WeatherSensor.Type = ExtSensorType.Aviosys;
+                settings.ActiveMachine.WeatherSensor.Port = "/dev/ttyUSB62";
+                settings.SaveMachineSettings(true);
+                controller = new Controller();
+                Assert.True(controller.Start(new frmSplash(controller)));
+                using (var end = new FileStream("/dev/ttyUSB63", FileMode.Open, FileAccess.Write))
+                    end.Write(Encoding.ASCII.GetBytes("45%,+23.50C\r\n"), 0, 13);
+                for (int i = 0; i < 50 && controller.OrWeatherSensor.Humidity == 0; i++) Thread.Sleep(50);
+                Assert.Equal(45, controller.OrWeatherSensor.Humidity);
+                Assert.Equal(23.5f, controller.OrWeatherSensor.Temperature);
+            }
+            finally
+            {
+                controller?.OrWeatherSensor?.Disconnect();
+                GpsTests.Stop(socat);
+            }
+        }
+
+        // ObroRix.exe -postinstall -selvodex: the steering controller's defaults leave the lookahead the installer set.
+        [Fact]
+        public void SelvodexPostInstallSavesTheAdaptiveLookahead()
+        {
+            string cwd = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = root;    // its install.log
+            try { new PostInstaller().DoUpgrade(true); }
+            finally { Environment.CurrentDirectory = cwd; }
+            LookAheadSettings lookahead = loadSettings().ActiveMachine.Steer.lookaheadCfg;
+            Assert.Equal(LookAheadType.Adaptive, lookahead.Type);
+            Assert.Equal(1.4f, lookahead.Gain);
+            Assert.Equal(6.0f, lookahead.Max);
+        }
+
+        static SettingsController loadSettings()
+        {
+            var settings = new SettingsController();
+            var errors = new List<SettingsErrorHandler.SettingsError>();
+            Assert.True(settings.Load(errors, null, SettingsController.SettingsType.System) && settings.Load(errors, null, SettingsController.SettingsType.Machine));
+            return settings;
         }
 
         [Fact]
