@@ -202,7 +202,7 @@ namespace ObroRix
 
             splash.ShowStatus("Starting devices...");
             OrCrs = new CoordinateConverter(OrSettings.ActiveSystem.Gps.Crs);
-            OrDAC = new DasController(OrSettings.ActiveSystem.DasBoard);
+            OrDAC = new DasController(OrSettings.ActiveSystem.DasBoard) { HasBeeper = OrSettings.ActiveSystem.Beeper };
             OrDigi = new GeoConnect3G();
             // The router's address as wizDigiSetup reconnects to it.
             if (HasDigi)
@@ -210,8 +210,10 @@ namespace ObroRix
                 catch (Exception e) { OrDebug.Write("GeoConnect: " + e.Message); }
             OrBinTrace = new BinTrace();
             OrLineRecorder = new LineRecorder();
-            AviosysUSB8871 weatherSensor = new AviosysUSB8871 { Type = OrSettings.ActiveMachine.WeatherSensor.Type, Port = OrSettings.ActiveMachine.WeatherSensor.Port };
-            if (weatherSensor.Type != ExtSensorType.None) weatherSensor.Connect();
+            AviosysUSB8871 weatherSensor = new AviosysUSB8871 { Type = OrSettings.ActiveMachine.WeatherSensor.Type, Port = OrSettings.ActiveMachine.WeatherSensor.Port, Baudrate = OrSettings.ActiveMachine.WeatherSensor.Baudrate };
+            if (weatherSensor.Type != ExtSensorType.None)
+                try { weatherSensor.Connect(); }
+                catch (Exception e) { OrDebug.Write("Weather sensor: " + e.Message); }
             OrWeatherSensor = weatherSensor;
             OrVehicles = new VehicleController(OrSettings.ActiveMachine);
             OrWorkRecorder = new WorkRecorderCollection();
