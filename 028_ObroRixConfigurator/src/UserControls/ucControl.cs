@@ -76,7 +76,6 @@ namespace ObroRix.Configurator.UserControls
             for (int i = 0; i < pidNames.Length; i++)
                 typeof(PidSettings).GetField(pidNames[i]).SetValue(cfg.PID2, values[i]);
             cfg.ReverseGain = values[pidNames.Length];
-            SetLabels();
             return true;
         }
 
