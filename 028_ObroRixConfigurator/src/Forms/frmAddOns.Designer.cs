@@ -8,6 +8,7 @@ namespace ObroRix.Configurator.Forms
         {
             if (disposing && (components != null))
             {
+                appController.LanguageChanged -= setLabelCulture;
                 components.Dispose();
             }
             base.Dispose(disposing);

@@ -412,6 +412,7 @@ namespace ObroRix.Configurator.Forms
         {
             if (disposing)
             {
+                appController.LanguageChanged -= SetLabels;
                 if (components != null)
                 {
                     components.Dispose();

@@ -17,6 +17,7 @@ namespace ObroRix.Configurator.Forms
         {
             if (disposing && (components != null))
             {
+                appController.LanguageChanged -= setLabelCulture;
                 components.Dispose();
             }
             base.Dispose(disposing);

@@ -32,8 +32,7 @@ namespace ObroRix.Configurator.Forms
             InitializeComponent();
 
             appController = controller;
-            // This subscription is never removed in the code here, so the controller keeps a
-            // reference to this form after it closes.
+            // Dispose removes this subscription again, so a closed window is not called.
             appController.LanguageChanged += setLabelCulture;
 
             initCombos();

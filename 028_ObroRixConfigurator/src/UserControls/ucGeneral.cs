@@ -768,6 +768,7 @@ namespace ObroRix.Configurator.UserControls
         {
             if (disposing && (this.components != null))
             {
+                if (this.settingsLoaded) this.appController.LanguageChanged -= this.SetLabels;
                 this.components.Dispose();
             }
             base.Dispose(disposing);

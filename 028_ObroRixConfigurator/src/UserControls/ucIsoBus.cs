@@ -53,8 +53,8 @@ namespace ObroRix.Configurator.UserControls {
 
 			if (appController != null) {
 				setLabels();
-				// The handler is added on every call and never removed, so calling this more than
-				// once makes setLabels run several times per language change.
+				// The handler is added on every call and removed only on Dispose, so calling this
+				// more than once makes setLabels run several times per language change.
 				appController.LanguageChanged += setLabels;
 
 				settingsLoaded = true;
@@ -377,6 +377,7 @@ namespace ObroRix.Configurator.UserControls {
 		/// </summary>
 		protected override void Dispose(bool disposing) {
 			if (disposing && (components != null)) {
+				if (settingsLoaded) appController.LanguageChanged -= setLabels;
 				components.Dispose();
 			}
 			base.Dispose(disposing);
