@@ -109,6 +109,9 @@ namespace ObroRix.Configurator.Forms
                 // paired.
                 MivatixEnvironment.ProfileName = machineSelector.ProfileName;
                 MivatixEnvironment.MachineSettingsFolder = machineSelector.ProfilePath;
+
+                // The start in the constructor found no machine; it is run again for the chosen one.
+                controller.Start();
             }
 
             // Toggle application menu items.
