@@ -104,6 +104,8 @@ public class ConfiguratorTests
 [Collection("MIVATIX_ROOT")]
 public class ConfiguratorStartTests : Tests.SampleSettingsRoot
 {
+    readonly string oldState = Environment.GetEnvironmentVariable("AXDRV_STATE");
+
     [Fact]
     public void MachineChosenAtStartFinishesTheStart()
     {
@@ -125,6 +127,7 @@ public class ConfiguratorStartTests : Tests.SampleSettingsRoot
     public override void Dispose()
     {
         base.Dispose();
+        Environment.SetEnvironmentVariable("AXDRV_STATE", oldState);
         Directory.Delete(root, true);
     }
 }
