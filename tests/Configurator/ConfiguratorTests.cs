@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
+using System.Reflection;
 using System.Linq;
 using Mivatix.Common;
 using System.Windows.Forms;
@@ -62,6 +65,38 @@ public class ConfiguratorTests
             Assert.NotEqual(System.Drawing.Color.White, box.BackColor);
             box.Text = "T010-1234";
             Assert.Equal(System.Drawing.Color.White, box.BackColor);
+        }
+    }
+
+    // The PDL and ADL radio forms list COM1-COM7 and open COM3, the device frmGPS's port list maps
+    // it to here (/dev/ttyUSB2): going into command mode sends "+++" to the radio on that pty.
+    [Theory]
+    [InlineData(typeof(frmPDLConfig))]
+    [InlineData(typeof(frmADLConfig))]
+    public void RadioFormsOpenTheirComPortThroughTheGpsPortList(Type formType)
+    {
+        File.Delete("/dev/ttyUSB2");
+        var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyUSB2 pty,raw,echo=0,link=/dev/ttyUSB86") { UseShellExecute = false });
+        for (int i = 0; i < 50 && !File.Exists("/dev/ttyUSB86"); i++) System.Threading.Thread.Sleep(50);
+        try
+        {
+            using (var radio = new SerialPort("/dev/ttyUSB86") { ReadTimeout = 5000 })
+            using (var form = (Form)Activator.CreateInstance(formType, NewController()))
+            {
+                radio.Open();
+                form.Show();
+                foreach (string click in new[] { "btnConnect_Click", "btnCommandMode_Click" })
+                    formType.GetMethod(click, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                string received = "";
+                while (received.Length < 3) received += (char)radio.ReadByte();
+                Assert.Equal("+++", received);
+                form.Close();
+            }
+        }
+        finally
+        {
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
+            socat.WaitForExit(2000);
         }
     }
 }

@@ -245,6 +245,8 @@ namespace ObroRix.Configurator.Forms
         private void btnConnect_Click(object sender,System.EventArgs e)
         {
             string port = cmbConnectionPort.Text;
+            // A COM name opens the device frmGPS maps it to; a name it does not map is opened as is.
+            foreach (var serialPort in frmGPS.SerialPorts()) if (serialPort.Value == cmbConnectionPort.Text) port = serialPort.Key;
             // The baud rate list only holds numeric entries with a default selected, so Parse gets
             // a number here.
             int BAUDRATE = Int32.Parse(cmbConnectionBaudrate.Text);

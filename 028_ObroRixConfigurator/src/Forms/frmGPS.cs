@@ -66,8 +66,16 @@ namespace ObroRix.Configurator.Forms
 				{ReceiverType.AsteRxRadio, "RTK-Unit (radio)"},
 				{ReceiverType.AsteRxRealport, "RTK-Unit (realport)"}
 			};
+			serialPorts = SerialPorts();
+		}
 
-			serialPorts = new Dictionary<string, string>();
+		/// <summary>
+		/// The port list shown in cmbPort. The PDL and ADL radio forms open their COM names through
+		/// it too.
+		/// </summary>
+		internal static Dictionary<string, string> SerialPorts()
+		{
+			var serialPorts = new Dictionary<string, string>();
 			// On Windows, key and display text are both the real port name. Otherwise the key is
 			// the device path handed to the receiver, and the value is the COM alias shown to the
 			// user.
@@ -92,6 +100,7 @@ namespace ObroRix.Configurator.Forms
 				serialPorts.Add("/dev/ttyUSB1", "COM5");
 				serialPorts.Add("/dev/ttyUSB0", "COM6");
 			}
+			return serialPorts;
 		}
 
 		private void SetLabels()

@@ -402,6 +402,8 @@ namespace ObroRix.Configurator.Forms
 		{
 			//get params from ui
 			string portName = cmbConnectionPort.Text;				
+			// A COM name opens the device frmGPS maps it to; a name it does not map is opened as is.
+			foreach (var port in frmGPS.SerialPorts()) if (port.Value == cmbConnectionPort.Text) portName = port.Key;
 			// Safe to parse because the combo is a DropDownList filled with numbers only.
 			int buadrate = int.Parse(cmbConnectionBaudrate.Text);
 			
