@@ -1,5 +1,8 @@
 using System;
+using System.Diagnostics;
 using System.IO;
+using System.IO.Ports;
+using System.Reflection;
 using System.Linq;
 using Mivatix.Common;
 using System.Windows.Forms;
@@ -51,6 +54,40 @@ public class ConfiguratorTests
         }
     }
 
+    // Save reads controller 1, controller 2 and the look-ahead in turn; none may refill the boxes of the others.
+    [Fact]
+    public void MachineSettingsKeepTheController2AndLookAheadEdits()
+    {
+        var c = NewController();
+        var numFormat = System.Globalization.CultureInfo.InvariantCulture.NumberFormat;
+        using (var uc = new ucControl())
+        {
+            uc.LoadSettings(c);
+            uc.grpDiskControl.Controls.OfType<TextBox>().First().Text = "3";
+            uc.grpLookAhead.Controls.OfType<TextBox>().First().Text = "4.5";
+            Assert.True(uc.ValidateController1Parameters(numFormat) && uc.ValidateController2Parameters(numFormat) && uc.ValidateLookAheadSettings());
+            Assert.Equal(3f, c.orSettings.ActiveMachine.Disk.controllerCfg.PID2.pGain);
+            Assert.Equal(4.5f, c.orSettings.ActiveMachine.Steer.lookaheadCfg.Distance);
+        }
+    }
+
+    // A language change after the machine settings window was closed leaves the closed window alone.
+    [Fact]
+    public void LanguageChangeAfterClosingTheMachineSettings()
+    {
+        var c = NewController();
+        c.orSettings.ActiveUser = new UserSettings();
+        c.OrDAC = new Mivatix.Das.DasController(c.orSettings.ActiveSystem.DasBoard);
+        using (var main = new Form { IsMdiContainer = true })
+        {
+            main.Show();
+            var f = new frmMachineSettings(c) { MdiParent = main };
+            f.Show();
+            f.Close();
+            c.ChangeLanguage(Language.nl);
+        }
+    }
+
     // On the Ax10410 board a serial number is "T" + 3 digits + "-" + 4 digits; saving reads the box's colour.
     [Fact]
     public void SystemSettingsRefuseASerialNumberInTheWrongFormat()
@@ -63,5 +100,69 @@ public class ConfiguratorTests
             box.Text = "T010-1234";
             Assert.Equal(System.Drawing.Color.White, box.BackColor);
         }
+    }
+
+    // The PDL and ADL radio forms list COM1-COM7 and open COM3, the device frmGPS's port list maps
+    // it to here (/dev/ttyUSB2): going into command mode sends "+++" to the radio on that pty.
+    [Theory]
+    [InlineData(typeof(frmPDLConfig))]
+    [InlineData(typeof(frmADLConfig))]
+    public void RadioFormsOpenTheirComPortThroughTheGpsPortList(Type formType)
+    {
+        File.Delete("/dev/ttyUSB2");
+        var socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=/dev/ttyUSB2 pty,raw,echo=0,link=/dev/ttyUSB86") { UseShellExecute = false });
+        for (int i = 0; i < 50 && !File.Exists("/dev/ttyUSB86"); i++) System.Threading.Thread.Sleep(50);
+        try
+        {
+            using (var radio = new SerialPort("/dev/ttyUSB86") { ReadTimeout = 5000 })
+            using (var form = (Form)Activator.CreateInstance(formType, NewController()))
+            {
+                radio.Open();
+                form.Show();
+                foreach (string click in new[] { "btnConnect_Click", "btnCommandMode_Click" })
+                    formType.GetMethod(click, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+                string received = "";
+                while (received.Length < 3) received += (char)radio.ReadByte();
+                Assert.Equal("+++", received);
+                form.Close();
+            }
+        }
+        finally
+        {
+            Process.Start("kill", socat.Id.ToString()).WaitForExit();
+            socat.WaitForExit(2000);
+        }
+    }
+}
+
+// Started without -m: the machine chosen in the selector finishes the start.
+[Collection("MIVATIX_ROOT")]
+public class ConfiguratorStartTests : Tests.SampleSettingsRoot
+{
+    readonly string oldState = Environment.GetEnvironmentVariable("AXDRV_STATE");
+
+    [Fact]
+    public void MachineChosenAtStartFinishesTheStart()
+    {
+        MivatixEnvironment.MachineSettingsFolder = root;
+        Environment.SetEnvironmentVariable("AXDRV_STATE", Path.Combine(root, "axdrv.state"));
+        var c = new Controller();
+        using (var answer = new Timer { Interval = 200 })
+        {
+            answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) if (f is frmMachineSelector) ((frmMachineSelector)f).btnOK.PerformClick(); else if (!(f is frmMain)) f.Close(); };
+            answer.Start();
+            var main = new frmMain(c);
+            main.Show();
+            Assert.NotNull(c.OrDAC);
+            Assert.Equal(2.8f, c.orSettings.ActiveMachine.Tractor.Offsets.L);
+            main.Close();
+        }
+    }
+
+    public override void Dispose()
+    {
+        base.Dispose();
+        Environment.SetEnvironmentVariable("AXDRV_STATE", oldState);
+        Directory.Delete(root, true);
     }
 }
