@@ -95,13 +95,13 @@ namespace ObroRix.UserControls
 
         private void btnMainSwitch_Click(object sender, EventArgs e)
         {
-            scu.MainSwitchStatus = !scu.MainSwitchStatus;
+            appController.OrIBS.SectionControllerMainValveSwitch();
             updateStatus();
         }
 
         private void btnActive_Click(object sender, EventArgs e)
         {
-            scu.Active = !scu.Active;
+            appController.OrIBS.SectionControllerActivateSwitch();
             updateStatus();
         }
 
