@@ -3,8 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Mivatix.Common;
+using Mivatix.Crs;
+using Mivatix.Veh;
 using Mivatix.Lic;
 using ObroRix;
+using ObroRix.Classes;
 using ObroRix.Forms;
 using Xunit;
 
@@ -48,6 +51,23 @@ namespace Tests.ObroRix
             Assert.True(controller.Start(new frmSplash(controller)));
             Assert.Equal(EngageErrorType.NoLicenseValid, controller.OrNavigation.MainSwitch());
             Assert.False(controller.OrNavigation.Main.Engaged);
+        }
+
+        // An implement without its own antenna hangs on the tractor's hitch and takes its heading (the section
+        // boom's heading), here driving east.
+        [Fact]
+        public void AnImplementWithoutAntennaFollowsTheTractor()
+        {
+            var machine = new MachineSettings();
+            machine.Guidance.Main = GuidanceType.WheelSteering;
+            machine.Tractor.Offsets.E = 3;
+            machine.Implement.Offsets.Cf = 4;
+            var vehicles = new VehicleController(machine);
+            for (int i = 0; i < 9; i++)
+                vehicles.Update(new GpsAntennaData { TOW = 1000 + 100 * i, cPos = new Cartesian(100 + i, 200, 3), Updated = true,
+                    PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new GpsAntennaData(), new InertialData(), new InertialData());
+            Assert.Equal(Math.PI / 2, vehicles.myRearImplement.Yaw, 5);
+            Assert.Equal(vehicles.myTractor.CRP.X - 4, vehicles.myRearImplement.DRP.X, 4);
         }
 
         [Fact]

@@ -53,6 +53,8 @@ namespace ObroRix.Classes
                 myTractor.Update(main, mainIns);
                 if (IsFixedFrame) myTractor.UpdateAux(aux1, auxIns, settings.Implement.Offsets);
                 else if (HasRearImplement) myRearImplement.Update(aux1, auxIns);
+                // An implement without its own antenna hangs on the tractor's hitch (CRP) and takes its heading from it.
+                if (!myRearImplement.HasGpsAntenna && main.Updated) { myRearImplement.CRP = myTractor.CRP; myRearImplement.Update(); }
             }
             if (Reverse != prevReverse)
             {
