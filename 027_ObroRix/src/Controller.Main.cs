@@ -89,6 +89,8 @@ namespace ObroRix
             OrNavigation.AutoSteerChanged += OrFields.OnAutoSteerChanged;
             OrExternalEvents.OperationModeEvent += OrTask.OnOperationModeEvent;
             OrExternalEvents.OperationModeEvent += (s, operating) => OrWorkRecorder.Pauzed = !operating;
+            OrExternalEvents.OperationModeEvent += OrIBS.OnOperationModeEvent;
+            OrSCM.OperationModeEvent += OrIBS.OnExternalMainValveSwitchEvent;
             // A lost GPS (the info bar's freeze detector) leaves no speed or heading standing
             OrGPS.GpsDataInvalidated += delegate { OrVehicles.myTractor.TimeOut(); OrVehicles.myRearImplement.TimeOut(); };
 

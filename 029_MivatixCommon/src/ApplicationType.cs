@@ -9,7 +9,6 @@ namespace Mivatix.Common
         IMPLEMENTS_CAN = 1,
         CENTER = 2,
         TIP_SPRAYING = 3,
-        ElectronicVariableRateApplication = 4,
-        Sprayer = 5
+        ElectronicVariableRateApplication = 4
     }
 }

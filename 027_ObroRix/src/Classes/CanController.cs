@@ -732,7 +732,7 @@ namespace ObroRix.Classes
       {
          if (HasValidSectionControl && mySectionController.Active)
          {
-            if (mySectionController.Boom.Application == ApplicationType.Sprayer)
+            if (mySectionController.Boom.Application == ApplicationType.IMPLEMENTS)
             {
                // Operation mode drives the main valve only for sprayer applications; other
                // applications ignore this event.
