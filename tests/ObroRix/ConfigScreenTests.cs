@@ -3,14 +3,21 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
+using System.Windows.Forms;
+using CanBus;
 using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Gps;
+using Mivatix.Ibs;
+using ObroRix;
 using ObroRix.Classes;
+using ObroRix.Forms;
+using ObroRix.UserControls;
 using Xunit;
 
 namespace Tests.ObroRix
@@ -89,6 +96,74 @@ namespace Tests.ObroRix
             task.Start();
             controller.OrTask.OnRasterSignalRaised(controller.OrRaster, new RasterEventArgs(RasterEventType.Primary, 0));
             Assert.Single(task.PartFields[0].TravelledPath);
+        }
+    }
+
+    /// <summary>
+    /// ObroRix started on the sample machine with section control (IsoBus/SectionCtrl/Type Sprayer) and the CAN bus
+    /// stand-in: its section controller (OrIBS.mySectionController) goes online.
+    /// </summary>
+    [Collection("MIVATIX_ROOT")]
+    public class SectionControlTests : SampleSettingsRoot
+    {
+        readonly VirtualCanBus bus = new VirtualCanBus(29536);
+        readonly Controller controller = new Controller();
+
+        public SectionControlTests()
+        {
+            string machine = Path.Combine(root, "MIVATIX", "Settings", "Machines", "Sample", "settings.xml");
+            File.WriteAllText(machine, File.ReadAllText(machine).Replace("<IsoBus>", "<IsoBus><SectionCtrl><Type>Sprayer</Type></SectionCtrl>"));
+            bus.Start();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            Assert.True(SpinWait.SpinUntil(() => controller.OrIBS.mySectionController.Status == IbsDeviceStatus.Online, 10000));
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            controller.OrIBS.Terminate();
+            controller.OrDAC?.Stop();
+            controller.OrNmeaOutput?.Terminate();
+            foreach (Form f in Application.OpenForms.OfType<frmMain>().ToArray()) f.Hide();
+            bus.Stop();
+        }
+
+        // The CONFIG page's section-control button goes through the licence check: without a licence it shows
+        // the refusal and section control stays off.
+        [Fact]
+        public void PageButtonWithoutALicenceLeavesSectionControlOff()
+        {
+            var shown = new List<string>();
+            using (var page = new ucSectionController(controller))
+            using (var closer = new System.Windows.Forms.Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) =>
+                {
+                    foreach (frmMsgBox box in Application.OpenForms.OfType<frmMsgBox>().ToArray())
+                    {
+                        shown.AddRange(box.Controls.Cast<Control>().Select(c => c.Text));
+                        box.Close();
+                    }
+                };
+                closer.Start();
+                typeof(ucSectionController).GetMethod("btnActive_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, new object[] { page, EventArgs.Empty });
+            }
+            Assert.Contains(shown, t => t.Contains("msgInvalidLicense"));
+            Assert.False(controller.OrIBS.mySectionController.Active);
+        }
+
+        // The implement's operation-mode input (the sample's AI6 high) opens and closes the sprayer's main switch
+        // while section control is active (set here past the licence check).
+        [Fact]
+        public void OperationModeInputSwitchesTheSprayersMainSwitch()
+        {
+            var scu = controller.OrIBS.mySectionController;
+            scu.Debug_UseHardCodedBoom(15);
+            scu.Active = true;
+            controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, true, true);
+            Assert.True(scu.MainSwitchStatus);
+            controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, false, true);
+            Assert.False(scu.MainSwitchStatus);
         }
     }
 }
