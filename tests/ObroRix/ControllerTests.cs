@@ -7,7 +7,9 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Mivatix.Common;
+using Mivatix.Crs;
 using Mivatix.Gps;
+using Mivatix.Veh;
 using ObroRix;
 using ObroRix.Classes;
 using ObroRix.Forms;
@@ -156,6 +158,23 @@ namespace Tests.ObroRix
             var errors = new List<SettingsErrorHandler.SettingsError>();
             Assert.True(settings.Load(errors, null, SettingsController.SettingsType.System) && settings.Load(errors, null, SettingsController.SettingsType.Machine));
             return settings;
+        }
+
+        // An implement without its own antenna hangs on the tractor's hitch and takes its heading (the section
+        // boom's heading), here driving east.
+        [Fact]
+        public void AnImplementWithoutAntennaFollowsTheTractor()
+        {
+            var machine = new MachineSettings();
+            machine.Guidance.Main = GuidanceType.WheelSteering;
+            machine.Tractor.Offsets.E = 3;
+            machine.Implement.Offsets.Cf = 4;
+            var vehicles = new VehicleController(machine);
+            for (int i = 0; i < 9; i++)
+                vehicles.Update(new GpsAntennaData { TOW = 1000 + 100 * i, cPos = new Cartesian(100 + i, 200, 3), Updated = true,
+                    PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new GpsAntennaData(), new InertialData(), new InertialData());
+            Assert.Equal(Math.PI / 2, vehicles.myRearImplement.Yaw, 5);
+            Assert.Equal(vehicles.myTractor.CRP.X - 4, vehicles.myRearImplement.DRP.X, 4);
         }
 
         [Fact]
