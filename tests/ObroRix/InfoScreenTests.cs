@@ -1,10 +1,14 @@
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 using CanBus;
 using Mivatix.Can;
 using Mivatix.Can.Resources.SocketCAN;
+using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Ibs;
+using ObroRix;
 using ObroRix.Classes;
 using ObroRix.UserControls;
 using Xunit;
@@ -53,6 +57,21 @@ public class InfoScreenTests
         finally
         {
             bus.Stop();
+        }
+    }
+
+    // The receiver tab of the GPS page shows the rate the receiver measured (bytes per second) in KB/s.
+    [Fact]
+    public void GpsPageShowsTheReceiverDataRate()
+    {
+        Controller c = new Controller { OrDebug = new Mivatix.Dbg.EventTrace(System.IO.Path.GetTempFileName()), OrSettings = new SettingsController { ActiveMachine = new MachineSettings(), ActiveSystem = new SystemSettings(), ActiveUser = new UserSettings() } };
+        c.OrGPS = new Mivatix.Gps.NmeaSimulator { RxBytesPerSecond = 2048 };
+        c.OrVehicles = new VehicleController(c.OrSettings.ActiveMachine);
+        c.OrCrs = new CoordinateConverter(c.OrSettings.ActiveSystem.Gps.Crs);
+        using (ucGpsInfo page = new ucGpsInfo(c))
+        {
+            typeof(ucGpsInfo).GetMethod("updateReceiverInfo", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(page, null);
+            Assert.Equal("2.00 KB/s", ((Label)page.Controls.Find("lblDataRate", true)[0]).Text);
         }
     }
 }

@@ -495,7 +495,7 @@ namespace ObroRix.UserControls
             // Receiver state and error are shown as 4-digit hex, e.g. 0x0041.
             this.lblRxState.Text = String.Format("0x{0:X4}", this.appController.OrGPS.RxState);
             this.lblRxError.Text = String.Format("0x{0:X4}", this.appController.OrGPS.RxError);
-            this.lblDataRate.Text = String.Format("{0:F2} KB/s", this.appController.OrGPS.DataRate2);
+            this.lblDataRate.Text = String.Format("{0:F2} KB/s", this.appController.OrGPS.DataRate / 1024f);
             this.lblCrcError.Text = this.appController.OrGPS.CrcErrors.ToString();
             // Network delay is only refreshed with internet access. Otherwise the label keeps its
             // last text.
