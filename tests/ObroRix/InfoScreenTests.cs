@@ -75,3 +75,37 @@ public class InfoScreenTests
         }
     }
 }
+
+/// <summary>
+/// The CAN controller on a copy of the sample settings (its can.log in a root of its own).
+/// </summary>
+[Collection("MIVATIX_ROOT")]
+public class CanInfoScreenTests : Tests.SampleSettingsRoot
+{
+    // The steering unit claimed 0x15 before ObroRix joined the bus: once the TNC is online its bus
+    // scan finds the unit there (not at the pre-registered 0x13); the page lists nothing once the bus stops.
+    [Fact]
+    public void CanPageShowsTheSteeringUnitAtTheAddressItClaimedUntilTheBusStops()
+    {
+        VirtualCanBus bus = new VirtualCanBus(29536);
+        bus.Start();
+        StandInEcu ecu = null;
+        Controller c = new Controller { OrDebug = new Mivatix.Dbg.EventTrace(System.IO.Path.GetTempFileName()), OrSettings = new SettingsController { ActiveMachine = new MachineSettings(), ActiveSystem = new SystemSettings { CanHardware = CanManufacturer.SocketCAN }, ActiveUser = new UserSettings() } };
+        c.OrSettings.ActiveMachine.IsoBus.SteerCtrl.Type = IbsStuHardwareType.MIVATIX;
+        try
+        {
+            ecu = StandInEcu.Start(0x15);
+            c.OrIBS = new CanController(c);
+            c.OrIBS.Initialize();
+            Assert.True(SpinWait.SpinUntil(() => ucCanInfo.DeviceRows(c.OrIBS.myIsoBus).Any(r => r[0] == "0x15" && r[1] == "  STU-0" && r[3] == "Online"), 10000));
+            bus.Stop();
+            Assert.True(SpinWait.SpinUntil(() => ucCanInfo.DeviceRows(c.OrIBS.myIsoBus).Count == 0, 5000));
+        }
+        finally
+        {
+            ecu?.Stop();
+            c.OrIBS?.Terminate();
+            bus.Stop();
+        }
+    }
+}

@@ -862,6 +862,9 @@ namespace ObroRix.Classes
             // The implement controller is set up on every transition to Connected, so a reconnect
             // runs initImplementNavigation again.
             initImplementNavigation();
+            // The claims that answered the TNC's first request came before the bus handed on
+            // frames; a scan now finds the devices (and partners) at the addresses they claimed.
+            myTNC.StartBusScan();
          }
       }
 

@@ -60,11 +60,13 @@ namespace ObroRix.UserControls
 
         /// <summary>
         /// One row (address, name, manufacturer, status) per known device: the own devices first,
-        /// each followed by its partners, then the devices that only claimed an address.
+        /// each followed by its partners, then the devices that only claimed an address; none while
+        /// the bus is down.
         /// </summary>
         public static List<string[]> DeviceRows(IbsNetworkManagement bus)
         {
             List<string[]> rows = new List<string[]>();
+            if (!bus.Ready) return rows;
             List<ulong> listed = new List<ulong>();
             foreach (IbsDevice device in bus.MyDevices.ToArray())
             {
