@@ -22,6 +22,11 @@ namespace Mivatix.Gps
         /// is flushed on disconnect.
         /// </summary>
         private const int TRANSMIT_DELAY = 250;
+        /// <summary>
+        /// Milliseconds without received data after which the watchdog raises ConnectionLost.
+        /// </summary>
+        private const int WATCHDOG_TIMEOUT = 3000;
+        private DateTime lastDataReceived;  // time of the last Update that read data, none since the connect: default
         private int totalBytesRead = 0;     // temporary counter used to calculate number of bytes received per second
         private int totalBytesSent = 0;     // temporary counter used to calculate number of bytes sent per second
         private int iterationCounter = 0;   // temporary counter used as a base for RxBytesPerSecond
@@ -234,6 +239,7 @@ namespace Mivatix.Gps
                 WriteDebugInfo("Reset rx-buffer");
                 _isParsing = false;
                 BytesReceived = 0;
+                lastDataReceived = default(DateTime);
                 // Bytes left from an earlier session are dropped so Parse never mixes old and new
                 // streams.
                 rxBuffer = new byte[0];
@@ -401,6 +407,14 @@ namespace Mivatix.Gps
         {
             transmitTimer.Enabled = false;
 
+            // Once data has come since the connect, its stop raises ConnectionLost (on this
+            // thread) and turns the watchdog off; the program turns it on again.
+            if (Watchdog && lastDataReceived != default(DateTime) && (DateTime.Now - lastDataReceived).TotalMilliseconds > WATCHDOG_TIMEOUT)
+            {
+                Watchdog = false;
+                if (ConnectionLost != null) ConnectionLost();
+            }
+
             if (commandStack.Count > 0)
             {
                 string cmd = commandStack[0];
@@ -468,6 +482,7 @@ namespace Mivatix.Gps
 
             if (available > 0)
             {
+                lastDataReceived = DateTime.Now;
                 BytesReceived += available;
 
                 // resize the receive buffer

@@ -49,6 +49,7 @@ namespace ObroRix
             try
             {
                 OrGPS.Connect();
+                DisableGpsWatchdog = false;
             }
             catch (Exception e)
             {

@@ -108,7 +108,7 @@ namespace ObroRix
         public bool IsTerminal { get; set; }
         public bool HighResDisplay { get; set; }
         public bool HideVraMap { get; set; }
-        public bool DisableGpsWatchdog { get; set; }
+        public bool DisableGpsWatchdog { get { return !OrGPS.Watchdog; } set { OrGPS.Watchdog = !value; } }
         public bool IsBetaVersion { get; private set; }
         public bool IsReleaseCandidate { get; private set; }
         public bool IsViper4PlusTerminal { get; private set; }

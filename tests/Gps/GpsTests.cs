@@ -70,6 +70,36 @@ namespace Tests.Gps
             }
         }
 
+        // ObroRix arms the watchdog after a connect (Controller.DisableGpsWatchdog = false): once the
+        // data stops the receiver raises ConnectionLost, once, and the watchdog is off until armed again.
+        [Fact]
+        public void WatchdogRaisesConnectionLostOnceWhenTheDataStops()
+        {
+            var socat = PtyPair(76);
+            var gps = new Mivatix.Gps.NmeaSimulator { Port = "/dev/ttyUSB76" };
+            int lost = 0;
+            gps.ConnectionLost += () => lost++;
+            try
+            {
+                gps.Connect();
+                var controller = new global::ObroRix.Controller { OrGPS = gps };
+                controller.DisableGpsWatchdog = false;
+                Send(77, new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Mode = SolutionType.Autonomous }.Encode());
+                for (int i = 0; i < 100 && gps.BytesReceived == 0; i++) { Thread.Sleep(20); gps.Update(); }
+                gps.Reset(ResetType.Invalidate); // as the info bar's freeze detector does when the data stops
+
+                Assert.True(SpinWait.SpinUntil(() => lost > 0, 6000));
+                Thread.Sleep(1000);
+                Assert.Equal(1, lost);
+                Assert.True(controller.DisableGpsWatchdog);
+            }
+            finally
+            {
+                gps.Dispose();
+                Stop(socat);
+            }
+        }
+
         [Fact]
         public void NmeaDecoderRejectsABadChecksum()
         {

@@ -3118,6 +3118,7 @@ namespace ObroRix.Forms
                 if (answer == DialogResult.Yes)
                 {
                     _controller.OrGPS.Connect();
+                    _controller.DisableGpsWatchdog = false;
                     _controller.OrDebug.Write("User restored GPS connection");
                 }
 			}
