@@ -111,5 +111,25 @@ namespace Tests.ObroRix
             Assert.Equal("Well", controller.OrFields.ActiveField.PointsOfInterest.Single().Name);
             Assert.Single(controller.OrOpenGL.PoiMarkers);
         }
+
+        // ucHeightMap asks msgStartNewHeightMap: Yes starts a new map, the samples recorded before in
+        // the field's height file are dropped.
+        [Fact]
+        public void YesOnTheHeightMapQuestionStartsANewMap()
+        {
+            var field = new FieldObject();
+            field.Load(sample);
+            controller.OrFields.ActiveField = field;
+            string heights = Path.ChangeExtension(sample, "hgt");
+            File.WriteAllText(heights, "52.810000000 5.007500000 43.000\n");
+            using (var yes = new Timer { Interval = 200 })
+            using (var screen = new ucHeightMap(controller))
+            {
+                yes.Tick += (s, e) => { foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray()) f.DialogResult = DialogResult.Yes; };
+                yes.Start();
+                typeof(ucHeightMap).GetMethod("loadHeightMap", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, null);
+            }
+            Assert.Equal("", File.ReadAllText(heights));
+        }
     }
 }

@@ -243,8 +243,8 @@ namespace ObroRix.UserControls
         private void loadHeightMap()
         {
             DialogResult dr = appController.ShowMessageBox("msgStartNewHeightMap", "msgNoToLoadExistingMap", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-            // Answering No starts a new map, and any other answer loads the existing one.
-            bool startNewMap = (dr == System.Windows.Forms.DialogResult.No);
+            // Answering Yes starts a new map, and any other answer loads the existing one.
+            bool startNewMap = (dr == System.Windows.Forms.DialogResult.Yes);
 
             this.appController.OrHeightMap.Initialize(startNewMap);
             if (startNewMap)
