@@ -3,8 +3,11 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Mivatix.Common;
+using Mivatix.Eldavo;
+using Mivatix.Ibs;
 using Mivatix.Lic;
 using ObroRix;
+using ObroRix.Classes;
 using ObroRix.Forms;
 using Xunit;
 
@@ -48,6 +51,25 @@ namespace Tests.ObroRix
             Assert.True(controller.Start(new frmSplash(controller)));
             Assert.Equal(EngageErrorType.NoLicenseValid, controller.OrNavigation.MainSwitch());
             Assert.False(controller.OrNavigation.Main.Engaged);
+        }
+
+        // An I/O controller reports its defined events by identifier (CanController hands them to
+        // OrExternalEvents): the tractor autosteer switch (2) is the main GO key, whatever input 2 does,
+        // and the operator seat switch (21) is the seat event.
+        [Fact]
+        public void IoControllerEventsReachTheGoKeyAndTheSeatEvent()
+        {
+            var events = new ExternalEventController(new ExternalEventSettings { AI2High = ExtEventType.GoBck });
+            var ioc = new IOController(new IbsNAME(), new IbsMask());
+            ioc.DinStatusChanged += events.OnDinStatusChanged_Tractor;
+            string raised = "";
+            events.ExternalMainGoEvent += (s, on) => raised += "go:" + on + " ";
+            events.ExternalAuxGoEvent += (s, on) => raised += "aux:" + on + " ";
+            events.OperatorSeatEvent += (s, on) => raised += "seat:" + on + " ";
+
+            foreach (byte id in new byte[] { 2, 21 })
+                ioc.Parse(new IbsMessage { DLC = 3, ParameterGroupNumber = new IbsParameterGroupNumber { PDU_Format = 0xFF }, Data = new byte[] { 3, 0x03, (byte)(id << 2 | 1) } });
+            Assert.Equal("go:True seat:True ", raised);
         }
 
         [Fact]

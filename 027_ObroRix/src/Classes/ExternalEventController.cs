@@ -7,8 +7,9 @@ namespace ObroRix.Classes
 {
     /// <summary>
     /// External inputs (Controller.OrExternalEvents): the digital inputs of the tractor and
-    /// implement I/O controllers and the Grayhill keys, each bound to an ExtEventType by the
-    /// machine settings, and the keys of the USB remote, turned into the events of the screens.
+    /// implement I/O controllers (their defined events by identifier) and the Grayhill keys, each
+    /// bound to an ExtEventType by the machine settings, and the keys of the USB remote, turned
+    /// into the events of the screens.
     /// </summary>
     public class ExternalEventController
     {
@@ -58,12 +59,12 @@ namespace ObroRix.Classes
 
         public void OnDinStatusChanged_Tractor(byte pinNumber, bool pinStatus, bool isExtEvent)
         {
-            onDinStatusChanged(pinNumber, pinStatus);
+            onDinStatusChanged(pinNumber, pinStatus, isExtEvent);
         }
 
         public void OnDinStatusChanged_Implement(byte pinNumber, bool pinStatus, bool isExtEvent)
         {
-            onDinStatusChanged(pinNumber, pinStatus);
+            onDinStatusChanged(pinNumber, pinStatus, isExtEvent);
         }
 
         public void OnGrayhillButtonPressed(int buttonId, bool pressed)
@@ -94,10 +95,20 @@ namespace ObroRix.Classes
         }
 
         /// <summary>
-        /// Input AIn has a function for its high and one for its low level.
+        /// A defined event of an I/O controller comes with its identifier: the tractor (2) and
+        /// implement (6) autosteer switches are the GO keys, 21 the operator seat switch. An
+        /// undefined input comes with its pin: input AIn has a function for its high and one for
+        /// its low level.
         /// </summary>
-        void onDinStatusChanged(byte pinNumber, bool pinStatus)
+        void onDinStatusChanged(byte pinNumber, bool pinStatus, bool isExtEvent)
         {
+            if (isExtEvent)
+            {
+                if (pinNumber == 2) raise(ExtEventType.Go, pinStatus);
+                if (pinNumber == 6) raise(ExtEventType.GoBck, pinStatus);
+                if (pinNumber == 21 && !settings.IgnoreOperatorPresence && OperatorSeatEvent != null) OperatorSeatEvent(this, pinStatus);
+                return;
+            }
             raise(functions(pinNumber, true), pinStatus);
             raise(functions(pinNumber, false), !pinStatus);
         }
