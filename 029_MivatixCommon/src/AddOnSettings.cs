@@ -8,7 +8,13 @@ namespace Mivatix.Common
     /// </summary>
     public class ExternalEventSettings
     {
-        public bool IsActive;
+        /// <summary>
+        /// Any external input is in use (derived; not stored).
+        /// </summary>
+        public bool IsActive
+        {
+            get { return UseExternalSignals || UseRemoteUsbControl || UseIoControlFromImu || UseIoControlFromRcu || Grayhill.IsActive; }
+        }
         public bool UseExternalSignals;
         public bool UseRemoteUsbControl;
         public bool UseIoControlFromImu;

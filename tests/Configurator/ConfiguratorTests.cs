@@ -51,6 +51,20 @@ public class ConfiguratorTests
         }
     }
 
+    // External signals ticked in the Add-ons form make the machine's external events active, as
+    // ObroRix reads them.
+    [Fact]
+    public void ExternalSignalsTickedInTheAddOnsMakeTheExternalEventsActive()
+    {
+        var c = NewController();
+        using (var f = new frmAddOns(c))
+        {
+            ((CheckBox)f.Controls.Find("chkExternalSignals", true)[0]).Checked = true;
+            typeof(frmAddOns).GetMethod("validateExternalEvents", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(f, null);
+        }
+        Assert.True(new ObroRix.Classes.ExternalEventController(c.orSettings.ActiveMachine.ExtEvents).Active);
+    }
+
     // On the Ax10410 board a serial number is "T" + 3 digits + "-" + 4 digits; saving reads the box's colour.
     [Fact]
     public void SystemSettingsRefuseASerialNumberInTheWrongFormat()
