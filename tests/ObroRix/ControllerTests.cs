@@ -8,7 +8,9 @@ using System.Threading;
 using System.Windows.Forms;
 using Mivatix.Common;
 using Mivatix.Crs;
+using Mivatix.Eldavo;
 using Mivatix.Gps;
+using Mivatix.Ibs;
 using Mivatix.Veh;
 using ObroRix;
 using ObroRix.Classes;
@@ -175,6 +177,25 @@ namespace Tests.ObroRix
                     PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new GpsAntennaData(), new InertialData(), new InertialData());
             Assert.Equal(Math.PI / 2, vehicles.myRearImplement.Yaw, 5);
             Assert.Equal(vehicles.myTractor.CRP.X - 4, vehicles.myRearImplement.DRP.X, 4);
+        }
+
+        // An I/O controller reports its defined events by identifier (CanController hands them to
+        // OrExternalEvents): the tractor autosteer switch (2) is the main GO key, whatever input 2 does,
+        // and the operator seat switch (21) is the seat event.
+        [Fact]
+        public void IoControllerEventsReachTheGoKeyAndTheSeatEvent()
+        {
+            var events = new ExternalEventController(new ExternalEventSettings { AI2High = ExtEventType.GoBck });
+            var ioc = new IOController(new IbsNAME(), new IbsMask());
+            ioc.DinStatusChanged += events.OnDinStatusChanged_Tractor;
+            string raised = "";
+            events.ExternalMainGoEvent += (s, on) => raised += "go:" + on + " ";
+            events.ExternalAuxGoEvent += (s, on) => raised += "aux:" + on + " ";
+            events.OperatorSeatEvent += (s, on) => raised += "seat:" + on + " ";
+
+            foreach (byte id in new byte[] { 2, 21 })
+                ioc.Parse(new IbsMessage { DLC = 3, ParameterGroupNumber = new IbsParameterGroupNumber { PDU_Format = 0xFF }, Data = new byte[] { 3, 0x03, (byte)(id << 2 | 1) } });
+            Assert.Equal("go:True seat:True ", raised);
         }
 
         [Fact]
