@@ -186,9 +186,9 @@ namespace Tests.ObroRix
             var scu = controller.OrIBS.mySectionController;
             scu.Debug_UseHardCodedBoom(15);
             scu.Active = true;
-            controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, true, true);
+            controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, true, false);
             Assert.True(scu.MainSwitchStatus);
-            controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, false, true);
+            controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, false, false);
             Assert.False(scu.MainSwitchStatus);
         }
     }
