@@ -4,6 +4,7 @@ using System.IO;
 using System.Xml;
 using Mivatix.Common;
 using Mivatix.Crs;
+using Mivatix.Das;
 using ObroRix;
 using ObroRix.Classes;
 using ObroRix.Wizards;
@@ -36,6 +37,23 @@ namespace Tests.ObroRix
             LevelingPlane loaded = new LevelingPlane(() => position);
             loaded.Load(plane.Save());
             Assert.Equal(plane.DesiredHeight, loaded.DesiredHeight, 4);
+        }
+
+        // ucTuning's side-shift calibration with side shift as the main guidance: the wizard takes
+        // the main steering.
+        [Fact]
+        public void SideShiftWizardOpensWithSideShiftAsMainGuidance()
+        {
+            Controller c = new Controller { OrSettings = loadMachine(), OrDebug = new Mivatix.Dbg.EventTrace(Path.GetTempFileName()) };
+            c.OrSettings.Load(errors, null, SettingsController.SettingsType.User);
+            c.OrSettings.ActiveMachine.Guidance.Main = GuidanceType.CenterShift;
+            c.OrDAC = new DasController(BoardType.Ax10410);
+            c.OrVehicles = new VehicleController(c.OrSettings.ActiveMachine);
+            c.OrExternalEvents = new ExternalEventController(c.OrSettings.ActiveMachine.ExtEvents);
+            c.OrNavigation = new NavigationController(c);
+            c.OrNavigation.Initialize();
+            using (wizSideShift wiz = new wizSideShift(c))
+                Assert.Same(c.OrNavigation.Main, typeof(wizSideShift).GetField("ss", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(wiz));
         }
 
         [Fact]

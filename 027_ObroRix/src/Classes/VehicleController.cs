@@ -83,9 +83,17 @@ namespace ObroRix.Classes
             set { settings.MainHeading.YawOffset = value; }
         }
 
+        /// <summary>
+        /// Side shift or plough as the main guidance steers the implement alone (as ucTuning and
+        /// ucAntennaSetup read the main guidance).
+        /// </summary>
         public bool IsImplementGuidanceOnly
         {
-            get { return settings.Guidance.Main == GuidanceType.None && settings.Guidance.Aux != GuidanceType.None; }
+            get
+            {
+                GuidanceType main = settings.Guidance.Main;
+                return main == GuidanceType.CenterShift || main == GuidanceType.CenterShiftCan || main == GuidanceType.HydraulicPlough || main == GuidanceType.CanModulePlough;
+            }
         }
 
         public bool HasImplementGuidance
