@@ -111,7 +111,6 @@ namespace ObroRix
         public bool DisableGpsWatchdog { get; set; }
         public bool IsBetaVersion { get; private set; }
         public bool IsReleaseCandidate { get; private set; }
-        public bool IsViper4PlusTerminal { get; private set; }
         public bool PreventSmartSwitchActivation { get; private set; }
 
         /// <summary>
@@ -145,6 +144,14 @@ namespace ObroRix
         public bool IsViper4Terminal
         {
             get { return OrSettings.ActiveSystem.Gps.Type == ReceiverType.Viper4; }
+        }
+
+        /// <summary>
+        /// The Viper4+ terminal is the one with the Viper4+ board; it runs the remote-support service.
+        /// </summary>
+        public bool IsViper4PlusTerminal
+        {
+            get { return OrSettings.ActiveSystem.DasBoard == BoardType.Viper4Plus; }
         }
 
         public bool IsSimulation
