@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts ObroRix here: builds the solution and the stand-ins, starts the CAN bus stand-in with its ECU, links a
+# Starts ObroRix here: builds the solution and the stand-ins, starts the CAN bus stand-in with its ECU (and the implement
+# steering unit when IMPLEMENT_ECU names its application type, e.g. DISKSTEERING), links a
 # socat pty pair (/dev/ttyUSB90 <-> /dev/ttyUSB91), starts the NmeaSimulator program (choose /dev/ttyUSB90 in its
 # port list and press Start) and then ObroRix on a copy of the sample settings (-m Sample: the NmeaSimulator receiver
 # on /dev/ttyUSB91). Uses $DISPLAY, or Xvfb when there is none. The stand-ins stop when ObroRix exits.
@@ -26,7 +27,7 @@ if [ -z "${DISPLAY:-}" ]; then
   export DISPLAY=:91
   sleep 1
 fi
-mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu & pids+=($!)
+mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu ${IMPLEMENT_ECU:+-implement $IMPLEMENT_ECU} & pids+=($!)
 socat pty,raw,echo=0,link=/dev/ttyUSB90 pty,raw,echo=0,link=/dev/ttyUSB91 & pids+=($!)
 sleep 1
 LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono 001_NmeaSimulator/bin/Debug/net48/NmeaSimulator.exe & pids+=($!)

@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Starts the Configurator with the sample machine "Sample" and the CAN bus stand-in (with its steering ECU).
+# Starts the Configurator with the sample machine "Sample" and the CAN bus stand-in (with its steering ECU, and the
+# implement steering unit when IMPLEMENT_ECU names its application type, e.g. MATROSOV_SIDESHIFTSTEERING).
 # Settings live in a root of their own (028_ObroRixConfigurator/run, copied from 027_ObroRix/settings on first start).
 # Uses the user's display, or Xvfb when there is none.
 set -euo pipefail
@@ -10,7 +11,7 @@ bash stubs/axdrv32/build.sh
 bash stubs/ptyshim/build.sh
 export LD_PRELOAD="$PWD/stubs/ptyshim/ptyshim.so"   # serial ports on ptys (README)
 dotnet build ObroRix.sln -nologo -v q
-LD_PRELOAD= mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu &
+LD_PRELOAD= mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu ${IMPLEMENT_ECU:+-implement $IMPLEMENT_ECU} &
 bus=$!
 trap 'kill $bus' EXIT
 exe=028_ObroRixConfigurator/bin/Debug/net48/ObroRixConfigurator.exe

@@ -1,12 +1,14 @@
 // Stand-in for a steering unit ECU (STU) on the ISOBUS, for the jobs that need a device to answer. It joins the
 // CAN bus stand-in through the project's own MivatixSocketCan and IbsNetworkManagement, claims an address with the
-// NAME that ObroRixNavigation's steering partner (and so 028's bus scan and flash wizard) looks for, and then:
+// NAME that ObroRixNavigation's steering partner (and so 028's bus scan and flash wizard) looks for, or, as the
+// implement steering unit, the NAME that ImplementNavigation's steering partner looks for, and then:
 // - answers the parameter protocol of IbsEcu (proprietary A, data byte 0 = 0): a read of a parameter in its table
-//   is answered with a report, a write is stored and reported back;
+//   is answered with a report, a write is stored and reported back; its application type (parameter 342) is the
+//   one it is started with (DEFAULT for the tractor unit);
 // - sends the guidance machine status (PGN 0xAC) that SteeringController parses, reading as ready to steer;
 // - takes a firmware download through DiagnosticServiceController's flash handshake (0xD1 verify, 0xD3 program
 //   mode, 0xD2 address then data, each answered) and keeps the bytes it receives in Memory.
-// Start: mono CanBus.exe [port] -ecu [address]
+// Start: mono CanBus.exe [port] -ecu [address]   or   -implement <application type> [address]
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -29,6 +31,15 @@ namespace CanBus
             FunctionInstance = 0
         };
 
+        public static readonly IbsNAME ImplementSteeringUnit = new IbsNAME
+        {
+            ManufacturerCode = MC.NAVTRONICS,
+            IndustryGroup = IG.AGRICULTURE,
+            DeviceClass = DC.Human,
+            Function = (byte)Mivatix.Common.Function.SteeringControlUnit,
+            FunctionInstance = 1
+        };
+
         /// <summary>
         /// Parameter table: the 8 data bytes of the report message for each parameter ID.
         /// </summary>
@@ -42,14 +53,14 @@ namespace CanBus
         readonly ICanHardware can;
         readonly System.Timers.Timer tmrStatus;
 
-        public StandInEcu(ICanHardware can, byte address) : base(SteeringUnit, address, new IbsNetworkManagement(can))
+        public StandInEcu(ICanHardware can, byte address, IbsNAME name, Mivatix.Common.IbsStuApplicationType application) : base(name, address, new IbsNetworkManagement(can))
         {
             this.can = can;
             Label = "STU stand-in";
             Set((ushort)IbsEcu.SharedParameterId.CFG_BL_HW_VERSION, IbsEcu.ParameterType.UINT8, 1);
             Set((ushort)IbsEcu.SharedParameterId.CFG_BL_SW_VERSION, IbsEcu.ParameterType.UINT32, 0x1000);
             Set((ushort)IbsEcu.SharedParameterId.CFG_BL_ECU_SW_VERSION, IbsEcu.ParameterType.UINT32, 0x1000);
-            Set(342, IbsEcu.ParameterType.UINT8, (uint)Mivatix.Common.IbsStuApplicationType.DEFAULT); // SteeringController.ApplicationType
+            Set(342, IbsEcu.ParameterType.UINT8, (uint)application); // SteeringController.ApplicationType
             tmrStatus = new System.Timers.Timer(100);
             tmrStatus.Elapsed += (s, e) => { if (Online) SendGuidanceStatus(); };
             tmrStatus.Start();
@@ -60,9 +71,14 @@ namespace CanBus
         /// </summary>
         public static StandInEcu Start(byte address)
         {
+            return Start(address, SteeringUnit, Mivatix.Common.IbsStuApplicationType.DEFAULT);
+        }
+
+        public static StandInEcu Start(byte address, IbsNAME name, Mivatix.Common.IbsStuApplicationType application)
+        {
             MivatixSocketCan can = new MivatixSocketCan();
             can.Initialize(1, 250000, FrameType.EXTENDED);
-            StandInEcu ecu = new StandInEcu(can, address);
+            StandInEcu ecu = new StandInEcu(can, address, name, application);
             Thread.Sleep(700); // the manager subscribes to received frames after 500 ms
             ecu.Connect();
             return ecu;

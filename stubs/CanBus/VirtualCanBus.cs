@@ -2,7 +2,9 @@
 // 127.0.0.1:29536). It speaks the socketcand text protocol as that back end uses it: it greets "< hi >", answers
 // "< ok >" to "< open canN >", "< rawmode >" and the other commands, and relays each "< send ID DLC b0 ... >" of a
 // client to every other client as "< frame ID sec.usec HEX >" (raw mode), like frames on one shared bus.
-// Start: mono CanBus.exe [port] [-ecu [address]] (-ecu also starts the stand-in ECU of StandInEcu.cs, address in hex)
+// Start: mono CanBus.exe [port] [-ecu [address]] [-implement <application type> [address]] (-ecu also starts the stand-in
+// ECU of StandInEcu.cs as the tractor steering unit, -implement as the implement steering unit with that
+// IbsStuApplicationType, e.g. DISKSTEERING; addresses in hex)
 using System;
 using System.Collections.Generic;
 using System.Net;
@@ -125,14 +127,22 @@ namespace CanBus
         static void Main(string[] args)
         {
             int ecu = Array.IndexOf(args, "-ecu");
-            VirtualCanBus bus = new VirtualCanBus(args.Length > 0 && ecu != 0 ? int.Parse(args[0]) : 29536);
+            int implement = Array.IndexOf(args, "-implement");
+            VirtualCanBus bus = new VirtualCanBus(args.Length > 0 && !args[0].StartsWith("-") ? int.Parse(args[0]) : 29536);
             bus.Start();
             Console.WriteLine("CAN bus stand-in (socketcand protocol) listening on 127.0.0.1:" + bus.Port);
             if (ecu >= 0)
             {
-                byte address = ecu + 1 < args.Length ? Convert.ToByte(args[ecu + 1], 16) : (byte)0x13;
+                byte address = ecu + 1 < args.Length && !args[ecu + 1].StartsWith("-") ? Convert.ToByte(args[ecu + 1], 16) : (byte)0x13;
                 StandInEcu.Start(address);
                 Console.WriteLine("Stand-in steering unit ECU joined the bus at address 0x" + address.ToString("X2"));
+            }
+            if (implement >= 0)
+            {
+                Mivatix.Common.IbsStuApplicationType application = (Mivatix.Common.IbsStuApplicationType)Enum.Parse(typeof(Mivatix.Common.IbsStuApplicationType), args[implement + 1]);
+                byte address = implement + 2 < args.Length && !args[implement + 2].StartsWith("-") ? Convert.ToByte(args[implement + 2], 16) : (byte)0x14;
+                StandInEcu.Start(address, StandInEcu.ImplementSteeringUnit, application);
+                Console.WriteLine("Stand-in implement steering unit ECU (" + application + ") joined the bus at address 0x" + address.ToString("X2"));
             }
             Thread.Sleep(Timeout.Infinite);
         }

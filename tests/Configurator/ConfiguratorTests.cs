@@ -1,9 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using CanBus;
 using Mivatix.Common;
 using System.Windows.Forms;
 using ObroRix.Configurator;
+using ObroRix.Configurator.Classes;
 using ObroRix.Configurator.Forms;
 using ObroRix.Configurator.UserControls;
 using Xunit;
@@ -48,6 +51,32 @@ public class ConfiguratorTests
             closer.Start();
             Assert.False(uc.ValidateController1Parameters(System.Globalization.CultureInfo.InvariantCulture.NumberFormat));
             Assert.Equal(1f, c.orSettings.ActiveMachine.Steer.controllerCfg.PID2.pGain);
+        }
+    }
+
+    // The side-shift tab's connect check: the implement navigation finds a side-shift steering unit on the bus.
+    [Fact]
+    public void SideShiftCheckFindsTheImplementSteeringUnit()
+    {
+        var bus = new VirtualCanBus(29536);
+        bus.Start();
+        StandInEcu ecu = StandInEcu.Start(0x14, StandInEcu.ImplementSteeringUnit, IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING);
+        var c = NewController();
+        c.orSettings.ActiveSystem.CanHardware = CanManufacturer.SocketCAN;
+        c.OrCAN = new CanController2(c);
+        try
+        {
+            using (var f = new frmConnectToCanModule(c, frmConnectToCanModule.CanFunction.SideShiftController))
+            {
+                typeof(frmConnectToCanModule).GetMethod("worker_DoWork", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { f, null });
+                Assert.True((bool)typeof(frmConnectToCanModule).GetField("success4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+            }
+        }
+        finally
+        {
+            c.OrCAN.Terminate();
+            ecu.Stop();
+            bus.Stop();
         }
     }
 
