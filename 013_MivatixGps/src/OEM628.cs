@@ -186,17 +186,17 @@ namespace Mivatix.Gps
 
             // InvariantCulture keeps the decimal point in the rate, e.g. 0.1, regardless of the
             // system locale.
-            if ((messages & (int)MessageTypes.GPALM) == (int)MessageTypes.GPALM) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpalm ontime {0:F1}", interval, nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPGGA) == (int)MessageTypes.GPGGA) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpggalong ontime {0:F1}", interval, nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPGLL) == (int)MessageTypes.GPGLL) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpgll ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.ALM) == (int)NmeaMessageType.ALM) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpalm ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.GGA) == (int)NmeaMessageType.GGA) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpggalong ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.GLL) == (int)NmeaMessageType.GLL) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpgll ontime {0:F1}", interval, nmeaOutputPort));
             // GRS and GSV use a fixed 2 s rate instead of the requested interval.
-            if ((messages & (int)MessageTypes.GPGRS) == (int)MessageTypes.GPGRS) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {0} gpgrs ontime 2", nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPGSA) == (int)MessageTypes.GPGSA) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpgsa ontime {0:F1}", interval, nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPGSV) == (int)MessageTypes.GPGSV) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {0} gpgsv ontime 2", nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPRMC) == (int)MessageTypes.GPRMC) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gprmc ontime {0:F1}", interval, nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPVTG) == (int)MessageTypes.GPVTG) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpvtg ontime {0:F1}", interval, nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPZDA) == (int)MessageTypes.GPZDA) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpzda ontime {0:F1}", interval, nmeaOutputPort));
-            if ((messages & (int)MessageTypes.GPGST) == (int)MessageTypes.GPGST) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpgst ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.GRS) == (int)NmeaMessageType.GRS) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {0} gpgrs ontime 2", nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.GSA) == (int)NmeaMessageType.GSA) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpgsa ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.GSV) == (int)NmeaMessageType.GSV) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {0} gpgsv ontime 2", nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.RMC) == (int)NmeaMessageType.RMC) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gprmc ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.VTG) == (int)NmeaMessageType.VTG) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpvtg ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.ZDA) == (int)NmeaMessageType.ZDA) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpzda ontime {0:F1}", interval, nmeaOutputPort));
+            if ((messages & (int)NmeaMessageType.GST) == (int)NmeaMessageType.GST) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log {1} gpgst ontime {0:F1}", interval, nmeaOutputPort));
         }
 
         public override void SaveCurrentConfiguration()

@@ -71,6 +71,34 @@ namespace Tests.Gps
         }
 
         [Fact]
+        public void Oem628LogsTheNmeaMessagesOfTheConfiguredMaskOnItsOutputPort()
+        {
+            var socat = PtyPair(76);
+            var gps = new OEM628 { Port = "/dev/ttyUSB76" };
+            var end = new SerialPort("/dev/ttyUSB77") { ReadTimeout = 5000 };
+            try
+            {
+                end.Open();
+                // GNS is a bit the receiver has no log for; the commands it queues go out before those of EnableMessages.
+                gps.SetupNMEAoutput(38400, 0.2f, (int)(NmeaMessageType.GGA | NmeaMessageType.GNS | NmeaMessageType.GSV | NmeaMessageType.GST));
+                gps.Connect();
+
+                Assert.Equal("serialconfig COM3 38400 n 8 1 n off", end.ReadLine());
+                Assert.Equal("unlogall COM3", end.ReadLine());
+                Assert.Equal("log COM3 gpggalong ontime 0.2", end.ReadLine());
+                Assert.Equal("log COM3 gpgsv ontime 2", end.ReadLine());
+                Assert.Equal("log COM3 gpgst ontime 0.2", end.ReadLine());
+                Assert.Equal("log gpggalong ontime 0.1", end.ReadLine());
+            }
+            finally
+            {
+                gps.Dispose();
+                end.Close();
+                Stop(socat);
+            }
+        }
+
+        [Fact]
         public void NmeaDecoderRejectsABadChecksum()
         {
             var nmea = new NmeaDecoder();
