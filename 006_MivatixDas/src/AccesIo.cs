@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Diagnostics;
+using Mivatix.Ibs;
 
 namespace Mivatix.Das
 {
@@ -698,7 +699,7 @@ namespace Mivatix.Das
 
             myStopwatch.Start();
             // 10 ms period: one scan and one output update per tick.
-            mmTimer = new MultimediaTimer() { Mode = TimerMode.Periodic, Period = 10 };
+            mmTimer = new MultimediaTimer() { Mode = Ibs.TimerMode.Periodic, Period = 10 };
             mmTimer.Tick += new EventHandler(mmTimer_Tick);
             mmTimer.Start();
 
