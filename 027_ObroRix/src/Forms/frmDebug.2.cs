@@ -225,13 +225,13 @@ namespace ObroRix.Forms
             }
             // The scope shows volts times 100. Example: 2.345 V plots as 234 or 235, because
             // Convert.ToInt32 rounds.
-            this.Tracker1.Value = Convert.ToInt32((float)(this.AnalogInValues[this.iADC] * 100f));
+            this.Tracker1.Value1 = Convert.ToInt32((float)(this.AnalogInValues[this.iADC] * 100f));
             // Without this check, Primary might not be ready to read.
             if (this._controller.OrRaster.Initialized)
             {
                 // The absolute value, in hundredths of the distance unit, so that sign changes
                 // plot as the same size.
-                this.cTracker1.Value = (int)Math.Abs((float)(this._controller.OrRaster.Primary.DistanceToNRC * 100f));
+                this.cTracker1.Value1 = (int)Math.Abs((float)(this._controller.OrRaster.Primary.DistanceToNRC * 100f));
             }
         }
 
@@ -376,7 +376,7 @@ namespace ObroRix.Forms
                 // iADC chooses which cached channel tmrSignalUpdate plots. Each radio button pairs
                 // one channel with its own pen colour.
                 this.iADC = 0;
-                this.Tracker1.LinePen = Pens.Cyan;
+                this.Tracker1.LinePen1 = Pens.Cyan;
             }
         }
 
@@ -385,7 +385,7 @@ namespace ObroRix.Forms
             if (this.rdSeries2.Checked)
             {
                 this.iADC = 1;
-                this.Tracker1.LinePen = Pens.Yellow;
+                this.Tracker1.LinePen1 = Pens.Yellow;
             }
         }
 
@@ -394,7 +394,7 @@ namespace ObroRix.Forms
             if (this.rdSeries3.Checked)
             {
                 this.iADC = 2;
-                this.Tracker1.LinePen = Pens.Magenta;
+                this.Tracker1.LinePen1 = Pens.Magenta;
             }
         }
 
@@ -403,7 +403,7 @@ namespace ObroRix.Forms
             if (this.rdSeries4.Checked)
             {
                 this.iADC = 3;
-                this.Tracker1.LinePen = Pens.White;
+                this.Tracker1.LinePen1 = Pens.White;
             }
         }
 
@@ -412,7 +412,7 @@ namespace ObroRix.Forms
             if (this.rdSeries5.Checked)
             {
                 this.iADC = 4;
-                this.Tracker1.LinePen = Pens.Lime;
+                this.Tracker1.LinePen1 = Pens.Lime;
             }
         }
 
@@ -421,7 +421,7 @@ namespace ObroRix.Forms
             if (this.rdSeries6.Checked)
             {
                 this.iADC = 5;
-                this.Tracker1.LinePen = Pens.Orange;
+                this.Tracker1.LinePen1 = Pens.Orange;
             }
         }
 
@@ -430,7 +430,7 @@ namespace ObroRix.Forms
             if (this.rdSeries7.Checked)
             {
                 this.iADC = 6;
-                this.Tracker1.LinePen = Pens.Pink;
+                this.Tracker1.LinePen1 = Pens.Pink;
             }
         }
 
@@ -439,7 +439,7 @@ namespace ObroRix.Forms
             if (this.rdSeries8.Checked)
             {
                 this.iADC = 7;
-                this.Tracker1.LinePen = Pens.Turquoise;
+                this.Tracker1.LinePen1 = Pens.Turquoise;
             }
         }
 

@@ -446,7 +446,7 @@ namespace ObroRix.Forms {
 			this.lblRasterCounters = new System.Windows.Forms.Label();
 			this.lblRasterThreadAlive = new System.Windows.Forms.Label();
 			this.lblRasterThreadRate = new System.Windows.Forms.Label();
-			this.cTracker1 = new ObroRix.Components.cTracker();
+			this.cTracker1 = new ObroRix.Configurator.Components.cTracker();
 			this.tpGfx = new System.Windows.Forms.TabPage();
 			this.lblZoomLevel = new System.Windows.Forms.Label();
 			this.label187 = new System.Windows.Forms.Label();
@@ -470,7 +470,7 @@ namespace ObroRix.Forms {
 			this.chkShowCursor = new System.Windows.Forms.CheckBox();
 			this.chkDisableOpenGL = new System.Windows.Forms.CheckBox();
 			this.tpSignals = new System.Windows.Forms.TabPage();
-			this.Tracker1 = new ObroRix.Components.cTracker();
+			this.Tracker1 = new ObroRix.Configurator.Components.cTracker();
 			this.Label13 = new System.Windows.Forms.Label();
 			this.Label14 = new System.Windows.Forms.Label();
 			this.Label15 = new System.Windows.Forms.Label();

@@ -785,7 +785,7 @@ namespace ObroRix.Forms
             this.cTracker1.TabIndex = 66;
             this.cTracker1.Text = "cTracker1";
             this.cTracker1.UpperRange = 450;
-            this.cTracker1.Value = 0;
+            this.cTracker1.Value1 = 0;
             // 
             // tpGfx
             // 
@@ -1042,7 +1042,7 @@ namespace ObroRix.Forms
             this.Tracker1.TabIndex = 53;
             this.Tracker1.Text = "Tracker1";
             this.Tracker1.UpperRange = 300;
-            this.Tracker1.Value = 250;
+            this.Tracker1.Value1 = 250;
             // 
             // Label13
             // 

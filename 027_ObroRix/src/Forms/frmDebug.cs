@@ -145,7 +145,7 @@ namespace ObroRix.Forms {
         internal TabPage tpEHV;
         internal TabPage tpPID2;
         internal TabPage tpTuning;
-        internal ObroRix.Components.cTracker Tracker1;
+        internal ObroRix.Configurator.Components.cTracker Tracker1;
         private CheckBox chkResetPI;
         private NumericUpDown numOffTrackHeadingScale;
         internal Label label26;
@@ -453,7 +453,7 @@ namespace ObroRix.Forms {
         internal Label label167;
         internal Label label166;
         internal Label label165;
-        internal ObroRix.Components.cTracker cTracker1;
+        internal ObroRix.Configurator.Components.cTracker cTracker1;
         private Button btnSendGpsCommand;
         private TextBox txtGpsCommand;
         private Label label118;

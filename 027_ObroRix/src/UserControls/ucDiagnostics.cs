@@ -797,7 +797,7 @@ namespace ObroRix.UserControls
                 float volts = appController.OrDAC.AD((AI)activeChannel);
                 // cTracker1 runs from 0 to 500 with scale labels of 0,0 / 2,5 / 5,0, so volts are
                 // scaled by 100. Example: 2.37 V gives 237.
-                cTracker1.Value = Convert.ToInt32(volts * 100);
+                cTracker1.Value1 = Convert.ToInt32(volts * 100);
                 lblAnInValue1.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.GYRO));
                 lblAnInValue2.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.INCLINO));
                 lblAnInValue3.Text = string.Format("{0:F3} V", appController.OrDAC.AD(AI.WHEEL));
@@ -898,7 +898,7 @@ namespace ObroRix.UserControls
             this.lblAnInValue6.ForeColor = activeChannel == 5?color1:color2;
             this.lblAnInValue7.ForeColor = activeChannel == 6?color1:color2;
             this.lblAnInValue8.ForeColor = activeChannel == 7?color1:color2;
-            cTracker1.LinePen = new Pen(System.Drawing.Color.Yellow);
+            cTracker1.LinePen1 = new Pen(System.Drawing.Color.Yellow);
         }
         /// <summary>
         /// value is taken as megabytes. Example: 512 shows "512.0 MB remaining", and 2048 shows
@@ -1106,7 +1106,7 @@ namespace ObroRix.UserControls
         System.Windows.Forms.Button btnTab2;
         System.Windows.Forms.Button btnTab1;
         System.Windows.Forms.Panel pnlTab2;
-        cTracker cTracker1;
+        ObroRix.Configurator.Components.cTracker cTracker1;
         internal System.Windows.Forms.Button btnChannel8;
         internal System.Windows.Forms.Button btnChannel7;
         internal System.Windows.Forms.Label lblAnInValue1;
@@ -1224,7 +1224,7 @@ namespace ObroRix.UserControls
             this.btnTab4 = new System.Windows.Forms.Button();
             this.tmrUpdate = new System.Windows.Forms.Timer(this.components);
             this.btnRemoteSupport = new System.Windows.Forms.Button();
-            this.cTracker1 = new ObroRix.Components.cTracker();
+            this.cTracker1 = new ObroRix.Configurator.Components.cTracker();
             this.pnlDiagnostics.SuspendLayout();
             this.pnlTab.SuspendLayout();
             this.pnlTab4.SuspendLayout();
@@ -2034,7 +2034,7 @@ namespace ObroRix.UserControls
             this.cTracker1.TabIndex = 0;
             this.cTracker1.Text = "cTracker1";
             this.cTracker1.UpperRange = 450;
-            this.cTracker1.Value = 250;
+            this.cTracker1.Value1 = 250;
             // 
             // ucDiagnostics
             // 
