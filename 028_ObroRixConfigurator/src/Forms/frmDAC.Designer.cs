@@ -182,28 +182,28 @@ namespace ObroRix.Configurator.Forms
 			switch ( cmbDOChannel.SelectedIndex )
 			{
 				case 0 : 
-					numDOChannel.Text = "0";
+					numDOChannel.Value = 0;
 					break;
 				case 1 : 
-					numDOChannel.Text = "1";
+					numDOChannel.Value = 1;
 					break;
 				case 2 : 
-					numDOChannel.Text = "2";
+					numDOChannel.Value = 2;
 					break;
 				case 3 : 
-					numDOChannel.Text = "3";
+					numDOChannel.Value = 3;
 					break;
 				case 4 : 
-					numDOChannel.Text = "4";
+					numDOChannel.Value = 4;
 					break;
 				case 5 : 
-					numDOChannel.Text = "5";
+					numDOChannel.Value = 5;
 					break;
 				case 6 : 
-					numDOChannel.Text = "7";
+					numDOChannel.Value = 7;
 					break;
 				case 7 : 
-					numDOChannel.Text = "0";
+					numDOChannel.Value = 0;
 					break;
 			}
 		}
