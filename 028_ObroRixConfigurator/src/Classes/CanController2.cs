@@ -49,6 +49,11 @@ namespace ObroRix.Configurator.Classes
         public Boolean HasDiagnosticController { get { return Initialized && myDST != null && myDST.Online; } }
 
         /// <summary>
+        /// Indicates whether a tractor STU device is connected
+        /// </summary>
+        public Boolean HasTractorSteeringController { get { return HasTractorController && myTNC.IsStuReady && (myTNC.mySTU.ApplicationType == IbsStuApplicationType.DEFAULT || myTNC.mySTU.ApplicationType == IbsStuApplicationType.DEER6XSTEERING || myTNC.mySTU.ApplicationType == IbsStuApplicationType.DEER6RSTEERING); } }
+
+        /// <summary>
         /// Indicates whether a side sift STU device is connected
         /// </summary>
         public Boolean HasSideShiftController { get { return HasImplementController && myINC.IsStuReady && myINC.mySTU.ApplicationType == IbsStuApplicationType.MATROSOV_SIDESHIFTSTEERING; } }

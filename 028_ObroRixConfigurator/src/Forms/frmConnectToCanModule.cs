@@ -234,6 +234,51 @@ namespace ObroRix.Configurator.Forms
             message2 = @"Initialize tractor navigation";
             message3 = @"Look for steering controller";
             message4 = @"Validate steering controller type";
+            if (!appController.OrCAN.Initialized)
+            {
+                appController.OrCAN.Initialize();
+            }
+            step1 = true;
+            success1 = appController.OrCAN.Initialized;
+
+            if (success1)
+            {
+                if (!appController.OrCAN.HasTractorController)
+                {
+                    appController.OrCAN.InitializeTractorNavigation();
+                    Thread.Sleep(3000);
+                }
+
+                step2 = true;
+                success2 = appController.OrCAN.myTNC.Online;
+
+                if (success2)
+                {
+                    step3 = true;
+                    success3 = appController.OrCAN.myTNC.IsStuReady;
+
+                    if (success3)
+                    {
+                        step4 = true;
+                        success4 = appController.OrCAN.HasTractorSteeringController;
+                    }
+                    else
+                    {
+                        pctStep4.Image = Resources.delete;
+                    }
+                }
+                else
+                {
+                    pctStep3.Image = Resources.delete;
+                    pctStep4.Image = Resources.delete;
+                }
+            }
+            else
+            {
+                pctStep2.Image = Resources.delete;
+                pctStep3.Image = Resources.delete;
+                pctStep4.Image = Resources.delete;
+            }
             done = true;
         }
 
