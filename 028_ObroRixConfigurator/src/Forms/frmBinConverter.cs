@@ -9,6 +9,7 @@ using System.Globalization;
 using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Dbg;
+using Mivatix.Shp;
 
 namespace ObroRix.Configurator.Forms
 {
@@ -131,8 +132,8 @@ namespace ObroRix.Configurator.Forms
 				// example, "C:\data\field\2\log.bin" becomes "C:\...\log.bin".
 				if (inputFile.Length>40)
 				{
-					int idx1 = inputFile.IndexOf('\\');
-					int idx2 = inputFile.LastIndexOf('\\');
+					int idx1 = inputFile.IndexOf(Path.DirectorySeparatorChar);
+					int idx2 = inputFile.LastIndexOf(Path.DirectorySeparatorChar);
 					file = inputFile.Substring(0, idx1+1) + "...";
 					file += inputFile.Substring(idx2, inputFile.Length-idx2);
 				}
@@ -159,7 +160,6 @@ namespace ObroRix.Configurator.Forms
 						convertXmlToHeightData();
 						break;
 					case 1:
-						// This output has no conversion and produces no file.
 						convertXmlToShp();
 						break;
 					case 2:
@@ -273,6 +273,18 @@ namespace ObroRix.Configurator.Forms
 
 		private void convertXmlToShp()
 		{
+			XmlDocument xmlDoc = new XmlDocument();
+			xmlDoc.Load(inputFile);
+			// One point (longitude, latitude in degrees) per log, written beside the input file.
+			ShapeFile shp = new ShapeFile();
+			foreach (XmlNode node in xmlDoc.GetElementsByTagName("log"))
+			{
+				AlturiaLog log = new AlturiaLog();
+				log.Read(node);
+				shp.Points.Add(new Mivatix.Shp.Point(log.GeoPos.Longitude, log.GeoPos.Latitude));
+			}
+			shp.SavePointFile(Path.GetDirectoryName(inputFile), Path.GetFileNameWithoutExtension(inputFile));
+			MessageBox.Show(this, "Done!", "Information", MessageBoxButtons.OK, MessageBoxIcon.Information);
 		}
 
 		private void convertSbfBinToCsv()
