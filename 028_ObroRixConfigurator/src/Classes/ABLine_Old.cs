@@ -43,9 +43,7 @@ namespace ObroRix.Configurator
         {
             Geodetic g = new Geodetic();
             if (node == null) return g;
-            g.Latitude = number(node, "Latitude");
-            g.Longitude = number(node, "Longitude");
-            g.Height = number(node, "Height");
+            g.FromDegrees(number(node, "Latitude"), number(node, "Longitude"), number(node, "Height"));
             return g;
         }
 

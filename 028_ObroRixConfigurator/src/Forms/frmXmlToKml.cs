@@ -183,7 +183,7 @@ namespace ObroRix.Configurator.Forms
             if (abLine.ABShift != 0 && refLine.Length > 5)
             {
                 var cPoints = new Cartesian[2];
-                var converter = new CoordinateConverter(CoordinateType.UTM);
+                var converter = new CoordinateConverter(CoordinateType.LTP);
                 // Both points are projected onto a tangent plane at A, so the shift works in plane
                 // units and is then mapped back to geodetic coordinates.
                 converter.SetTangentPlane(abLine.gRefA);
