@@ -1,7 +1,10 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using CanBus;
 using Mivatix.Common;
+using Mivatix.Das;
 using System.Windows.Forms;
 using ObroRix.Configurator;
 using ObroRix.Configurator.Forms;
@@ -62,6 +65,59 @@ public class ConfiguratorTests
             Assert.NotEqual(System.Drawing.Color.White, box.BackColor);
             box.Text = "T010-1234";
             Assert.Equal(System.Drawing.Color.White, box.BackColor);
+        }
+    }
+
+    // Interfaces, Data Acquisition: the digital-out check box drives the channel the list shows (BEEP = bit 7).
+    [Fact]
+    public void DacDigitalOutSetsTheBitOfTheChannelShown()
+    {
+        string state = Path.GetTempFileName();
+        Environment.SetEnvironmentVariable("AXDRV_STATE", state);
+        var c = NewController();
+        c.OrDAC = new DasController(BoardType.Ax10410);
+        c.OrDAC.Start();
+        try
+        {
+            using (var f = new frmDAC(c))
+            {
+                f.Show(); // fills the channel list, BEEP shown
+                f.chkDOut.Checked = true;
+                Assert.Contains("DO 128", File.ReadAllLines(state));
+            }
+        }
+        finally
+        {
+            c.OrDAC.Stop();
+        }
+    }
+
+    // The grader's connect button: the tractor steering check finds the stand-in steering unit on the CAN bus stand-in.
+    [Fact]
+    public void TractorSteeringCheckFindsTheStandInSteeringUnit()
+    {
+        VirtualCanBus bus = new VirtualCanBus(29536);
+        bus.Start();
+        StandInEcu ecu = StandInEcu.Start(0x13);
+        var c = NewController();
+        c.orSettings.ActiveSystem.CanHardware = CanManufacturer.SocketCAN;
+        c.OrCAN = new ObroRix.Configurator.Classes.CanController2(c);
+        try
+        {
+            using (var f = new frmConnectToCanModule(c, frmConnectToCanModule.CanFunction.SteeringController))
+            using (var closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => f.Close(); // refused until the check is done
+                closer.Start();
+                f.ShowDialog();
+                Assert.True((bool)typeof(frmConnectToCanModule).GetField("success4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+            }
+        }
+        finally
+        {
+            c.OrCAN.Terminate();
+            ecu.Stop();
+            bus.Stop();
         }
     }
 }
