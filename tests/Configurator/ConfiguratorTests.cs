@@ -2,11 +2,11 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
-using System.Reflection;
 using System.Linq;
 using System.Reflection;
 using CanBus;
 using Mivatix.Common;
+using Mivatix.Das;
 using System.Windows.Forms;
 using ObroRix.Configurator;
 using ObroRix.Configurator.Classes;
@@ -174,6 +174,60 @@ public class ConfiguratorTests
         {
             Process.Start("kill", socat.Id.ToString()).WaitForExit();
             socat.WaitForExit(2000);
+        }
+    }
+
+    // Interfaces, Data Acquisition: the digital-out check box drives the channel the list shows (BEEP = bit 7).
+    [Fact]
+    public void DacDigitalOutSetsTheBitOfTheChannelShown()
+    {
+        string state = Path.GetTempFileName(), oldState = Environment.GetEnvironmentVariable("AXDRV_STATE");
+        Environment.SetEnvironmentVariable("AXDRV_STATE", state);
+        var c = NewController();
+        c.OrDAC = new DasController(BoardType.Ax10410);
+        c.OrDAC.Start();
+        try
+        {
+            using (var f = new frmDAC(c))
+            {
+                f.Show(); // fills the channel list, BEEP shown
+                f.chkDOut.Checked = true;
+                Assert.Contains("DO 128", File.ReadAllLines(state));
+            }
+        }
+        finally
+        {
+            c.OrDAC.Stop();
+            Environment.SetEnvironmentVariable("AXDRV_STATE", oldState);
+        }
+    }
+
+    // The grader's connect button: the tractor steering check finds the stand-in steering unit on the CAN bus stand-in.
+    [Fact]
+    public void TractorSteeringCheckFindsTheStandInSteeringUnit()
+    {
+        VirtualCanBus bus = new VirtualCanBus(29536);
+        bus.Start();
+        StandInEcu ecu = StandInEcu.Start(0x13);
+        var c = NewController();
+        c.orSettings.ActiveSystem.CanHardware = CanManufacturer.SocketCAN;
+        c.OrCAN = new ObroRix.Configurator.Classes.CanController2(c);
+        try
+        {
+            using (var f = new frmConnectToCanModule(c, frmConnectToCanModule.CanFunction.SteeringController))
+            using (var closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => f.Close(); // refused until the check is done
+                closer.Start();
+                f.ShowDialog();
+                Assert.True((bool)typeof(frmConnectToCanModule).GetField("success4", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+            }
+        }
+        finally
+        {
+            c.OrCAN.Terminate();
+            ecu.Stop();
+            bus.Stop();
         }
     }
 }
