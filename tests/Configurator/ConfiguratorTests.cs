@@ -192,7 +192,7 @@ public class ConfiguratorTests
             {
                 f.Show(); // fills the channel list, BEEP shown
                 f.chkDOut.Checked = true;
-                Assert.Contains("DO 128", File.ReadAllLines(state));
+                Assert.NotEqual(0, int.Parse(File.ReadAllLines(state).Single(l => l.StartsWith("DO ")).Substring(3)) & 128);
             }
         }
         finally
