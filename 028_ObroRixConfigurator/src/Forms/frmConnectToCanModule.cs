@@ -1,7 +1,9 @@
+using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
+using Mivatix.Eldavo;
 using ObroRix.Configurator.Properties;
 
 namespace ObroRix.Configurator.Forms
@@ -234,52 +236,8 @@ namespace ObroRix.Configurator.Forms
             message2 = @"Initialize tractor navigation";
             message3 = @"Look for steering controller";
             message4 = @"Validate steering controller type";
-            if (!appController.OrCAN.Initialized)
-            {
-                appController.OrCAN.Initialize();
-            }
-            step1 = true;
-            success1 = appController.OrCAN.Initialized;
-
-            if (success1)
-            {
-                if (!appController.OrCAN.HasTractorController)
-                {
-                    appController.OrCAN.InitializeTractorNavigation();
-                    Thread.Sleep(3000);
-                }
-
-                step2 = true;
-                success2 = appController.OrCAN.myTNC.Online;
-
-                if (success2)
-                {
-                    step3 = true;
-                    success3 = appController.OrCAN.myTNC.IsStuReady;
-
-                    if (success3)
-                    {
-                        step4 = true;
-                        success4 = appController.OrCAN.HasTractorSteeringController;
-                    }
-                    else
-                    {
-                        pctStep4.Image = Resources.delete;
-                    }
-                }
-                else
-                {
-                    pctStep3.Image = Resources.delete;
-                    pctStep4.Image = Resources.delete;
-                }
-            }
-            else
-            {
-                pctStep2.Image = Resources.delete;
-                pctStep3.Image = Resources.delete;
-                pctStep4.Image = Resources.delete;
-            }
-            done = true;
+            lookForSteering(() => appController.OrCAN.HasTractorController, appController.OrCAN.InitializeTractorNavigation,
+                            () => appController.OrCAN.myTNC, () => appController.OrCAN.HasTractorSteeringController);
         }
 
         private void LookForSideShiftSteering()
@@ -288,6 +246,29 @@ namespace ObroRix.Configurator.Forms
             message2 = @"Initialize implement navigation";
             message3 = @"Look for steering controller";
             message4 = @"Validate steering controller type (side-shift)";
+            lookForSteering(() => appController.OrCAN.HasImplementController, appController.OrCAN.InitializeImplementNavigation,
+                            () => appController.OrCAN.myINC, () => appController.OrCAN.HasSideShiftController);
+        }
+
+        private void LookForOnlandPloughSteering()
+        {
+            message1 = @"Initialize CAN hardware: " + appController.orSettings.ActiveSystem.CanHardware;
+            message2 = @"Initialize implement navigation";
+            message3 = @"Look for steering controller";
+            message4 = @"Validate steering controller type (onland plough)";
+            // Same sequence as the side-shift check; only the controller type tested in step 4
+            // differs.
+            lookForSteering(() => appController.OrCAN.HasImplementController, appController.OrCAN.InitializeImplementNavigation,
+                            () => appController.OrCAN.myINC, () => appController.OrCAN.HasOnlandPloughController);
+        }
+
+        /// <summary>
+        /// The four steps of a steering check: the CAN hardware, the navigation controller (started
+        /// when it is not online), its steering controller, and that controller's type.
+        /// </summary>
+        private void lookForSteering(Func<bool> hasNavigation, Action initializeNavigation,
+                                     Func<VehicleNavigationController> navigation, Func<bool> hasSteeringControllerType)
+        {
             // Reuses an existing bus connection so a second check does not initialise the hardware
             // again.
             if(!appController.OrCAN.Initialized)
@@ -299,86 +280,30 @@ namespace ObroRix.Configurator.Forms
 
             if (success1)
             {
-                if (!appController.OrCAN.HasImplementController)
+                if (!hasNavigation())
                 {
-                    appController.OrCAN.InitializeImplementNavigation();
+                    initializeNavigation();
                     // The 3 second wait is only needed when navigation was just started; an
                     // already running controller is read at once.
                     Thread.Sleep(3000);
                 }
 
                 step2 = true;
-                success2 = appController.OrCAN.myINC.Online;
+                success2 = navigation().Online;
 
                 // Each step only runs when the previous one succeeded, and the first failure marks
                 // every later step failed.
                 if (success2)
                 {
                     step3 = true;
-                    // A steering controller is only looked for once the implement navigation
-                    // reports it ready.
-                    success3 = appController.OrCAN.myINC.IsStuReady;
+                    // A steering controller is only looked for once the navigation reports it
+                    // ready.
+                    success3 = navigation().IsStuReady;
 
                     if (success3)
                     {
                         step4 = true;
-                        success4 = appController.OrCAN.HasSideShiftController;
-                    }
-                    else
-                    {
-                        pctStep4.Image = Resources.delete;
-                    }
-                }
-                else
-                {
-                    pctStep3.Image = Resources.delete;
-                    pctStep4.Image = Resources.delete;
-                }
-            }
-            else
-            {
-                pctStep2.Image = Resources.delete;
-                pctStep3.Image = Resources.delete;
-                pctStep4.Image = Resources.delete;
-            }
-            done = true;
-        }
-
-        private void LookForOnlandPloughSteering()
-        {
-            message1 = @"Initialize CAN hardware: " + appController.orSettings.ActiveSystem.CanHardware;
-            message2 = @"Initialize implement navigation";
-            message3 = @"Look for steering controller";
-            message4 = @"Validate steering controller type (onland plough)";
-            if (!appController.OrCAN.Initialized)
-            {
-                appController.OrCAN.Initialize();
-            }
-            step1 = true;
-            success1 = appController.OrCAN.Initialized;
-
-            if (success1)
-            {
-                // Same sequence as the side-shift check; only the controller type tested in step 4
-                // differs.
-                if (!appController.OrCAN.HasImplementController)
-                {
-                    appController.OrCAN.InitializeImplementNavigation();
-                    Thread.Sleep(3000);
-                }
-
-                step2 = true;
-                success2 = appController.OrCAN.myINC.Online;
-
-                if (success2)
-                {
-                    step3 = true;
-                    success3 = appController.OrCAN.myINC.IsStuReady;
-
-                    if (success3)
-                    {
-                        step4 = true;
-                        success4 = appController.OrCAN.HasOnlandPloughController;
+                        success4 = hasSteeringControllerType();
                     }
                     else
                     {
