@@ -21,9 +21,10 @@ FACTORY = {0x02: 0, 0x04: 0, 0x06: 3, 0x08: 6, 0x0A: 0, 0x0C: 1, 0x17: 0, 0x2A: 
 def frame(msg_id, *data):
     return bytes([SOH, msg_id, *data, (0xFF - msg_id - sum(data)) & 0xFF])
 
-def main():
-    fd = os.open(sys.argv[1], os.O_RDWR | os.O_NOCTTY)
-    settings, programmed = dict(FACTORY), dict(FACTORY)
+def serve(port, size, answer):
+    """The radio's serial link (the ADL's too): "+++" enters command mode; there every whole request (size(id) bytes)
+    with a right checksum goes to answer(msg), which returns the reply and whether the radio stays in command mode."""
+    fd = os.open(port, os.O_RDWR | os.O_NOCTTY)
     command_mode, buf = False, b''
     while True:
         select.select([fd], [], [])
@@ -37,44 +38,51 @@ def main():
             if not command_mode or buf[0] != SOH:  # data for the air, or noise: not for the modem
                 buf = buf[1:]
                 continue
-            if len(buf) < 3:
+            if len(buf) < 3 or len(buf) < size(buf[1]):
                 break
-            msg_id = buf[1]
-            size = 4 if msg_id in (0x1D,) or msg_id + 1 in NAMES else 3
-            if len(buf) < size:
-                break
-            msg, buf = buf[:size], buf[size:]
+            msg, buf = buf[:size(buf[1])], buf[size(buf[1]):]
             if (0xFF - sum(msg[1:-1])) & 0xFF != msg[-1]:
                 print('checksum error: %s' % msg.hex(), flush=True)
                 continue
-            if msg_id in NAMES:
-                out += frame(msg_id | 0x80, settings[msg_id])
-            elif msg_id + 1 in NAMES:
-                key, value = msg_id + 1, msg[2]
-                # GMSK carries a 4800 or 9600 link, 4-level FSK 9600 or 19200.
-                combination = (value if key == 0x2C else settings[0x2C], value if key == 0x06 else settings[0x06])
-                status = 1 if value not in VALID[key] else (2 if key == 0x2C else 1) if combination in ((0, 4), (1, 2)) else 0
-                out += frame(msg_id | 0x80, status)
-                if status == 0:
-                    settings[key] = value
-                    print('%s set to %d' % (NAMES[key], value), flush=True)
-                    command_mode = key != 0x08  # a new protocol takes over the link
-            elif msg_id == 0x50:
-                out += frame(0xD0, 51 + 25)
-            elif msg_id == 0x52:
-                out += frame(0xD2, random.randint(170, 200), 0)
-            elif msg_id == 0x1E:
-                programmed = dict(settings)
-                print('programmed', flush=True)
-                out += frame(0x9E, 0)
-            elif msg_id == 0x1D:
-                if msg[2] == 0:
-                    settings = dict(programmed)
-                print('%s reset' % ('cold' if msg[2] == 0 else 'warm'), flush=True)
-                out += frame(0x9D, 0)
-                command_mode = False
+            reply, command_mode = answer(msg)
+            out += reply
         if out:
             os.write(fd, out)
+
+def main():
+    settings, programmed = dict(FACTORY), dict(FACTORY)
+
+    def answer(msg):
+        nonlocal settings, programmed
+        msg_id = msg[1]
+        if msg_id in NAMES:
+            return frame(msg_id | 0x80, settings[msg_id]), True
+        if msg_id + 1 in NAMES:
+            key, value = msg_id + 1, msg[2]
+            # GMSK carries a 4800 or 9600 link, 4-level FSK 9600 or 19200.
+            combination = (value if key == 0x2C else settings[0x2C], value if key == 0x06 else settings[0x06])
+            status = 1 if value not in VALID[key] else (2 if key == 0x2C else 1) if combination in ((0, 4), (1, 2)) else 0
+            if status != 0:
+                return frame(msg_id | 0x80, status), True
+            settings[key] = value
+            print('%s set to %d' % (NAMES[key], value), flush=True)
+            return frame(msg_id | 0x80, status), key != 0x08  # a new protocol takes over the link
+        if msg_id == 0x50:
+            return frame(0xD0, 51 + 25), True
+        if msg_id == 0x52:
+            return frame(0xD2, random.randint(170, 200), 0), True
+        if msg_id == 0x1E:
+            programmed = dict(settings)
+            print('programmed', flush=True)
+            return frame(0x9E, 0), True
+        if msg_id == 0x1D:
+            if msg[2] == 0:
+                settings = dict(programmed)
+            print('%s reset' % ('cold' if msg[2] == 0 else 'warm'), flush=True)
+            return frame(0x9D, 0), False
+        return b'', True
+
+    serve(sys.argv[1], lambda msg_id: 4 if msg_id in (0x1D,) or msg_id + 1 in NAMES else 3, answer)
 
 if __name__ == '__main__':
     main()
