@@ -13,10 +13,7 @@ namespace Tests.Ice
         public void IceControllerReadsTheRemoteSupportStateOfTheService()
         {
             var handler = new IceService.IceHandler();
-            handler.requestRemoteSupport(800, 480);
-            var listener = new TcpListener(IPAddress.Loopback, 9090);
-            listener.Start();
-            new Thread(() => IceService.Program.Serve(listener, handler)) { IsBackground = true }.Start();
+            TcpListener listener = ServeWithASession(handler);
             try
             {
                 var icc = new IceController();
@@ -33,6 +30,16 @@ namespace Tests.Ice
             {
                 listener.Stop();
             }
+        }
+
+        /// <summary>The remote-support service stand-in on 127.0.0.1:9090, with a session requested.</summary>
+        internal static TcpListener ServeWithASession(IceService.IceHandler handler)
+        {
+            handler.requestRemoteSupport(800, 480);
+            var listener = new TcpListener(IPAddress.Loopback, 9090);
+            listener.Start();
+            new Thread(() => IceService.Program.Serve(listener, handler)) { IsBackground = true }.Start();
+            return listener;
         }
     }
 }

@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
-using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -214,10 +213,7 @@ namespace Tests.ObroRix
             Assert.True(controller.OrSettings.Load(new System.Collections.Generic.List<SettingsErrorHandler.SettingsError>(), null, SettingsController.SettingsType.System));
             controller.OrDAC = new DasController(controller.OrSettings.ActiveSystem.DasBoard);
             var handler = new IceService.IceHandler();
-            handler.requestRemoteSupport(800, 480);
-            var listener = new TcpListener(IPAddress.Loopback, 9090);
-            listener.Start();
-            new Thread(() => IceService.Program.Serve(listener, handler)) { IsBackground = true }.Start();
+            TcpListener listener = Tests.Ice.IceTests.ServeWithASession(handler);
             try
             {
                 using (var uc = new ucDiagnostics(controller))
