@@ -185,6 +185,9 @@ namespace Tests.ObroRix
         {
             var scu = controller.OrIBS.mySectionController;
             scu.Debug_UseHardCodedBoom(15);
+            // In some full runs the sections were not all there yet when Active was set (a NullReferenceException in
+            // Debug_SetSectionStatus; another thread seems to fill them): wait until the boom holds its 15 sections.
+            Assert.True(SpinWait.SpinUntil(() => scu.Boom.Sections != null && scu.Boom.Sections.Length == 15 && scu.Boom.Sections.All(s => s != null), 5000));
             scu.Active = true;
             controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, true, false);
             Assert.True(scu.MainSwitchStatus);
