@@ -183,6 +183,24 @@ namespace Tests.ObroRix
             Assert.Equal(vehicles.myTractor.CRP.X - 4, vehicles.myRearImplement.DRP.X, 4);
         }
 
+        // The tractor and implements chosen on the antenna setup page (their ids in the machine file) are the
+        // vehicles' and the page's at the next start.
+        [Fact]
+        public void DevicesChosenOnTheAntennaSetupPageComeBackAtTheStart()
+        {
+            string devices = Path.Combine(root, "MIVATIX", "Settings", "devices.xml"), machine = Path.Combine(root, "MIVATIX", "Settings", "Machines", "Sample", "settings.xml");
+            File.WriteAllText(devices, File.ReadAllText(devices).Replace("</tractors>", "<tractor ID=\"2\"><Name>Second tractor</Name></tractor></tractors>")
+                .Replace("</implements>", "<implement ID=\"2\"><Name>Front mower</Name><ConnectionType>FrontImplement</ConnectionType></implement><implement ID=\"3\"><Name>Rear harrow</Name><ConnectionType>Hitch</ConnectionType></implement></implements>"));
+            File.WriteAllText(machine, File.ReadAllText(machine).Replace("<machine>", "<machine><AttachedDevices><TractorId>2</TractorId><FrontImplementId>2</FrontImplementId><RearImplementId>3</RearImplementId></AttachedDevices>"));
+            controller = new Controller();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            string[] chosen = { "Second tractor", "Front mower", "Rear harrow" };
+            VehicleController v = controller.OrVehicles;
+            Assert.Equal(chosen, new[] { v.myTractor.Settings.Name, v.myFrontImplement.Settings.Name, v.myRearImplement.Settings.Name });
+            using (var page = new ucAntennaSetup(controller))
+                Assert.Equal(chosen, new[] { "cmbTractors", "cmbFrontImplement", "cmbRearImplement" }.Select(c => ((DeviceSettings)((ComboBox)page.Controls.Find(c, true)[0]).SelectedItem).Name));
+        }
+
         // An I/O controller reports its defined events by identifier (CanController hands them to
         // OrExternalEvents): the tractor autosteer switch (2) is the main GO key, whatever input 2 does,
         // and the operator seat switch (21) is the seat event.

@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Xml;
 using Mivatix.Common;
 using Mivatix.Veh;
 
@@ -26,8 +29,10 @@ namespace ObroRix.Classes
         public VehicleController(MachineSettings machine)
         {
             settings = machine;
-            myTractor.Settings = machine.Tractor;
-            myRearImplement.Settings = machine.Implement;
+            // The devices chosen on the antenna setup page (their ids in AttachedDevices), else the machine's own.
+            myTractor.Settings = device("tractor", machine.AttachedDevices.TractorId) ?? machine.Tractor;
+            myRearImplement.Settings = device("implement", machine.AttachedDevices.RearImplementId) ?? machine.Implement;
+            myFrontImplement.Settings = device("implement", machine.AttachedDevices.FrontImplementId) ?? myFrontImplement.Settings;
             myRearImplement.myTractor = myTractor;
             myTractor.myRearImplement = myRearImplement;
             myTractor.AttitudeDeterminationType = machine.Guidance.MainAtt;
@@ -35,6 +40,20 @@ namespace ObroRix.Classes
             // antenna is on the implement.
             myTractor.HasGpsAntenna = !IsImplementGuidanceOnly;
             myRearImplement.HasGpsAntenna = IsImplementGuidanceOnly || (HasImplementGuidance && !IsFixedFrame);
+        }
+
+        // The tractor or implement with this ID in devices.xml (the lists ucAntennaSetup shows); null for ID 0 or none.
+        static DeviceSettings device(string element, int id)
+        {
+            string path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.DevicesXml);
+            if (id == 0 || !File.Exists(path)) return null;
+            XmlDocument doc = new XmlDocument();
+            doc.Load(path);
+            XmlNode node = doc.SelectSingleNode(string.Format("//{0}[@ID='{1}']", element, id));
+            if (node == null) return null;
+            DeviceSettings ds = new DeviceSettings();
+            ds.FromXmlNode(node, new List<SettingsErrorHandler.SettingsError>());
+            return ds;
         }
 
         /// <summary>
