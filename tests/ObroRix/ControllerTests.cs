@@ -167,7 +167,7 @@ namespace Tests.ObroRix
         }
 
         // An implement without its own antenna hangs on the tractor's hitch and takes its heading (the section
-        // boom's heading), here driving east.
+        // boom's heading), here driving east; a front implement (the sample's, by its id) on the front hitch.
         [Fact]
         public void AnImplementWithoutAntennaFollowsTheTractor()
         {
@@ -175,12 +175,14 @@ namespace Tests.ObroRix
             machine.Guidance.Main = GuidanceType.WheelSteering;
             machine.Tractor.Offsets.E = 3;
             machine.Implement.Offsets.Cf = 4;
+            machine.AttachedDevices.FrontImplementId = 1;
             var vehicles = new VehicleController(machine);
             for (int i = 0; i < 9; i++)
                 vehicles.Update(new GpsAntennaData { TOW = 1000 + 100 * i, cPos = new Cartesian(100 + i, 200, 3), Updated = true,
                     PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new GpsAntennaData(), new InertialData(), new InertialData());
             Assert.Equal(Math.PI / 2, vehicles.myRearImplement.Yaw, 5);
             Assert.Equal(vehicles.myTractor.CRP.X - 4, vehicles.myRearImplement.DRP.X, 4);
+            Assert.Equal(vehicles.myTractor.FrontCRP.X, vehicles.myFrontImplement.DRP.X, 4);
         }
 
         // The tractor and implements chosen on the antenna setup page (their ids in the machine file) are the

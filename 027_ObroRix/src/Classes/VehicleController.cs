@@ -35,6 +35,7 @@ namespace ObroRix.Classes
             myFrontImplement.Settings = device("implement", machine.AttachedDevices.FrontImplementId) ?? myFrontImplement.Settings;
             myRearImplement.myTractor = myTractor;
             myTractor.myRearImplement = myRearImplement;
+            myFrontImplement.myTractor = myTractor;
             myTractor.AttitudeDeterminationType = machine.Guidance.MainAtt;
             // The main antenna sits on the tractor unless only the implement is guided; the aux1
             // antenna is on the implement.
@@ -74,6 +75,8 @@ namespace ObroRix.Classes
                 else if (HasRearImplement) myRearImplement.Update(aux1, auxIns);
                 // An implement without its own antenna hangs on the tractor's hitch (CRP) and takes its heading from it.
                 if (!myRearImplement.HasGpsAntenna && main.Updated) { myRearImplement.CRP = myTractor.CRP; myRearImplement.Update(); }
+                // A front implement sits on the tractor's front hitch (FrontCRP).
+                if (HasFrontImplement && main.Updated) myFrontImplement.Update();
             }
             if (Reverse != prevReverse)
             {
