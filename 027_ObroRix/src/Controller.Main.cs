@@ -273,6 +273,7 @@ namespace ObroRix
                 OrNmeaOutput.Terminate();
                 OrDAC.Stop();
                 OrGPS.Disconnect();
+                OrWeatherSensor.Disconnect();
                 OrSettings.SaveUserSettings();
                 OrSettings.SaveMachineSettings(false);
                 if (OrSettings.SystemSettingsChanged) OrSettings.SaveSystemSettings(false);

@@ -67,7 +67,8 @@ namespace Tests.ObroRix
         }
 
         // L1 held 2 s: a machine setting changed on a screen is in the machine file afterwards. Terminate
-        // ends the process, so a second runner starts ObroRix on this test's settings and ends it.
+        // ends the process, so a second runner starts ObroRix on this test's settings and ends it, also
+        // while the outdoor sensor of the machine file sends nothing.
         [Fact]
         public void TerminateSavesTheMachineSettings()
         {
@@ -81,12 +82,19 @@ namespace Tests.ObroRix
                 controller.OrSettings.ActiveMachine.Nmea2.Baudrate = 115200;
                 controller.Terminate(Keys.None);
             }
+            Process socat = GpsTests.PtyPair(72);
+            SettingsController settings = loadSettings();
+            settings.ActiveMachine.WeatherSensor.Type = ExtSensorType.Aviosys;
+            settings.ActiveMachine.WeatherSensor.Port = "/dev/ttyUSB72";
+            settings.SaveMachineSettings(true);
             var info = new ProcessStartInfo("mono", $"\"{Environment.GetCommandLineArgs()[0]}\" \"{GetType().Assembly.Location}\" -noappdomain -method {GetType().FullName}.{nameof(TerminateSavesTheMachineSettings)}") { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["TERMINATE_ROOT"] = root;
             using (Process runner = Process.Start(info))
             {
-                runner.StandardOutput.ReadToEnd();
-                runner.WaitForExit();
+                bool ended = runner.WaitForExit(30000);
+                if (!ended) runner.Kill();
+                GpsTests.Stop(socat);
+                Assert.True(ended);
                 Assert.Equal(0, runner.ExitCode);
             }
             Assert.Equal(115200, loadSettings().ActiveMachine.Nmea2.Baudrate);
