@@ -100,6 +100,26 @@ namespace Tests.ObroRix
             Assert.Equal(115200, loadSettings().ActiveMachine.Nmea2.Baudrate);
         }
 
+        // INFO > Internet (a page of the full height, which hides the map) and Back: the main 3D view is shown again.
+        [Fact]
+        public void TheMapIsShownAgainAfterTheInternetPage()
+        {
+            controller = new Controller();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            controller.OrSettings.ActiveSystem.HasInternet = true;
+            frmMain main = Application.OpenForms.OfType<frmMain>().Last();
+            var map = (Control)typeof(frmMain).GetField("glControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            Action<string> press = key => typeof(frmMain).GetMethod(key, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            press("pctL5_MouseUp");   // INFO
+            press("pctL5_MouseUp");   // Internet
+            Assert.Equal(frmMain.AppSts.INFO_WEB, main.CurrentAppSts);
+            Assert.False(map.Visible);
+            // Mono's X11 driver puts the height the page set (0) back to the full height
+            for (int i = 0; i < 100 && map.Height == 0; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            press("pctL1_MouseUp");
+            Assert.True(map.Visible);
+        }
+
         // The NMEA 2 output starts as the machine settings left it (ucGpsConfig reads its state back from the output).
         [Fact]
         public void NmeaOutputStartsFromTheMachineSettings()

@@ -485,9 +485,10 @@ namespace ObroRix.Forms
 
                     // Do not resize when it stays the same
                     int y = (_controller.ActiveScreenType == ScreenType.OTHER) ? this.Height - 40 : this.Height;                   
-                    // The map is resized only when its height actually changes. This avoids a
-                    // needless viewport reset when the page did not shrink the map.
-                    if (glControl1.Height != y - ucInfoBar1.Height)
+                    // The map is resized only when its height actually changes or it was hidden (Mono
+                    // keeps the height of a map a full-height page hid). This avoids a needless viewport
+                    // reset when the page did not shrink the map.
+                    if (glControl1.Height != y - ucInfoBar1.Height || !glControl1.Visible)
                     {
                         // Resize the main GL control
                         glControl1.Height = y - ucInfoBar1.Height;
