@@ -67,7 +67,8 @@ namespace Tests.ObroRix
         }
 
         // L1 held 2 s: a machine setting changed on a screen is in the machine file afterwards. Terminate
-        // ends the process, so a second runner starts ObroRix on this test's settings and ends it.
+        // ends the process, so a second runner starts ObroRix on this test's settings and ends it, also
+        // while the outdoor sensor of the machine file sends nothing.
         [Fact]
         public void TerminateSavesTheMachineSettings()
         {
@@ -81,15 +82,42 @@ namespace Tests.ObroRix
                 controller.OrSettings.ActiveMachine.Nmea2.Baudrate = 115200;
                 controller.Terminate(Keys.None);
             }
+            Process socat = GpsTests.PtyPair(72);
+            SettingsController settings = loadSettings();
+            settings.ActiveMachine.WeatherSensor.Type = ExtSensorType.Aviosys;
+            settings.ActiveMachine.WeatherSensor.Port = "/dev/ttyUSB72";
+            settings.SaveMachineSettings(true);
             var info = new ProcessStartInfo("mono", $"\"{Environment.GetCommandLineArgs()[0]}\" \"{GetType().Assembly.Location}\" -noappdomain -method {GetType().FullName}.{nameof(TerminateSavesTheMachineSettings)}") { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["TERMINATE_ROOT"] = root;
             using (Process runner = Process.Start(info))
             {
-                runner.StandardOutput.ReadToEnd();
-                runner.WaitForExit();
+                bool ended = runner.WaitForExit(30000);
+                if (!ended) runner.Kill();
+                GpsTests.Stop(socat);
+                Assert.True(ended);
                 Assert.Equal(0, runner.ExitCode);
             }
             Assert.Equal(115200, loadSettings().ActiveMachine.Nmea2.Baudrate);
+        }
+
+        // INFO > Internet (a page of the full height, which hides the map) and Back: the main 3D view is shown again.
+        [Fact]
+        public void TheMapIsShownAgainAfterTheInternetPage()
+        {
+            controller = new Controller();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            controller.OrSettings.ActiveSystem.HasInternet = true;
+            frmMain main = Application.OpenForms.OfType<frmMain>().Last();
+            var map = (Control)typeof(frmMain).GetField("glControl1", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(main);
+            Action<string> press = key => typeof(frmMain).GetMethod(key, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { main, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+            press("pctL5_MouseUp");   // INFO
+            press("pctL5_MouseUp");   // Internet
+            Assert.Equal(frmMain.AppSts.INFO_WEB, main.CurrentAppSts);
+            Assert.False(map.Visible);
+            // Mono's X11 driver puts the height the page set (0) back to the full height
+            for (int i = 0; i < 100 && map.Height == 0; i++) { Application.DoEvents(); Thread.Sleep(10); }
+            press("pctL1_MouseUp");
+            Assert.True(map.Visible);
         }
 
         // The NMEA 2 output starts as the machine settings left it (ucGpsConfig reads its state back from the output).
