@@ -4,15 +4,16 @@ using Mivatix.Crs;
 namespace Mivatix.Veh
 {
     /// <summary>
-    /// Ground speed from successive positions: the horizontal distance over the last N position
-    /// steps divided by the time they span, kept in a ring buffer. Unit: m/s, never negative.
+    /// Ground speed from successive positions: the median of the horizontal speeds of the last N
+    /// position steps, kept in a ring buffer. Unit: m/s, never negative.
     /// </summary>
     public class PositionBasedSpeed
     {
-        private const int N = 5;                // averaging window size
+        private const int N = 9;                // window size: a jump spoils up to four steps
 
         private readonly Cartesian[] positions = new Cartesian[N + 1];
         private readonly int[] tows = new int[N + 1];
+        private readonly float[] steps = new float[N];
         private int count;
         private int ptr;
         private float speed;
@@ -37,10 +38,13 @@ namespace Mivatix.Veh
             if (count < 2)
                 return;
 
-            // The oldest sample in the window is count - 1 steps back.
-            int oldest = (ptr + N + 2 - count) % (N + 1);
-            float dT = (TOW - tows[oldest]) / 1000.0f;      // in seconds
-            speed = (float)(sample.Distance2D(positions[oldest]) / dT);
+            // The lower median of the speeds of the count - 1 steps in the window, so that steps that are
+            // no driving don't move it: the map's tangent plane moved, the simulator restarted its
+            // vehicle there, and the heading such a jump turns shifts the point away and back.
+            for (int i = 0, p = ptr, q = (ptr + N) % (N + 1); i < count - 1; i++, p = q, q = (q + N) % (N + 1))
+                steps[i] = (float)(positions[p].Distance2D(positions[q]) / ((tows[p] - tows[q]) / 1000.0f));
+            Array.Sort(steps, 0, count - 1);
+            speed = steps[(count - 2) / 2];
         }
 
         /// <summary>

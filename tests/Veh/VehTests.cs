@@ -26,6 +26,15 @@ namespace Tests.Veh
             AssertAt(108, 200.5, 0, tractor.NRP);
             AssertAt(105, 200.5, 0.4, tractor.CRP);
             AssertAt(108.5, 200.5, 0.4, tractor.FrontDRP);
+
+            // The map's tangent plane moves to a field 300 m east and 700 m south, and a fix later the simulator restarts its
+            // vehicle at the new origin: neither jump, nor the heading they turn, is driving.
+            for (int i = 9; i < 30; i++)
+            {
+                tractor.Update(new GpsAntennaData { TOW = 1000 + 100 * i, cPos = i < 10 ? new Cartesian(i - 200, 900, 3) : new Cartesian(i - 10, 0, 3),
+                    Updated = true, PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new InertialData());
+                Assert.Equal(10, tractor.Speed, 3);
+            }
         }
 
         static void AssertAt(double x, double y, double z, Cartesian p)
