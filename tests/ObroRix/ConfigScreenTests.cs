@@ -139,15 +139,25 @@ namespace Tests.ObroRix
         {
             string machine = Path.Combine(root, "MIVATIX", "Settings", "Machines", "Sample", "settings.xml");
             File.WriteAllText(machine, File.ReadAllText(machine).Replace("<IsoBus>", "<IsoBus><SectionCtrl><Type>Sprayer</Type></SectionCtrl>"));
-            bus.Start();
-            Assert.True(controller.Start(new frmSplash(controller)));
-            Assert.True(SpinWait.SpinUntil(() => controller.OrIBS.mySectionController.Status == IbsDeviceStatus.Online, 10000));
+            try
+            {
+                bus.Start();
+                Assert.True(controller.Start(new frmSplash(controller)));
+                // Online is set before StatusChanged, whose handler makes the sprayer a partner: wait for that.
+                var scu = controller.OrIBS.mySectionController;
+                Assert.True(SpinWait.SpinUntil(() => scu.Sprayer != null && scu.Partners.Contains(scu.Sprayer), 10000));
+            }
+            catch
+            {
+                Dispose();
+                throw;
+            }
         }
 
         public override void Dispose()
         {
             base.Dispose();
-            controller.OrIBS.Terminate();
+            controller.OrIBS?.Terminate();
             controller.OrDAC?.Stop();
             controller.OrNmeaOutput?.Terminate();
             foreach (Form f in Application.OpenForms.OfType<frmMain>().ToArray()) f.Hide();
@@ -185,9 +195,6 @@ namespace Tests.ObroRix
         {
             var scu = controller.OrIBS.mySectionController;
             scu.Debug_UseHardCodedBoom(15);
-            // In some full runs the sections were not all there yet when Active was set (a NullReferenceException in
-            // Debug_SetSectionStatus; another thread seems to fill them): wait until the boom holds its 15 sections.
-            Assert.True(SpinWait.SpinUntil(() => scu.Boom.Sections != null && scu.Boom.Sections.Length == 15 && scu.Boom.Sections.All(s => s != null), 5000));
             scu.Active = true;
             controller.OrExternalEvents.OnDinStatusChanged_Tractor(6, true, false);
             Assert.True(scu.MainSwitchStatus);
