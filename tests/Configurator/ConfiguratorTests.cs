@@ -146,7 +146,8 @@ public class ConfiguratorTests
     }
 
     // The PDL and ADL radio forms list COM1-COM7 and open COM3, the device frmGPS's port list maps
-    // it to here (/dev/ttyUSB2): going into command mode sends "+++" to the radio on that pty.
+    // it to here (/dev/ttyUSB2): going into command mode sends "+++" to the radio on that pty; what the
+    // radio sends is counted on the form from the UI thread (not the serial read thread).
     [Theory]
     [InlineData(typeof(frmPDLConfig))]
     [InlineData(typeof(frmADLConfig))]
@@ -167,7 +168,12 @@ public class ConfiguratorTests
                 string received = "";
                 while (received.Length < 3) received += (char)radio.ReadByte();
                 Assert.Equal("+++", received);
+                int writer = 0;
+                form.Controls.Find("txtBytesReceived", true)[0].TextChanged += (s, e) => writer = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                radio.Write("x");
+                for (int i = 0; i < 250 && writer == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 form.Close();
+                Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, writer);
             }
         }
         finally

@@ -120,11 +120,11 @@ namespace ObroRix.Configurator.Forms
 			PDL = new PDLConfig(this);
 
 			#region Register events
-			PDL.DataReceived += new DataReceiveHandler(DisplayDataReceive);
-			PDL.CheckSumError += new CheckSumErrorHandler(DisplayCheckSumError);
-			PDL.SettingsReceived += new SettingsReceiveHandler(DisplayPDLSettings);
-			PDL.StatusMessageReceived += new StatusMessageHandler(DisplayStatusMessage);
-			PDL.CommandModeChanged += new CommandModeChangeHandler(OnCommandModeChanged);
+			PDL.DataReceived += () => Invoke(new DataReceiveHandler(DisplayDataReceive)); // the events come on the serial read thread
+			PDL.CheckSumError += () => Invoke(new CheckSumErrorHandler(DisplayCheckSumError));
+			PDL.SettingsReceived += () => Invoke(new SettingsReceiveHandler(DisplayPDLSettings));
+			PDL.StatusMessageReceived += message => Invoke(new StatusMessageHandler(DisplayStatusMessage), message);
+			PDL.CommandModeChanged += isCommandMode => Invoke(new CommandModeChangeHandler(OnCommandModeChanged), isCommandMode);
 			#endregion
 
 			#region Fill combos
