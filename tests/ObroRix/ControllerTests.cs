@@ -203,7 +203,7 @@ namespace Tests.ObroRix
         }
 
         // A Viper4+ terminal (its board in system.xml): the diagnostics page's remote-support tab
-        // connects to the remote-support service and shows its state.
+        // connects to the remote-support service and shows its state, session and viewers (none: "-").
         [Fact]
         public void RemoteSupportTabOfAViper4PlusTerminalShowsTheServiceState()
         {
@@ -213,7 +213,7 @@ namespace Tests.ObroRix
             Assert.True(controller.OrSettings.Load(new System.Collections.Generic.List<SettingsErrorHandler.SettingsError>(), null, SettingsController.SettingsType.System));
             controller.OrDAC = new DasController(controller.OrSettings.ActiveSystem.DasBoard);
             var handler = new IceService.IceHandler();
-            TcpListener listener = Tests.Ice.IceTests.ServeWithASession(handler);
+            TcpListener listener = ServeWithASession(handler);
             try
             {
                 using (var uc = new ucDiagnostics(controller))
@@ -225,12 +225,23 @@ namespace Tests.ObroRix
                     call("btnTab4_Click");
                     Assert.True(SpinWait.SpinUntil(() => { call("tmrUpdate_Tick"); return ((Label)field("lblRSStatus")).Text == "SUPPORT_ACTIVE"; }, 5000));
                     Assert.Equal(handler.remoteSupportStatus().Session_id, ((Label)field("lblRSSessionId")).Text);
+                    Assert.Equal("-", ((Label)field("lblRSViewers")).Text);
                 }
             }
             finally
             {
                 listener.Stop();
             }
+        }
+
+        /// <summary>The remote-support service stand-in on 127.0.0.1:9090, with a session requested.</summary>
+        static TcpListener ServeWithASession(IceService.IceHandler handler)
+        {
+            handler.requestRemoteSupport(800, 480);
+            var listener = new TcpListener(System.Net.IPAddress.Loopback, 9090);
+            listener.Start();
+            new Thread(() => IceService.Program.Serve(listener, handler)) { IsBackground = true }.Start();
+            return listener;
         }
 
         [Fact]
