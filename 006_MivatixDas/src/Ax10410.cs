@@ -30,6 +30,7 @@ namespace Mivatix.Das
 		private static IntPtr hGlobalReal;
 
 		private static float[] fAnalogInputs;
+		private static Thread dmaThread;
 
 		private System.Diagnostics.Stopwatch myStopwatch;
 
@@ -99,7 +100,7 @@ namespace Mivatix.Das
 			myStopwatch = new System.Diagnostics.Stopwatch();
 			myStopwatch.Start();
 
-			Thread dmaThread = new Thread(DMAThread);
+			dmaThread = new Thread(DMAThread);
 			dmaThread.Name = "DMA";
 			// As a foreground thread, it keeps the process alive until Terminate clears
 			// IsDMARunning.
@@ -114,8 +115,9 @@ namespace Mivatix.Das
 		public void Terminate()
 		{
 			// Cleared first so the polling thread stops and readers return defaults while the
-			// buffers are being released.
+			// buffers are being released; the thread ends its last conversion into them first.
 			IsDMARunning = false;
+			dmaThread.Join();
 			short sRet;
 			try
 			{
@@ -131,7 +133,7 @@ namespace Mivatix.Das
 			finally
 			{
 				// The buffers are freed even when DMAEnd fails; the driver must already have
-				// stopped writing to them.
+				// stopped writing to them, and the polling thread has ended.
 				Marshal.FreeHGlobal(hGlobalBuf1);
 				Marshal.FreeHGlobal(hGlobalBuf2);
 				Marshal.FreeHGlobal(hGlobalRaw);
