@@ -54,6 +54,8 @@ namespace ObroRix.Classes
 
       private readonly Controller appController;
       private StreamWriter logFile;
+      // The CAN card's socket callbacks write to the log on their own threads, also while Terminate closes it.
+      private readonly object logLock = new object();
       private bool flgDiagnosticLogging;
       private bool flgHasSectionControl;
       private bool flgHasStuEvents;
@@ -1110,6 +1112,7 @@ namespace ObroRix.Classes
       {
          flgDiagnosticLogging = false;
 
+         lock (logLock)
          if (logFile != null)
          {
             logFile.Close();
@@ -1122,6 +1125,7 @@ namespace ObroRix.Classes
 
       private void WriteLogMessage(string msg)
       {
+         lock (logLock)
          if (flgDiagnosticLogging)
          {
             // The user's hour offset is added to local time for the timestamp.
