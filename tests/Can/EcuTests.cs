@@ -71,7 +71,8 @@ public class EcuTests
         {
             dsc.SetPartnerName(StandInEcu.SteeringUnit);
             dsc.StartFlash(parser);
-            Assert.True(SpinWait.SpinUntil(() => dsc.GetFlashStatus().Mode == DiagnosticServiceController.FlashMode.Finished, 10000));
+            SpinWait.SpinUntil(() => dsc.GetFlashStatus().Mode == DiagnosticServiceController.FlashMode.Finished || dsc.GetFlashStatus().Mode == DiagnosticServiceController.FlashMode.Failed, 10000);
+            Assert.Equal(DiagnosticServiceController.FlashMode.Finished, dsc.GetFlashStatus().Mode);
             Assert.Equal(16, dsc.GetFlashStatus().NrOfBytesWritten);
             Assert.Equal(16, dsc.GetFlashStatus().NrOfBytesToWrite);
             Assert.Equal(Enumerable.Range(1, 16).Select(i => (byte)i), ecu.Memory.Values);
