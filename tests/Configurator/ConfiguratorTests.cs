@@ -170,8 +170,10 @@ public class ConfiguratorTests
                 Assert.Equal("+++", received);
                 int writer = 0;
                 form.Controls.Find("txtBytesReceived", true)[0].TextChanged += (s, e) => writer = System.Threading.Thread.CurrentThread.ManagedThreadId;
+                Control rssi = form.Controls.Find("lblRSSI", true)[0];
+                rssi.Text = ""; // the last control the received data is written to: the form closes after it
                 radio.Write("x");
-                for (int i = 0; i < 250 && writer == 0; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                for (int i = 0; i < 250 && (writer == 0 || rssi.Text == ""); i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 form.Close();
                 Assert.Equal(System.Threading.Thread.CurrentThread.ManagedThreadId, writer);
             }
