@@ -30,9 +30,12 @@ namespace ObroRix.Classes
         {
             settings = machine;
             // The devices chosen on the antenna setup page (their ids in AttachedDevices), else the machine's own.
-            myTractor.Settings = device("tractor", machine.AttachedDevices.TractorId) ?? machine.Tractor;
-            myRearImplement.Settings = device("implement", machine.AttachedDevices.RearImplementId) ?? machine.Implement;
-            myFrontImplement.Settings = device("implement", machine.AttachedDevices.FrontImplementId) ?? myFrontImplement.Settings;
+            XmlDocument devices = new XmlDocument();
+            string path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.DevicesXml);
+            if (File.Exists(path)) devices.Load(path);
+            myTractor.Settings = device(devices, "tractor", machine.AttachedDevices.TractorId) ?? machine.Tractor;
+            myRearImplement.Settings = device(devices, "implement", machine.AttachedDevices.RearImplementId) ?? machine.Implement;
+            myFrontImplement.Settings = device(devices, "implement", machine.AttachedDevices.FrontImplementId) ?? myFrontImplement.Settings;
             myRearImplement.myTractor = myTractor;
             myTractor.myRearImplement = myRearImplement;
             myFrontImplement.myTractor = myTractor;
@@ -44,13 +47,9 @@ namespace ObroRix.Classes
         }
 
         // The tractor or implement with this ID in devices.xml (the lists ucAntennaSetup shows); null for ID 0 or none.
-        static DeviceSettings device(string element, int id)
+        static DeviceSettings device(XmlDocument devices, string element, int id)
         {
-            string path = MivatixEnvironment.GetPath(MivatixEnvironment.SpecialFiles.DevicesXml);
-            if (id == 0 || !File.Exists(path)) return null;
-            XmlDocument doc = new XmlDocument();
-            doc.Load(path);
-            XmlNode node = doc.SelectSingleNode(string.Format("//{0}[@ID='{1}']", element, id));
+            XmlNode node = id == 0 ? null : devices.SelectSingleNode(string.Format("//{0}[@ID='{1}']", element, id));
             if (node == null) return null;
             DeviceSettings ds = new DeviceSettings();
             ds.FromXmlNode(node, new List<SettingsErrorHandler.SettingsError>());
