@@ -68,19 +68,22 @@ namespace ObroRix.UserControls
             List<string[]> rows = new List<string[]>();
             if (!bus.Ready) return rows;
             List<ulong> listed = new List<ulong>();
+            // The lists change on the CAN thread: a copy taken meanwhile can hold empty entries.
             foreach (IbsDevice device in bus.MyDevices.ToArray())
             {
+                if (device == null) continue;
                 rows.Add(row(device, device.Label, device.Status.ToString()));
                 listed.Add(device.NAME.ToUInt64());
                 foreach (IbsPartnerDevice partner in device.Partners.ToArray())
                 {
+                    if (partner == null) continue;
                     rows.Add(row(partner, "  " + partner.Label, partner.Ready ? IbsDeviceStatus.Online.ToString() : IbsDeviceStatus.Connecting.ToString()));
                     if (partner.Ready) listed.Add(partner.NAME.ToUInt64());
                 }
             }
             foreach (IbsDeviceBase device in bus.BusDevices.ToArray())
             {
-                if (!listed.Contains(device.NAME.ToUInt64()))
+                if (device != null && !listed.Contains(device.NAME.ToUInt64()))
                     rows.Add(row(device, device.NAME.FunctionName, "-"));
             }
             return rows;
