@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net.Sockets;
+using System.Net;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -261,7 +262,10 @@ namespace Tests.ObroRix
             Assert.True(controller.OrSettings.Load(new System.Collections.Generic.List<SettingsErrorHandler.SettingsError>(), null, SettingsController.SettingsType.System));
             controller.OrDAC = new DasController(controller.OrSettings.ActiveSystem.DasBoard);
             var handler = new IceService.IceHandler();
-            TcpListener listener = ServeWithASession(handler);
+            handler.requestRemoteSupport(800, 480);
+            var listener = new TcpListener(IPAddress.Loopback, 9090);
+            listener.Start();
+            new Thread(() => IceService.Program.Serve(listener, handler)) { IsBackground = true }.Start();
             try
             {
                 using (var uc = new ucDiagnostics(controller))
@@ -280,16 +284,6 @@ namespace Tests.ObroRix
             {
                 listener.Stop();
             }
-        }
-
-        /// <summary>The remote-support service stand-in on 127.0.0.1:9090, with a session requested.</summary>
-        static TcpListener ServeWithASession(IceService.IceHandler handler)
-        {
-            handler.requestRemoteSupport(800, 480);
-            var listener = new TcpListener(System.Net.IPAddress.Loopback, 9090);
-            listener.Start();
-            new Thread(() => IceService.Program.Serve(listener, handler)) { IsBackground = true }.Start();
-            return listener;
         }
 
         [Fact]
