@@ -255,8 +255,9 @@ namespace ObroRix
         partial void openOrCloseDebugWindow();
 
         /// <summary>
-        /// L1 held 2 s: steering off, the sub-controllers stopped, the settings saved, and the
-        /// process ended (frmMain cancels every close).
+        /// L1 held 2 s: steering off, the open field left (its coverage saved; the last operation
+        /// stays recorded for the restore at the next start), the sub-controllers stopped, the
+        /// settings saved, and the process ended (frmMain cancels every close).
         /// </summary>
         public void Terminate(Keys modifierKeys)
         {
@@ -265,6 +266,7 @@ namespace ObroRix
             OrDebug.Write(String.Format("Terminate ({0})", modifierKeys));
             try
             {
+                LeaveField(false);
                 OrNavigation.Terminate();
                 OrFields.Terminate();
                 OrRaster.Terminate();

@@ -67,12 +67,16 @@ namespace Tests.ObroRix
             Assert.False(controller.OrNavigation.Main.Engaged);
         }
 
-        // L1 held 2 s: a machine setting changed on a screen is in the machine file afterwards. Terminate
-        // ends the process, so a second runner starts ObroRix on this test's settings and ends it, also
-        // while the outdoor sensor of the machine file sends nothing.
+        // L1 held 2 s: a machine setting changed on a screen is in the machine file afterwards, and the
+        // operation worked comes back at the next start with its coverage. Terminate ends the process,
+        // so a second runner starts ObroRix on this test's settings and ends it, also while the outdoor
+        // sensor of the machine file sends nothing.
         [Fact]
-        public void TerminateSavesTheMachineSettings()
+        public void TerminateSavesTheMachineSettingsAndTheCoverage()
         {
+            // a position beside the sample field: an operation is loaded only within 950 m of it
+            Action<Controller> fix = c => ((NmeaDecoder)typeof(NmeaReceiver).GetField("nmea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c.OrGPS))
+                .Parse(new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 52.81, Longitude = 5.0075, Altitude = 43, NrSV = 9, Mode = SolutionType.RTK_Fixed }.Encode());
             string childRoot = Environment.GetEnvironmentVariable("TERMINATE_ROOT");
             if (childRoot != null)
             {
@@ -81,6 +85,12 @@ namespace Tests.ObroRix
                 controller = new Controller();
                 Assert.True(controller.Start(new frmSplash(controller)));
                 controller.OrSettings.ActiveMachine.Nmea2.Baudrate = 115200;
+                fix(controller);
+                var screen = new ucCreateOperation(controller);
+                ((TextBox)typeof(ucCreateOperation).GetField("txtName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text = "Rolling";
+                Assert.True(screen.L2_MouseUp());
+                Assert.True(controller.OrFields.Update());
+                Assert.Equal(1, controller.OrFields.CoverageSampleCount);
                 controller.Terminate(Keys.None);
             }
             Process socat = GpsTests.PtyPair(72);
@@ -88,7 +98,7 @@ namespace Tests.ObroRix
             settings.ActiveMachine.WeatherSensor.Type = ExtSensorType.Aviosys;
             settings.ActiveMachine.WeatherSensor.Port = "/dev/ttyUSB72";
             settings.SaveMachineSettings(true);
-            var info = new ProcessStartInfo("mono", $"\"{Environment.GetCommandLineArgs()[0]}\" \"{GetType().Assembly.Location}\" -noappdomain -method {GetType().FullName}.{nameof(TerminateSavesTheMachineSettings)}") { UseShellExecute = false, RedirectStandardOutput = true };
+            var info = new ProcessStartInfo("mono", $"\"{Environment.GetCommandLineArgs()[0]}\" \"{GetType().Assembly.Location}\" -noappdomain -method {GetType().FullName}.{nameof(TerminateSavesTheMachineSettingsAndTheCoverage)}") { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["TERMINATE_ROOT"] = root;
             using (Process runner = Process.Start(info))
             {
@@ -99,6 +109,11 @@ namespace Tests.ObroRix
                 Assert.Equal(0, runner.ExitCode);
             }
             Assert.Equal(115200, loadSettings().ActiveMachine.Nmea2.Baudrate);
+            controller = new Controller();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            fix(controller);
+            using (var loader = new ucLoadOperation(controller)) loader.LoadAtStartup(controller.OrSettings.ActiveUser.LastField, controller.OrSettings.ActiveUser.LastOperationId);
+            Assert.Equal(1, controller.OrFields.CoverageSampleCount);
         }
 
         // INFO > Internet (a page of the full height, which hides the map) and Back: the main 3D view is shown again.
