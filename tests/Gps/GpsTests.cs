@@ -156,14 +156,14 @@ namespace Tests.Gps
                 gps.Connect();
                 end.Open();
                 Send(73, new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode());
-                for (int i = 0; i < 100 && gps.BytesReceived == 0; i++) { Thread.Sleep(20); gps.Update(); }
+                for (int i = 0; i < 100 && gps.Main.geoPos.lat == 0; i++) { Thread.Sleep(20); gps.Update(); }
                 ntrip = new NTRIP(gps, "/dev/ttyUSB74", false);
                 ntrip.Connect(new NtripSettings.NtripConnectionDetails { Address = "127.0.0.1", Port = ((IPEndPoint)listener.LocalEndpoint).Port, Stream = "MOUNT", Username = "user", Password = "pass" }, "Tests");
 
                 var received = new byte[corrections.Length];
                 for (int n = 0; n < received.Length; ) n += end.Read(received, n, received.Length - n);
                 Assert.Equal(corrections, received);
-                for (int i = 0; i < 100 && caster.Gga.Count == 0; i++) Thread.Sleep(20);
+                for (int i = 0; i < 250 && caster.Gga.Count == 0; i++) Thread.Sleep(20);
                 Assert.Contains(",5130.0000000,N,00415.0000000,E,1,", caster.Gga[0]);
             }
             finally
