@@ -70,7 +70,8 @@ namespace Tests.ObroRix
         // L1 held 2 s: a machine setting changed on a screen is in the machine file afterwards, and the
         // operation worked comes back at the next start with its coverage. Terminate ends the process,
         // so a second runner starts ObroRix on this test's settings and ends it, also while the outdoor
-        // sensor of the machine file sends nothing.
+        // sensor of the machine file sends nothing (on a pty of its own: the restart here would read
+        // another test's port).
         [Fact]
         public void TerminateSavesTheMachineSettingsAndTheCoverage()
         {
@@ -93,10 +94,10 @@ namespace Tests.ObroRix
                 Assert.Equal(1, controller.OrFields.CoverageSampleCount);
                 controller.Terminate(Keys.None);
             }
-            Process socat = GpsTests.PtyPair(72);
+            Process socat = GpsTests.PtyPair(78);
             SettingsController settings = loadSettings();
             settings.ActiveMachine.WeatherSensor.Type = ExtSensorType.Aviosys;
-            settings.ActiveMachine.WeatherSensor.Port = "/dev/ttyUSB72";
+            settings.ActiveMachine.WeatherSensor.Port = "/dev/ttyUSB78";
             settings.SaveMachineSettings(true);
             var info = new ProcessStartInfo("mono", $"\"{Environment.GetCommandLineArgs()[0]}\" \"{GetType().Assembly.Location}\" -noappdomain -method {GetType().FullName}.{nameof(TerminateSavesTheMachineSettingsAndTheCoverage)}") { UseShellExecute = false, RedirectStandardOutput = true };
             info.EnvironmentVariables["TERMINATE_ROOT"] = root;
