@@ -86,8 +86,7 @@ namespace Tests.ObroRix
         [Fact]
         public void RasterSamplesAreStoredByTaskController()
         {
-            var nmea = (NmeaDecoder)typeof(NmeaReceiver).GetField("nmea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller.OrGPS);
-            nmea.Parse(new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 52.81, Longitude = 5.0075, Altitude = 43, NrSV = 9, Mode = SolutionType.RTK_Fixed }.Encode());
+            ControllerTests.FixBesideTheSampleField(controller);
             controller.OrOpenGL.AddSwath(new[] { new PointF(0, 0), new PointF(0, 100) }, 0, 0, false);
             controller.OrFields.ActiveSwathNumber = 0;
             var task = new Mivatix.Reg.Task();

@@ -75,9 +75,6 @@ namespace Tests.ObroRix
         [Fact]
         public void TerminateSavesTheMachineSettingsAndTheCoverage()
         {
-            // a position beside the sample field: an operation is loaded only within 950 m of it
-            Action<Controller> fix = c => ((NmeaDecoder)typeof(NmeaReceiver).GetField("nmea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c.OrGPS))
-                .Parse(new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 52.81, Longitude = 5.0075, Altitude = 43, NrSV = 9, Mode = SolutionType.RTK_Fixed }.Encode());
             string childRoot = Environment.GetEnvironmentVariable("TERMINATE_ROOT");
             if (childRoot != null)
             {
@@ -86,7 +83,7 @@ namespace Tests.ObroRix
                 controller = new Controller();
                 Assert.True(controller.Start(new frmSplash(controller)));
                 controller.OrSettings.ActiveMachine.Nmea2.Baudrate = 115200;
-                fix(controller);
+                FixBesideTheSampleField(controller);
                 var screen = new ucCreateOperation(controller);
                 ((TextBox)typeof(ucCreateOperation).GetField("txtName", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(screen)).Text = "Rolling";
                 Assert.True(screen.L2_MouseUp());
@@ -112,9 +109,16 @@ namespace Tests.ObroRix
             Assert.Equal(115200, loadSettings().ActiveMachine.Nmea2.Baudrate);
             controller = new Controller();
             Assert.True(controller.Start(new frmSplash(controller)));
-            fix(controller);
+            FixBesideTheSampleField(controller);
             using (var loader = new ucLoadOperation(controller)) loader.LoadAtStartup(controller.OrSettings.ActiveUser.LastField, controller.OrSettings.ActiveUser.LastOperationId);
             Assert.Equal(1, controller.OrFields.CoverageSampleCount);
+        }
+
+        // An RTK fix beside the sample field, decoded by the controller's receiver (an operation is loaded only within 950 m of it).
+        internal static void FixBesideTheSampleField(Controller c)
+        {
+            ((NmeaDecoder)typeof(NmeaReceiver).GetField("nmea", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c.OrGPS))
+                .Parse(new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 52.81, Longitude = 5.0075, Altitude = 43, NrSV = 9, Mode = SolutionType.RTK_Fixed }.Encode());
         }
 
         // INFO > Internet (a page of the full height, which hides the map) and Back: the main 3D view is shown again.
