@@ -257,11 +257,14 @@ namespace Mivatix.Can.Resources.CC_Systems
                 // Reached only if CanOpenW did not throw. The thread then polls this interface
                 // until Terminate aborts it.
                 rxThread = new System.Threading.Thread(new System.Threading.ThreadStart(this.RxThread));
+                rxThread.IsBackground = true;
                 rxThread.Start();
 
                 tmrBusLoadUpdate.Start();
 
                 this.Initialized = true;
+                EventHandler statusHandler = this.HardwareStatusChanged;
+                if (statusHandler != null) statusHandler(this, EventArgs.Empty);
 
             } catch (Exception ex) {
                 // Any failure, including a missing can.dll, is rethrown as a plain Exception whose
@@ -277,6 +280,8 @@ namespace Mivatix.Can.Resources.CC_Systems
             // Cleared first, so HardwareStatus reports disconnected even if the close below
             // throws.
             this.Initialized = false;
+            EventHandler statusHandler = this.HardwareStatusChanged;
+            if (statusHandler != null) statusHandler(this, EventArgs.Empty);
 
             if (CC_CanBus != null) {
                 try {
@@ -344,7 +349,7 @@ namespace Mivatix.Can.Resources.CC_Systems
                 // earlier frame past that point.
                 for (int i = 0; i < Frame.DLC; i++) this.CC_CanData[i] = Frame.Data[i];
 
-                if (this.CC_CanBus.CanSendEx(ref this.CC_CanData, false, CC_CanFrame.ExtFrame))
+                if (this.CC_CanBus.CanSendEx(ref this.CC_CanData, false, this.CanFrameType == FrameType.EXTENDED ? CC_CanFrame.ExtFrame : CC_CanFrame.StdFrame))
                 {
                     // Bit estimate per frame is 86 bits of overhead for extended or 43 for
                     // standard, plus 8 per data byte. An extended frame with DLC 8 adds 86 + 64 =
@@ -408,10 +413,10 @@ namespace Mivatix.Can.Resources.CC_Systems
             this.StartTime = DateTime.Now;
 
             while (true) {
-                // The ExtFrame selector passes only extended frames. The inner loop drains waiting
+                // The selector follows CanFrameType, so only frames of the configured type pass. The inner loop drains waiting
                 // frames with a 30 ms wait each, and the 40 ms sleep follows only a wait that
                 // ended empty.
-                while (CC_CanBus.CanReceiveEx(ref Message, null,  CC_CanFrame.ExtFrame, ref frameType, 30)) {
+                while (CC_CanBus.CanReceiveEx(ref Message, null,  this.CanFrameType == FrameType.EXTENDED ? CC_CanFrame.ExtFrame : CC_CanFrame.StdFrame, ref frameType, 30)) {
                     Frame.TimeStamp = (DateTime.Now - this.StartTime);
                     Frame.ID = Message.Identifier;
                     Frame.DLC = Message.DataLength;
@@ -490,7 +495,7 @@ namespace Mivatix.Can.Resources.CC_Systems
         void tmrBusLoadUpdate_Tick(object sender, ElapsedEventArgs e) {
             // Baudrate must be at least 2, or the divisor is zero. Example: at 500000 baud, 25000
             // bits in one window gives 25000 × 10000 / 250000 = 1000.
-            this.Busload = (uint)((receivedBits + transmittedBits) * 10000 / (this.Baudrate / 2));
+            this.Busload = (uint)((ulong)(receivedBits + transmittedBits) * 10000 / (this.Baudrate / 2));
             // Zeroed after sampling, so each tick covers only the last 500 ms.
             receivedBits = 0;
             transmittedBits = 0;
