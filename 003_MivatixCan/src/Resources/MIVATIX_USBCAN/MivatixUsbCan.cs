@@ -584,7 +584,7 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
                       // bits times 10000 divided by half the baud rate. At 500000 baud, 125000
                       // bits gives 5000, that is 50.00 %. A zero Baudrate before Initialize would
                       // divide by zero.
-                      this.Busload = (this.receivedBits + this.transmittedBits)*10000 / (this.Baudrate / 2);
+                      this.Busload = (uint)((ulong)(this.receivedBits + this.transmittedBits)*10000 / (this.Baudrate / 2));
                       this.receivedBits = 0;
                       this.transmittedBits = 0;
               }
@@ -741,13 +741,16 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
                       this.tmrBusLoadUpdate.Start();
 
                       this.Initialized = true;
+                      if (this.HardwareStatusChanged != null) this.HardwareStatusChanged(this, EventArgs.Empty);
               }
 
               public void Terminate()
               {
                       // Setting done stops the receive loop after its current pass; the thread is
-                      // not joined before the device is closed.
+                      // joined before the device is closed.
                       this.done = true;
+                      if (this.rxThread != null && this.rxThread != Thread.CurrentThread)
+                              this.rxThread.Join();
 
                       UsbCanCommandBlock_t command = new UsbCanCommandBlock_t();
                       command.Open = false;
@@ -778,26 +781,29 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
                       if (!UsbFlowControlBlock.IsFlowControlReady())
                               return;
                       
-            	      this.ptrTxWrite++;
-            	      if (this.ptrTxWrite < TX_BUFFER_SIZE)
+            	      int ptrWrite = this.ptrTxWrite;
+            	      ptrWrite++;
+            	      if (ptrWrite < TX_BUFFER_SIZE)
             	      {
             	      }
             	      else
-            	              this.ptrTxWrite = 0;
+            	              ptrWrite = 0;
             
             	      // When the write index catches up with the read index the ring is full; the
             	      // index is stepped back and the frame is lost, counted in
             	      // transmitBufferOverflow. One slot always stays unused.
-            	      if (this.ptrTxWrite == this.ptrTxRead)
+            	      if (ptrWrite == this.ptrTxRead)
             	      {
             	              this.transmitBufferOverflow++;
-            	              this.ptrTxWrite--;
-            	              if (this.ptrTxWrite < 0)
-            	                      this.ptrTxWrite = TX_BUFFER_SIZE - 1;
+            	              ptrWrite--;
+            	              if (ptrWrite < 0)
+            	                      ptrWrite = TX_BUFFER_SIZE - 1;
             	      }
             	      else
             	      {
-            	              this.transmitBuffer[this.ptrTxWrite] = Frame;
+            	              this.transmitBuffer[ptrWrite] = Frame;
+            	              Thread.MemoryBarrier();
+            	              this.ptrTxWrite = ptrWrite;
             	      }
               }
 
@@ -830,7 +836,13 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
                               
                               if (this.ptrTxRead != this.ptrTxWrite)
                               {
-                                      this.writeCANdata();
+                                      try
+                                      {
+                                              this.writeCANdata();
+                                      }
+                                      catch (Exception)
+                                      {
+                                      }
                               }
 
                               Thread.Sleep(10);
@@ -894,7 +906,7 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
                       }  
                       else
                       {
-                               // This throw runs on the receive thread and is not caught there.
+                               // This throw runs on the receive thread and is caught in RxThread; the frame is dropped.
                                throw new Exception("Failed to write to UsbCan device (error " + ftStatus + ")");
                       }
               }
