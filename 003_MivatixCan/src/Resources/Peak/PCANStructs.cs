@@ -17,7 +17,7 @@ namespace Mivatix.Can.Resources.Peak
         PCAN_BAUD_50K = 0x472F,
         PCAN_BAUD_20K = 0x532F,
         PCAN_BAUD_10K = 0x672F,
-        PCAN_BAUD_5K = 0x7F2F,
+        PCAN_BAUD_5K = 0x7F7F,
     };
 
     // Represents a can message
