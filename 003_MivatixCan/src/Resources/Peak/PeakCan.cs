@@ -151,12 +151,13 @@ namespace Mivatix.Can.Resources.Peak
 
                 // The thread itself sets StartTime when it starts, so time stamps and TimeOnline
                 // count from then.
-                rxThread = new Thread(RxThread);
+                rxThread = new Thread(RxThread) { IsBackground = true };
                 rxThread.Start();
 
                 tmrBusLoadUpdate.Start();
 
                 Initialized = true;
+                if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
             }
             else
             {
@@ -170,6 +171,7 @@ namespace Mivatix.Can.Resources.Peak
             // reading from a released handle. If Uninitialize fails, the exception leaves
             // ActiveHardware set.
             Initialized = false;
+            if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
 
             if (rxThread != null)
                 rxThread.Abort();
@@ -224,7 +226,8 @@ namespace Mivatix.Can.Resources.Peak
 
                 if (BufferingCanFrames)
                 {
-                    canFrameBuffer.Add(Frame);
+                    lock (canFrameBuffer)
+                        canFrameBuffer.Add(Frame);
                 }
 
 
@@ -278,7 +281,7 @@ namespace Mivatix.Can.Resources.Peak
             TPCANStatus stsReturn = PCANBasic.Reset(ActiveHardware);
             if (stsReturn == TPCANStatus.PCAN_ERROR_OK)
             {
-                rxThread = new Thread(RxThread);
+                rxThread = new Thread(RxThread) { IsBackground = true };
                 canFrameBuffer.Clear();
                 RxCount = 0;
                 TxCount = 0;
@@ -329,7 +332,8 @@ namespace Mivatix.Can.Resources.Peak
                         canFrame.Direction = Mivatix.Can.DirectionType.Rx;
 
                         if (BufferingCanFrames)
-                            canFrameBuffer.Add(canFrame);
+                            lock (canFrameBuffer)
+                                canFrameBuffer.Add(canFrame);
 
                         if (CanFrameReceived != null)
                             CanFrameReceived(canFrame);
@@ -358,7 +362,7 @@ namespace Mivatix.Can.Resources.Peak
             // Busload is in hundredths of a percent of bus capacity. At 125000 baud, a tick with
             // 6250 counted bits gives 6250 * 10000 / 62500 = 1000, that is 10.00 %. The timer
             // starts only in Initialize, after Baudrate is set.
-            Busload = ((receivedBits + transmittedBits) * 10000) / (Baudrate / 2);
+            Busload = (uint)(((ulong)(receivedBits + transmittedBits) * 10000) / (Baudrate / 2));
             receivedBits = 0;
             transmittedBits = 0;
         }
