@@ -277,7 +277,10 @@ namespace Mivatix.Can.Resources.SocketCAN
         private void Send(Socket _client, string data)
         {
             if (!Initialized)
+            {
+                sendDone.Set();
                 return;
+            }
 
             try
             {
@@ -287,10 +290,12 @@ namespace Mivatix.Can.Resources.SocketCAN
             catch (SocketException ex)
             {
                 WriteDebugInfo(ex.Message);
+                sendDone.Set();
             }
             catch (Exception ex)
             {
                 WriteDebugInfo(ex.Message);
+                sendDone.Set();
             }
         }
 
@@ -352,10 +357,17 @@ namespace Mivatix.Can.Resources.SocketCAN
                         case "ok":
                             break;
                         case "frame":
-                            if (BCMMode)
-                                ParseBcmCanFrame(parts);
-                            else
-                                ParseRawCanFrame(parts);
+                            try
+                            {
+                                if (BCMMode)
+                                    ParseBcmCanFrame(parts);
+                                else
+                                    ParseRawCanFrame(parts);
+                            }
+                            catch (Exception ex)
+                            {
+                                WriteDebugInfo(ex.Message);
+                            }
                             break;
                         default:
                             WriteDebugInfo("Unknown responce: " + parts[1]);
@@ -398,9 +410,9 @@ namespace Mivatix.Can.Resources.SocketCAN
             CanFrame frame = default(CanFrame);
             frame.ID = Convert.ToUInt32(message[2], 16);
             frame.TimeStamp = TimeOnline;
-            // Subtracts the four leading fields, one non-data field and the trailing empty part.
-            // With four data bytes, eleven parts give DLC 4.
-            frame.DLC = (byte)(message.Length - 6);
+            // Subtracts the four leading fields and the trailing empty part.
+            // With four data bytes, nine parts give DLC 4.
+            frame.DLC = (byte)(message.Length - 5);
             frame.Data = new byte[frame.DLC];
             frame.Direction = DirectionType.Rx;
 
@@ -566,7 +578,7 @@ namespace Mivatix.Can.Resources.SocketCAN
         {
             // Bits per 500 ms tick against Baudrate/2, scaled by 10000, so the result is in
             // hundredths of a percent. At 500000 baud, 25000 bits gives 1000, which is 10.00%.
-            Busload = (receivedBits + transmittedBits) * 10000u / (Baudrate / 2u);
+            Busload = (uint)((ulong)(receivedBits + transmittedBits) * 10000u / (Baudrate / 2u));
             receivedBits = 0;
             transmittedBits = 0;
         }
