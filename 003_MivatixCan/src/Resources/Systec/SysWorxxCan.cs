@@ -227,8 +227,8 @@ namespace Mivatix.Can.Resources.Systec
                                 }
 
                                 // The list is filled from the receive callback and emptied by
-                                // FrameBuffer without a lock.
-                                if (BufferingCanFrames) canFrameBuffer.Add(frame);
+                                // FrameBuffer under the same lock.
+                                if (BufferingCanFrames) lock (canFrameBuffer) canFrameBuffer.Add(frame);
                                 if (CanFrameReceived != null) CanFrameReceived(frame);
 
                                 if (CanFrameType == FrameType.EXTENDED)
@@ -263,9 +263,9 @@ namespace Mivatix.Can.Resources.Systec
             // Bus load in hundredths of a percent of the bit rate, over the 500 ms tick (half a
             // second carries Baudrate / 2 bits). At 500000 bit/s, 25000 counted bits give 25000 *
             // 10000 / 250000 = 1000, that is 10.00 %. Baudrate is zero until Initialize sets it,
-            // so the timer must not run before then. The product is uint, so a bit count above
-            // about 429496 wraps.
-            this.Busload = (receivedBits + transmittedBits) * 10000 / (Baudrate / 2);
+            // so the timer must not run before then. The product is taken as ulong, so it does not
+            // wrap at high load.
+            this.Busload = (uint)((ulong)(receivedBits + transmittedBits) * 10000 / (Baudrate / 2));
             // Both counters are cleared after each tick so the next value covers only the
             // following interval. The timer runs on a thread-pool thread while receive and
             // transmit add to the same fields without a lock.
@@ -338,10 +338,10 @@ namespace Mivatix.Can.Resources.Systec
             }
             else
             {	// initialize port 1
-                // Only Channel0 is checked and shut down here, even though Channel1 is the one
-                // initialized below.
-                if (myUSBCanServer.IsCan0Initialized)
-                    myUSBCanServer.Shutdown((byte)USBcanServer.eUcanChannel.Channel0, false);
+                // An already running Channel1 is shut down first so InitCan does not fail with an
+                // already-initialized error.
+                if (myUSBCanServer.IsCan1Initialized)
+                    myUSBCanServer.Shutdown((byte)USBcanServer.eUcanChannel.Channel1, false);
                 Success = (USBcanServer.eUcanReturn)myUSBCanServer.InitCan(
                                         (byte)USBcanServer.eUcanChannel.Channel1,
                                         (short)TranslateBaudrate(baudrate),
@@ -359,6 +359,7 @@ namespace Mivatix.Can.Resources.Systec
             // is open and Baudrate is set.
             StartTime = DateTime.Now;
             tmrBusLoadUpdate.Start();
+            if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
             #endregion
         }
         /// <summary>
@@ -370,6 +371,7 @@ namespace Mivatix.Can.Resources.Systec
             tmrBusLoadUpdate.Stop();
             // Shuts down all channels of the device; the stored settings are kept.
             myUSBCanServer.Shutdown(UsbcanChannelAll, true);
+            if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
             Dispose(true);
             GC.SuppressFinalize(this);
         }
@@ -401,23 +403,23 @@ namespace Mivatix.Can.Resources.Systec
             int msgCount = 0;
             USBcanServer.eUcanReturn Status = (USBcanServer.eUcanReturn)myUSBCanServer.WriteCanMsg((byte)activeChannel, ref msgs, ref msgCount);
             // Success is judged by the count of messages accepted, not by the return code. A
-            // failure is only logged to the console and the frame is still buffered and counted.
+            // failure is thrown as an Exception with its description.
             if (msgCount != 1)
             {
-                Console.WriteLine(GetErrorDescription(Status));
+                throw new Exception(GetErrorDescription(Status));
             }
             // The caller's frame object is changed to Tx and, when buffering, that same instance
             // is stored.
             Frame.Direction = DirectionType.Tx;
             if (BufferingCanFrames)
             {
-                canFrameBuffer.Add(Frame);
+                lock (canFrameBuffer) canFrameBuffer.Add(Frame);
             }
 
             if (CanFrameType == FrameType.EXTENDED)
             {
-                // Same estimate as on receive: 86 overhead bits plus 8 per data byte, counted even
-                // when WriteCanMsg did not accept the frame.
+                // Same estimate as on receive: 86 overhead bits plus 8 per data byte, counted only
+                // when WriteCanMsg accepted the frame.
                 transmittedBits += (uint)86 + ((uint)Frame.DLC * 8);
             }
             else
@@ -504,10 +506,13 @@ namespace Mivatix.Can.Resources.Systec
             get
             {
                 CanFrame[] framesInBuffer = null;
-                if(canFrameBuffer.Count > 0)
+                lock (canFrameBuffer)
                 {
-                    framesInBuffer = canFrameBuffer.ToArray();
-                    canFrameBuffer.Clear();
+                    if(canFrameBuffer.Count > 0)
+                    {
+                        framesInBuffer = canFrameBuffer.ToArray();
+                        canFrameBuffer.Clear();
+                    }
                 }
                 return framesInBuffer;
             }
@@ -519,9 +524,9 @@ namespace Mivatix.Can.Resources.Systec
                 string errorInfo;
                 USBcanServer.tStatusStruct status = new USBcanServer.tStatusStruct();
                 USBcanServer.eUcanReturn result = (USBcanServer.eUcanReturn)myUSBCanServer.GetStatus((byte)activeChannel, ref status);
-                // errorInfo is computed but not returned; a failing GetStatus still falls through
-                // to the switch on the default status.
+                // A failing GetStatus returns its error description instead of the status text.
                 errorInfo = GetErrorDescription(result);
+                if (result != USBcanServer.eUcanReturn.Success) return errorInfo;
                 switch ((USBcanServer.eUcanCanStatus)status.m_wCanStatus)
                 {
                     case USBcanServer.eUcanCanStatus.Ok:
