@@ -213,13 +213,14 @@ namespace Mivatix.Can.Resources.Vector
 
                 // Start rx thread
                 StartTime = DateTime.Now;
-                rxThread = new Thread(RxThread);
+                rxThread = new Thread(RxThread) { IsBackground = true };
                 rxThread.Start();
 
                 //start bus load update timer
                 tmrBusLoadUpdate.Start();
 
                 Initialized = true;
+                if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
             }
             catch (Exception ex)
             {
@@ -236,6 +237,7 @@ namespace Mivatix.Can.Resources.Vector
             // before the port closes, so XL_Receive is not running on a closed port. Calling this
             // before Initialize throws NullReferenceException on CanDriverVector.
             Initialized = false;
+            if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
             if (rxThread != null)
                 rxThread.Abort();
             tmrBusLoadUpdate.Stop();
@@ -400,8 +402,11 @@ namespace Mivatix.Can.Resources.Vector
 
                                     if (BufferingCanFrames)
                                     {
-                                        // Added without taking the lock that FrameBuffer uses.
-                                        canFrameBuffer.Add(newFrame);
+                                        // Added under the same lock that FrameBuffer uses.
+                                        lock (canFrameBuffer)
+                                        {
+                                            canFrameBuffer.Add(newFrame);
+                                        }
                                     }
                                     TxCount++;  
                                 }
@@ -443,7 +448,10 @@ namespace Mivatix.Can.Resources.Vector
 
                                     if (BufferingCanFrames)
                                     {
-                                        canFrameBuffer.Add(newFrame);
+                                        lock (canFrameBuffer)
+                                        {
+                                            canFrameBuffer.Add(newFrame);
+                                        }
                                     }
 
                                     // The callback runs on the rx thread, so handlers must marshal
@@ -488,7 +496,7 @@ namespace Mivatix.Can.Resources.Vector
             // 25000 bits in the tick gives 25000 * 10000 / 250000 = 1000, which is 10.00 %. The
             // counters are plain uint fields written by the rx thread and by Transmit, so a count
             // added between this read and the reset below is lost.
-            Busload =  (receivedBits + transmittedBits) * 10000 / (Baudrate / 2);
+            Busload =  (uint)(((ulong)receivedBits + transmittedBits) * 10000 / (Baudrate / 2));
             receivedBits = 0;
             transmittedBits = 0;
         }
@@ -560,7 +568,7 @@ namespace Mivatix.Can.Resources.Vector
         public event MessageEventHandler DiagnosticMessage;
 
         /// <summary>
-        /// Hardware status changed event, not raised for this hardware
+        /// Hardware status changed event, raised by Initialize and Terminate
         /// </summary>
         public event EventHandler HardwareStatusChanged;
 
