@@ -112,8 +112,8 @@ namespace Mivatix.Can.Resources.Viper4
             CanObjNum = msg.CanObjNum;
             Id = msg.Id;
             Timestamp = msg.Timestamp;
-            // Copies the whole fixed array, so Data length is the array size, not msg.Length.
-            Data = new byte[msg.Data.Length];
+            // Copies msg.Length bytes, limited to the size of the fixed array.
+            Data = new byte[Math.Min(msg.Length, msg.Data.Length)];
 
             for (int i = 0; i < Data.Length; i++)
                 Data[i] = msg.Data[i];
