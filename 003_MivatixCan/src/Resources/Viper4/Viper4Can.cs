@@ -88,15 +88,16 @@ namespace Mivatix.Can.Resources.Viper4
             // The threads stop when this event is set; it is also passed into reads and sends so
             // blocked calls can return.
             terminateEvent = new ManualResetEvent(false);
-            messageThread = new Thread(new ThreadStart(MessageReaderLoop)) { Name = string.Format("CAN{0} Message Reader", Channel) };
+            messageThread = new Thread(new ThreadStart(MessageReaderLoop)) { Name = string.Format("CAN{0} Message Reader", Channel), IsBackground = true };
             messageThread.Start();
-            errorThread = new Thread(new ThreadStart(ErrorReaderLoop)) { Name = string.Format("CAN{0} Error Reader", Channel) };
+            errorThread = new Thread(new ThreadStart(ErrorReaderLoop)) { Name = string.Format("CAN{0} Error Reader", Channel), IsBackground = true };
             errorThread.Start();
 
             tmrBusLoadUpdate.Start();
 
             // Set last; Dispose does nothing until this is true.
             Initialized = true;
+            if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
 
             writeDebugLog("hardware initialized");
         }
@@ -143,7 +144,8 @@ namespace Mivatix.Can.Resources.Viper4
                 Frame.Direction = DirectionType.Tx;
 
                 if (this.BufferingCanFrames)
-                    this.canFrameBuffer.Add(Frame);
+                    lock (this.canFrameBuffer)
+                        this.canFrameBuffer.Add(Frame);
             }
         }
 
@@ -233,7 +235,8 @@ namespace Mivatix.Can.Resources.Viper4
             };
 
             if (this.BufferingCanFrames)
-                this.canFrameBuffer.Add(Frame);
+                lock (this.canFrameBuffer)
+                    this.canFrameBuffer.Add(Frame);
 
             if (this.CanFrameReceived != null)
                 this.CanFrameReceived(Frame);
@@ -277,7 +280,7 @@ namespace Mivatix.Can.Resources.Viper4
             // Busload is in hundredths of a percent: bits per 0.5 s window over Baudrate/2. For
             // example 250 000 bit/s with 12 500 bits gives 12 500 × 10 000 / 125 000 = 1000, i.e.
             // 10.00 %. Baudrate must be at least 2 or this divides by zero.
-            Busload = (receivedBits + transmittedBits) * 10000 / (Baudrate / 2);
+            Busload = (uint)((ulong)(receivedBits + transmittedBits) * 10000 / (Baudrate / 2));
 
             receivedBits = 0;
             transmittedBits = 0;
