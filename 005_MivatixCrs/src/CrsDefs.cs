@@ -1337,7 +1337,7 @@ namespace Mivatix.Crs {
 
             // Ramer-Douglas-Peucker simplification. The first point and the original last index
             // are always kept, even when trailing points equal the first, so a closed ring stays
-            // closed.
+            // closed; the last point before those copies is kept too.
             int lastPoint = coords.Length - 1;
 
             List<int> pointIndxsToKeep = new List<int>();
@@ -1355,6 +1355,7 @@ namespace Mivatix.Crs {
 
             // A duplicated point cannot constitute a line.
             if(lastPoint < 2) return coords;
+            if(lastPoint != coords.Length - 1) pointIndxsToKeep.Add(lastPoint);
 
             DouglasPeuckerReduction(coords, 0, lastPoint, tolerance,
                 ref pointIndxsToKeep);
@@ -1401,6 +1402,7 @@ namespace Mivatix.Crs {
 
             // A duplicated point cannot constitute a line.
             if(lastPoint < 2) return coords;
+            if(lastPoint != coords.Length - 1) pointIndxsToKeep.Add(lastPoint);
 
             DouglasPeuckerReduction(coords, 0, lastPoint, tolerance,
                 ref pointIndxsToKeep);
