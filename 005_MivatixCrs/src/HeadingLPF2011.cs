@@ -187,12 +187,12 @@ namespace Mivatix.Crs
         /// <param name="RTK"></param>
         public void Add(Cartesian sample, float speed, bool RTK)
         {
-            // Outside RTK the filter restarts from the current output, keeping the last heading
+            // Outside RTK the filter restarts from the tracked heading, keeping the last heading
             // instead of dropping to 0.
             if (UseRtkOnly && !RTK)
             {   // no valid RTK sample => if buffer is filled, feed forward the history data!
                 // rather then Jump back to a 0 heading...
-                Reset(Value);
+                Reset(_fValue);
             }
             else
             {
@@ -216,7 +216,8 @@ namespace Mivatix.Crs
                         return;
 
                     double alpha;
-                    Cartesian oldSample = new Cartesian();
+                    Cartesian oldSample = _prevSample;
+                    double oldAngle = _prevAngle;
 
                     // Short steps reuse the last measured angle, so the filter keeps pulling
                     // toward it without a new bearing.
@@ -280,8 +281,9 @@ namespace Mivatix.Crs
                         {
                             // Not turned, so not driven far enough so we wait for further
                             // driving before we set a new direction...
-                            // Restore previous position and just go back.
+                            // Restore previous position and angle and just go back.
                             _prevSample = oldSample;
+                            _prevAngle = oldAngle;
                             return;
                         }
                     }
