@@ -64,7 +64,7 @@ namespace Mivatix.Crs
 
                 // The last slot is only filled after N accepted positions; an X of exactly 0 also
                 // counts as empty.
-                if (samples[N-1].X == 0.0d)    // not filled yet
+                if (N < 2 || samples[N-1].X == 0.0d)    // not filled yet
                     Value = float.NaN;
                 else
                 {
