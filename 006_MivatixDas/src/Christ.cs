@@ -36,7 +36,7 @@ namespace Mivatix.Das
         }
 
         [DllImport("AaeonHw.dll")]
-        private static extern IntPtr aaeonHmonOpen(out HMON_OPEN_STRUCT HMON);
+        private static extern IntPtr aaeonHmonOpen(ref HMON_OPEN_STRUCT HMON);
 
         [DllImport("AaeonHw.dll")]
         private static extern IntPtr aaeonHmonClose(IntPtr hInst);
@@ -59,6 +59,7 @@ namespace Mivatix.Das
         #endregion
 
         private IntPtr hwDriver;
+        private IntPtr hmonHandle;
         private bool hasHwHandle;
 
         #region Properties
@@ -89,7 +90,7 @@ namespace Mivatix.Das
             for ( i = 0; i < SIDcount; i++ )
             {
                 HMON.idSuperIO = i;
-                IntPtr m_hInst = aaeonHmonOpen(out HMON);
+                IntPtr m_hInst = aaeonHmonOpen(ref HMON);
                 if ( m_hInst != IntPtr.Zero )
                     {
                         SFAN.idSuperIO = i;
@@ -97,6 +98,7 @@ namespace Mivatix.Das
                         SFAN.type = 0;
                         SFAN.Reserved = new byte[6];
                         hwDriver = aaeonSfanOpen( ref SFAN );
+                        hmonHandle = m_hInst;
                     }
             }
             // Brightness and Terminate touch the hardware only when a fan handle was obtained.
@@ -108,8 +110,8 @@ namespace Mivatix.Das
             if (hasHwHandle)
             {
                 aaeonSfanClose( hwDriver );
-                // Closes the stored fan handle; the monitor handle from aaeonHmonOpen is not kept.
-                aaeonHmonClose( hwDriver );
+                // Closes the monitor handle the stored fan handle was opened on.
+                aaeonHmonClose( hmonHandle );
             }
         }
 
