@@ -125,7 +125,7 @@ namespace Mivatix.Das
                 float IOutput = manifoldCfg.IGain * iState;
 
                 // Compute differential control output
-                float DOutput = manifoldCfg.DGain * (sensorValue - prevSensorValue);
+                float DOutput = manifoldCfg.DGain * (sensorCfg.Left < sensorCfg.Center ? sensorValue - prevSensorValue : prevSensorValue - sensorValue);
                 prevSensorValue = sensorValue;
 
                 float gain = manifoldCfg.UserGain * manifoldCfg.DealerGain;
