@@ -473,6 +473,12 @@ namespace Mivatix.Das
 			byte error_code
 		);
 
+		// dscGetErrorString as a raw pointer to the driver's own text
+		[DllImport("dscud.dll", EntryPoint = "dscGetErrorString", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
+		private static extern IntPtr dscGetErrorStringPtr(
+			byte error_code
+		);
+
 		// dscInit
 		[DllImport("dscud.dll", ExactSpelling = true, CharSet = CharSet.Ansi, SetLastError = true)]
 		public static extern byte dscInit(
@@ -1394,6 +1400,7 @@ namespace Mivatix.Das
 		private int last_trans;
 		
 		private Stopwatch myStopwatch;
+		private Thread pollThread;
 		
 		/// <summary>
 		/// Gates Terminate, AnalogIn and the poll loop. It is true only between a completed
@@ -1529,6 +1536,7 @@ namespace Mivatix.Das
 			myStopwatch.Start();
 
 			Thread t = new Thread(InterruptThread);
+			pollThread = t;
 			t.Name = "Interrupt";
 			// Background, so the thread does not keep the process alive on exit.
 			t.IsBackground = true;
@@ -1549,14 +1557,16 @@ namespace Mivatix.Das
 			// early.
 			initialized = false;
 
-			Marshal.FreeHGlobal(configptr);
-			Marshal.FreeHGlobal(sampleptr);
-
 			// Driver calls run in order: cancel the running operation, free the board, then free
 			// the driver.
 			byte result = dscCancelOp(dscb);
+			if (pollThread != null && pollThread != Thread.CurrentThread)
+				pollThread.Join();
 			if (result != 0)
 				throw new Exception(getErrorMessage("dscCancelOp()", result));
+
+			Marshal.FreeHGlobal(configptr);
+			Marshal.FreeHGlobal(sampleptr);
 
 			result = dscFreeBoard(dscb);
 			if (result != 0)
@@ -1673,7 +1683,7 @@ namespace Mivatix.Das
 		/// </summary>
 		private static string getErrorMessage(string functionName, byte errorCode)
 		{
-			return string.Format("{2} error {0}: {1}", errorCode, dscGetErrorString(errorCode), functionName);
+			return string.Format("{2} error {0}: {1}", errorCode, Marshal.PtrToStringAnsi(dscGetErrorStringPtr(errorCode)), functionName);
 		}
 
 		/// <summary>
