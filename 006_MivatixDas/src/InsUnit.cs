@@ -218,12 +218,9 @@ namespace Mivatix.Das
         //----------------------------------------------------------------------------
         public void Calibrate()
         {
-			// Returning here also skips the iPtr advance and the 1000-sample supply and
-			// initialisation checks below.
-			if (SkipCalibration)
-				return;
-
-            if (isAutoCalibrating)
+			// Only the automatic correction is skipped; the iPtr advance and the 1000-sample
+			// supply and initialisation checks below still run.
+            if (isAutoCalibrating && !SkipCalibration)
             {
                 // A cycle averages CompareTime samples and applies the correction. Samples after
                 // that are discarded until MaxTime, then the count restarts. With the defaults,
@@ -251,9 +248,7 @@ namespace Mivatix.Das
                     fRollAngleError = fOffset;
 
                     //' ******************** Bepalen OffsetGyro ********************
-                    if (shortINS > 0)
-                        AllowCalibration = false;
-                    if (AllowCalibration)
+                    if (AllowCalibration && shortINS == 0)
                     {
                         // Only the sign of the sum is used, and the step is fixed. One step of
                         // 0.00025 changes the angle by 0.00025 * 50 * 0.01 = 0.000125 per sample,
