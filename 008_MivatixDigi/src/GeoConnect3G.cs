@@ -357,7 +357,7 @@ namespace Mivatix.Digi {
                     if (e.Message.Contains("401")) Disconnect();
 
                     // connection failure? disconnect
-                    if (e.Message.Contains("ConnectFailure")) Disconnect();
+                    if (e is WebException && ((WebException)e).Status == WebExceptionStatus.ConnectFailure) Disconnect();
 
                     // flag errors
                     if (ErrorReceived != null)
