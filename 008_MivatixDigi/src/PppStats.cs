@@ -31,8 +31,8 @@ namespace Mivatix.Digi
         /// </summary>
         const float MB = 1024 * 1024;
         const float KB = 1024;
-        int rxBytes;
-        int txBytes;
+        long rxBytes;
+        long txBytes;
         int upTime;
         public string TotalBytesSend
         {
@@ -114,10 +114,9 @@ namespace Mivatix.Digi
                         NonAdminResets = int.Parse(xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/non_administrative_resets").InnerText);
                         SurelinkResets = int.Parse(xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/surelink_resets").InnerText);
                         LastResetReason = xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/last_reset_reason").InnerText;
-                        // int.Parse throws once a byte counter passes int.MaxValue, about 2 GB.
-                        // That exception sends every field to the fallback values.
-                        txBytes = int.Parse(xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/tx_data").InnerText);
-                        rxBytes = int.Parse(xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/rx_data").InnerText);
+                        // Byte counters are parsed as long so that counts past about 2 GB still fit.
+                        txBytes = long.Parse(xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/tx_data").InnerText);
+                        rxBytes = long.Parse(xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/rx_data").InnerText);
                         upTime = int.Parse(xmlData.SelectSingleNode("rci_reply/query_state/ppp_stats[@index='5']/session_uptime_sec").InnerText);
                         return;
                     }
