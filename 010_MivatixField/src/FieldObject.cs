@@ -90,7 +90,7 @@ namespace Mivatix.Field
         {
             get
             {
-                if ((-1 == ContourIndex) && (null != ReferenceLines))
+                if ((-1 == ContourIndex) && (null != ReferenceLines) && (ReferenceLines.Count > 0))
                 {
                     Geodetic[] coords = ReferenceLines[0].Coordinates;
                     Geodetic start = coords[0];
@@ -224,8 +224,10 @@ namespace Mivatix.Field
                 doc.XmlResolver = null;
 
                 doc.Load(FilePath);
-			    // Each set appends another overlap folder. The getter reads the first match, so
-			    // the value it returns is the one saved earliest.
+			    // Each set replaces any earlier overlap folder, so the getter reads the value
+			    // saved last.
+			    foreach (XmlNode oldFolder in doc.SelectNodes("/kml/Document/Folder[name='overlap']").Cast<XmlNode>().ToList())
+			        oldFolder.ParentNode.RemoveChild(oldFolder);
 			    XmlElement dataFolderElem = doc.CreateElement("Folder");
 			    XmlElement nameElem = doc.CreateElement("name");
 
@@ -267,8 +269,10 @@ namespace Mivatix.Field
 
                 doc.Load(FilePath);
 
-			    // Each set appends another coverage folder. The getter reads the first match, so
-			    // the value it returns is the one saved earliest.
+			    // Each set replaces any earlier coverage folder, so the getter reads the value
+			    // saved last.
+			    foreach (XmlNode oldFolder in doc.SelectNodes("/kml/Document/Folder[name='coverage']").Cast<XmlNode>().ToList())
+			        oldFolder.ParentNode.RemoveChild(oldFolder);
 			    XmlElement dataFolderElem = doc.CreateElement("Folder");
 			    XmlElement nameElem = doc.CreateElement("name");
 
@@ -318,7 +322,7 @@ namespace Mivatix.Field
             switch (this.SortOrder)
             {
                 case SortMethod.Name:
-                    return (Name.CompareTo(lhs.Name));
+                    return (string.Compare(Name, lhs.Name));
                 case SortMethod.CreationDate:        
                     // The operands are swapped so that dates sort newest first. Name and Distance
                     // sort in ascending order.
@@ -835,6 +839,15 @@ namespace Mivatix.Field
 
                 // Get the XML element for the operations folder
                 XmlNode ops = doc.SelectSingleNode(string.Format("//Document/Folder[name='operations']"));
+                if (null == ops)
+                {
+                    XmlElement opsElem = doc.CreateElement("Folder");
+                    XmlElement opsName = doc.CreateElement("name");
+                    opsName.InnerText = "operations";
+                    opsElem.AppendChild(opsName);
+                    doc.SelectSingleNode("//Document").AppendChild(opsElem);
+                    ops = opsElem;
+                }
 
                 // Create a KML file containing just the operation
                 geKML sop = new geKML(op);
