@@ -397,6 +397,8 @@ namespace Mivatix.Flash
             // Ignore every message but go ack
             if ((messageId != 0xD1) && (flashStatus.Mode != FlashMode.Running))
                 return;
+            if ((messageId == 0xD1) && ((flashStatus.Mode == FlashMode.Failed) || (flashStatus.Mode == FlashMode.Finished)))
+                return;
 
             switch (messageId)
             {
