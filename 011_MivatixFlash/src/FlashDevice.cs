@@ -386,11 +386,12 @@ namespace Mivatix.Flash
                 case MsgParameter:
 					base.ParseConfigurationMessage(message);
 					break;
-                // Ids with an empty case still raise the event; DiagnosticServiceController
+                // Ids with an empty case still raise the event, as does 0xD1; DiagnosticServiceController
                 // depends on this for the 0xD1 verify answer.
                 case flashPutFlashReq:
 					break;
 				case flashVerifyFlash:
+					verifyFlashMode.Parse(message);
 					break;
 				case flashHardwareSpecs:
 					HardwareSpecs.Parse(message);
@@ -615,8 +616,8 @@ namespace Mivatix.Flash
 
         public uint GetPutFlashResponsedAddress()
         {
-            // Address is set only by VerifyFlashModeMessage.Parse, and parseProprietary never
-            // calls it, so this value keeps its default.
+            // Address is set only by VerifyFlashModeMessage.Parse, which parseProprietary calls
+            // when the verify answer arrives.
             return verifyFlashMode.Address;
         }
 
