@@ -151,7 +151,7 @@ namespace Mivatix.Flash
                                 }
                             // Adds the open chunk even if it is empty or was already filled and
                             // stored; the empty-tail check after the loop removes the empty case.
-                            // A file without an end record leaves its last partial chunk unstored.
+                            // A file without an end record has its last partial chunk stored after the loop.
                             case RecordType.S7EndOfBlock4:
                             case RecordType.S8EndOfBlock3:
                             case RecordType.S9EndOfBlock2:
@@ -162,6 +162,11 @@ namespace Mivatix.Flash
                                     break;
                                 }
                             
+                            case RecordType.S5RecordCount2:
+                                {
+                                    bProcessLine = false;
+                                    break;
+                                }
                             default:
                                 {
                                     return SrecParserErrorType.UnsupportedSrecRecordType;
@@ -231,6 +236,11 @@ namespace Mivatix.Flash
                             }
                         }
                     }
+                }
+
+                if (currentFlashData.FlashData.Count > 0 && !flashDataList.Contains(currentFlashData))
+                {
+                    flashDataList.Add(currentFlashData);
                 }
 
                 // sometimes the last struct is empty (because bad SREC files) so remove it
