@@ -80,9 +80,8 @@ namespace Mivatix.Gfx
             var g = new Rectangle(_gridSize, _gridSize);
             g.SetColor((int) (Red*255), (int) (Green*255), (int) (Blue*255));
             g.Location = Location;
-            // The cast binds to Alpha alone: Alpha 1 gives 255, which Transparency clamps to 100;
-            // any Alpha below 1 gives 0.
-            g.Transparency = (int) Alpha*255;
+            // The backdrop takes the grid's own transparency, so it shares the lines' alpha.
+            g.Transparency = Transparency;
             g.Draw();
             Blend();
 
