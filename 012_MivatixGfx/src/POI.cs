@@ -39,7 +39,7 @@ namespace Mivatix.Gfx
 			// The pole runs from the pyramid top at height up to twice height.
 			GL.LineWidth(1);
 			GL.Begin(PrimitiveType.LineStrip);
-			GL.Color4(255f, 255f, 255f, 255*Alpha);
+			GL.Color4(1f, 1f, 1f, Alpha);
 			GL.Vertex3(0,0,height);
 			GL.Vertex3(0,0,height*2);
 			GL.End();
@@ -51,7 +51,7 @@ namespace Mivatix.Gfx
 			GL.Rotate(this.Orientation.Yaw,0,0,1);
 			
 			GL.Begin(PrimitiveType.Triangles);
-			GL.Color4(255f * Red, 255f * Green, 255f * Blue,255f*Alpha);
+			GL.Color4(Red, Green, Blue, Alpha);
 			
 			// Example: with height 0.4, the flag spans z from 0.8 down to 0.6 and sticks out 0.2.
 			GL.Vertex3(0,0,2* height);
