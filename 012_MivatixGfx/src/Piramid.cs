@@ -52,22 +52,22 @@ namespace Mivatix.Gfx
 
             // Sides are shaded at 100%, 90%, 80% and 70% of the colour so neighbouring faces can
             // be told apart.
-            GL.Color4(255*Red, 255*Green, 255*Blue, 255f*Alpha);
+            GL.Color4(Red, Green, Blue, Alpha);
             GL.Vertex3(0f, 0f, height);
             GL.Vertex3(-halfWidth, halfWidth, 0f);
             GL.Vertex3(halfWidth, halfWidth, 0f);
 
-            GL.Color4(255*Red*0.9f, 255*Green*0.9f, 255*Blue*0.9f, 255f*Alpha);
+            GL.Color4(Red*0.9f, Green*0.9f, Blue*0.9f, Alpha);
             GL.Vertex3(0f, 0f, height);
             GL.Vertex3(halfWidth, halfWidth, 0f);
             GL.Vertex3(halfWidth, -halfWidth, 0f);
 
-            GL.Color4(255*Red*0.8f, 255*Green*0.8f, 255*Blue*0.8f, 255f*Alpha);
+            GL.Color4(Red*0.8f, Green*0.8f, Blue*0.8f, Alpha);
             GL.Vertex3(0f, 0f, height);
             GL.Vertex3(halfWidth, -halfWidth, 0f);
             GL.Vertex3(-halfWidth, -halfWidth, 0f);
 
-            GL.Color4(255*Red*0.7f, 255*Green*0.7f, 255*Blue*0.7f, 255f*Alpha);
+            GL.Color4(Red*0.7f, Green*0.7f, Blue*0.7f, Alpha);
             GL.Vertex3(0f, 0f, height);
             GL.Vertex3(-halfWidth, -halfWidth, 0f);
             GL.Vertex3(-halfWidth, halfWidth, 0f);
@@ -84,11 +84,11 @@ namespace Mivatix.Gfx
         }
 
         /// <summary>
-        /// Width 3 and height 2 give 2*3*2/3 = 4.
+        /// Width 3 and height 2 give 3*3*2/3 = 6.
         /// </summary>
         protected override double ComputeVolume()
         {
-            return 2*width*height/3;
+            return width*width*height/3;
         }
 
         #endregion
