@@ -211,6 +211,7 @@ namespace Mivatix.Gfx
         /// </summary>
         public void Draw(Location Vehicle)
         {
+            if (TrackType == Type.Undefined) return;
             // Obtenemos el punto de interfección que seria el origen de 
             // de coordenadas del Track
             Location orig = ComputeNearestIntersection(Vehicle);
@@ -654,7 +655,9 @@ namespace Mivatix.Gfx
                 V = t.Nodes[k].ConvertToVector() + v;
                 NewTrack[k] = new Location(V.x, V.y, V.z);
             }
-            return new Track(NewTrack);
+            var result = new Track(NewTrack);
+            result.Orientation.Yaw = t.Orientation.Yaw;
+            return result;
         }
 
         #endregion
