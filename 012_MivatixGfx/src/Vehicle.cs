@@ -153,30 +153,30 @@ namespace Mivatix.Gfx
 				GL.Begin(PrimitiveType.Triangles);
 
 			//draw front side of Vehicle				
-			GL.Color4(255 *  Red,255 * Green, 255 * Blue,255 * Alpha);
+			GL.Color4(Red, Green, Blue, Alpha);
 			GL.Vertex3(0f, 1f, 0f);
 			GL.Vertex3(0f, -0.33f, 0.33f);
 			GL.Vertex3(0.7f, -0.7f, 0f);
 			
 			//draw left side of Vehicle
-			GL.Color4(255 *  Red * 0.4f, 
-			          255 * Green * 0.4f, 255 * Blue * 0.4f,
-			          255 * Alpha);
+			GL.Color4(Red * 0.4f, 
+			          Green * 0.4f, Blue * 0.4f,
+			          Alpha);
 			
 			GL.Vertex3(0f, 1f, 0f);			
 			GL.Vertex3(-0.7f, -0.7f, 0f);
 			GL.Vertex3(0f, -0.33f, 0.33f);
 
 			//draw left bottom side of Vehicle
-			GL.Color4(255 *  Red * 0.3f,
-			          255 * Green * 0.3f, 255 * Blue * 0.3f,255 *Alpha);
+			GL.Color4(Red * 0.3f,
+			          Green * 0.3f, Blue * 0.3f, Alpha);
 			GL.Vertex3(0f, -0.33f, 0.33f);			
 			GL.Vertex3(0f, -0.33f, 0f);
 			GL.Vertex3(0.7f, -0.7f, 0f);
 
 			//draw right bottom side of Vehicle
-			GL.Color4(255 * Red * 0.5f,255 * Green * 0.5f, 255 * Blue * 0.5f,
-			          255*Alpha);
+			GL.Color4(Red * 0.5f, Green * 0.5f, Blue * 0.5f,
+			          Alpha);
 			GL.Vertex3(0f, -0.33f, 0.33f);
 			GL.Vertex3(-0.7f, -0.7f, 0f);
 			GL.Vertex3(0f, -0.33f, 0f);
@@ -207,9 +207,8 @@ namespace Mivatix.Gfx
 		
 			// Each helper shape is drawn 10 transparency units above the vehicle.
 			_glVNP.Transparency = this.Transparency+10;
-			// The cast binds to the channel before the multiply, so a fractional channel is
-			// truncated first.
-			_glVNP.SetColor((int)Red*255,(int)Green*255,(int)Blue*255);
+			// The 0..1 channels are scaled back to 0..255 before the cast.
+			_glVNP.SetColor((int)(Red*255),(int)(Green*255),(int)(Blue*255));
 			GL.PushMatrix(); 
 			// Drawn straight ahead on the local y axis at the clamped distance.
 			GL.Translate(0,_VNP_Distance,0);
