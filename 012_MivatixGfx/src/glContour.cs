@@ -666,7 +666,7 @@ namespace Mivatix.Gfx
 						// closed. For example, with Count 20, i 2 and j 15, insertedPoints is 13
 						// and 20-13=7 < 13, so points 3..15 are kept.
 						if (contourList.Count - insertedPoints < insertedPoints) {
-							contourList.RemoveRange(j, contourList.Count-j);
+							contourList.RemoveRange(j + 1, contourList.Count - j - 1);
 							contourList.RemoveRange(0, i + 1);
 							contourList.Add(intersectPt);
 							
