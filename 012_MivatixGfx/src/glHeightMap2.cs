@@ -126,6 +126,9 @@ namespace Mivatix.Gfx
             {
                 // With no points the quadrants are empty, and every later Update grows them
                 // through ResizeQuadrant.
+                colorLegend = new glColorLegend();
+                colorLegend.CreateAbsoluteLegend(legendColors, legendValues);
+                colorLegend.DisplayValues = false;
                 Q0 = new VertexData[0, 0];
                 Q1 = new VertexData[0, 0];
                 Q2 = new VertexData[0, 0];
