@@ -58,9 +58,13 @@ namespace Mivatix.Gfx
             Transparency = 0;
             FillColor = borderColor;
 
-            // This box is left all zero rather than set to the sentinel. BoundingBox recomputes
-            // only after ResetBoundingBox or Create is called.
+            // A sentinel that BoundingBox checks to know the box still needs computing. It must
+            // match the value tested there.
             _boundingBox = new double[4];
+            _boundingBox[0] = 2E10;
+            _boundingBox[1] = 2E10;
+            _boundingBox[2] = -2E10;
+            _boundingBox[3] = -2E10;
         }
 
         public int Transparency
