@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Linq;
+using System.Runtime.InteropServices;
 using OpenTK.Graphics.OpenGL;
 
 using Math = System.Math;
@@ -79,10 +80,13 @@ namespace Mivatix.Gfx
             }
             // The bounding box only grows here. Removing a point never shrinks it, so call
             // ResetBoundingBox after removals or edits.
-            this._boundingBox[0] = Math.Min(pt.X, _boundingBox[0]);
-            this._boundingBox[1] = Math.Min(pt.Y, _boundingBox[1]);
-            this._boundingBox[2] = Math.Max(pt.X, _boundingBox[2]);
-            this._boundingBox[3] = Math.Max(pt.Y, _boundingBox[3]);
+            if (this._boundingBox[0] != 2e10)
+            {
+                this._boundingBox[0] = Math.Min(pt.X, _boundingBox[0]);
+                this._boundingBox[1] = Math.Min(pt.Y, _boundingBox[1]);
+                this._boundingBox[2] = Math.Max(pt.X, _boundingBox[2]);
+                this._boundingBox[3] = Math.Max(pt.Y, _boundingBox[3]);
+            }
         }
 
         // Overload
@@ -146,11 +150,14 @@ namespace Mivatix.Gfx
             if (Points.Length < 2)
                 return;
 
-            // The cached strip is rebuilt only when the point count changes. Moving a point
-            // without changing the count keeps the old strip outline.
-            if (_surfacePts == null || _surfacePts.Length != (2 * Points.Length))
+            // The cached strip is rebuilt when the Points array is replaced or LineWidth changes.
+            // Moving a point in place keeps the old strip outline.
+            if (_surfacePts == null || _surfacePts.Length != (2 * Points.Length)
+                || !ReferenceEquals(_surfaceSrc, Points) || _surfaceWidth != LineWidth)
             {
                 _surfacePts = getSurfacePoints();
+                _surfaceSrc = Points;
+                _surfaceWidth = LineWidth;
             }
 
             // Each section between two consecutive point pairs is drawn as a quad
@@ -171,10 +178,18 @@ namespace Mivatix.Gfx
                 return;
 
             GL.EnableClientState(ArrayCap.VertexArray);
-            // The managed array is passed straight to GL. DrawArrays reads it before returning, so
+            // The managed array is pinned while GL reads it. DrawArrays reads it before returning, so
             // no buffer is kept.
-            GL.VertexPointer(2, VertexPointerType.Float, 0, Points);
-            GL.DrawArrays(PrimitiveType.LineStrip, 0, Points.Length);
+            GCHandle handle = GCHandle.Alloc(Points, GCHandleType.Pinned);
+            try
+            {
+                GL.VertexPointer(2, VertexPointerType.Float, 0, handle.AddrOfPinnedObject());
+                GL.DrawArrays(PrimitiveType.LineStrip, 0, Points.Length);
+            }
+            finally
+            {
+                handle.Free();
+            }
             GL.DisableClientState(ArrayCap.VertexArray);
         }
 
@@ -344,5 +359,7 @@ namespace Mivatix.Gfx
 
         public PointF[] Points;
         private PointF[] _surfacePts;
+        private PointF[] _surfaceSrc;
+        private float _surfaceWidth;
     }
 }
