@@ -15,7 +15,7 @@ namespace Mivatix.Gfx {
         public void Draw() {
             if (!Visible) return;
             // Count includes polylines, but only polygons are drawn here.
-            if (Count > 0) {
+            if (Count > 0 && Polygons != null) {
                 foreach (var p in Polygons) {
                     p.Triangulate();
                 }
