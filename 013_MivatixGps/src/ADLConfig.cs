@@ -156,9 +156,6 @@ namespace Mivatix.Gps
         /// </summary>
         public void Connect(string port, int baudrate)
         {
-            // A new connection always starts outside command mode, whatever the previous port's
-            // state was.
-            isCommandModeEnabled = false;
             if (serialConn == null)
             {
                 serialConn = new SerialPort();
@@ -170,6 +167,9 @@ namespace Mivatix.Gps
                 // that sends a warm reset if the modem was in command mode.
                 Disconnect();
             }
+            // A new connection always starts outside command mode, whatever the previous port's
+            // state was.
+            isCommandModeEnabled = false;
             serialConn.PortName = port;
             serialConn.BaudRate = baudrate;
             serialConn.Parity = System.IO.Ports.Parity.None;
@@ -452,6 +452,7 @@ namespace Mivatix.Gps
                 if (RxBuffer[index] == SOH)
                 {
                     byte b = RxBuffer[index + 1];
+                    int start = index;
                     switch (b)
                     {
                         case 0x81:
@@ -576,11 +577,13 @@ namespace Mivatix.Gps
                         default:
                             MsgCounter.unKnown++;
                             unknownMessageID = b;
+                            start = -1;
                             break;
                     }
+                    if (index == start) break;
                 }
                 index++;
-            } while (index < (RxBuffer.Length - 4));
+            } while (index < (RxBuffer.Length - 1));
 
             // Everything before index is dropped. Bytes before the stop point that were not part
             // of a recognised frame are discarded here.
