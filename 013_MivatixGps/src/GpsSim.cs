@@ -90,10 +90,12 @@ namespace Mivatix.Gps
             RuleType r;
 
             // Loops until two COORD rules are read: the first is the start position and the second
-            // is the first goal. At end of file readSimulatorRule restarts from the top, so a file
-            // with fewer than two COORD rules recurses.
+            // is the first goal. A file with fewer than two COORD rules leaves the simulator idle.
             do
             {
+                if (simPtr >= fileContents.Length)
+                    return;
+
                 r = readSimulatorRule();
 
                 if (r == RuleType.COORD)
@@ -210,7 +212,13 @@ namespace Mivatix.Gps
             {
                 simMainPvt.geoPos = goalCoord;
 
-                while (readSimulatorRule() != RuleType.COORD) ;
+                RuleType r;
+                while ((r = readSimulatorRule()) != RuleType.COORD)
+                {
+                    // End of file has already restarted the route and set the first goal.
+                    if (r == RuleType.EOF)
+                        return;
+                }
 
                 updateSimulator();
                 return;
