@@ -54,7 +54,7 @@ namespace Mivatix.Gps
                     }
 
                     // if last char is missing now, add it
-                    if (index == 0)
+                    if ((index == 0) && (lengthPartialSentence < 255))
                     {
                         // The scan loop needs index > 0, so it never copies byte 0; it is added
                         // here.
