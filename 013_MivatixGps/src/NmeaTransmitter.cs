@@ -118,6 +118,7 @@ namespace Mivatix.Gps
 
       var thread           = new Thread(transmitterLoop);
       thread.Name          = "NMEA2 Transmitter";
+      thread.IsBackground  = true;
 
       thread.Start();
     }
@@ -328,7 +329,8 @@ namespace Mivatix.Gps
             {
               // ptrOut advances only after a successful write, so a failed write retries the same
               // sentence on the next pass.
-              port.Write(transmitBuffer[ptrOut++]);
+              port.Write(transmitBuffer[ptrOut]);
+              ptrOut++;
 
               if (ptrOut >= BUFFER_SIZE)
               {
@@ -341,7 +343,14 @@ namespace Mivatix.Gps
               WriteLogMessage(e.GetType().FullName);
               WriteLogMessage(e.Message);
               WriteLogMessage("Discard out buffer");
-              port.DiscardOutBuffer();
+              try
+              {
+                port.DiscardOutBuffer();
+              }
+              catch(Exception ex)
+              {
+                WriteLogMessage(ex.Message);
+              }
             }
           }
         }
