@@ -357,16 +357,17 @@ namespace Mivatix.Gps
                 socketPort = settings.Port;
             }
 
-            // A new IPv4 TCP socket is made on every call. The connect worker and the timers read
-            // it through this field.
-            myNtripConnection = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
-
             if (socketIpAddress != null)
             {
                 // Settings and user agent are stored only when the worker is idle, so a call made
                 // while a connect is running changes nothing.
                 if (!myConnectWorker.IsBusy)
                 {
+                    // A new TCP socket matching the address family is made for each connect, after
+                    // the previous one is closed. The connect worker and the timers read it through
+                    // this field.
+                    if (myNtripConnection != null) myNtripConnection.Close();
+                    myNtripConnection = new Socket(socketIpAddress.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
                     this.userAgent = useragent;
                     this.ntripSettings = settings;
                     WriteLogMessage("");
