@@ -101,7 +101,6 @@ namespace Mivatix.Gps
         /// </summary>
         public void Connect(string port, int baudrate)
         {
-            isCommandModeEnabled = false;
             if (serialConn == null)
             {
                 serialConn = new SerialPort();
@@ -115,6 +114,7 @@ namespace Mivatix.Gps
                 // not allow PortName to be changed while the port is open.
                 Disconnect();
             }
+            isCommandModeEnabled = false;
 
             serialConn.PortName = port;
             serialConn.BaudRate = baudrate;
@@ -447,6 +447,9 @@ namespace Mivatix.Gps
  
                 if (RxBuffer[i] == SOH)
                 {
+                    // Stops here and keeps the tail if the whole message has not arrived yet.
+                    if (i + 4 > RxBuffer.Length || (RxBuffer[i + 1] == 210 && i + 5 > RxBuffer.Length))
+                        break;
                     messageID = RxBuffer[i + 1];
 
                     switch (messageID)
@@ -531,7 +534,7 @@ namespace Mivatix.Gps
                             break;                       
                     }
                 }
-            } while (++i < RxBuffer.Length - 4);
+            } while (++i < RxBuffer.Length);
 
             // Everything from the scan position onward is kept for the next call, so a message
             // whose header has arrived but whose body has not can still be parsed later.
