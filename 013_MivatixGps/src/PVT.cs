@@ -63,18 +63,21 @@ namespace Mivatix.Gps
         {
             get
             {
-                // GPS time starts at 1980-01-06. WNc is used as given, with no rollover
-                // correction, so a week count taken mod 1024 gives a date off by multiples of 1024
-                // weeks.
+                // GPS time starts at 1980-01-06. A WNc below 1024 may be a week count taken mod
+                // 1024, so whole 1024-week eras are added until the date lies within half an era
+                // of the current time. A larger WNc is a full week count and is used as given.
                 DateTime utc = new DateTime(1980, 1, 6);
 
                 // A negative week or TOW returns the epoch itself. No leap-second offset is
                 // applied, so the result is GPS time labelled as UTC.
                 if ((WNc > -1) && (TOW > -1))
                 {
-                    // Worked example: WNc 2 and TOW 3600000 give 1980-01-20 01:00:00.
+                    // Worked example: WNc 2 and TOW 3600000 give 1980-01-20 01:00:00 before
+                    // whole eras are added.
                     utc = utc.AddDays(WNc * 7);
                     utc = utc.AddMilliseconds(TOW);
+                    while ((WNc < 1024) && (DateTime.UtcNow - utc > TimeSpan.FromDays(512 * 7)))
+                        utc = utc.AddDays(1024 * 7);
                     return utc;
                 }
                 else
