@@ -131,16 +131,16 @@ namespace Mivatix.Gps
             {
                 // One bit per sentence. Bit 8 and bits above 2048 are not mapped, and unknown bits
                 // are ignored.
-                if ((messages & 1) == 1) commandStack.Add(string.Format("log com2 gpalm ontime {0:F1}", interval));
-                if ((messages & 2) == 2) commandStack.Add(string.Format("log com2 gpgga ontime {0:F1}", interval));
-                if ((messages & 4) == 4) commandStack.Add(string.Format("log com2 gpgll ontime {0:F1}", interval));
-                if ((messages & 16) == 16) commandStack.Add(string.Format("log com2 gpgrs ontime {0:F1}", interval));
-                if ((messages & 32) == 32) commandStack.Add(string.Format("log com2 gpgsa ontime {0:F1}", interval));
-                if ((messages & 64) == 64) commandStack.Add(string.Format("log com2 gpgsv ontime {0:F1}", interval));
-                if ((messages & 128) == 128) commandStack.Add(string.Format("log com2 gprmc ontime {0:F1}", interval));
-                if ((messages & 256) == 256) commandStack.Add(string.Format("log com2 gpvtg ontime {0:F1}", interval));
-                if ((messages & 512) == 512) commandStack.Add(string.Format("log com2 gpzda ontime {0:F1}", interval));
-                if ((messages & 2048) == 2048) commandStack.Add(string.Format("log com2 gpgst ontime {0:F1}", interval));
+                if ((messages & 1) == 1) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpalm ontime {0:F1}", interval));
+                if ((messages & 2) == 2) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgga ontime {0:F1}", interval));
+                if ((messages & 4) == 4) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgll ontime {0:F1}", interval));
+                if ((messages & 16) == 16) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgrs ontime {0:F1}", interval));
+                if ((messages & 32) == 32) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgsa ontime {0:F1}", interval));
+                if ((messages & 64) == 64) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgsv ontime {0:F1}", interval));
+                if ((messages & 128) == 128) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gprmc ontime {0:F1}", interval));
+                if ((messages & 256) == 256) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpvtg ontime {0:F1}", interval));
+                if ((messages & 512) == 512) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpzda ontime {0:F1}", interval));
+                if ((messages & 2048) == 2048) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgst ontime {0:F1}", interval));
             }
         }
 
