@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using Mivatix.Common;
 using Mivatix.Dbg;
 
@@ -123,18 +124,18 @@ namespace Mivatix.Gps
             }
 
             {
-                // Unlike EnableMessages, the interval is formatted with the current culture, so a
-                // comma locale gives "0,2" in the command.
-                if ((Messages & 1) == 1) commandStack.Add(string.Format("log com2 gpalm ontime {0:F1}", Interval));
-                if ((Messages & 2) == 2) commandStack.Add(string.Format("log com2 gpgga ontime {0:F1}", Interval));
-                if ((Messages & 4) == 4) commandStack.Add(string.Format("log com2 gpgll ontime {0:F1}", Interval));
-                if ((Messages & 16) == 16) commandStack.Add(string.Format("log com2 gpgrs ontime {0:F1}", Interval));
-                if ((Messages & 32) == 32) commandStack.Add(string.Format("log com2 gpgsa ontime {0:F1}", Interval));
-                if ((Messages & 64) == 64) commandStack.Add(string.Format("log com2 gpgsv ontime {0:F1}", Interval));
-                if ((Messages & 128) == 128) commandStack.Add(string.Format("log com2 gprmc ontime {0:F1}", Interval));
-                if ((Messages & 256) == 256) commandStack.Add(string.Format("log com2 gpvtg ontime {0:F1}", Interval));
-                if ((Messages & 512) == 512) commandStack.Add(string.Format("log com2 gpzda ontime {0:F1}", Interval));
-                if ((Messages & 2048) == 2048) commandStack.Add(string.Format("log com2 gpgst ontime {0:F1}", Interval));
+                // The interval is formatted with the invariant culture, so the command always
+                // uses a period as decimal separator.
+                if ((Messages & 1) == 1) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpalm ontime {0:F1}", Interval));
+                if ((Messages & 2) == 2) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgga ontime {0:F1}", Interval));
+                if ((Messages & 4) == 4) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgll ontime {0:F1}", Interval));
+                if ((Messages & 16) == 16) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgrs ontime {0:F1}", Interval));
+                if ((Messages & 32) == 32) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgsa ontime {0:F1}", Interval));
+                if ((Messages & 64) == 64) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgsv ontime {0:F1}", Interval));
+                if ((Messages & 128) == 128) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gprmc ontime {0:F1}", Interval));
+                if ((Messages & 256) == 256) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpvtg ontime {0:F1}", Interval));
+                if ((Messages & 512) == 512) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpzda ontime {0:F1}", Interval));
+                if ((Messages & 2048) == 2048) commandStack.Add(string.Format(CultureInfo.InvariantCulture, "log com2 gpgst ontime {0:F1}", Interval));
             }
         }
 
