@@ -1575,8 +1575,8 @@ namespace Mivatix.Gps
 
                         SatInfo info = new SatInfo();
                         info.PRN = satInfo.SVID;
-                        // Only the low byte of the azimuth field is used.
-                        info.Azimuth = satInfo.Azimuth_RiseSet & 0xFF;
+                        // Only the low nine bits of the azimuth field are used.
+                        info.Azimuth = satInfo.Azimuth_RiseSet & 0x1FF;
                         info.Elevation = satInfo.Elevation;
 
                         if (satInfo.SVID >= 1 && satInfo.SVID <= 37)
