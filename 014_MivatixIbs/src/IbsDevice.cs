@@ -58,7 +58,7 @@ namespace Mivatix.Ibs
             Partners = new List<IbsPartnerDevice>();
 
             // Start at random StartBusScan
-            randomTransmitDelay = new Random(Convert.ToInt32(NAME.ToUInt64() & 0xffffffff));
+            randomTransmitDelay = new Random(unchecked((int)(NAME.ToUInt64() & 0xffffffff)));
             // Random.Next(0xff) gives 0..254, and this is the delay in msec
             // CannotClaimSourceAddress uses first; seeding with the low 32 bits of the NAME gives
             // each distinct NAME its own delay sequence across restarts.
@@ -83,7 +83,7 @@ namespace Mivatix.Ibs
             Partners = new List<IbsPartnerDevice>();
 
             // Start at random StartBusScan
-            randomTransmitDelay = new Random(Convert.ToInt32(NAME.ToUInt64() & 0xffffffff));
+            randomTransmitDelay = new Random(unchecked((int)(NAME.ToUInt64() & 0xffffffff)));
             timeDelay = (uint)randomTransmitDelay.Next(0xff);
 
             // Device is idle
@@ -186,6 +186,11 @@ namespace Mivatix.Ibs
             else
             {
                 myIsoBus.WriteStatusUpdate(Label, "Device not found in list");
+            }
+            if (Status != IbsDeviceStatus.Idle)
+            {
+                Status = IbsDeviceStatus.Idle;
+                if (StatusChanged != null) StatusChanged(this, null);
             }
         }
 
@@ -511,6 +516,7 @@ namespace Mivatix.Ibs
 
         private void StartLoginSequence(object sender, object args)
         {
+            if (!myIsoBus.MyDevices.Contains(this)) return;
             bool claimSourceAddress = true;
             // Check if device has source conflicts with known devices
             if (myIsoBus.BusDevices.Count > 0)
