@@ -68,7 +68,7 @@ namespace Mivatix.Mathematics
             RMS = (float) Math.Sqrt( fSumSquared / popD );
             // Population variance is E[x²] − mean², taken over n. For example, samples 1 and 3
             // give (10 − 16/2) / 2 = 1.
-            Variance = ( fSumSquared - ( fSum * fSum ) / popD ) / popD;
+            Variance = Math.Max( 0f, ( fSumSquared - ( fSum * fSum ) / popD ) / popD );
             StDev = (float) Math.Sqrt( Variance );
         }
     }
