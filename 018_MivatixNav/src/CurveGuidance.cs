@@ -46,7 +46,7 @@ namespace Mivatix.Nav
         	VehPos = vehiclePosition;
         	CarrotPos = predictedVehiclePosition;
         	
-			if (Swath == null || Swath.Length == 0)
+			if (Swath == null || Swath.Length < 2)
             {
 				OffTrackError = 0;
 				OffTrackError2 = 0;
