@@ -56,12 +56,12 @@ namespace Mivatix.Nav
         } //Update
 
         /// <summary>
-        /// Does nothing when already engaged or when the unit is not ReadyToSteer. The
-        /// AutoSteerChanged event fires only on a real change.
+        /// Does nothing when already engaged, when not Ready or when the unit is not ReadyToSteer.
+        /// The AutoSteerChanged event fires only on a real change.
         /// </summary>
         public void Engage()
         {
-            if (!Engaged && myINC.mySTU.ReadyToSteer)
+            if (!Engaged && Ready && myINC.mySTU.ReadyToSteer)
             {
                 Engaged = true;
                 // AutoSteeringRight is the command used for automatic steering here. Disable ends
