@@ -126,9 +126,9 @@ namespace Mivatix.Nav
 				
 				// Wenn Geschwindigkeit > 0 vorhanden ist
 				if (Speed > 0) {
-					if (flgManualCenter) useDefaultOutput = true;
-					desiredSteerValueFront = (useDefaultOutput) ? 0f : frontUi;
-					desiredSteerValueRear = (useDefaultOutput) ? 0f : rearUi;
+					bool zeroOutput = useDefaultOutput || flgManualCenter;
+					desiredSteerValueFront = (zeroOutput) ? 0f : frontUi;
+					desiredSteerValueRear = (zeroOutput) ? 0f : rearUi;
 				} 
 			} else {
 				this.myTNC.mySTU.CommandStatus = CurvatureCommandStatus.NotIntendedToSteer;
