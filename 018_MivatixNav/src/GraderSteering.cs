@@ -364,9 +364,9 @@ namespace Mivatix.Nav
             float center = range / 2;
             float dbRight = Settings.AnalogOutDBRight;
             float dbLeft = Settings.AnalogOutDBLeft;
-            // This is the error that maps to a full half-range. With MaxInputError 0.1 and center
-            // 5, the result is 0.02.
-            float maxError = Settings.MaxInputError / center;
+            // Centimetres of error per volt, so at gain 1 MaxInputError maps to a full half-range.
+            // With MaxInputError 0.1 and center 5, the result is 2.
+            float maxError = Settings.MaxInputError * 100 / center;
             float gain = Settings.PropGain;
 
 
@@ -380,18 +380,19 @@ namespace Mivatix.Nav
                 return;
             }
 
-            // For example, with gain 0.001, error -0.04 (-4 cm) and maxError 0.02, wert = 5 + 0.2
-            // = 5.2. That is above center, so the result is down and wert becomes 5.7 with DBRight
-            // 0.5.
+            // For example, with gain 0.1, error -0.04 (-4 cm) and maxError 2, wert = 5 + 0.2 = 5.2.
+            // That is above center, so the result is up unless inverted, and wert becomes 5.7 with
+            // DBRight 0.5.
             float wert = center - gain * errorcm / maxError;
 
             if (wert > center)
             {
-                down = true;
+                down = InvertSteering;
                 wert += dbRight;
             }
             else
             {
+                down = !InvertSteering;
                 wert -= dbLeft;
             }
 
