@@ -172,9 +172,9 @@ namespace Mivatix.Nav
                     if (flgManualCenter == true) useDefaultOutput = true;  
 
                     this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.IntendedToSteer;
-                    // The ushort cast needs the scaled value to stay in 0..65535. It does when the
-                    // output is clamped to ±10 and the range is at most 32128 in size.
-                    this.myTNC.mySTU.DesiredCurvature = (ushort)(useDefaultOutput ? this.steeringOffset : calculatedSteeringValue);
+                    // Casting through int keeps the ushort result defined; a negative scaled value,
+                    // as on the zero-centred NEXAT scale, is kept as its 16-bit two's complement.
+                    this.myTNC.mySTU.DesiredCurvature = (ushort)(int)(useDefaultOutput ? this.steeringOffset : calculatedSteeringValue);
                     this.myTNC.mySTU.FrontAxleSteeringAngle = (useDefaultOutput ? this.steeringOffset : calculatedSteeringValue);
                 }
             }
