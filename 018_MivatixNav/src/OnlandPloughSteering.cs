@@ -33,7 +33,7 @@ namespace Mivatix.Nav
             // Define center sensor value
             Settings.Sensor.Center = convertToSensorValue(Settings.PloughWidthCenter);
 
-            this.MaximumWidth = Settings.PloughWidthMax;
+            this.MaximumWidth = this.MaximumWidth;
         }
 
         public new void Update(float InputError, float Speed, bool Reverse)
