@@ -94,7 +94,7 @@ namespace Mivatix.Nav
             TimeSpan timeDiff = currentTime.Subtract(this.timeOfPrevSample);
 
             // At or below 0.01 the output is only recalculated in zero-speed proportional mode,
-            // and there it reuses the last stored input instead of the new controlInput. In every
+            // and there it stores and uses the new controlInput. In every
             // other case the previous Output is returned unchanged.
             if (speed > 0.01f)
             {
@@ -137,6 +137,8 @@ namespace Mivatix.Nav
                     if (timeDiff.TotalMilliseconds >= SampleTime)
                     {
                         timeOfPrevSample = currentTime;
+                        controlInput_T_minus_1 = controlInput_T;
+                        controlInput_T = controlInput;
                         float Amplifier = UseReverseGain ? this.Settings.ReverseGain * Gain : Gain_Amplifier * Gain;
                         Output = Amplifier * controlInput_T;
                     }
