@@ -303,9 +303,9 @@ namespace Mivatix.Nav
 			float rightDB = Settings.AnalogOutDBRight;
 			float leftDB = Settings.AnalogOutDBLeft;
 
-			// Points per percent of error across half the output range; e.g. MaxInputError 50 and
-			// range 1000 gives 0.5 / 500 = 0.001.
-			float pointsPerPercent = (MaxInputError / 100.0f) / halfRange;
+			// Percent of error per output point across half the output range; e.g. MaxInputError 50
+			// and range 1000 gives 50 / 500 = 0.1.
+			float pointsPerPercent = MaxInputError / halfRange;
 			float gain = Settings.PropGain;
 
 			float errorPercentage = error * 100.0f;
@@ -729,9 +729,9 @@ namespace Mivatix.Nav
 							ushort leftSensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 312, typeof(ushort)));
 							ushort rightSensor = Convert.ToUInt16(myINC.QueryParameter(myINC.mySTU, 313, typeof(ushort)));
 							// Centre is interpolated from the output points and sensor limits;
-							// equal centre and left outputs would divide by zero, landing in the
+							// equal right and left outputs would divide by zero, landing in the
 							// catch and returning 0.
-							int centerRaw = ((rightOut - leftOut) * (rightSensor - leftSensor)) / (centerOut - leftOut) + leftSensor;
+							int centerRaw = ((centerOut - leftOut) * (rightSensor - leftSensor)) / (rightOut - leftOut) + leftSensor;
 							float resolution = Convert.ToSingle(myINC.QueryParameter(myINC.mySTU, 331, typeof(float)));
 							return resolution * centerRaw;
 						}
