@@ -128,10 +128,12 @@ namespace Mivatix.Nav
 
                 if (Engaged)
                 {
-                    // Invalid configuration disengages, but this cycle still writes a target
-                    // below.
-                    if (!WheelController.sensorCfg.Valid) Disengage();
-                    if (!WheelController.manifoldCfg.Valid) Disengage();
+                    // Invalid configuration disengages and writes no target this cycle.
+                    if (!WheelController.sensorCfg.Valid || !WheelController.manifoldCfg.Valid)
+                    {
+                        Disengage();
+                        return;
+                    }
 
                     CurrentSensorValue = WheelController.SensorValue;
 
