@@ -73,9 +73,9 @@ namespace Mivatix.Reg
             #endregion
 
             #region Child nodes (Values)
-            // A text-only element also counts as having a child node, so its text goes into
-            // ValueList after trimming and Value is left unset.
-            if(node.HasChildNodes)
+            // Only an element with child elements fills ValueList, after trimming each item;
+            // a text-only element sets Value.
+            if(node.HasChildNodes && node.SelectSingleNode("*") != null)
             {
                 ValueList = new List<string>();
 
