@@ -41,7 +41,7 @@ namespace Mivatix.Reg
             points = new List<Cartesian>();
             currPos = new Cartesian();
             lineLength = 0;
-            // flgSignalRaised is not reset here, so DistanceReached fires again only after Clear.
+            flgSignalRaised = false;
             IsRecording = true;
         }
 
