@@ -460,8 +460,8 @@ namespace Mivatix.Reg
                         break;
                     case "sprayerOffset":
                         tmp = kmlElement.ChildNodes.Item(i).InnerText;
-                        // Replaces the whole array. An empty list gives a zero-length array, and
-                        // later use of SprayerOffset would then fail.
+                        // Replaces the whole array; the parsed list always holds at least the main
+                        // offset.
                         List<float> offsets = parseSprayerOffsets(tmp);
                         SprayerOffsets = offsets.ToArray();
                         break;
@@ -637,18 +637,19 @@ namespace Mivatix.Reg
         {
             string[] offsets = nodeInnerText.Split(' ');
             int offsetsCount = offsets.Length;
-            // Splitting on spaces leaves an empty last part when the text is empty or ends in a
-            // space; the whole list is then discarded as empty.
-            if (string.IsNullOrEmpty(offsets[offsetsCount - 1]))
+            // Splitting on spaces leaves empty parts when the text is empty or ends in a space;
+            // empty parts are skipped, and text with no offsets gives the single zero main offset.
+            if (string.IsNullOrEmpty(nodeInnerText.Trim()))
             {
-                return new List<float>(1);
+                return new List<float>(new float[1]);
             }
             else
             {
                 List<float> newOffsets = new List<float>();
                 for (int j = 0; j < offsetsCount; j++)
                 {
-                    newOffsets.Add(float.Parse(offsets[j], CultureInfo.InvariantCulture));
+                    if (offsets[j].Length > 0)
+                        newOffsets.Add(float.Parse(offsets[j], CultureInfo.InvariantCulture));
                 }
                 return newOffsets;
             }
@@ -744,7 +745,7 @@ namespace Mivatix.Reg
                 switch (SortOrder)
                 {
                     case SortMethod.Name:
-                        return Name.CompareTo(oi.Name);
+                        return string.Compare(Name, oi.Name);
                     case SortMethod.CreationDate:
                         // The operands are reversed, so chronological order puts the newest first.
                         return oi.Created.CompareTo(Created);
