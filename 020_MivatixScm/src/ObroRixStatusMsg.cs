@@ -70,7 +70,7 @@ namespace Mivatix.Scm
         /// <param name="index"></param>
         public void Read(ref byte[] buffer, int index)
         {
-            // Decodes only the first flag byte. SwathNumber and InField are left as they were.
+            // Decodes the first flag byte, the swath number and the second flag byte.
             int i = index + Constants.MSG_OVERHEAD - 1;
             byte status = buffer[i];
             this.MainSteering = Convert.ToBoolean(status & 0x01);
@@ -81,6 +81,8 @@ namespace Mivatix.Scm
             this.HeadlandSignal = Convert.ToBoolean(status & 0x20);
             this.IsSprayerSwath = Convert.ToBoolean(status & 0x40);
             this.AtoB = Convert.ToBoolean(status & 0x80);
+            this.SwathNumber = (short)((buffer[i + 1] << 8) | buffer[i + 2]);
+            this.InField = Convert.ToBoolean(buffer[i + 3] & 0x01);
         }
     }
 }
