@@ -63,8 +63,12 @@ namespace Mivatix.Scu
             int max = line.Length - 1;
             if (max > 0) {
                 idx = NearestCoordinate(line, pt);
-                // Only the segments next to the nearest vertex are tested, so a closer segment
-                // elsewhere on the line can be missed.
+                // Every segment is tested, so the closest one anywhere on the line is found.
+                var nearest = Geometry.Distance2D(pt, line[idx]);
+                for (int s = 0; s < max; s++) {
+                    nearest = Math.Min(nearest, Geometry.DistanceToLineSegment(pt, line[s], line[s + 1]));
+                }
+                return nearest;
                 if (idx == 0) { // nearest point is the first coordinate
                     return Geometry.DistanceToLineSegment(pt, line[0], line[1]);
                 }
@@ -82,8 +86,7 @@ namespace Mivatix.Scu
                     }
                 }
             }
-            // Reached for a one-point line, or when the point projects outside both neighbouring
-            // segments; the distance to the nearest vertex is returned.
+            // Reached for a one-point line; the distance to its only vertex is returned.
             return Geometry.Distance2D(pt, line[idx]);
         }
 
@@ -171,9 +174,12 @@ namespace Mivatix.Scu
                 while (coords[0].Equals(coords[lastPoint]) && lastPoint > 0) {
                     lastPoint--;
                 }
-                // Recursion is skipped when only 3 or fewer points are left; those points are then
-                // kept as they are.
-                if (lastPoint - 0 > 2) { // if there are still points to proccess
+                if (lastPoint > 0 && lastPoint != coords.Count - 1) {
+                    pointIndexsToKeep.Add(lastPoint);
+                }
+                // Recursion is skipped when fewer than 3 points are left, as there is then no
+                // inner point to test.
+                if (lastPoint - 0 > 1) { // if there are still points to proccess
                     DouglasPeuckerReduction(coords, 0, lastPoint, tolerance, pointIndexsToKeep);
                 }
             }
