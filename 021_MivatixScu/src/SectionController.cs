@@ -142,10 +142,8 @@ namespace Mivatix.Scu
 
         // Section positions are kept current even while inactive or while the heading is invalid;
         // overlap and registration are skipped in those cases.
-        if (!Active)
-          return;
-        if (headingInvalid)
-          return;
+        if (Active && !headingInvalid)
+        {
 
         UpdateVirtualBoom(GpsBasedSpeed, Boom.Heading);
 
@@ -206,6 +204,7 @@ namespace Mivatix.Scu
         {
           polygonGen.Update(Boom.BRP, GpsBasedSpeed, Boom.Heading);
           FieldControl.UpdateRecord(Boom.BRP);
+        }
         }
       } // NEW_TIME_STAMP
 
