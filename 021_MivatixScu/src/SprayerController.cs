@@ -207,9 +207,9 @@ namespace Mivatix.Scu
       }
 
       // One message per 56 sections, seven data bytes of eight bits each. Example: 60 sections
-      // give Ceiling(60 / 56.0) = 2 messages. With zero sections count is 0 and the write to
-      // element 0 throws.
-      var count = (int)Math.Ceiling(Boom.NumberOfSections / 56.0);
+      // give Ceiling(60 / 56.0) = 2 messages. With zero sections one message with no section bits
+      // set is still built.
+      var count = Math.Max(1, (int)Math.Ceiling(Boom.NumberOfSections / 56.0));
       var messageArray = new IbsMessage[count];
       messageArray[0] = new IbsMessage
                         {
