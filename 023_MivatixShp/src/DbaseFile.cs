@@ -331,7 +331,10 @@ namespace Mivatix.Shp
                             if (Fields[FieldIndex].DecimalCount > 0)
                                 result[i] = Convert.ToSingle(val, CultureInfo.InvariantCulture);
                             else
-                                result[i] = Convert.ToInt32(val);
+                            {
+                                long whole = Convert.ToInt64(val);
+                                result[i] = (whole >= int.MinValue && whole <= int.MaxValue) ? (object)(int)whole : whole;
+                            }
                         }
                         catch (Exception)
                         {
