@@ -157,7 +157,7 @@ namespace Mivatix.Veh
 
 			// Reverse means the displacement does not line up with the previous heading's unit
 			// vector (sin, cos), matching the X-east, Y-north convention of updateHeading.
-			softwareReverse = !CrsDefs.CompareVectorAlignment(posVector, headingVector);
+			Reverse = !CrsDefs.CompareVectorAlignment(posVector, headingVector);
 
 			prevPositionCenter = posCenter;
 			prevHeading = Heading;
