@@ -72,9 +72,9 @@ namespace Mivatix.Veh
 
                 // to...
                 r.X = 0.0;
-                // The second leg runs ImplementCRPy along the implement's own yaw from the hitch
-                // point, which may have been shifted.
-                r.Y = TrailedHeading.ImplementCRPy;
+                // The second leg runs ImplementCRPy back along the implement's own yaw from the
+                // hitch point, which may have been shifted.
+                r.Y = -TrailedHeading.ImplementCRPy;
                 r.Z = 0.0;
 
                 // DRP is at the ARP-ground contact point of the wheel, in the implement coordinate system
