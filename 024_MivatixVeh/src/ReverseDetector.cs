@@ -166,9 +166,9 @@ namespace Mivatix.Veh
 
         void updateDualAntennaDetector(Cartesian main, bool isRTKmain, Cartesian aux, bool isRTKaux)
         {
-            // Either antenna having RTK is enough, but the course is always taken from the main
+            // Both antennas need RTK, and the course is always taken from the main
             // antenna.
-            if (!isRTKmain && !isRTKaux)
+            if (!isRTKmain || !isRTKaux)
             {
                 positionInitialized = false;
             }
