@@ -439,11 +439,15 @@ namespace Mivatix.Veh
             // 0.1 is recorded as about 6.38.
             if (Math.Abs(heading - HeadingStats.Mean) > (float)Math.PI * 1.5f)
             {
-                // Only upward wrapping is handled; a heading far above the mean is added
-                // unchanged.
+                // A heading far below the mean is wrapped upward, one far above it is wrapped
+                // downward.
                 if (heading < HeadingStats.Mean)
                 {
                     heading += (float)Math.PI * 2;
+                }
+                else
+                {
+                    heading -= (float)Math.PI * 2;
                 }
             }
             HeadingStats.Add(heading);
