@@ -63,9 +63,9 @@ namespace Mivatix.Veh
             {
                 float deltaT = (TOW - prevTOW) / 1000.0f;
 
-                // Samples 100 ms or more apart return without advancing prevTOW, so later gaps are
+                // Samples less than 100 ms apart return without advancing prevTOW, so later gaps are
                 // measured from the last accepted sample.
-                if (deltaT >= 0.1)
+                if (deltaT < 0.1)
                 {
                     return; // rearImplement update frequency must be 10Hz
                 }
@@ -94,7 +94,7 @@ namespace Mivatix.Veh
 
                         // Same model as the default, with the speed term doubled so the implement
                         // realigns twice as fast.
-                        HeadingRate = vehHeadingRate * (TractorCRPy / ImplementCRPy) +
+                        HeadingRate = vehHeadingRate * (-TractorCRPy / ImplementCRPy) +
                             2 * speed / ImplementCRPy * (float)Math.Sin(diffImlmHeading);
 
                         break;
@@ -118,9 +118,10 @@ namespace Mivatix.Veh
                     default:
 
                         // With the defaults TractorCRPy −0.5 and ImplementCRPy 3.0, the implement
-                        // turns at −1/6 of the vehicle yaw rate, plus v/3 · sin of the angle
+                        // turns at −1/6 of the vehicle yaw rate (vehHeadingRate is previous minus
+                        // new heading, hence the negated TractorCRPy), plus v/3 · sin of the angle
                         // between them.
-                        HeadingRate = vehHeadingRate * (TractorCRPy / ImplementCRPy) +
+                        HeadingRate = vehHeadingRate * (-TractorCRPy / ImplementCRPy) +
                         speed / ImplementCRPy * (float)Math.Sin(diffImlmHeading);
 
                         break;
