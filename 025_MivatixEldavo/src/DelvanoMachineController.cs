@@ -29,8 +29,10 @@ namespace Mivatix.Eldavo
 
         public override void Parse(IbsMessage message)
         {
-            // There is no PDU format check, so any frame whose first byte is 0x00 is read as
-            // machine status. A frame with no data throws.
+            // Only proprietary frames with enough data are read as machine messages.
+            if (message.ParameterGroupNumber.PDU_Format != 0xEF || message.Data == null || message.Data.Length < 2)
+                return;
+
             var messageType = message.Data[0];
 
             switch (messageType)
