@@ -623,6 +623,8 @@ namespace Mivatix.Eldavo
 
         // buffer for received input event status
         private byte prevUndefinedEventStatus = 0;
+        // last undefined-event status per port (bits 4-6) and pin (bits 0-3)
+        private readonly byte[] prevUndefinedPinStatus = new byte[128];
         /// <summary>
         /// Last status per event identifier, so a handler fires only on a change and not on every
         /// repeated report.
@@ -710,8 +712,10 @@ namespace Mivatix.Eldavo
                 // Undefined events pass the pin number and false for isExtEvent; the defined
                 // events below pass the event identifier and true, so handlers must tell the two
                 // apart by that flag.
-                if (prevUndefinedEventStatus != msgInputPin.PinStatus)
+                int pinIndex = ((msgInputPin.PortNumber & 7) << 4) | (msgInputPin.PinNumber & 15);
+                if (prevUndefinedPinStatus[pinIndex] != msgInputPin.PinStatus)
                 {
+                    prevUndefinedPinStatus[pinIndex] = msgInputPin.PinStatus;
                     prevUndefinedEventStatus = msgInputPin.PinStatus;
                     if (DinStatusChanged != null)
                     {
