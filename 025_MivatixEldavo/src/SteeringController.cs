@@ -274,7 +274,7 @@ namespace Mivatix.Eldavo
             {
                 msgFendtVarioGuide = new FendtValveControl();
                 msgFendtWheelStatus = new FendtWheelStatus();
-                msgFendtValveStatus = new FendtValveStatus();
+                msgFendtValveStatus = new FendtValveStatus() { HydraulicsStatus = -1 };
                 msgFendtGuidanceStatus = new FendtAutoGuideStatus();
             }
             if (HardwareType == IbsStuHardwareType.ChallengerMtBseries)
@@ -1668,7 +1668,7 @@ namespace Mivatix.Eldavo
                 DetectionSensor.RawValue = (byte)((message.Data[2] >> 4) & 0x03);
                 // Short frames without the relative position leave RelativeSensorPosition at its
                 // previous value.
-                if (message.Data.Length < 4)
+                if (message.Data.Length < 5)
                     return;
                 var relative = (short) ((message.Data[3] | ((message.Data[4] & 0x0F) << 8)) & 0xFFF);
                 // Raw 2048 is the centre: raw 2148 gives 0.05*100 = 5.0.
