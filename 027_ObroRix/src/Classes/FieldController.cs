@@ -1541,12 +1541,11 @@ namespace ObroRix.Classes
                 if (InHeadlandDetection.InsideZone)
                     offset = -appController.OrSettings.ActiveMachine.Raster.SecondaryHeadlandOffset;
                 // The activation point is pushed one unit further out in the offset's direction.
-                // Example: an offset of 2 becomes 3, and -2 becomes -1 once inside, since the sign
-                // is taken first.
-                InHeadlandDetection.Front.ActivationPoint.Offset = System.Math.Sign(offset) * (offset + 1);
+                // Example: an offset of 2 becomes 3, and -2 becomes -3.
+                InHeadlandDetection.Front.ActivationPoint.Offset = System.Math.Sign(offset) * (System.Math.Abs(offset) + 1);
                 if (InHeadlandDetection.InsideZone)
                     offset = -appController.OrSettings.ActiveMachine.Raster.SecondaryHeadlandOffset;
-                InHeadlandDetection.Rear.ActivationPoint.Offset = System.Math.Sign(offset) * (offset + 1);
+                InHeadlandDetection.Rear.ActivationPoint.Offset = System.Math.Sign(offset) * (System.Math.Abs(offset) + 1);
                 // Raster detection uses one point for both activation and deactivation.
                 InHeadlandDetection.Front.DeactivationPoint.Offset = InHeadlandDetection.Front.ActivationPoint.Offset;
                 InHeadlandDetection.Rear.DeactivationPoint.Offset = InHeadlandDetection.Rear.ActivationPoint.Offset;
