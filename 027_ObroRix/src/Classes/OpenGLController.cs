@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.InteropServices;
 using OpenTK;
 using OpenTK.Graphics;
 using OpenTK.Graphics.OpenGL;
@@ -1266,10 +1267,9 @@ namespace ObroRix.Classes
 					if ((newIndex != -1) && (newIndex != _activeSprayerSwathIndex))
 					{
 						SprayerSwathList[newIndex].IsActive = true;
-						// Passes a stored list index where a swath number is expected, so the old
-						// entry is found only when the two match.
-						int oldSwathIndex = GetSprayerSwathIndex(_activeSprayerSwathIndex);
-						if (oldSwathIndex != -1) SprayerSwathList[oldSwathIndex].IsActive = false;
+						// The stored value is already a list index, so it is used directly.
+						int oldSwathIndex = _activeSprayerSwathIndex;
+						if (oldSwathIndex >= 0 && oldSwathIndex < SprayerSwathList.Count) SprayerSwathList[oldSwathIndex].IsActive = false;
 						_activeSprayerSwathIndex = newIndex;
 					}
 					// This runs whenever the index changed, including the first switch from -1. In
@@ -2694,24 +2694,29 @@ namespace ObroRix.Classes
             GL.Translate((int)x, (int)y, 0);
 			GL.EnableClientState(ArrayCap.VertexArray);
             int count;
+            GCHandle pin;
 			// Any size other than 40 or 100 falls back to the 50 grid.
 			switch (size)
 			{
 				case GRIDSIZE_40:
                     count = gridSize40.Length;
-					GL.VertexPointer(2, VertexPointerType.Float, 0, gridSize40);
+					pin = GCHandle.Alloc(gridSize40, GCHandleType.Pinned);
+					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
 					break;
 				case GRIDSIZE_100:
                     count = gridSize100.Length;
-					GL.VertexPointer(2, VertexPointerType.Float, 0, gridSize100);
+					pin = GCHandle.Alloc(gridSize100, GCHandleType.Pinned);
+					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
 					break;
 				default:
                     count = gridSize50.Length;
-					GL.VertexPointer(2, VertexPointerType.Float, 0, gridSize50);
+					pin = GCHandle.Alloc(gridSize50, GCHandleType.Pinned);
+					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
 					break;
 			}
             // count is the number of points, which is twice the number of segments drawn.
             GL.DrawArrays(PrimitiveType.Lines, 0, count);
+            pin.Free();
 			GL.DisableClientState(ArrayCap.VertexArray);
             GL.PopMatrix();
 		}
