@@ -63,6 +63,7 @@ namespace ObroRix.Classes
 
             this.periodicSafeWorker = new BackgroundWorker();
             this.periodicSafeWorker.DoWork += new DoWorkEventHandler(periodicSafeWorker_DoWork);
+            this.periodicSafeWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(periodicSafeWorker_RunWorkerCompleted);
             this.prevPeriodicSafe = DateTime.Now;
         }
 
@@ -733,6 +734,16 @@ namespace ObroRix.Classes
             appController.OrOpenGL.Hourglass = true;
             PeriodicSave();
             appController.OrOpenGL.Hourglass = false;
+        }
+
+        private void periodicSafeWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null) return;
+            // The hourglass is cleared and the next status change may save again at once.
+            appController.OrOpenGL.Hourglass = false;
+            this.prevPeriodicSafe = DateTime.MinValue;
+            appController.OrDebug.Write("Periodic save failed");
+            appController.OrDebug.Write(e.Error.Message);
         }
 
         private static void updatePartFieldProperty(XmlDocument doc, PartFieldProperty property)
