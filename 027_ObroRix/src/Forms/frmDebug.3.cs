@@ -685,10 +685,10 @@ namespace ObroRix.Forms
         {
             // The combo item order must match the LookAheadType values. Setting SelectedIndex
             // raises cmbLookAheadTypeMain_SelectedIndexChanged, which sets the offset spinner
-            // before the next line assigns Bias to it.
+            // before the next line assigns the value that matches the type to it.
             cmbLookAheadTypeMain.SelectedIndex = (int)_controller.OrSettings.ActiveMachine.Steer.lookaheadCfg.Type;
 
-            numLookAheadOffset.Value = (decimal)_controller.OrSettings.ActiveMachine.Steer.lookaheadCfg.Bias;
+            numLookAheadOffset.Value = (decimal)(_controller.OrSettings.ActiveMachine.Steer.lookaheadCfg.Type == LookAheadType.Fixed ? _controller.OrSettings.ActiveMachine.Steer.lookaheadCfg.Distance : _controller.OrSettings.ActiveMachine.Steer.lookaheadCfg.Bias);
             numLookAheadGain.Value = (decimal)_controller.OrSettings.ActiveMachine.Steer.lookaheadCfg.Gain;
             numLookAheadMax.Value = (decimal)_controller.OrSettings.ActiveMachine.Steer.lookaheadCfg.Max;
 
