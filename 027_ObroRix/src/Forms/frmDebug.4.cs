@@ -165,6 +165,8 @@ namespace ObroRix.Forms
 
                 cPid.Settings.PID2.SetDefaults();
             }
+
+            initTab_PID2();
         }
 
         /// <summary>
