@@ -29,7 +29,7 @@ namespace ObroRix
       // Append mode keeps entries from earlier runs; the file stays open for the whole process so
       // both exception handlers can write to it.
       string log = Path.Combine(MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolders.DiagnosticFolder), "error.log");
-      FileStream stream = new FileStream(log, FileMode.Append, FileAccess.Write);
+      FileStream stream = new FileStream(log, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
       errorLog = new StreamWriter(stream);
 
       // Handlers are attached before argument parsing so failures during start-up are also logged.
