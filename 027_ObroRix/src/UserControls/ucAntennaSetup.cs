@@ -567,9 +567,10 @@ namespace ObroRix.UserControls {
 			btnRemoveTractor.BackColor = visible ? Color.FromName("Maroon") : Color.FromName("DimGray");
 
 			if (initCombos){return;}
-			if (appController.OrVehicles.UseTractorFromDevices) {
-				// No null check here, unlike the implement handlers; the combo is expected to
-				// always hold the placeholder.
+			if (cmbTractors.SelectedItem == null) {
+				// As in the implement handlers, a null selection falls back to the placeholder.
+				cmbTractors.SelectedIndex = 0;
+			} else if (appController.OrVehicles.UseTractorFromDevices) {
 				appController.OrVehicles.myTractor.Settings = (DeviceSettings) cmbTractors.SelectedItem;
 				appController.OrSettings.ActiveMachine.AttachedDevices.TractorId = appController.OrVehicles.myTractor.Settings.ID;
 			}
