@@ -324,9 +324,13 @@ namespace ObroRix.UserControls
 		{
 			// The bitmap takes the picture box size at the time of the update, and Paint draws it
 			// at the origin.
+			Bitmap oldBitmap = bmpCoverageMap;
 			bmpCoverageMap = new Bitmap(pctMapContent.Width, pctMapContent.Height);
-			Graphics g = Graphics.FromImage(bmpCoverageMap);
-			coverageMap.Draw(g);
+			if (oldBitmap != null) oldBitmap.Dispose();
+			using (Graphics g = Graphics.FromImage(bmpCoverageMap))
+			{
+				coverageMap.Draw(g);
+			}
 		}
 
 		#endregion
