@@ -751,6 +751,11 @@ namespace ObroRix.UserControls
                 fSync.ShowDialog(this);
             }
             pnlTab3_Init();
+            if (e.Error != null)
+            {
+                appController.OrDebug.Write(e.Error.Message, EntryType.Failure, EntryId.Exception);
+                appController.ShowMessageBox("lblErrorMessage", e.Error.Message, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            }
             if (insufficientSpace)
             {
                 appController.ShowMessageBox("msgInsufficientStorageSpace", "msgFreeSpaceOnUsbDrive", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
