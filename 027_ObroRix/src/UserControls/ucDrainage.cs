@@ -243,6 +243,8 @@ namespace ObroRix.UserControls
                 lblRefHeightRaw.Text = string.Format("{0:F2} m", appController.OrDrainage.ReferenceHeight);
                 // Save is only enabled once a plane exists. initTabPage2 follows the same rule.
                 txtRefHeightOffset.Text = string.Format("{0:F2} m", appController.OrDrainage.UserOffset);
+                txtSlope1.Text = Convert.ToInt32(appController.OrDrainage.Slope * 100).ToString();
+                lblSlope.Text = string.Format("{0:F2} %", appController.OrDrainage.Slope);
                 btnSaveSettings.Enabled = true;
             }
         }
@@ -286,6 +288,11 @@ namespace ObroRix.UserControls
         private void btnSaveSettings_Click(object sender, EventArgs e)
         {
             var fin = appController.OrFields.ActiveField.FilePath;
+            if (string.IsNullOrEmpty(fin))
+            {
+                appController.ShowMessageBox("msgNoFieldLoaded", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             var drainNode = appController.OrDrainage.Save();
             var doc = new XmlDocument();
             doc.Load(fin);
