@@ -24,8 +24,8 @@ namespace ObroRix.UserControls
         private bool flgEnableBaseInfo = false;
         private bool flgEnableChannelInfo = false;
         /// <summary>
-        /// Static, so the value set by one instance is shared by every later instance of this
-        /// control.
+        /// Static, shared by every instance of this control; each new instance sets it from its
+        /// own target.
         /// </summary>
         private static byte coordType;
 
@@ -35,8 +35,8 @@ namespace ObroRix.UserControls
             this.appController = controller;
             this.userCrs = new Mivatix.Crs.CoordinateConverter();
             this.userCrs.Target = this.appController.OrSettings.ActiveSystem.Gps.Crs;
-            // Only ever set to 1 here. Nothing in this class resets it to 0.
-            if (this.userCrs.Target == CoordinateType.INTERNAL) { coordType = (byte)1; }
+            // Set on every construction: 1 for an INTERNAL target, otherwise 0.
+            coordType = (this.userCrs.Target == CoordinateType.INTERNAL) ? (byte)1 : (byte)0;
             this.Visible = false;
             // asx is only assigned for AsteRx-type receivers. All asx uses depend on that same
             // check.
