@@ -633,6 +633,13 @@ namespace ObroRix.UserControls
 
         void loadFieldsWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                appController.OrDebug.Write("Failed to load fields: " + e.Error.Message, EntryType.Error, EntryId.Ignore);
+                appController.OrOpenGL.Hourglass = false;
+                return;
+            }
+
             populateFieldList();
             // The flag is set only after the list has been filled. Paints that arrive during
             // loading just log that the worker is busy.
@@ -912,6 +919,7 @@ namespace ObroRix.UserControls
                     while (!isUniqueOperationID(newId, doc))
                     {
                         newId++;
+                        r.Attributes[0].InnerText = newId.ToString();
                     }
 
                     if (orginalId != newId)
