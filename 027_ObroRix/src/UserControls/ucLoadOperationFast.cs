@@ -233,13 +233,13 @@ namespace ObroRix.UserControls
                     string message = String.Format( Controller.GetResourceString( "msgTooFarAway" ), 950.0f );
 
                     appController.ShowMessageBox( message, null, MessageBoxButtons.OK, MessageBoxIcon.Warning );
-                    // On rejection the job, line and headlands are all cleared and the method
-                    // returns early, leaving OrOpenGL disabled because the re-enable at the end is
-                    // skipped.
+                    // On rejection the job, line and headlands are all cleared, OrOpenGL is
+                    // enabled again and the method returns early.
                     appController.OrFields.ActiveOperation.Clear();
                     appController.OrFields.ReferenceLine = null;
                     appController.OrFields.ClearHeadlands();
 
+                    appController.OrOpenGL.Enabled = true;
                     return;
                 }
             }
