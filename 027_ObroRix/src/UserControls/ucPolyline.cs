@@ -534,6 +534,14 @@ namespace ObroRix.UserControls
             if (!(appController.CheckField()))
                 return;
 
+            // The highlight is taken out before new polylines are appended, and the second tab
+            // adds it again when it reloads the lines.
+            if (flgRemoveHighLightedLine)
+            {
+                appController.OrOpenGL.PolylineList.RemoveAt(appController.OrOpenGL.PolylineList.Count - 1);
+                flgRemoveHighLightedLine = false;
+            }
+
             int counter = 0;
             short discarededLines = 0;
 
@@ -649,6 +657,7 @@ namespace ObroRix.UserControls
                     return;
 
                 appController.OrFields.ActiveField.RemoveAdditionalLine(fieldLines[selectedLine].ID);
+                numAdditionalRefLines--;
 
                 // Deleting the last remaining line removes both its polyline and the highlight,
                 // and disables the browse buttons.
