@@ -200,11 +200,18 @@ namespace ObroRix.UserControls {
 		/// <summary>
 		/// Steps through the field's reference lines cyclically, starting just after the last one
 		/// used, so each press picks the next suitable border. The loop ends after one full turn
-		/// back to the starting index. With no reference lines the modulo divides by zero.
+		/// back to the starting index. With no reference lines the grid values are reset.
 		/// </summary>
 		private void getSkewAndOffsetFromFieldBorder() {
-			int skewRef = this.skewRefIndex;
 			int numberOfRefLines = appController.OrFields.ActiveField.ReferenceLines.Count;
+			if (numberOfRefLines == 0) {
+				this.skewRefIndex = 0;
+				appController.OrRaster.OffsetY = 0;
+				appController.OrRaster.SkewAngle = 0;
+				return;
+			}
+			this.skewRefIndex = this.skewRefIndex % numberOfRefLines;
+			int skewRef = this.skewRefIndex;
 			do {
 				skewRef++;
 				skewRef = skewRef % numberOfRefLines;
