@@ -648,6 +648,7 @@ namespace ObroRix.UserControls
                     btnConnect.BackColor = Color.FromName("Maroon");
                     btnConnect.Image = Controller.GetResourceBitmap("0031.png");
                 }
+                setSize();
                 generateVraBitmap();
                 pnlConfig.Visible = false;
                 pnlVRA.Visible = true;
