@@ -198,7 +198,8 @@ namespace ObroRix.UserControls {
                 }
             }
             // efficiency
-            data = (float)(100d * this.appController.OrWorkRecorder[index].TotalActiveTime.TotalSeconds / this.appController.OrWorkRecorder[index].TotalTime.TotalSeconds);
+            data = this.appController.OrWorkRecorder[index].TotalTime.TotalSeconds > 0 ?
+                (float)(100d * this.appController.OrWorkRecorder[index].TotalActiveTime.TotalSeconds / this.appController.OrWorkRecorder[index].TotalTime.TotalSeconds) : 0f;
             this.lblEfficiency.Text = this.appController.DisplayNumericValue(data, "%", 1);
             // The timer ticks every 500 ms, so the flag flips twice a second. The pause icon is on
             // for one tick and off for the next, and only while the recorder is paused.
