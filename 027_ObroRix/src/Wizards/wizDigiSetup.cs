@@ -172,7 +172,7 @@ namespace ObroRix.Wizards
         {
             txtSim1Password.BackColor = Color.FromName("PaleGreen");
             txtSim1Password.ForeColor = Color.FromName("DarkGreen");
-            txtSim1Password.Text = appController.ShowAlphaNumericKeyboard(txtSim1Password.Text, 25, "Password").ToLower();
+            txtSim1Password.Text = appController.ShowAlphaNumericKeyboard(txtSim1Password.Text, 25, "Password");
             txtSim1Password.BackColor = Color.FromName("White");
             txtSim1Password.ForeColor = Color.FromName("Black");
         }
@@ -222,7 +222,7 @@ namespace ObroRix.Wizards
         {
             txtSim2Password.BackColor = Color.FromName("PaleGreen");
             txtSim2Password.ForeColor = Color.FromName("DarkGreen");
-            txtSim2Password.Text = appController.ShowAlphaNumericKeyboard(txtSim2Password.Text, 25, "Password").ToLower();
+            txtSim2Password.Text = appController.ShowAlphaNumericKeyboard(txtSim2Password.Text, 25, "Password");
             txtSim2Password.BackColor = Color.FromName("White");
             txtSim2Password.ForeColor = Color.FromName("Black");
         }
