@@ -258,11 +258,16 @@ namespace ObroRix.Configurator.Classes
                 DeviceStatusChanged(sender, e);
         }
         /// <summary>
-        /// The section controller is not disconnected or cleared here, so it outlives Terminate and
-        /// keeps its old bus reference.
+        /// The section controller is disconnected and cleared here too, so it is created again on
+        /// the new bus after Terminate.
         /// </summary>
         private void DisconnectControllers()
         {
+            if (mySCU != null)
+            {
+                mySCU.DisConnect();
+                mySCU = null;
+            }
             if (myTNC != null)
             {
                 myTNC.DisConnect();
