@@ -46,19 +46,21 @@ namespace ObroRix.Configurator.Classes
 
             // The first element decides the type, so an empty list throws here and other value
             // types mark the legend invalid.
-            if ((Values[0] is float) || (Values[0] is int))
+            if ((Values[0] is float) || (Values[0] is int) || (Values[0] is long))
             {
                 this.min = Convert.ToSingle(Values[0]);
                 this.max = this.min;
+                bool seeded = this.min != dnuv;
                 float val;
 
                 for (int i = 0; i < Values.Count; i++)
                 {
                     val = Convert.ToSingle(Values[i]);
-                    // Cells holding the do-not-use value are left out of min and max, but the
-                    // first element seeds both before this check.
+                    // Cells holding the do-not-use value are left out of min and max, and the
+                    // first usable element seeds both.
                     if (val != dnuv)
                     {
+                        if (!seeded) { this.min = val; this.max = val; seeded = true; }
                         if (val > this.max) this.max = val;
                         if (val < this.min) this.min = val;
                     }
