@@ -212,7 +212,7 @@ namespace ObroRix.Configurator.Components
                 _mPen1 = value;
                 // Replacing a pen clears that channel's history, so the chart restarts from the
                 // right edge.
-                values1.Clear();
+                lock (values1) values1.Clear();
             }
         }
 
@@ -221,7 +221,7 @@ namespace ObroRix.Configurator.Components
             set
             {
                 _mPen2 = value;
-                values2.Clear();
+                lock (values1) values2.Clear();
             }
         }
 
@@ -232,7 +232,7 @@ namespace ObroRix.Configurator.Components
 
         /// <summary>
         /// Runs on its own thread and changes the lists that OnPaint reads on the UI thread,
-        /// without a lock.
+        /// under a lock on values1.
         /// </summary>
         public void MyThreadProc()
         {
@@ -242,6 +242,8 @@ namespace ObroRix.Configurator.Components
                 if (mover >= mGrid - intDivision) mover = 0; else mover += intDivision;
 
                 // At least 2, so the buffer can hold one sample even when Width is 0 or 1.
+                lock (values1)
+                {
                 int intwidth = Math.Max(2, Width);
                 if (values1.Count < intwidth / 2)
                 {
@@ -270,6 +272,7 @@ namespace ObroRix.Configurator.Components
                     }
                     values2[values2.Count - 1] = mValue2;
                 }
+                }
                 Invalidate();
                 // Period of one sample in milliseconds; 1000 by default.
                 System.Threading.Thread.Sleep(RefreshingTime); //Snelheid
@@ -296,6 +299,8 @@ namespace ObroRix.Configurator.Components
                 e.Graphics.DrawLine(Pens.DarkGreen, (i * mGrid - mover), 0, (i * mGrid - mover), Height);
             }
 
+            lock (values1)
+            {
             // redraw line
             for (int i = 1; i <= values1.Count - 1; i++)
             {
@@ -318,6 +323,7 @@ namespace ObroRix.Configurator.Components
                     );
                 }
 
+            }
             ControlPaint.DrawBorder3D(e.Graphics, 0, 0, Width, Height, Border3DStyle.Sunken);
         }
 
@@ -342,6 +348,8 @@ namespace ObroRix.Configurator.Components
         protected override void OnResize(System.EventArgs e)
         {
             base.OnResize(e);
+            lock (values1)
+            {
 
             //values1
             if (values1.Count > Width / intDivision)
@@ -354,6 +362,7 @@ namespace ObroRix.Configurator.Components
             {
                 //Alleen de data bewaren die op het scherm past!
                 values2.RemoveRange(0, (values2.Count - Width / intDivision));
+            }
             }
         }
 
