@@ -806,12 +806,20 @@ namespace ObroRix.Configurator.Forms
         {
             // The rules file is overwritten, not appended. It creates the /dev/aviosys link that
             // the port list offers as COM7.
-            using (StreamWriter sw = new StreamWriter(@"/etc/udev/rules.d/99-sensors.rules", false))
+            try
             {
-                sw.WriteLine("# Create symlinks for external sensors (2017-05-15)");
-                sw.WriteLine();
-                sw.WriteLine(@"ATTRS{idVendor}==""04d8"", ATTRS{idProduct}==""8871"", ATTRS{manufacturer}==""AVIOSYS INC.Taipei TAIWAN"", SYMLINK+=""aviosys""");
-                sw.WriteLine();
+                using (StreamWriter sw = new StreamWriter(@"/etc/udev/rules.d/99-sensors.rules", false))
+                {
+                    sw.WriteLine("# Create symlinks for external sensors (2017-05-15)");
+                    sw.WriteLine();
+                    sw.WriteLine(@"ATTRS{idVendor}==""04d8"", ATTRS{idProduct}==""8871"", ATTRS{manufacturer}==""AVIOSYS INC.Taipei TAIWAN"", SYMLINK+=""aviosys""");
+                    sw.WriteLine();
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Controller.GetResourceString("lblErrorMessage"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                return;
             }
 
             MessageBox.Show(this, Controller.GetResourceString("lblDone"), Controller.GetResourceString("lblInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
