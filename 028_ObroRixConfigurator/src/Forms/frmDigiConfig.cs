@@ -66,6 +66,10 @@ namespace ObroRix.Configurator.Forms
             myGeoConnectModem.WarningReceived   += onWarningReceived;
             myGeoConnectModem.ConnectionChanged += onConnectionChanged;
 
+            // Fill the provider lists for the countries already selected during combo setup.
+            cmbSim1CountryCode_SelectedIndexChanged(null, null);
+            cmbSim2CountryCode_SelectedIndexChanged(null, null);
+
             // The settings tabs stay locked until onConnectionChanged reports a connection.
             tpSimSettings.Enabled  = false;
             tpSimSelection.Enabled = false;
@@ -516,6 +520,11 @@ namespace ObroRix.Configurator.Forms
                 // staying user-defined.
                 cmbSim1NetworkProvider.Text = "KPN";
                 chkSim1UserDefinedProvider.Checked = true;
+
+                // Restore the user-defined values after the combo handlers have run.
+                txtSim1APN.Text      = sim1.APN;
+                txtSim1Login.Text    = sim1.Login;
+                txtSim1Password.Text = sim1orSetting.Password;
             }
 
             #endregion //Sim 1 settings
