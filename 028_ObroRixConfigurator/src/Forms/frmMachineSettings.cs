@@ -149,13 +149,13 @@ namespace ObroRix.Configurator.Forms
             if (tpPloeg.Visible)
             {
                 ucPlough1.Location = new System.Drawing.Point(0, 0);
-                ucPlough1.Size = tpPloeg.Size;
+                ucPlough1.Size = new System.Drawing.Size(tpPloeg.Width, ucPlough1.Height);
 
-                // Both plough controls are sized to the whole page. One follows the Main guidance
-                // type and the other the Aux type, so both can be visible at once, on top of each
-                // other.
-                ucOnlandPlough1.Location = new System.Drawing.Point(0, 0);
-                ucOnlandPlough1.Size = tpPloeg.Size;
+                // Both plough controls are stretched to the page width and stacked. One follows the
+                // Main guidance type and the other the Aux type, so both can be visible at once,
+                // one below the other.
+                ucOnlandPlough1.Location = new System.Drawing.Point(0, ucPlough1.Bottom);
+                ucOnlandPlough1.Size = new System.Drawing.Size(tpPloeg.Width, ucOnlandPlough1.Height);
                 
                 // ucPlough1 is shown only for a Main type of tePlough.
                 ucPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough || appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough);
