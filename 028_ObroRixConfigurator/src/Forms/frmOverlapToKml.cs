@@ -166,9 +166,9 @@ namespace ObroRix.Configurator.Forms
 		#region XML Element creation
 		private XmlNode createStyleElement(XmlDocument document)
 		{
-			// Transparency is a percentage, and alpha is 100 minus it, so alpha only ranges from 0
-			// to 100 and never reaches 255 (fully opaque).
-			byte alpha = (byte)(100 - this.numTransparency.Value);
+			// Transparency is a percentage, and alpha scales its complement onto 0 to 255, so 0%
+			// gives 255 (fully opaque).
+			byte alpha = (byte)(255 * (100 - this.numTransparency.Value) / 100);
 			byte red = this.pctColor.BackColor.R;
 			byte blue = this.pctColor.BackColor.B;
 			byte green = this.pctColor.BackColor.G;
@@ -177,7 +177,7 @@ namespace ObroRix.Configurator.Forms
 			XmlElement lineStyleEl = document.CreateElement("LineStyle");
 			XmlElement styleChild = document.CreateElement("color");
 			// Google Earth reads colour as aabbggrr, so blue comes before red here. Example:
-			// yellow at 5% transparency gives alpha 95, written as "5f00ffff".
+			// yellow at 5% transparency gives alpha 242, written as "f200ffff".
 			styleChild.InnerText = string.Format("{0:x2}{1:x2}{2:x2}{3:x2}", alpha, blue, green, red);
 			lineStyleEl.AppendChild(styleChild);
 			styleChild = document.CreateElement("width");
