@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Windows.Forms;
@@ -111,6 +112,11 @@ namespace ObroRix.Configurator.Forms
                 // Closing the window while logging stops the log first, so the file is closed and
                 // flushed.
                 btnLogging_Click(null, null);
+            }
+            if (this.controller.orSatel.IsOpen)
+            {
+                this.tmrRequest.Enabled = false;
+                this.controller.orSatel.Disconnect();
             }
         }
 
@@ -278,7 +284,7 @@ namespace ObroRix.Configurator.Forms
             // The index maps to 438 MHz plus 12.5 kHz steps, the same formula that fills the list,
             // but sent with five decimals. For example, index 8 gives "438.10000" and index 240
             // gives "441.00000".
-            this.controller.orSatel.Frequency = $@"{438 + (this.cmbFrequency.SelectedIndex * 0.0125):F5}";
+            this.controller.orSatel.Frequency = (438 + (this.cmbFrequency.SelectedIndex * 0.0125)).ToString("F5", CultureInfo.InvariantCulture);
         }
 
         private void cmdSaveSettings_Click(object sender, EventArgs e)
