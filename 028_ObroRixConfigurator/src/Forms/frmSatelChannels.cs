@@ -121,12 +121,12 @@ namespace ObroRix.Configurator.Forms
              * - The channel spacing is 12.5 kHz
              */
             int steps = (int)Math.Round((frequency - 403f) / 0.0125f, 0);
-            // Only exact grid values pass. The input is rounded to the nearest step and rebuilt in
-            // float arithmetic, and the rebuilt value must equal the input exactly. For example,
+            // Only grid values pass. The input is rounded to the nearest step and rebuilt in
+            // float arithmetic, and the rebuilt value must match the input to four decimals. For example,
             // 403.0125 gives steps = 1.
             float realFrequency = 403f + steps * 0.0125f;
 
-            if (frequency != realFrequency) // Must be multiple steps of the channel spacing..
+            if (frequency.ToString("F4", CultureInfo.InvariantCulture) != realFrequency.ToString("F4", CultureInfo.InvariantCulture)) // Must be multiple steps of the channel spacing..
                 return false;
             // Steps must stay within 0..5600, which is 403.0000 to 473.0000 MHz (5600 × 0.0125 =
             // 70).
