@@ -185,6 +185,12 @@ namespace ObroRix.Configurator.Forms
 			InitializeComponent();
 
             this.isRasterMap = false;
+            // Nothing can be reversed or converted until a file has been opened.
+            this.gpbPolygon.Enabled = false;
+            this.btnConvertPointMToPoint.Enabled = false;
+            this.btnConvertPointMToPointZ.Enabled = false;
+            this.btnConvertPolygonZ.Enabled = false;
+            this.btnConvertPolylineZ.Enabled = false;
             // -1 means there is no cached polygon hit yet. The in-polygon searches then start at
             // index 0.
             this.storedPolygonIndex = -1;
@@ -232,6 +238,7 @@ namespace ObroRix.Configurator.Forms
                 // file's shapes.
                 RecordValues = null;
                 lblValue.Text = "Value = 0";
+                this.storedPolygonIndex = -1;
 
                 // Process
                 Process();
@@ -257,7 +264,13 @@ namespace ObroRix.Configurator.Forms
             {
                 // The reversal is made in memory and saved under a "_rev" suffix. The source file
                 // is left as it is.
-                Array.Reverse(shp.Polygons[0].Points);
+                Polygon p0 = shp.Polygons[0];
+                for (int k = 0; k < p0.NumParts; k++)
+                {
+                    int start = p0.Parts[k];
+                    int end = (k == p0.NumParts - 1) ? p0.NumPoints : p0.Parts[k + 1];
+                    Array.Reverse(p0.Points, start, end - start);
+                }
 
                 // Save
                 FileInfo info = new FileInfo(shpFile);
@@ -439,8 +452,8 @@ namespace ObroRix.Configurator.Forms
             }
 
             // Each conversion button is enabled only for the header type it reads from.
-            btnConvertPointMToPoint.Enabled = (shp.FileHeader.Type == ShapeType.PointM);
-            btnConvertPointMToPointZ.Enabled = (shp.FileHeader.Type == ShapeType.PointM);
+            btnConvertPointMToPoint.Enabled = (shp.FileHeader.Type == ShapeType.PointM) && (this.dbf != null);
+            btnConvertPointMToPointZ.Enabled = (shp.FileHeader.Type == ShapeType.PointM) && (this.dbf != null);
             btnConvertPolygonZ.Enabled = (shp.FileHeader.Type == ShapeType.PolygonZ);
             btnConvertPolylineZ.Enabled = (shp.FileHeader.Type == ShapeType.PolylineZ);
         }
@@ -583,6 +596,7 @@ namespace ObroRix.Configurator.Forms
              */
 
             // Set Polygon
+            this.shp.Polygons.Clear();
             foreach (PolygonZ z in shp.PolygonZs)
             {
                 Polygon p = new Polygon();
@@ -623,6 +637,7 @@ namespace ObroRix.Configurator.Forms
              */
 
             // Set Polygon
+            this.shp.Polylines.Clear();
             foreach (PolylineZ z in shp.PolylineZs)
             {
                 Polyline p = new Polyline();
