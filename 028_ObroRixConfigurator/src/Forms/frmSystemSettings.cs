@@ -349,6 +349,9 @@ namespace ObroRix.Configurator.Forms
 
             // GPS settings
             cmbGPS.SelectedValue = appController.orSettings.ActiveSystem.Gps.Type;
+            // The handler is called directly so the port lists and control states are set up even
+            // when selecting the stored receiver did not change the index.
+            cmbGPS_SelectedIndexChanged(this.cmbGPS, EventArgs.Empty);
             cmbPvtUpdateRate.Text = appController.orSettings.ActiveSystem.Gps.PvtUpdateRate.ToString();
             numBaselineWarning.Value = appController.orSettings.ActiveSystem.Gps.BaselineWarning;
             numMaxDiffAge.Value = appController.orSettings.ActiveSystem.Gps.MaxDiffAge;
