@@ -171,6 +171,8 @@ namespace ObroRix.Configurator.Forms
         /// </summary>
         void createFolderStructure_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (stepFailed(e))
+                return;
             pctStep1.Image = Properties.Resources.check;
             var bw = new BackgroundWorker();
 
@@ -261,13 +263,15 @@ namespace ObroRix.Configurator.Forms
                 File.Copy(folder, target, true);
 
             folder = "C:\\ObroRix\\grader.xml";
-            target = targetRoot + "MIVATIX\\Data\\workdata.xml";
+            target = targetRoot + "MIVATIX\\Data\\grader.xml";
             if (File.Exists(folder))
                 File.Copy(folder, target, true);
         }
 
         void copyDataFiles_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (stepFailed(e))
+                return;
             pctStep2.Image = Properties.Resources.check;
             var bw = new BackgroundWorker();
 
@@ -314,6 +318,8 @@ namespace ObroRix.Configurator.Forms
 
         void copySettingsFiles_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (stepFailed(e))
+                return;
             pctStep3.Image = Properties.Resources.check;
             var bw = new BackgroundWorker();
 
@@ -344,14 +350,17 @@ namespace ObroRix.Configurator.Forms
                     if (!Directory.Exists(target))
                         Directory.CreateDirectory(target);
 
-                    // This throws if the install folder has no settings.xml, which ends the step.
-                    File.Copy(f, target + "\\settings.xml", true);
+                    // An install folder without settings.xml is skipped.
+                    if (File.Exists(f))
+                        File.Copy(f, target + "\\settings.xml", true);
                 }
             }
         }
 
         void copyMachineSettings_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (stepFailed(e))
+                return;
             pctStep4.Image = Properties.Resources.check;
             var bw = new BackgroundWorker();
 
@@ -427,6 +436,8 @@ namespace ObroRix.Configurator.Forms
 
         void moveDiagnosticFiles_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (stepFailed(e))
+                return;
             pctStep5.Image = Properties.Resources.check;
             var bw = new BackgroundWorker();
 
@@ -498,6 +509,8 @@ namespace ObroRix.Configurator.Forms
 
         void cleanUp_Completed(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (stepFailed(e))
+                return;
             pctStep6.Image = Properties.Resources.check;
             done = true;
             btnUpgrade.Text = "DONE";
@@ -507,6 +520,18 @@ namespace ObroRix.Configurator.Forms
             progressBar1.Value = progressBar1.Maximum;
             progressBar1.MarqueeAnimationSpeed = 0;
             MessageBox.Show(Controller.GetResourceString("msgRestartApplication"), Controller.GetResourceString("lblInformation"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private bool stepFailed(RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error == null)
+                return false;
+            progressBar1.Style = ProgressBarStyle.Continuous;
+            progressBar1.MarqueeAnimationSpeed = 0;
+            btnCancel.Enabled = true;
+            btnUpgrade.Enabled = true;
+            MessageBox.Show(e.Error.Message, Controller.GetResourceString("lblErrorMessage"), MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return true;
         }
 
         static string[] getObroRixFolders()
