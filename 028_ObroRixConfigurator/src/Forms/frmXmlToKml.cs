@@ -62,22 +62,24 @@ namespace ObroRix.Configurator.Forms
                 MessageBox.Show("Geef eerst aan waar het AB.xml bestand staat.", "Informatie", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
+            if (backgroundWorker1.IsBusy)
+            {
+                MessageBox.Show("Er loopt al een conversie.", "Waarschuwing", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             // Only the folder is kept; every input and output path is built from it plus a fixed
             // name.
             abPath = Path.GetDirectoryName(txtAbXmlPath.Text);
-
-            refLines = new List<RefLineInfo>();
-            // Parsing runs on the UI thread and outside the try, so a malformed ab.xml throws here
-            // rather than showing the warning box.
-            loadStraightLines(refLines);
             
             try
             {
+                refLines = new List<RefLineInfo>();
+                // Parsing runs on the UI thread inside the try, so a malformed ab.xml shows the
+                // warning box.
+                loadStraightLines(refLines);
                 if (chkIncludeOperations.Checked)
                 {
                     ConversionMethod = 2;
-                    // RunWorkerAsync throws InvalidOperationException while a previous run is
-                    // busy; the catch turns a second click into a warning.
                     backgroundWorker1.RunWorkerAsync();
                 }
                 else
@@ -99,8 +101,12 @@ namespace ObroRix.Configurator.Forms
 
         void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Also runs when DoWork threw; e.Error is not checked, so the counts may be partial or
-            // from an earlier run.
+            // Also runs when DoWork threw; the error is then shown instead of the counts.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message, "Waarschuwing", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             var message = string.Format("{0} AB-lijnen en {1} bewerkingen geconverteerd.", fieldCount, operationCount);
             MessageBox.Show(message, "Informatie", MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
