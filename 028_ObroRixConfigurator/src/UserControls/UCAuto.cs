@@ -396,8 +396,8 @@ namespace ObroRix.Configurator.UserControls
 			lblAI_WielRate.Text = string.Format("{0:F2} V/sec", Math.Abs(valueChange));
 			lblAI_WielRate2.Text = string.Format("{0:F2} V/sec", Math.Abs(stwr));
 			// Volts times 20 fills the progress bar, whose range is left at the default 0..100.
-			// For example, 5 V -> 100 and 2.5 V -> 50.
-			pgbAI_Wiel.Value = Convert.ToInt32(sensorValue*20);
+			// For example, 5 V -> 100 and 2.5 V -> 50; a reading above 5 V or below 0 V is held at the ends.
+			pgbAI_Wiel.Value = Math.Max(pgbAI_Wiel.Minimum, Math.Min(pgbAI_Wiel.Maximum, Convert.ToInt32(sensorValue*20)));
 
 			var desValue = steering.WheelController.desiredSensorValue;
 			// A positive value means the sensor is below the target voltage.
@@ -707,8 +707,6 @@ namespace ObroRix.Configurator.UserControls
 			this.btnParseUserGain.TabIndex = 6;
 			this.btnParseUserGain.Text = ">>>";
 			this.btnParseUserGain.Click += new System.EventHandler(this.btnParseUserGain_Click);
-			this.btnParseUserGain.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnTestRightMin_MouseDown);
-			this.btnParseUserGain.MouseUp += new System.Windows.Forms.MouseEventHandler(this.TestButton_MouseUp);
 			// 
 			// btnTestRightMin
 			// 
