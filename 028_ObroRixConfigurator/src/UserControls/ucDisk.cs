@@ -367,6 +367,10 @@ namespace ObroRix.Configurator.UserControls {
             numUserGain.Enabled = !chkDigitalSteering.Checked;
             numDealerGain.Enabled = !chkDigitalSteering.Checked;
 
+            if (allowCtrlOutput == false) {
+                return;
+            }
+
             // default
             numValve2LeftMax.Value = 9;
             numValve2LeftMin.Value = 2;
@@ -441,8 +445,9 @@ namespace ObroRix.Configurator.UserControls {
             cTracker1.Value2 = (int)(fSensor * 100);
             lblAI_Disk.Text = string.Format("{0:F2} V", fSensor);
             lblAI_DiskRate.Text = string.Format("{0:F2} V/sec", System.Math.Abs(fSlope));
-            // The bar uses 20 units per volt, so 5 V fills the default 0–100 range.
-            pgbAI_Disk.Value = Convert.ToInt32(fSensor * 20);
+            // The bar uses 20 units per volt, so 5 V fills the default 0–100 range; a reading outside
+            // it is held at the bar's ends.
+            pgbAI_Disk.Value = System.Math.Max(pgbAI_Disk.Minimum, System.Math.Min(pgbAI_Disk.Maximum, Convert.ToInt32(fSensor * 20)));
             desSensor = steering.WheelController.desiredSensorValue;
             lblSensorDiff.Text = string.Format("{0:F3} V", (desSensor - fSensor));
         }
