@@ -164,6 +164,9 @@ namespace ObroRix.Configurator.UserControls
             if (steering.Settings.AnalogOutRange == 0)
                 steering.Settings.AnalogOutRange = 5.0f;
 
+            if (steering.Settings.PWM == 0)
+                steering.Settings.PWM = 100;
+
             // Setting SelectedIndex raises SelectedIndexChanged, which writes the type back and
             // sets which inputs are enabled.
             cmbSteeringType.SelectedIndex = (int)steering.Settings.Type;
