@@ -179,9 +179,10 @@ namespace ObroRix.Configurator.UserControls
 				System.Windows.Forms.MessageBox.Show("An error occured on tab: INS.\r\nLook for details in the status window.", Controller.GetResourceString("lblError"), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
 			}
 			
-			// Reloads the controls from the settings on both paths, so they show what was actually
-			// stored.
-			setLabels();
+			// Reloads the controls from the settings after a successful save, so they show what was
+			// actually stored. On an error the controls keep the user's edits.
+			if (iReturn)
+				setLabels();
 			
 			return iReturn;
 		}
