@@ -132,6 +132,7 @@ namespace ObroRix.Configurator.UserControls
             if (steering.Settings.PulseLength == 0) steering.Settings.PulseLength = 300;
             if (steering.Settings.SampleDistance == 0) steering.Settings.SampleDistance = 0.5f;
             if (steering.Settings.AnalogOutRange == 0) steering.Settings.AnalogOutRange = 5;
+            if (steering.Settings.PWM == 0) steering.Settings.PWM = (int)numPWM.Maximum;
 
             // Setting SelectedIndex raises SelectedIndexChanged, which writes the type back and
             // enables or disables the pulse and analog fields to match.
