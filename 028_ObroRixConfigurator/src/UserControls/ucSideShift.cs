@@ -168,9 +168,9 @@ namespace ObroRix.Configurator.UserControls
 			
 			lblAI_SideShift.Text = String.Format("{0:F2} V", value);
 			// Volts are scaled by 20 so that 5 V fills the bar at 100 (2.5 V gives 50). The bar
-			// keeps its default 0–100 range, so a reading above 5 V or below 0 V makes this
-			// assignment throw.
-			pgbAI_SideShift.Value = Convert.ToInt32( value * 20 );
+			// keeps its default 0–100 range, so a reading above 5 V or below 0 V is held at the
+			// bar's ends.
+			pgbAI_SideShift.Value = Math.Max( pgbAI_SideShift.Minimum, Math.Min( pgbAI_SideShift.Maximum, Convert.ToInt32( value * 20 ) ) );
 		}
 		
 		void chkSS_InvertLR_CheckedChanged(object sender, EventArgs e)
