@@ -146,11 +146,13 @@ namespace Mivatix.Can.Resources.Lawicel
             {
                 rxThread = new Thread(RxThread);
                 rxThread.Name = "Lawicel RxThread";
+                rxThread.IsBackground = true;
                 rxThread.Start();
                 
                 tmrBusLoadUpdate.Start();
 
                 Initialized = true;
+                if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
             }
             else
             {
@@ -166,6 +168,7 @@ namespace Mivatix.Can.Resources.Lawicel
             if (hwHandle != 0)
             {
                 Initialized = false;
+                if (HardwareStatusChanged != null) HardwareStatusChanged(this, EventArgs.Empty);
 
                 if (rxThread != null)
                     rxThread.Abort();
@@ -246,7 +249,8 @@ namespace Mivatix.Can.Resources.Lawicel
                     Frame.Direction = Mivatix.Can.DirectionType.Tx;
 
                     if (BufferingCanFrames)
-                        canFrameBuffer.Add(Frame);
+                        lock (canFrameBuffer)
+                            canFrameBuffer.Add(Frame);
 
                     TxCount++;
                 }
@@ -385,7 +389,8 @@ namespace Mivatix.Can.Resources.Lawicel
 
                             if (BufferingCanFrames)
                             {
-                                canFrameBuffer.Add(canFrame);
+                                lock (canFrameBuffer)
+                                    canFrameBuffer.Add(canFrame);
                             }
 
                             if (CanFrameReceived != null)
@@ -426,7 +431,7 @@ namespace Mivatix.Can.Resources.Lawicel
             // Busload is in hundredths of a percent: the bits counted in the half-second tick,
             // times 10000, divided by Baudrate / 2. At 500000 baud, 25000 bits give 25000 * 10000
             // / 250000 = 1000, that is 10.00 %.
-            Busload = ((receivedBits + transmittedBits) * 10000) / (Baudrate / 2);
+            Busload = (uint)(((ulong)(receivedBits + transmittedBits) * 10000) / (Baudrate / 2));
             receivedBits = 0;
             transmittedBits = 0;
         }
