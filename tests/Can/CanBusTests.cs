@@ -1,5 +1,7 @@
 using System;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 using CanBus;
@@ -32,6 +34,35 @@ public class CanBusTests
         finally
         {
             bus.Stop();
+        }
+    }
+
+    [Fact]
+    public void FrameReceivedInBcmModeKeepsAllItsDataBytes()
+    {
+        // A gateway in BCM mode writes each data byte as its own field; a frame without data comes first.
+        TcpListener gateway = new TcpListener(IPAddress.Loopback, 29536);
+        gateway.Start();
+        try
+        {
+            MivatixSocketCan can = new MivatixSocketCan();
+            can.Initialize(1, 250000, FrameType.EXTENDED);
+            using (TcpClient peer = gateway.AcceptTcpClient())
+            {
+                can.BCMMode = true;
+                CanFrame got = default(CanFrame);
+                ManualResetEvent done = new ManualResetEvent(false);
+                can.CanFrameReceived = f => { got = f; done.Set(); };
+                byte[] frames = Encoding.ASCII.GetBytes("< frame 18EAFF00 1.000000 >< frame 18EAFF00 1.000100 00 EE 00 01 >");
+                peer.GetStream().Write(frames, 0, frames.Length);
+                Assert.True(done.WaitOne(5000));
+                Assert.Equal(new byte[] { 0x00, 0xEE, 0x00, 0x01 }, got.Data);
+                can.Terminate();
+            }
+        }
+        finally
+        {
+            gateway.Stop();
         }
     }
 
