@@ -78,5 +78,49 @@ namespace Tests.Field
                 File.Delete(file);
             }
         }
+
+        // A new field holds only its reference point, so it has no reference lines and no contour.
+        [Fact]
+        public void NewFieldWithoutLinesHasNoContour()
+        {
+            string file = NewFieldFile("East");
+            try
+            {
+                var fo = new FieldObject();
+                fo.Load(file);
+                fo.LoadReferenceLines();
+                Assert.False(fo.HasContour);
+                Assert.Equal(0f, fo.Area);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // The sample field that ships with ObroRix has no operations folder; the first guidance
+        // line saved in it brings its own operation.
+        [Fact]
+        public void GuidanceLineSavedInTheSampleFieldGetsItsOperation()
+        {
+            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FieldTests).Assembly.Location), "../../../../027_ObroRix/settings/MIVATIX/Data/Fields/sample.kml"));
+            string file = Path.Combine(Path.GetTempPath(), "field_" + Guid.NewGuid().ToString("N") + ".kml");
+            File.Copy(sample, file);
+            try
+            {
+                var fo = new FieldObject();
+                fo.Load(file);
+                fo.SaveLine(new[] { G(52.8096, 5.0066), G(52.8114, 5.0066) }, false, 6f, "Jan");
+
+                var op = new OperationInfo();
+                op.Load(file, 1);
+                Assert.True(op.IsGuidanceLine);
+                Assert.Equal(6f, op.MachineWidth);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

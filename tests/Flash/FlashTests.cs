@@ -21,4 +21,24 @@ public class FlashTests
         Assert.Equal(0x1011u, next);
         File.Delete(file);
     }
+
+    // A record-count record (S5) and no end record, as some linkers write: every data byte is kept,
+    // the last partial chunk too.
+    [Fact]
+    public void SrecordFileWithACountRecordAndNoEndRecordKeepsEveryByte()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllLines(file, new[] { "S00600004844521B", "S10F10000102030405060708090A0B0C92", "S5030001FB" });
+        SrecParser parser = new SrecParser(file, 8);
+        Assert.Equal(SrecParser.SrecParserErrorType.NoError, parser.Parse());
+
+        var bytes = new System.Collections.Generic.List<byte>();
+        for (SrecParser.FlashDataStruct chunk; (chunk = parser.GetNextDataStruct()) != null; )
+        {
+            Assert.Equal(0x1000u + (uint)bytes.Count, chunk.FlashAddress);
+            bytes.AddRange(chunk.FlashData);
+        }
+        Assert.Equal(new byte[] { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12 }, bytes);
+        File.Delete(file);
+    }
 }
