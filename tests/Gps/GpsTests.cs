@@ -70,6 +70,40 @@ namespace Tests.Gps
             }
         }
 
+        // A burst of exactly 256 bytes with no line end (e.g. a receiver still sending binary) is kept as
+        // the pending tail, at most its last 255 bytes, instead of throwing out of Update.
+        [Fact]
+        public void NmeaSimulatorKeepsTheTailOfA256ByteBurstWithoutLineEnd()
+        {
+            var socat = PtyPair(70);
+            var gps = new Mivatix.Gps.NmeaSimulator { Port = "/dev/ttyUSB70" };
+            try
+            {
+                gps.Connect();
+                Send(71, new string('A', 256));
+                for (int i = 0; i < 100 && gps.BytesReceived < 256; i++) { Thread.Sleep(20); gps.Update(); }
+
+                Assert.Equal(256, gps.BytesReceived);
+                Assert.Equal(255, gps.BytesInBuffer);
+            }
+            finally
+            {
+                gps.Dispose();
+                Stop(socat);
+            }
+        }
+
+        // PVT.WNc is documented as a week count mod 1024: such a count dates the fix in the current era.
+        [Fact]
+        public void PvtDateOfAWeekCountTakenMod1024LiesInTheCurrentEra()
+        {
+            var epoch = new DateTime(1980, 1, 6);
+            int week = (int)((DateTime.UtcNow - epoch).TotalDays / 7) - 1;
+            var pvt = new PVT { WNc = (short)(week % 1024), TOW = 3600000 };
+
+            Assert.Equal(epoch.AddDays(week * 7).AddHours(1), pvt.UTC);
+        }
+
         // ObroRix arms the watchdog after a connect (Controller.DisableGpsWatchdog = false): once the
         // data stops the receiver raises ConnectionLost, once, and the watchdog is off until armed again.
         [Fact]
@@ -124,6 +158,31 @@ namespace Tests.Gps
             {
                 gps.Dispose();
                 end.Close();
+                Stop(socat);
+            }
+        }
+
+        // ucModemConfig sets a PDL modem's channel and reads it back: when the set reply and the
+        // read-back arrive in one read, the read-back channel is still taken.
+        [Fact]
+        public void PdlModemTakesTheReadBackChannelArrivingWithTheSetReply()
+        {
+            var socat = PtyPair(80);
+            var pdl = new PDLConfig(null);
+            int settings = 0;
+            pdl.SettingsReceived += () => settings++;
+            try
+            {
+                pdl.Connect("/dev/ttyUSB80", 19200);
+                using (var end = new FileStream("/dev/ttyUSB81", FileMode.Open, FileAccess.Write))
+                    end.Write(new byte[] { 1, 131, 0, 124, 1, 132, 5, 118 }, 0, 8); // set channel: accepted; get channel: 5
+
+                Assert.True(SpinWait.SpinUntil(() => settings > 0, 3000));
+                Assert.Equal(5, pdl.Channel);
+            }
+            finally
+            {
+                pdl.Dispose();
                 Stop(socat);
             }
         }
