@@ -45,14 +45,15 @@ namespace Mivatix.Nav
 		
 		/// <summary>
 		/// Offsets are measured at the vehicle position; the carrot position is projected onto the
-		/// contour to give the heading offset. With no swath every output is zeroed.
+		/// contour to give the heading offset. With no swath or a single point every output is
+		/// zeroed.
 		/// </summary>
 		public void Update(Cartesian vehiclePosition, Cartesian predictedVehiclePosition, bool isMain)
         {
         	VehPos = vehiclePosition;
         	CarrotPos = predictedVehiclePosition;
         	
-			if (Swath == null || Swath.Length == 0)
+			if (Swath == null || Swath.Length < 2)
             {
 				OffTrackError = 0;
 				OffTrackError2 = 0;
