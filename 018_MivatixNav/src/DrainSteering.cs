@@ -6,9 +6,9 @@ using Mivatix.Eldavo;
 namespace Mivatix.Nav
 {
     /// <summary>
-    /// Steering adapter for drain work. Unlike DiskCanSteering, Engage, Disengage and Update do not
-    /// check Ready, and UserGain does not check it either, so these members need myINC and its unit
-    /// to be present.
+    /// Steering adapter for drain work. Engage checks Ready, but unlike DiskCanSteering, Disengage
+    /// and Update do not, and UserGain does not check it either, so these members need myINC and its
+    /// unit to be present.
     /// </summary>
     public class DrainSteering : ISteering
     {
@@ -50,7 +50,7 @@ namespace Mivatix.Nav
         /// </summary>
         public void Engage()
         {
-            if (!Engaged && myINC.mySTU.ReadyToSteer)
+            if (!Engaged && Ready && myINC.mySTU.ReadyToSteer)
             {
                 Engaged = true;
                 myINC.mySTU.ImplementSteeringCommand = IbsSteeringCommand.On;
