@@ -84,8 +84,9 @@ namespace Mivatix.Nav
         public void Engage()
         {
             // Engaging twice does nothing. The steering command is written and the event raised
-            // only on a real transition, and only while the unit reports it is ready to steer.
-            if (!Engaged && myINC.mySTU.ReadyToSteer)
+            // only on a real transition, and only while Ready and the unit reports it is ready to
+            // steer.
+            if (!Engaged && Ready && myINC.mySTU.ReadyToSteer)
             {
                 counter = 0;
                 sampleCount = 0;
