@@ -69,9 +69,9 @@ namespace Mivatix.Nav
                 VehPos = vehiclePosition;
                 CarrotPos = predictedVehiclePosition;
 
-                // An empty or null swath zeroes all errors and skips path work, so Swath[0] and
-                // Swath[1] are only read when the array is non-empty.
-                if (Swath == null || Swath.Length == 0)
+                // A null swath or one with fewer than two points zeroes all errors and skips path
+                // work, so Swath[0] and Swath[1] are only read when both exist.
+                if (Swath == null || Swath.Length < 2)
                 {
                     OffTrackError = 0;
                     OffTrackError2 = 0;
