@@ -47,6 +47,18 @@ namespace Tests.Nav
             Assert.Equal(1.0, g.OffTrackError, 6);
         }
 
+        // Right after the first point of a curve or contour is recorded the swath holds one point.
+        [Fact]
+        public void GuidanceOnASwathOfOnePointGivesNoError()
+        {
+            var curve = new CurveGuidance { Swath = new[] { new Cartesian(0, 0) } };
+            curve.Update(new Cartesian(0.5, 5), new Cartesian(0.5, 8), true);
+            Assert.Equal(0, curve.OffTrackError);
+            var contour = new ContourGuidance { Swath = new[] { new Cartesian(0, 0) } };
+            contour.Update(new Cartesian(0.5, 5), new Cartesian(0.5, 8), true);
+            Assert.Equal(0, contour.OffTrackError);
+        }
+
         static ControllerSettings Sets()
         {
             var s = new ControllerSettings();
@@ -67,6 +79,26 @@ namespace Tests.Nav
             Assert.Equal(0, pid.ActiveSet);
             pid.Reset();
             Assert.Equal(PidController.MAX_OUTPUT, pid.Update(5f, 5f), 4);
+        }
+
+        [Fact]
+        public void PidControllerSteersOnTheNewErrorAtZeroSpeed()
+        {
+            var pid = new PidController(Sets()) { EnableZeroSpeedSteering = true };
+            pid.Reset();
+            Assert.Equal(0.5f, pid.Update(0.5f, 0f), 4);
+        }
+
+        // Proportional side shift with the default gain 1: MaxInputError (50 %) gives the full half
+        // range, so an error of 5 % moves the 0..10 V valve 0.5 V left of its 5 V centre.
+        [Fact]
+        public void SideShiftPropSteeringIsProportionalToTheError()
+        {
+            var settings = new SideShiftSettings { Type = SteeringType.Prop, AnalogOutRange = 10 };
+            var ss = new SideShiftSteering(settings, new DasController(BoardType.Ax10410));
+            ss.Engage();
+            ss.Update(0.05f, 5f, false);
+            Assert.Equal(4.5f, ss.ValveOutput, 3);
         }
 
         // On the Ax10410 board of the axDrv32 stand-in (stubs/axdrv32), driven by DasController's control loop.
