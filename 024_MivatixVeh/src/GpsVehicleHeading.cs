@@ -276,6 +276,8 @@ namespace Mivatix.Veh
 						if (Math.Abs(newHeading - oldHeading) > (Math.PI / 180.0f * 72.0f))
 						{
 							softwareReverse = !softwareReverse;
+							if (reverseStatusChanged != null)
+								reverseStatusChanged(this, null);
 						}
 
 						detectingReverse = false;
