@@ -37,7 +37,7 @@ namespace Mivatix.Eldavo
         public override void Parse(IbsMessage message)
         {
             // Only PDU1 type 0x00 messages are read, and all others are ignored.
-            if (message.ParameterGroupNumber.PDU_Format == 0xEF)
+            if (message.ParameterGroupNumber.PDU_Format == 0xEF && message.Data.Length > 0)
             {
                 var messageType = message.Data[0];
 
