@@ -31,7 +31,7 @@ namespace Mivatix.Eldavo
         {
             // Only PDU1 type 0x01 messages are read here, where the other Selvodex-style
             // controllers use type 0x00.
-            if (message.ParameterGroupNumber.PDU_Format == 0xEF)
+            if (message.ParameterGroupNumber.PDU_Format == 0xEF && message.Data.Length > 0)
             {
                 var messageType = message.Data[0];
 
