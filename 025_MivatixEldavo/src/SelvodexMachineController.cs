@@ -58,8 +58,8 @@ namespace Mivatix.Eldavo
         public override void Parse(IbsMessage message)
         {
             // 0xEF is a PDU1 (destination-specific) format. Data[0] selects the message type, and
-            // types other than 0x00 to 0x02 are ignored. At least one data byte is needed here.
-            if (message.ParameterGroupNumber.PDU_Format == 0xEF) // PDU1 format
+            // types other than 0x00 to 0x02 are ignored, and so are frames with no data.
+            if (message.ParameterGroupNumber.PDU_Format == 0xEF && message.Data.Length > 0) // PDU1 format
             {
                 switch (message.Data[0])
                 {
