@@ -64,5 +64,37 @@ namespace Tests.Eldavo
                 bus.Stop();
             }
         }
+
+        // Fendt's link variant: the valve status frame that follows the operator's engage (hydraulics leaving 0,
+        // turning) engages autosteer; the first frame after the start, reporting not activated (-1), does not.
+        [Fact]
+        public void FendtLinkEngagesOnlyWhenTheHydraulicsLeaveTurning()
+        {
+            var stu = new SteeringController(new IbsNAME(), new IbsMask(), IbsStuHardwareType.FendtVarioGuideIntegrated);
+            int engaged = 0;
+            stu.EngageAutoSteer += (s, e) => engaged++;
+            var counts = new System.Collections.Generic.List<int>();
+            foreach (sbyte hydraulics in new sbyte[] { -1, 0, -1 })
+            {
+                IbsMessage m = new SteeringController.FendtValveStatus { HydraulicsStatus = hydraulics }.ToIbsMessage();
+                m.ParameterGroupNumber = new IbsParameterGroupNumber { PDU_Format = 0xEF };
+                stu.Parse(m);
+                counts.Add(engaged);
+            }
+            Assert.Equal(new[] { 0, 0, 1 }, counts);
+        }
+
+        // Two inputs of an I/O controller without an event identifier switch on one after the other: each
+        // reports its change.
+        [Fact]
+        public void EachUndefinedInputOfAnIoControllerReportsItsChange()
+        {
+            var ioc = new IOController(new IbsNAME(), new IbsMask());
+            string raised = "";
+            ioc.DinStatusChanged += (pin, on, isExtEvent) => raised += pin + ":" + on + " ";
+            foreach (byte pin in new byte[] { 2, 3 })
+                ioc.Parse(new IbsMessage { DLC = 3, ParameterGroupNumber = new IbsParameterGroupNumber { PDU_Format = 0xFF }, Data = new byte[] { 3, (byte)(pin << 1 | 1), 1 } });
+            Assert.Equal("2:True 3:True ", raised);
+        }
     }
 }

@@ -37,6 +37,34 @@ namespace Tests.Veh
             }
         }
 
+        // A pivot-hitch implement without its own antenna hangs on the tractor's hitch (its CRP): its wheels (DRP)
+        // trail Cf behind it. When the tractor, its hitch Cr behind it, starts turning right, the hitch swings
+        // left, so the implement first turns left.
+        [Fact]
+        public void APivotHitchImplementTrailsBehindTheHitchAndSwingsOutOnATurn()
+        {
+            var tractor = new Tractor { HasGpsAntenna = true };
+            tractor.Settings.Offsets.E = 2;
+            tractor.Settings.Offsets.Cr = 1;
+            var implement = new RearImplement { myTractor = tractor };
+            implement.Settings.ConnectionType = ImplementType.PivotHitch;
+            implement.Settings.Offsets.Cf = 4;
+            // Driving east at 10 m/s, one fix every 100 ms, long enough for the implement to line up.
+            for (int i = 0; i < 60; i++)
+            {
+                tractor.Update(new GpsAntennaData { TOW = 1000 + 100 * i, cPos = new Cartesian(100 + i, 200, 3), Updated = true,
+                    PositionFix = true, PVTMode = SolutionType.RTK_Fixed }, new InertialData());
+                implement.CRP = tractor.CRP;
+                implement.Update();
+            }
+            Assert.Equal(Math.PI / 2, implement.Yaw, 5);
+            Assert.Equal(tractor.CRP.X - 4, implement.DRP.X, 4);
+
+            // The next fix turns the tractor 0.1 rad right at 1 m/s: the implement turns about 0.02 rad left.
+            implement.TrailedHeading.Update((float)Math.PI / 2 + 0.1f, 1, tractor.TOW + 100, false, false);
+            Assert.InRange(implement.TrailedHeading.Value, Math.PI / 2 - 0.05, Math.PI / 2 - 0.01);
+        }
+
         static void AssertAt(double x, double y, double z, Cartesian p)
         {
             Assert.Equal(x, p.X, 4);
