@@ -252,6 +252,21 @@ namespace Tests.ObroRix
                 Assert.Equal(chosen, new[] { "cmbTractors", "cmbFrontImplement", "cmbRearImplement" }.Select(c => ((DeviceSettings)((ComboBox)page.Controls.Find(c, true)[0]).SelectedItem).Name));
         }
 
+        // A tractor id in the machine file that devices.xml no longer holds (the tractor was removed):
+        // the machine's own tractor, not in the devices list, is used, and the antenna setup page
+        // opens with no tractor chosen.
+        [Fact]
+        public void AntennaSetupPageOpensWithoutTheRemovedTractor()
+        {
+            string machine = Path.Combine(root, "MIVATIX", "Settings", "Machines", "Sample", "settings.xml");
+            File.WriteAllText(machine, File.ReadAllText(machine).Replace("<Name>Sample tractor</Name>", "<Name>Own tractor</Name>")
+                .Replace("<machine>", "<machine><AttachedDevices><TractorId>2</TractorId></AttachedDevices>"));
+            controller = new Controller();
+            Assert.True(controller.Start(new frmSplash(controller)));
+            using (var page = new ucAntennaSetup(controller))
+                Assert.Equal(0, ((ComboBox)page.Controls.Find("cmbTractors", true)[0]).SelectedIndex);
+        }
+
         // An I/O controller reports its defined events by identifier (CanController hands them to
         // OrExternalEvents): the tractor autosteer switch (2) is the main GO key, whatever input 2 does,
         // and the operator seat switch (21) is the seat event.

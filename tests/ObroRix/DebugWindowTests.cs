@@ -54,6 +54,34 @@ namespace Tests.ObroRix
             Assert.False(c.OrIBS.HasTNC);
         }
 
+        // The look-ahead tab of a Fixed main look-ahead (the default) shows its fixed distance in the
+        // Distance/bias spinner and leaves it as stored.
+        [Fact]
+        public void LookAheadTabKeepsTheFixedDistance()
+        {
+            var c = new Controller { OrDebug = new Mivatix.Dbg.EventTrace(System.IO.Path.GetTempFileName()) };
+            c.OrSettings = new SettingsController { ActiveMachine = new MachineSettings() };
+            c.OrSettings.ActiveMachine.Guidance.Main = GuidanceType.WheelSteering;
+            c.OrDAC = new DasController(BoardType.Ax10410);
+            c.OrVehicles = new VehicleController(c.OrSettings.ActiveMachine);
+            c.OrExternalEvents = new ExternalEventController(c.OrSettings.ActiveMachine.ExtEvents);
+            c.OrNavigation = new NavigationController(c);
+            c.OrNavigation.Initialize();
+            LookAheadSettings lookahead = c.OrSettings.ActiveMachine.Steer.lookaheadCfg;
+            lookahead.Bias = 0.5f;
+
+            using (var f = new frmDebug(c))
+            {
+                Call(f, "frmDebug_Load", f, EventArgs.Empty);
+                Call(f, "initTab_LookAhead");
+                var numLookAheadOffset = (NumericUpDown)typeof(frmDebug).GetField("numLookAheadOffset", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                Assert.Equal(3m, numLookAheadOffset.Value);
+            }
+            Assert.Equal(LookAheadType.Fixed, lookahead.Type);
+            Assert.Equal(3f, lookahead.Distance);
+            Assert.Equal(0.5f, lookahead.Bias);
+        }
+
         static void Call(frmDebug f, string name, params object[] args)
         {
             typeof(frmDebug).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using Mivatix.Common;
 using Mivatix.Crs;
 using Mivatix.Field;
@@ -121,6 +122,26 @@ namespace Tests.ObroRix
             controller.OrFields.ActiveOperation.Confirm();
             Assert.Equal(sample, controller.OrSettings.ActiveUser.LastField);
             Assert.Equal(3, controller.OrSettings.ActiveUser.LastOperationId);
+        }
+
+        // ucLoadOperation makes the operation ids of the chosen field unique before it lists them:
+        // with ids 4, 3, 3 the second 3 must not become the 4 that the first operation holds, and
+        // the field file keeps one id per operation.
+        [Fact]
+        public void DuplicateOperationIdsOfAFieldAreMadeUnique()
+        {
+            File.WriteAllText(sample, File.ReadAllText(sample).Replace("</Document>",
+                "<Folder><name>operations</name><Operation id=\"4\"><name>Rolling</name></Operation>" +
+                "<Operation id=\"3\"><name>Seeding</name></Operation><Operation id=\"3\"><name>Spraying</name></Operation></Folder></Document>"));
+            var doc = new XmlDocument();
+            doc.Load(sample);
+            using (var screen = new ucLoadOperation(controller))
+                typeof(ucLoadOperation).GetMethod("validateOperationIds", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(screen, new object[] { doc, sample });
+
+            var back = new XmlDocument();
+            back.Load(sample);
+            string[] ids = back.SelectNodes("//Operation/@id").Cast<XmlNode>().Select(a => a.Value).ToArray();
+            Assert.Equal(3, ids.Distinct().Count());
         }
 
         // ucHeightMap asks msgStartNewHeightMap: Yes starts a new map, the samples recorded before in
