@@ -131,6 +131,28 @@ public class ConfiguratorTests
         }
     }
 
+    // Digi router, SIM settings tab refreshed: SIM2's stored provider (in the country first in the
+    // list) is shown, and SIM1, stored as user-defined after its country was changed, keeps the
+    // router's APN instead of a provider's.
+    [Fact]
+    public void DigiSimTabShowsTheStoredProviderAndKeepsAUserDefinedApn()
+    {
+        var c = NewController();
+        c.orSettings.ActiveSystem.Digi.SIM1.Country = CountryCode.UserDefined;
+        c.orSettings.ActiveSystem.Digi.SIM2.Country = CountryCode.NL;
+        c.orSettings.ActiveSystem.Digi.SIM2.MobileProvider = "Move-RTK";
+        using (var f = new frmDigiConfig(c))
+        {
+            f.Show();
+            var modem = (Mivatix.Digi.GeoConnect3G)typeof(frmDigiConfig).GetField("myGeoConnectModem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            modem.Settings.SIM1.APN = "rtk.custom";
+            f.Controls.Find("cmbSim1CountryCode", true)[0].Text = "BE";
+            typeof(frmDigiConfig).GetMethod("btnRefreshSimSettings_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            Assert.Equal("rtk.custom", f.Controls.Find("txtSim1APN", true)[0].Text);
+            Assert.Equal("Move-RTK", f.Controls.Find("cmbSim2NetworkProvider", true)[0].Text);
+        }
+    }
+
     // On the Ax10410 board a serial number is "T" + 3 digits + "-" + 4 digits; saving reads the box's colour.
     [Fact]
     public void SystemSettingsRefuseASerialNumberInTheWrongFormat()

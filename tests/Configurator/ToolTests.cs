@@ -76,4 +76,28 @@ public class ToolTests
         Assert.Equal(new[] { 5.2, 52.1, 5.2002, 52.1001 }, shp.Points.SelectMany(p => new[] { p.X, p.Y }));
         Directory.Delete(dir, true);
     }
+
+    // Tools, Convert, Overlap to KML: at 0% transparency the polygons are written fully opaque
+    // (alpha ff, in Google Earth's aabbggrr order; the colour box starts yellow).
+    [Fact]
+    public void OverlapToKmlWritesOpaquePolygonsAtZeroTransparency()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "overlap2kml" + Guid.NewGuid().ToString("N"));
+        string xml = Path.Combine(dir, "overlap.xml");
+        Directory.CreateDirectory(dir);
+        File.WriteAllText(xml, "<scu><reference/><polygon><coordsLeft>0.0913,0.9094 0.0914,0.9094 </coordsLeft>" +
+            "<coordsRight>0.0913,0.9095 0.0914,0.9095 </coordsRight></polygon></scu>");
+        using (var form = new frmOverlapToKml())
+        {
+            // What btnBrowse_Click keeps of the file chosen.
+            typeof(frmOverlapToKml).GetField("sourceFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, xml);
+            typeof(frmOverlapToKml).GetField("fileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, "overlap");
+            ((NumericUpDown)form.Controls.Find("numTransparency", true)[0]).Value = 0;
+            Call(form, "btnConvert_Click", null, EventArgs.Empty);
+        }
+        var kml = new System.Xml.XmlDocument();
+        kml.Load(Path.Combine(dir, "overlap.kml"));
+        Assert.Equal("ff00ffff", kml.SelectSingleNode("//PolyStyle/color").InnerText);
+        Directory.Delete(dir, true);
+    }
 }
