@@ -128,7 +128,7 @@ namespace ObroRix.Configurator.UserControls
             lblAI_Ploeg.Text = string.Format("{0:F2} V", steering.SensorValue);
             lblPloegBreedte.Text = string.Format("{0:F2} m", steering.ActualWidth);
             // Example: 2.5 V gives a bar value of 50.
-            pgbAI_Ploeg.Value = System.Convert.ToInt32(steering.SensorValue * 20F);         // Dit is een 5v systeem; maximaal 5v -> pgbAI maximum 100
+            pgbAI_Ploeg.Value = System.Math.Max(pgbAI_Ploeg.Minimum, System.Math.Min(pgbAI_Ploeg.Maximum, System.Convert.ToInt32(steering.SensorValue * 20F)));         // Dit is een 5v systeem; maximaal 5v -> pgbAI maximum 100
         }
 
         public void SetDefaults()
