@@ -74,6 +74,21 @@ public class ConfiguratorTests
         }
     }
 
+    // Loading a machine whose disk steering is digital keeps its stored valve calibration.
+    [Fact]
+    public void DiskTabKeepsTheStoredCalibrationOfDigitalSteering()
+    {
+        var c = NewController();
+        c.OrDAC = new Mivatix.Das.DasController(c.orSettings.ActiveSystem.DasBoard);
+        c.orSettings.ActiveMachine.Disk.manifoldCfg.IsDigital = true;
+        c.orSettings.ActiveMachine.Disk.manifoldCfg.MaxLeft = 7;
+        using (var uc = new ucDisk())
+        {
+            uc.LoadSettings(c);
+            Assert.Equal(7f, c.orSettings.ActiveMachine.Disk.manifoldCfg.MaxLeft);
+        }
+    }
+
     // A language change after the machine settings window was closed leaves the closed window alone.
     [Fact]
     public void LanguageChangeAfterClosingTheMachineSettings()
