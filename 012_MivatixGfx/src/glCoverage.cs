@@ -1,6 +1,7 @@
 using System.Drawing;
 using System.Collections;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using Mivatix.Cov;
@@ -36,8 +37,10 @@ namespace Mivatix.Gfx
             public void DrawAsSurface()
             {
                 GL.EnableClientState(ArrayCap.VertexArray);
-                GL.VertexPointer(2, VertexPointerType.Float, 0, vertices);
+                GCHandle pin = GCHandle.Alloc(vertices, GCHandleType.Pinned);
+                GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
                 GL.DrawArrays(PrimitiveType.TriangleStrip, 0, vertices.Length);
+                pin.Free();
                 GL.DisableClientState(ArrayCap.VertexArray);
             }
         }
@@ -241,10 +244,12 @@ namespace Mivatix.Gfx
                     setColor(currLane[0].a2b);
 
                     GL.EnableClientState(ArrayCap.VertexArray);
-                    GL.VertexPointer(2, VertexPointerType.Float, 0, quadVertices);
+                    GCHandle pin = GCHandle.Alloc(quadVertices, GCHandleType.Pinned);
+                    GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
                     // Only the filled pairs are drawn: quadPosPtr + 2 vertices cover samples
                     // 0..currPosPtr.
                     GL.DrawArrays(PrimitiveType.TriangleStrip, 0, quadPosPtr + 2);
+                    pin.Free();
                     GL.DisableClientState(ArrayCap.VertexArray);
                 }
 
