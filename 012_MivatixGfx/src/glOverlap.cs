@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.InteropServices;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using System.Drawing;
@@ -166,10 +167,12 @@ namespace Mivatix.Gfx
 			else {
 				if (currPosPtr > 0) {
 					GL.EnableClientState(ArrayCap.VertexArray);
-					GL.VertexPointer(2, VertexPointerType.Float, 0, quadVertices);
+					GCHandle pin = GCHandle.Alloc(quadVertices, GCHandleType.Pinned);
+					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
 					// Two vertices per point up to and including the tail gives quadPosPtr + 2
 					// vertices; with currPosPtr = 3 that is 8.
 					GL.DrawArrays(BeginMode.QuadStrip, 0, quadPosPtr+2);
+					pin.Free();
 					GL.DisableClientState(ArrayCap.VertexArray); 
 				}
 				if (finishedLanes != null) {
@@ -326,8 +329,10 @@ namespace Mivatix.Gfx
 			}
 			public void DrawAsSurface() {
 				GL.EnableClientState(ArrayCap.VertexArray);
-				GL.VertexPointer(2, VertexPointerType.Float, 0, vertices);
+				GCHandle pin = GCHandle.Alloc(vertices, GCHandleType.Pinned);
+				GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
 				GL.DrawArrays(BeginMode.QuadStrip, 0, vertices.Length);
+				pin.Free();
 				GL.DisableClientState(ArrayCap.VertexArray);
 			}
 		}
