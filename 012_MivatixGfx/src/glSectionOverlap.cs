@@ -1,4 +1,5 @@
 using System.Drawing;
+using System.Runtime.InteropServices;
 using OpenTK.Graphics.OpenGL;
 using OpenTK;
 using Mivatix.Common;
@@ -74,8 +75,10 @@ namespace Mivatix.Gfx
                 GL.Color4(treatedColor.R, treatedColor.G, treatedColor.B, Alpha);
 
             GL.EnableClientState(ArrayCap.VertexArray);
-            GL.VertexPointer(2, VertexPointerType.Float, 0, vertices);
+            GCHandle pin = GCHandle.Alloc(vertices, GCHandleType.Pinned);
+            GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
             GL.DrawArrays(PrimitiveType.TriangleStrip, 0, NumPoints);
+            pin.Free();
             GL.DisableClientState(ArrayCap.VertexArray);
         }
     }
