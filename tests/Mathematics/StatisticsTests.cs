@@ -19,5 +19,13 @@ namespace Tests.Mathematics
             Assert.Equal((float)System.Math.Sqrt((9 + 25 + 49) / 3.0), stats.RMS, 4);
             Assert.Equal(8f / 3f, stats.Variance, 3);
         }
+
+        [Fact]
+        public void ASteadyHeadingHasAZeroStandardDeviation()
+        {
+            var stats = new Statistics(3);
+            for (int i = 0; i < 3; i++) stats.Add(1.1f); // heading in radians, as Tractor adds it
+            Assert.Equal(0f, stats.StDev, 3);
+        }
     }
 }

@@ -52,5 +52,20 @@ namespace Tests.Shp
             Assert.Equal(new object[] { "Alpha", "Beta" }, table.GetRecords(0));
             Assert.Equal(new object[] { 12, -7 }, table.GetRecords(1));
         }
+
+        [Fact]
+        public void AWholeNumberBeyondInt32ReadsBackAsItsValue()
+        {
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
+            var dbf = new DbaseFile { Fields = new[] { new DbaseFile.FieldDescriptor("PARCEL", "N", 10, 0) } };
+            foreach (string s in new[] { "         42", " 3000000000" })
+                dbf.Records.Add(new DbaseFile.Record { RecordData = Encoding.ASCII.GetBytes(s) });
+            dbf.Save(dir, "ids");
+            var table = new DbaseFile();
+            table.Load(Path.Combine(dir, "ids.dbf"));
+            object[] ids = table.GetRecords(0);
+            Assert.Equal(42, ids[0]);
+            Assert.Equal(3000000000L, Convert.ToInt64(ids[1]));
+        }
     }
 }
