@@ -5,7 +5,7 @@ using Mivatix.Common;
 namespace Tests
 {
     /// <summary>
-    /// A copy of the sample settings that ship with ObroRix (027_ObroRix/settings) as MIVATIX_ROOT,
+    /// A copy of the sample settings that ship with ObroRix (ObroRix/settings) as MIVATIX_ROOT,
     /// with the sample machine's settings folder; Dispose sets the old root back.
     /// </summary>
     public abstract class SampleSettingsRoot : IDisposable
@@ -15,7 +15,7 @@ namespace Tests
 
         protected SampleSettingsRoot()
         {
-            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SampleSettingsRoot).Assembly.Location), "../../../../027_ObroRix/settings"));
+            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(SampleSettingsRoot).Assembly.Location), "../../../../ObroRix/settings"));
             foreach (string file in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
             {
                 string target = Path.Combine(root, file.Substring(sample.Length + 1));

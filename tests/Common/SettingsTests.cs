@@ -8,7 +8,7 @@ using Xunit;
 namespace Tests.Common
 {
     /// <summary>
-    /// Runs on a copy of the sample settings that ship with ObroRix (027_ObroRix/settings).
+    /// Runs on a copy of the sample settings that ship with ObroRix (ObroRix/settings).
     /// </summary>
     [Collection("MIVATIX_ROOT")]
     public class SettingsTests : SampleSettingsRoot

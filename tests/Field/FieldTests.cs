@@ -103,7 +103,7 @@ namespace Tests.Field
         [Fact]
         public void GuidanceLineSavedInTheSampleFieldGetsItsOperation()
         {
-            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FieldTests).Assembly.Location), "../../../../027_ObroRix/settings/MIVATIX/Data/Fields/sample.kml"));
+            string sample = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(typeof(FieldTests).Assembly.Location), "../../../../ObroRix/settings/MIVATIX/Data/Fields/sample.kml"));
             string file = Path.Combine(Path.GetTempPath(), "field_" + Guid.NewGuid().ToString("N") + ".kml");
             File.Copy(sample, file);
             try

@@ -26,7 +26,7 @@ using Xunit;
 namespace Tests.ObroRix
 {
     /// <summary>
-    /// The ObroRix start on a copy of the sample settings (027_ObroRix/settings, machine Sample).
+    /// The ObroRix start on a copy of the sample settings (ObroRix/settings, machine Sample).
     /// </summary>
     [Collection("MIVATIX_ROOT")]
     public class ControllerTests : SampleSettingsRoot

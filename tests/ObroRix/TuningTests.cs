@@ -9,7 +9,7 @@ namespace Tests.ObroRix
 {
     /// <summary>
     /// The jobs of the CONFIG vehicle screens (ucTuning, wizTuning, ucAntennaSetup, ucGrader),
-    /// through the classes they call, on a copy of the sample settings of 027_ObroRix.
+    /// through the classes they call, on a copy of the sample settings of ObroRix.
     /// </summary>
     [Collection("MIVATIX_ROOT")]
     public partial class TuningTests : SampleSettingsRoot

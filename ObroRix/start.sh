@@ -12,7 +12,7 @@ bash stubs/axdrv32/build.sh
 dotnet build ObroRix.sln -c Debug -nologo -v q
 
 run=$(mktemp -d /tmp/obrorix.XXXXXX)
-cp -r 027_ObroRix/settings/. "$run/"
+cp -r ObroRix/settings/. "$run/"
 export MIVATIX_ROOT=$run
 export AXDRV_STATE=$run/axdrv.state
 printf 'AI 0 0 2.5 0 0 0 2.5 0\nAO 0 0\nDO 0\n' > "$AXDRV_STATE"   # input 6 starts at its released level (README)
@@ -32,6 +32,6 @@ mono stubs/CanBus/bin/Debug/net48/CanBus.exe -ecu ${IMPLEMENT_ECU:+-implement $I
 mono stubs/MapServer/bin/Debug/net48/MapServer.exe & pids+=($!)
 socat pty,raw,echo=0,link=/dev/ttyUSB90 pty,raw,echo=0,link=/dev/ttyUSB91 & pids+=($!)
 sleep 1
-LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono 001_NmeaSimulator/bin/Debug/net48/NmeaSimulator.exe & pids+=($!)
-cd 027_ObroRix/bin/Debug/net48
+LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono NmeaSimulator/bin/Debug/net48/NmeaSimulator.exe & pids+=($!)
+cd ObroRix/bin/Debug/net48
 http_proxy=http://127.0.0.1:29582 no_proxy=127.0.0.1,localhost LD_PRELOAD=$top/stubs/ptyshim/ptyshim.so mono ObroRix.exe -m Sample
