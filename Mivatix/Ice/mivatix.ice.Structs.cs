@@ -1,4 +1,4 @@
-// Structs of the Ice service that the generated code in ice.cs, ice.2.cs and Mivatix/device/Ice.cs carries.
+// Structs of the Ice service that the generated code in ice.cs, ice.Calls.cs and Mivatix/device/Ice.cs carries.
 // The service definition is not in the tree: the fields are those IceController reads and sets; the other structs
 // carry no fields here (nothing reads or sets one), and reading one skips whatever fields the peer sends.
 using System;
