@@ -82,7 +82,7 @@ namespace Mivatix.Can {
         bool Initialized { get; }
 
         /// <summary>
-        /// Current busload in promille.
+        /// Current busload in hundredths of a percent.
         /// </summary>
         UInt32 Busload { get; }
 

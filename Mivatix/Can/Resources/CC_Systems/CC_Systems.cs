@@ -110,7 +110,7 @@ namespace Mivatix.Can.Resources.CC_Systems
         public bool Initialized { get; private set; }
 
         /// <summary>
-        /// Current busload in promille.
+        /// Current busload in hundredths of a percent.
         /// </summary>
         public UInt32 Busload { get; private set; }
 
@@ -356,11 +356,11 @@ namespace Mivatix.Can.Resources.CC_Systems
                     // 150.
                     if (this.CanFrameType == FrameType.EXTENDED)
                     {
-                        this.transmittedBits += 86 + ((UInt32)Frame.DLC * 8);
+                        this.transmittedBits += Constants.HEADERSIZE_EXT + ((UInt32)Frame.DLC * 8);
                     }
                     else
                     {
-                        this.transmittedBits += 43 + ((UInt32)Frame.DLC * 8);
+                        this.transmittedBits += Constants.HEADERSIZE_STD + ((UInt32)Frame.DLC * 8);
                     }
                     // Direction and timestamp are set only after the driver accepted the frame, so
                     // the buffer holds only sent frames.
@@ -445,9 +445,9 @@ namespace Mivatix.Can.Resources.CC_Systems
                     // Same estimate as Transmit, chosen by the type the driver reports: 43 + 8 ×
                     // DLC for standard, 86 + 8 × DLC for extended.
                     if (frameType == CC_CanFrame.StdFrame) {
-                        this.receivedBits += 43 + ((uint)Frame.DLC) * 8;
+                        this.receivedBits += Constants.HEADERSIZE_STD + ((uint)Frame.DLC) * 8;
                     } else {
-                        this.receivedBits += 86 + ((uint)Frame.DLC) * 8;
+                        this.receivedBits += Constants.HEADERSIZE_EXT + ((uint)Frame.DLC) * 8;
                     }
                      
                 }

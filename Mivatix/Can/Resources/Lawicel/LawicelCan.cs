@@ -228,11 +228,11 @@ namespace Mivatix.Can.Resources.Lawicel
                 // busload estimate. A standard frame with 8 bytes counts 43 + 64 = 107 bits.
                 if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
                 {
-                    transmittedBits += (uint)(86 + Frame.DLC * 8);
+                    transmittedBits += (uint)(Constants.HEADERSIZE_EXT + Frame.DLC * 8);
                 }
                 else
                 {
-                    transmittedBits += (uint)(43 + Frame.DLC * 8);
+                    transmittedBits += (uint)(Constants.HEADERSIZE_STD + Frame.DLC * 8);
                 }
 
                 int ret = LAWICEL.canusb_Write(hwHandle, ref canMessage);
@@ -401,11 +401,11 @@ namespace Mivatix.Can.Resources.Lawicel
                             RxCount++;
                             if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
                             {
-                                receivedBits += (uint)(86 + canFrame.DLC * 8);
+                                receivedBits += (uint)(Constants.HEADERSIZE_EXT + canFrame.DLC * 8);
                             }
                             else
                             {
-                                receivedBits += (uint)(43 + canFrame.DLC * 8);
+                                receivedBits += (uint)(Constants.HEADERSIZE_STD + canFrame.DLC * 8);
                             }
                         }
                     }

@@ -26,7 +26,7 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
               
               private const int SYNC = 0x4024;
               private const int TX_BUFFER_SIZE = 200;
-              private static int test = 0;
+              private static int notReadyExcess = 0;
 
               private enum _UsbCanIdType : byte
               {
@@ -414,14 +414,14 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
 
                               if (flags == _UsbCanFlowControlFlags.FLOW_NOT_READY)
                               {
-                                      // test counts how many more not-ready than ready
+                                      // notReadyExcess counts how many more not-ready than ready
                                       // flow-control messages have been seen; it is static and
                                       // shared by all instances.
-                                      test++;
+                                      notReadyExcess++;
                               }
                               else
                               {
-                                      test--;
+                                      notReadyExcess--;
                               }
                       }
               }
@@ -567,9 +567,8 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
                       this.myFtdiDevice = new FTDI();
                       this.ftdiDeviceCount = 0;
                       this.ftStatus = FTDI.FT_STATUS.FT_OK;
-                      var tmrBusLoadUpdate = new System.Timers.Timer();
-                      tmrBusLoadUpdate.Interval = 500;
-                      this.tmrBusLoadUpdate = tmrBusLoadUpdate;
+                      this.tmrBusLoadUpdate = new System.Timers.Timer();
+                      this.tmrBusLoadUpdate.Interval = 500;
                       this.tmrBusLoadUpdate.Elapsed += this.tmrBusLoadUpdate_Tick;
                       this.UsbCanCommandBlock = new UsbCanCommandBlock_t();
                       this.UsbCanFrameBlock = new UsbCanFrameBlock_t();
@@ -1048,12 +1047,12 @@ namespace Mivatix.Can.Resources.MIVATIX_USBCAN
                       // counts 107 bits.
                       if (CanFrameType == FrameType.EXTENDED)
                       {
-                              receivedBits += 86;
+                              receivedBits += Constants.HEADERSIZE_EXT;
                               receivedBits += 8u * canFrame.DLC;
                       }
                       else
                       {
-                              receivedBits += 43;
+                              receivedBits += Constants.HEADERSIZE_STD;
                               receivedBits += 8u * canFrame.DLC;
                       }
               }

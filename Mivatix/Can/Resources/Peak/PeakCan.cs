@@ -237,11 +237,11 @@ namespace Mivatix.Can.Resources.Peak
                 // standard frame with 8 bytes counts 43 + 64 = 107 bits.
                 if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
                 {
-                    transmittedBits += (uint)(86 + Frame.DLC * 8);
+                    transmittedBits += (uint)(Constants.HEADERSIZE_EXT + Frame.DLC * 8);
                 }
                 else
                 {
-                    transmittedBits += (uint)(43 + Frame.DLC * 8);
+                    transmittedBits += (uint)(Constants.HEADERSIZE_STD + Frame.DLC * 8);
                 }
 
             }
@@ -341,9 +341,9 @@ namespace Mivatix.Can.Resources.Peak
                         RxCount++;
 
                         if (CanFrameType == Mivatix.Can.FrameType.EXTENDED)
-                            receivedBits += (uint)(86 + CANMsg.LEN * 8);
+                            receivedBits += (uint)(Constants.HEADERSIZE_EXT + CANMsg.LEN * 8);
                         else
-                            receivedBits += (uint)(43 + CANMsg.LEN * 8);
+                            receivedBits += (uint)(Constants.HEADERSIZE_STD + CANMsg.LEN * 8);
                     }
                     else if ((stsResult != TPCANStatus.PCAN_ERROR_OK) && (stsResult != TPCANStatus.PCAN_ERROR_QRCVEMPTY))
                     {

@@ -509,9 +509,9 @@ namespace Mivatix.Can.Resources.SocketCAN
                 // 43 for standard ones. Eight data bytes on a standard frame add up to 43 + 64 =
                 // 107 bits.
                 if (frame.ID > 0x7FF)
-                    transmittedBits += 86u + frame.DLC * 8u;
+                    transmittedBits += Constants.HEADERSIZE_EXT + frame.DLC * 8u;
                 else
-                    transmittedBits += 43u + frame.DLC * 8u;
+                    transmittedBits += Constants.HEADERSIZE_STD + frame.DLC * 8u;
             }
         }
 
@@ -544,9 +544,9 @@ namespace Mivatix.Can.Resources.SocketCAN
 
             RxCount++;
             if (frame.ID > 0x7FF)
-                receivedBits += 86u + frame.DLC * 8u;
+                receivedBits += Constants.HEADERSIZE_EXT + frame.DLC * 8u;
             else
-                receivedBits += 43u + frame.DLC * 8u;
+                receivedBits += Constants.HEADERSIZE_STD + frame.DLC * 8u;
         }
 
         private void TxThread()

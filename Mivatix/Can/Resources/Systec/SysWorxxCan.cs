@@ -237,13 +237,13 @@ namespace Mivatix.Can.Resources.Systec
                                     // type of the received frame. 86 overhead bits for extended
                                     // frames plus 8 per data byte, so an 8-byte frame adds 86 + 64
                                     // = 150.
-                                    receivedBits += (uint)86 + ((uint)frame.DLC * 8);
+                                    receivedBits += Constants.HEADERSIZE_EXT + ((uint)frame.DLC * 8);
                                 }
                                 else
                                 {
                                     // 43 overhead bits for standard frames plus 8 per data byte,
                                     // so an 8-byte frame adds 43 + 64 = 107.
-                                    receivedBits += (uint)43 + ((uint)frame.DLC * 8);
+                                    receivedBits += Constants.HEADERSIZE_STD + ((uint)frame.DLC * 8);
                                 }
                             }
                         }
@@ -420,12 +420,12 @@ namespace Mivatix.Can.Resources.Systec
             {
                 // Same estimate as on receive: 86 overhead bits plus 8 per data byte, counted only
                 // when WriteCanMsg accepted the frame.
-                transmittedBits += (uint)86 + ((uint)Frame.DLC * 8);
+                transmittedBits += Constants.HEADERSIZE_EXT + ((uint)Frame.DLC * 8);
             }
             else
             {
                 // 43 overhead bits plus 8 per data byte for non-extended settings.
-                transmittedBits += (uint)43 + ((uint)Frame.DLC * 8);
+                transmittedBits += Constants.HEADERSIZE_STD + ((uint)Frame.DLC * 8);
             }
         }
         public void Reset()

@@ -301,11 +301,11 @@ namespace Mivatix.Can.Resources.Vector
                 // plus 8 bits per data byte. They are chosen by the configured CanFrameType, not
                 // by the frame's own Type. Example: a standard-mode frame with DLC 8 adds 43 + 64
                 // = 107 bits.
-                transmittedBits += 86u /*frame overhead*/ + Frame.DLC * 8u;
+                transmittedBits += Constants.HEADERSIZE_EXT + Frame.DLC * 8u;
             }
             else
             {
-                transmittedBits += 43u /*frame overhead*/ + Frame.DLC * 8u;
+                transmittedBits += Constants.HEADERSIZE_STD + Frame.DLC * 8u;
             }
         }
 
@@ -463,12 +463,12 @@ namespace Mivatix.Can.Resources.Vector
                                     // Calculate received bits
                                     if (CanFrameType == FrameType.EXTENDED)
                                     {
-                                        receivedBits += 86u /*frame overhead*/ 
+                                        receivedBits += Constants.HEADERSIZE_EXT
                                             + receivedEvent.tagData.can_Msg.dlc * 8u;
                                     }
                                     else
                                     {
-                                        receivedBits += 43u /*frame overhead*/ 
+                                        receivedBits += Constants.HEADERSIZE_STD
                                             + receivedEvent.tagData.can_Msg.dlc * 8u;
                                     }
                                     RxCount++;
