@@ -653,16 +653,16 @@ namespace Mivatix.Crs
             double GpsAltF = (Int16)(10 * (Int16)(this.GpsAlt / 10.0));
             double radGPS = Constants.DEG2RAD * this.GpsLat;
 
-            double sqrt = Math.Sin(radGPS);
-            double sqrt2 = Math.Sqrt(1.0 - Constants.WGS84_e2 * sqrt * sqrt);
-            double sqrt3 = Constants.WGS84_a / sqrt2;
+            double sinLat = Math.Sin(radGPS);
+            double w = Math.Sqrt(1.0 - Constants.WGS84_e2 * sinLat * sinLat);
+            double primeVerticalRadius = Constants.WGS84_a / w;
             // This is the meridian radius of curvature M = a(1 - e2)/(1 - e2 sin^2)^1.5.
-            double temp3231 = Constants.WGS84_a_x_1_min_e2 / (sqrt2 * sqrt2 * sqrt2);
+            double meridianRadius = Constants.WGS84_a_x_1_min_e2 / (w * w * w);
             
             // Metres per degree of longitude and latitude at the origin, about 111 km per degree
             // at the equator.
-            this.GpsFLon = Constants.DEG2RAD * (sqrt3 + GpsAltF) * Math.Cos(radGPS);
-            this.GpsFLat = Constants.DEG2RAD * (temp3231 + GpsAltF);
+            this.GpsFLon = Constants.DEG2RAD * (primeVerticalRadius + GpsAltF) * Math.Cos(radGPS);
+            this.GpsFLat = Constants.DEG2RAD * (meridianRadius + GpsAltF);
             // The inverses are kept so that InverseTangentPlane can multiply instead of divide.
             this.InvGpsFLon = 1 / this.GpsFLon;
             this.InvGpsFLat = 1 / this.GpsFLat;

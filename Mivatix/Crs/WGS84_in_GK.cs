@@ -26,12 +26,12 @@ namespace Mivatix.Crs
         #region Helmert
         //WGS84
         private double xW; private double yW; private double zW;
-        //Krasowski 1940
+        //Bessel 1841
         private double xB; private double yB; private double zB;
         private double B; private double L; private double H;
         //WGS84
         private double aW; private double bW; private double e2W; private double fW;
-        //Krasowski 1940
+        //Bessel 1841
         private double aB; private double bB; private double e2B; private double fB;
         //Transformationsparameter
         private double dx; private double dy; private double dz;
@@ -81,7 +81,7 @@ namespace Mivatix.Crs
             e2W = (System.Math.Pow(aW, 2) - System.Math.Pow(bW, 2)) / System.Math.Pow(aW, 2);
             fW = (aW - bW) / aW;
             #endregion
-            #region Krasowski
+            #region Bessel
             aB = 6377397.155;
             bB = 6356078.962;
             e2B = ((aB * aB) - (bB * bB)) / (aB * aB);
