@@ -41,8 +41,8 @@ namespace Mivatix.Das
             {
                 // Division by zero seconds yields infinity or NaN, not an exception, right after
                 // the stopwatch starts.
-                float ADc = myStopwatch.ElapsedMilliseconds / 1000f;
-                return (10 * ADConversionCounter) / ADc;
+                float seconds = myStopwatch.ElapsedMilliseconds / 1000f;
+                return (10 * ADConversionCounter) / seconds;
             }
         }
 
@@ -783,7 +783,7 @@ namespace Mivatix.Das
 
         public float AnalogInRate(AI Channel)
         {
-            double dEom = 0;
+            double totalRate = 0;
             float[] b = AnalogInBuffer(Channel);
             // Seconds between scans from the measured rate, e.g. 100 scans/s gives 0.01 s.
             float AiPeriod = 1f / ADConversionRate;
@@ -791,10 +791,10 @@ namespace Mivatix.Das
             for (int i = 1; i < L; i++)
             {
                 float dAi = (b[i] - b[i - 1]) / AiPeriod;
-                dEom += dAi;
+                totalRate += dAi;
             }
             // Mean of the 9 differences between neighbouring samples, in volts per second.
-            return (float)(dEom / (L - 1));
+            return (float)(totalRate / (L - 1));
         }
 
         public float[] AnalogInBuffer(AI Channel)

@@ -367,7 +367,7 @@ namespace Mivatix.Das
 					throw new Exception(string.Format("axRawToReal error: {0}", sRet));
 
 				// copy data into analog inputs buffer
-				Marshal.Copy(RawParm.fRealBuf, fAnalogInputs, 0, 10 * 8);
+				Marshal.Copy(RawParm.fRealBuf, fAnalogInputs, 0, 10 * NUM_AD_CHANNELS);
 
 				// add to AD conversion counter
 				ADConversionCounter++;

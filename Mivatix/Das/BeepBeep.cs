@@ -34,7 +34,7 @@ namespace Mivatix.Das
         {
             // Fixed 2.5 V on VDC and 0 on every other channel, as there is no analog hardware
             // here.
-            return (byte)Channel == (byte)AI.VDC ? 2.5f : 0f;
+            return Channel == AI.VDC ? 2.5f : 0f;
         }
 
         public float AnalogInRate(AI Channel)
@@ -54,7 +54,7 @@ namespace Mivatix.Das
         public void DigitalOut(DO Channel, byte Value)
         {
             // Only turning the beeper on sends data; a zero value does nothing.
-            if ((byte)Channel == (byte)DO.BEEP && Value != 0)
+            if (Channel == DO.BEEP && Value != 0)
             {
                 WriteBeepByte(0xFF);
             }

@@ -29,7 +29,7 @@ namespace Mivatix.Das
 
         public float AnalogIn( AI Channel )
         {
-            if ( (byte)Channel == (byte)AI.VDC ) return 2.5f;
+            if ( Channel == AI.VDC ) return 2.5f;
             else return 0;
         }
 

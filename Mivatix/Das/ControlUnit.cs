@@ -312,18 +312,18 @@ namespace Mivatix.Das
             {
                 float sensorValue;
 
-                float temp = this.RawSensorValue;
+                float rawValue = this.RawSensorValue;
 
                 // The result is the percent of the travel from center to Min or Max, signed so
                 // that positive always means Right. It is clamped to ±100. When Center equals Min
                 // or Max, it divides by zero.
-                if (temp < sensorCfg.Center)
+                if (rawValue < sensorCfg.Center)
                 {
-                    sensorValue = -(sensorCfg.Center - temp) / (sensorCfg.Center - sensorCfg.Min) * 100;
+                    sensorValue = -(sensorCfg.Center - rawValue) / (sensorCfg.Center - sensorCfg.Min) * 100;
                 }
                 else
                 {
-                    sensorValue = (temp - sensorCfg.Center) / (sensorCfg.Max - sensorCfg.Center) * 100;
+                    sensorValue = (rawValue - sensorCfg.Center) / (sensorCfg.Max - sensorCfg.Center) * 100;
                 }
 
                 if (sensorCfg.Left > sensorCfg.Right)

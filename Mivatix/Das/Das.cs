@@ -111,8 +111,7 @@ namespace Mivatix.Das
     public delegate void AnalogInEventHandler(object sender, AI Channel, float sValue);
 
     /// <summary>
-    /// InsUnit.Update reads ten samples from each array it receives. Both implementations here
-    /// return fixed values rather than measurements.
+    /// InsUnit.Update reads ten samples from each array it receives.
     /// </summary>
     public interface IDAS
     {

@@ -949,8 +949,8 @@ namespace Mivatix.Das
             set
             {
                 // Clamping to 0..100 keeps the value non-negative, so the cast to byte keeps its
-                // value. On boards other than Viper4 the getter reports 100 and the setter does
-                // nothing.
+                // value. On boards other than Viper4 and Viper4Plus the getter reports 100 and the
+                // setter does nothing.
                 value = Math.Max(value, (sbyte)0);
                 value = Math.Min(value, (sbyte)100);
                 if( this.Board == BoardType.Viper4)

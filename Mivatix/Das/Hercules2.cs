@@ -1445,7 +1445,7 @@ namespace Mivatix.Das
 		{
 			// dscInit must succeed before any other driver call. The value passed is the driver
 			// version argument.
-			byte result = dscInit(0x602);
+			byte result = dscInit((int)DSC.VERSION);
 			if (result != 0)
 				throw new Exception(getErrorMessage("dscInit()", result));
 
@@ -1456,7 +1456,7 @@ namespace Mivatix.Das
 			dsccb.int_level = 5;
 
 			/* Setup the Board */
-			result = dscInitBoard(20, ref dsccb, ref dscb);
+			result = dscInitBoard((byte)DSC.HERCEBX, ref dsccb, ref dscb);
 			if (result != 0)
 			{
 				Terminate();

@@ -92,8 +92,7 @@ namespace Mivatix.Das
         public float[] AnalogInBuffer(AI Channel)
         {
             // Ten zero samples, matching the ten samples InsUnit.Update reads from each array.
-            var rgbBuffer = new float[10];
-            return rgbBuffer;
+            return new float[10];
         }
 
         public void AnalogOut(AO Channel, float Value)

@@ -79,8 +79,7 @@ namespace Mivatix.Das
 
         public float[] AnalogInBuffer(AI Channel)
         {
-            var rgbBuffer = new float[10];
-            return rgbBuffer;
+            return new float[10];
         }
 
         public void AnalogOut(AO Channel, float Value)
