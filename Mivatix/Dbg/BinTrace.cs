@@ -214,20 +214,18 @@ namespace Mivatix.Dbg
             if (interval % 100 != 0) interval -= (interval % 100); // Make multiple of 100ms.
             this.updateInterval = interval;
 
-            // These masks must stay equal to the Category values, so that callers can OR Category
-            // members into messageCategories.
-            flgAttMain = (messageCategories & 0x0001) == 0x0001;
-            flgAttAux1 = (messageCategories & 0x0002) == 0x0002;
+            flgAttMain = (messageCategories & (int)Category.AttitudeMain) == (int)Category.AttitudeMain;
+            flgAttAux1 = (messageCategories & (int)Category.AttitudeAux1) == (int)Category.AttitudeAux1;
 
-            flgImuMain = (messageCategories & 0x0100) == 0x0100;
-            flgImuAux1 = (messageCategories & 0x0200) == 0x0200;
+            flgImuMain = (messageCategories & (int)Category.ImuSensorsMain) == (int)Category.ImuSensorsMain;
+            flgImuAux1 = (messageCategories & (int)Category.ImuSensorsAux1) == (int)Category.ImuSensorsAux1;
 
-            flgPosMain = (messageCategories & 0x0004) == 0x0004;
-            flgPosAux1 = (messageCategories & 0x0008) == 0x0008;
-            flgProcInfo = (messageCategories & 0x0080) == 0x0080;
-            flgAnalogIn = (messageCategories & 0x0040) == 0x0040;
-            flgCtrlOutMain = (messageCategories & 0x0010) == 0x0010;
-            flgCtrlOutAux1 = (messageCategories & 0x0020) == 0x0020;
+            flgPosMain = (messageCategories & (int)Category.PosMain) == (int)Category.PosMain;
+            flgPosAux1 = (messageCategories & (int)Category.PosAux1) == (int)Category.PosAux1;
+            flgProcInfo = (messageCategories & (int)Category.ProcInfo) == (int)Category.ProcInfo;
+            flgAnalogIn = (messageCategories & (int)Category.AnalogIn) == (int)Category.AnalogIn;
+            flgCtrlOutMain = (messageCategories & (int)Category.CtrlOutMain) == (int)Category.CtrlOutMain;
+            flgCtrlOutAux1 = (messageCategories & (int)Category.CtrlOutAux1) == (int)Category.CtrlOutAux1;
 
             // Update writes nothing until this flag is set. It is set last, after the file exists
             // and the interval and flags are in place.
@@ -801,7 +799,7 @@ namespace Mivatix.Dbg
         public struct ImuSensorEpoch_t
         {
             public const string CSV_HEADER = "TOW;Id;Roll;Pitch;Yaw;Gx;Gy;Gz;TempGx;TempGy;TempGz;Ix;Iy;TempIxy";
-            private const short ID = (short)0x1705;
+            private const short ID = 0x1705;
             private const short CRC = 0;
             /// <summary>
             /// LENGTH = 8 header + 1 id + 8 floats × 4 + 4 ints × 4 + 3 padding = 60. Read does not
@@ -874,7 +872,7 @@ namespace Mivatix.Dbg
         public struct VehPosEpoch_t
         {
             public const string CSV_HEADER = "TOW;Id;NPx;NPy;NPz;DRPx;DRPy;DRPz;ANTx;ANTy;ANTz";
-            private const short ID = (short)0x16ff;
+            private const short ID = 0x16ff;
             private const short CRC = 0;
             /// <summary>
             /// LENGTH = 8 header + 1 id + 9 floats × 4 + 3 padding = 48.

@@ -107,7 +107,7 @@ namespace Mivatix.Dbg
             binWriter.Write(new byte[4]);
             objects.WriteTo(fStream);
             binWriter.Write(new byte[objSize % 4]);
-            uncompressedSize += (ulong)objSize;
+            uncompressedSize += objSize;
             objects.SetLength(0);
         }
 
