@@ -518,7 +518,7 @@ namespace Mivatix.Ext
             }
 
             //calculate two's complement
-            message[cs] = (byte)((UInt16)(~sum + 1) & 0xFF);
+            message[cs] = (byte)((~sum + 1) & 0xFF);
         }
 
         /// <summary>
@@ -656,11 +656,11 @@ namespace Mivatix.Ext
         {
             byte[] speed = new byte[3];
 
-            byte[] temp = BitConverter.GetBytes(ActGpsSpeed);
-            // The speed is sent high byte first: temp from GetBytes is low byte first on
+            byte[] speedBytes = BitConverter.GetBytes(ActGpsSpeed);
+            // The speed is sent high byte first: speedBytes from GetBytes is low byte first on
             // little-endian hosts, so the bytes are swapped.
-            speed[0] = temp[1];
-            speed[1] = temp[0];
+            speed[0] = speedBytes[1];
+            speed[1] = speedBytes[0];
 
             speed[2] = (byte)InhibitSignal;
 
@@ -671,10 +671,10 @@ namespace Mivatix.Ext
             bytes[1] = speed[1];
             bytes[2] = speed[2];
 
-            byte[] temp2 = BitConverter.GetBytes(AssignedAppRate);
+            byte[] rateBytes = BitConverter.GetBytes(AssignedAppRate);
 
-            bytes[12] = temp2[1];
-            bytes[13] = temp2[0];
+            bytes[12] = rateBytes[1];
+            bytes[13] = rateBytes[0];
 
             //calc checksum
             byte chk = 0x55;
@@ -936,10 +936,10 @@ namespace Mivatix.Ext
             // decimal, so 12.34 is sent as 12.3.
             string strMsg = string.Format(CultureInfo.InvariantCulture, "$RATE,{0:F1}*", assignedAppRate);
 
-            string disMsrg = string.Format("{0}{1}\r\n", strMsg, CalculateChecksum(strMsg));
+            string sentence = string.Format("{0}{1}\r\n", strMsg, CalculateChecksum(strMsg));
 
             //Kverneland uses proper ASCII encoding
-            WriteData(nmeaEncoding.GetBytes(disMsrg));
+            WriteData(nmeaEncoding.GetBytes(sentence));
         }
 
         /// <summary>
@@ -1119,7 +1119,7 @@ namespace Mivatix.Ext
                 }
 
                 //local variable for checksum
-                byte dataBytes = 0;
+                byte checksum = 0;
 
                 if (!(InputBuffer.Length < 4))
                 {
@@ -1139,11 +1139,11 @@ namespace Mivatix.Ext
                 //get the next byte after the data field is stored
                 if (!(InputBuffer.Length < 4 + dataLength + 1))
                 {
-                    dataBytes = InputBuffer[4 + dataLength];
+                    checksum = InputBuffer[4 + dataLength];
                 }
 
                 //check checksum validity
-                if (ValidateCheckSum(dataBytes))
+                if (ValidateCheckSum(checksum))
                 {
                     ProcessData();
                 }
@@ -1446,10 +1446,10 @@ namespace Mivatix.Ext
             // here.
             byte chk = 0x55;
 
-            byte[] temp2 = BitConverter.GetBytes(AssignedAppRate);
+            byte[] rateBytes = BitConverter.GetBytes(AssignedAppRate);
 
-            bytes[12] = temp2[1];
-            bytes[13] = temp2[0];
+            bytes[12] = rateBytes[1];
+            bytes[13] = rateBytes[0];
 
             //calc checksum
             for (int i = 0; i < 14; i++)
