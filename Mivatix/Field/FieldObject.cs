@@ -296,8 +296,7 @@ namespace Mivatix.Field
         {
             get
             {
-                int count = (referenceLineIds == null) ? 0 : referenceLineIds.Count;
-                return count;
+                return (referenceLineIds == null) ? 0 : referenceLineIds.Count;
             }
             
         }
@@ -760,8 +759,8 @@ namespace Mivatix.Field
             XmlNode fold = doc.SelectSingleNode(xPath);
 
             // Create a new folder to save this line to if one doesn't exist
-            bool NnwFolder = (fold == null);            
-            if (NnwFolder)
+            bool newFolder = (fold == null);            
+            if (newFolder)
             {
                 XmlElement folderElem = doc.CreateElement("Folder");
                 XmlElement nameElem = doc.CreateElement("name");
@@ -809,7 +808,7 @@ namespace Mivatix.Field
             pFold.Features.Add(pLoc);
 
             // Save a default guidance pattern operation also
-            if (NnwFolder == true && saveAsRefLine == false)
+            if (newFolder == true && saveAsRefLine == false)
             {
                 // Determine a unique id for the operation
                 int opId = 0;
@@ -1021,10 +1020,10 @@ namespace Mivatix.Field
             f.ID = "1";
 
             // Create the updated XML element we want to insert
-            geKML tksPOI = new geKML(f);
+            geKML timeStampKml = new geKML(f);
             string file = System.IO.Path.GetTempPath() + "temp.kml";
             FileStream fs = System.IO.File.Create(file);
-            byte[] buffer = tksPOI.ToKML();
+            byte[] buffer = timeStampKml.ToKML();
 
             fs.Write(buffer, 0, buffer.Length);
             fs.Close();

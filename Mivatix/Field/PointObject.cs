@@ -44,7 +44,7 @@ namespace Mivatix.Field
             Distance = 0.0;
             ColorName = "Blue";
             // Warning radius in metres used by UpdateDistance.
-            WarningThreshold = (float)5.0; //-- 5m
+            WarningThreshold = 5.0f; //-- 5m
             CoordinateLLA = new Geodetic();
             CoordinateXYZ = new Cartesian();
         }

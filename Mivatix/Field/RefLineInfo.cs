@@ -67,7 +67,7 @@ namespace Mivatix.Field
         }
 
         /// <summary>
-        /// get the last part of the <see cref="Coordinates"/> by index of <see cref="LastIndexOfHeadlandLine"/> 
+        /// get the first part of the <see cref="Coordinates"/> by index of <see cref="LastIndexOfHeadlandLine"/> 
         /// </summary>
         public Cartesian[] HeadlandLine
         {
@@ -81,7 +81,7 @@ namespace Mivatix.Field
         }
 
         /// <summary>
-        /// get the first part of the <see cref="Coordinates"/> bewtween index <see cref="LastIndexOfHeadlandLine"/> and last
+        /// get the last part of the <see cref="Coordinates"/> bewtween index <see cref="LastIndexOfHeadlandLine"/> and last
         /// </summary>
         public Cartesian[] ReferenceLine
         {

@@ -90,10 +90,10 @@ namespace Mivatix.Field
             };
 
             Cartesian intersection = new Cartesian();
-            int num = polygon.Length - 1;
+            int lastIndex = polygon.Length - 1;
             // Closing edge joins the second-to-last point to the first, since the last point
             // duplicates the first.
-            bool rayIntersects = RaySegmentIntersect(point, headingVector, polygon[num - 1], polygon[0], ref intersection);
+            bool rayIntersects = RaySegmentIntersect(point, headingVector, polygon[lastIndex - 1], polygon[0], ref intersection);
             if (rayIntersects)
             {
                 retVal.InPolygon = !retVal.InPolygon;
@@ -102,7 +102,7 @@ namespace Mivatix.Field
                 retVal.IntersectionDistance = (float)CrsDefs.Distance2D(point, intersection);
             }
 
-            for (int i = 1; i < num; i++)
+            for (int i = 1; i < lastIndex; i++)
             {
                 rayIntersects = RaySegmentIntersect(point, headingVector, polygon[i - 1], polygon[i], ref intersection);
                 if (!rayIntersects) continue;
