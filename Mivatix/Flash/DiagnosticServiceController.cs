@@ -282,8 +282,8 @@ namespace Mivatix.Flash
             pgn.DataPage = false;
             // PDU format 238 with destination 0xFF is the J1939 address-claimed message, sent to
             // all nodes.
-            pgn.PDU_Format = (byte)238;
-            pgn.PDU_Specific = 0xFF;
+            pgn.PDU_Format = 238;
+            pgn.PDU_Specific = PGN_GLOBAL_DESTINATION;
             reclaimMessage.ParameterGroupNumber = pgn;
 
             myIsoBus.Send(reclaimMessage);
@@ -323,8 +323,8 @@ namespace Mivatix.Flash
             {
                 // This runs once, on the first tick after 0xD1 set Running; the 0xD3 answer to it
                 // starts the address and data exchange.
-                IbsMessage debutFlashRequest = myFlashDevice.SetProgramModeRequest(SourceAddress);
-                SendMessage(debutFlashRequest);
+                IbsMessage programModeRequest = myFlashDevice.SetProgramModeRequest(SourceAddress);
+                SendMessage(programModeRequest);
 
                 // All went well ! Let's setup a timer
                 // Watchdog to not enter infinite loop
@@ -395,24 +395,24 @@ namespace Mivatix.Flash
         void MessageReceivedHandler(byte messageId)
         {
             // Ignore every message but go ack
-            if ((messageId != 0xD1) && (flashStatus.Mode != FlashMode.Running))
+            if ((messageId != FlashDevice.flashVerifyFlash) && (flashStatus.Mode != FlashMode.Running))
                 return;
-            if ((messageId == 0xD1) && ((flashStatus.Mode == FlashMode.Failed) || (flashStatus.Mode == FlashMode.Finished)))
+            if ((messageId == FlashDevice.flashVerifyFlash) && ((flashStatus.Mode == FlashMode.Failed) || (flashStatus.Mode == FlashMode.Finished)))
                 return;
 
             switch (messageId)
             {
-                case 0xD1:
+                case FlashDevice.flashVerifyFlash:
                     flashStatus.Mode = FlashMode.Running;
                     KickWatchdog();
                     break;
-                case 0xD3:
+                case FlashDevice.flashProgrammingMode:
                     FlashSendNextAddress();
                     KickWatchdog();
                     break;
                 // The same 0xD2 id acknowledges both address and data frames; waitForDataAck tells
                 // which one was last sent.
-                case 0xD2:
+                case FlashDevice.flashAddres:
                     if (waitForDataAck)
                         FlashSendNextAddress();
                     else
@@ -421,7 +421,7 @@ namespace Mivatix.Flash
                     break;
                 // A negative answer stops the flow: no next frame is sent and the watchdog is not
                 // kicked.
-                case 0xD8:
+                case FlashDevice.flashDataNack:
                     flashStatus.Mode = FlashMode.Failed;
                     break;
             }

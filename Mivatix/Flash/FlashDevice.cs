@@ -21,8 +21,8 @@ namespace Mivatix.Flash
         #region Messages parameters
         // flash codes
 
-        const byte MsgParameter = 0x00; // Proprietary parameters A
-        const byte MsgProprietary = 0xEF; // Proprietary parameters B
+        const byte MsgParameter = 0x00; // Configuration parameters
+        const byte MsgProprietary = 0xEF; // Proprietary parameters A
 
         public const byte configuration = 0x00;
 
@@ -372,7 +372,7 @@ namespace Mivatix.Flash
         /// <param name="message">Received message to parse.</param>
         public override void Parse(IbsMessage message)
         {
-            // Only proprietary-B frames (PF 0xEF) are handled; all other PGNs are ignored here.
+            // Only proprietary-A frames (PF 0xEF) are handled; all other PGNs are ignored here.
             if (message.ParameterGroupNumber.PDU_Format == MsgProprietary)
                 parseProprietary(message);
         }
@@ -436,7 +436,7 @@ namespace Mivatix.Flash
             {
                 base.SourceAddress = value;
                 // Raise device reset event
-                if (value != 0xFE)
+                if (value != SOURCE_ADDRESS_NULL)
                 {
                     if (OnDeviceResetReceived != null)
                         OnDeviceResetReceived();
@@ -456,7 +456,7 @@ namespace Mivatix.Flash
         {
             // 0xFE is the J1939 null address, so no destination-specific frame can be built until
             // the partner has claimed an address.
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }
@@ -468,7 +468,7 @@ namespace Mivatix.Flash
             result.ParameterGroupNumber = new IbsParameterGroupNumber()
             {
                 PDU_Format = MsgProprietary,
-                PDU_Specific = (globalDestination) ? (byte) 0xFF : this.SourceAddress
+                PDU_Specific = (globalDestination) ? PGN_GLOBAL_DESTINATION : this.SourceAddress
             };
 
             // Sets the last-received address to all ones, as a marker that no address answer has
@@ -484,7 +484,7 @@ namespace Mivatix.Flash
         /// <returns>Message to be sent to MX partner</returns>
         public IbsMessage VerifyFlashModeRequest(byte sender)
         {
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }
@@ -503,7 +503,7 @@ namespace Mivatix.Flash
 
         public IbsMessage HardwareSpecRequest(byte sender)
         {
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }
@@ -521,7 +521,7 @@ namespace Mivatix.Flash
 
         public IbsMessage SetProgramModeRequest(byte sender)
         {
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }
@@ -540,7 +540,7 @@ namespace Mivatix.Flash
 
         public IbsMessage BootloaderProtectionRequest(byte sender)
         {
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }
@@ -558,7 +558,7 @@ namespace Mivatix.Flash
 
         public IbsMessage FlashAddressRequest(byte sender, uint aflashAddress)
         {
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }
@@ -578,7 +578,7 @@ namespace Mivatix.Flash
 
         public IbsMessage FlashDataRequest(byte sender, byte[] data, bool toGlobalAddres)
         {
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }
@@ -590,7 +590,7 @@ namespace Mivatix.Flash
             result.ParameterGroupNumber = new IbsParameterGroupNumber()
             {
                 PDU_Format = MsgProprietary,
-                PDU_Specific = toGlobalAddres ? (byte) 0xFF : SourceAddress
+                PDU_Specific = toGlobalAddres ? PGN_GLOBAL_DESTINATION : SourceAddress
             };
 
             return result;
@@ -598,7 +598,7 @@ namespace Mivatix.Flash
 
         public IbsMessage ControllerResetRequest(byte sender, byte mode)
         {
-            if (SourceAddress == 0xFE)
+            if (SourceAddress == SOURCE_ADDRESS_NULL)
             {
                 throw new Exception("Invalid destination address");
             }

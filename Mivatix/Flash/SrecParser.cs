@@ -177,7 +177,7 @@ namespace Mivatix.Flash
                         if (bProcessLine)
                         {
                             // Address starts at chari 5 and has a length of bAddressByteCount * 2
-                            uint bAdress = System.Convert.ToUInt32(line.Substring(4, bAddressByteCount * 2), 16);
+                            uint address = System.Convert.ToUInt32(line.Substring(4, bAddressByteCount * 2), 16);
                             // Strip away recordType, byteCount and address
                             line = line.Remove(0, bAddressByteCount * 2 + RECORD_OFFSET);
                             // Strip away checksum
@@ -185,7 +185,7 @@ namespace Mivatix.Flash
 
                             // check if the data fits on a new one or on the current struct
                             if (currentFlashData.FlashData.Count > 0 &&
-                                    currentFlashData.FlashAddress + currentFlashData.FlashData.Count != bAdress)
+                                    currentFlashData.FlashAddress + currentFlashData.FlashData.Count != address)
                             {
                                 // A gap in addresses closes the current chunk, so each stored
                                 // chunk covers one consecutive address range.
@@ -199,7 +199,7 @@ namespace Mivatix.Flash
                             {
                                 // if it is the first time
                                 // then set the start address
-                                currentFlashData.FlashAddress = bAdress;
+                                currentFlashData.FlashAddress = address;
                             }
 
                             // Parse string to get hex values (we want to parse 2 chars to get 1 uint8)
