@@ -62,7 +62,7 @@ namespace ObroRix.Classes
 
         private void onGpsModeChanged(SolutionType Mode, AntennaType Antenna) 
         {
-            // On a multi-antenna receiver both Main and Aux1 must report RtkFix; either one
+            // On a multi-antenna receiver both Main and Aux1 must report RTK_Fixed; either one
             // dropping the fix stops the vehicle.
             rtkAvailable  = appController.OrGPS.Main.Mode == SolutionType.RTK_Fixed;
             if (appController.OrGPS.IsMultiAntenna)
@@ -91,12 +91,12 @@ namespace ObroRix.Classes
             {
                 // The output level is the logical run state XOR invertedSignal: with inversion,
                 // true means stop and false means run.
-                bool flag = !invertedSignal;
-                appController.OrDAC.DOut(Channel, flag);
+                bool level = !invertedSignal;
+                appController.OrDAC.DOut(Channel, level);
                 // SignalOutType.SideShift maps to DO5 and is driven together with DO4, so both
                 // outputs always carry the same level; Stop repeats this pairing and must stay in
                 // step with it.
-                if (Channel == DO.SS) appController.OrDAC.DOut(DO.SSLEFT, flag);
+                if (Channel == DO.SS) appController.OrDAC.DOut(DO.SSLEFT, level);
                 VehicleStopped = false;
                 appController.OrDebug.Write("Autonomous driving: start");
             }
@@ -104,9 +104,9 @@ namespace ObroRix.Classes
 
         private void Stop()
         {
-            bool flag = invertedSignal;
-            appController.OrDAC.DOut(Channel, flag);
-            if (Channel == DO.SS) appController.OrDAC.DOut(DO.SSLEFT, flag);
+            bool level = invertedSignal;
+            appController.OrDAC.DOut(Channel, level);
+            if (Channel == DO.SS) appController.OrDAC.DOut(DO.SSLEFT, level);
             VehicleStopped = true;
             appController.OrDebug.Write("Autonomous driving: stop");
         }

@@ -288,7 +288,7 @@ namespace ObroRix.Classes
                         CalcDogWalkOffset();
                     }
 
-                    // Wait until the last moment to assign MainError (as CalcOffsetTrackErrorOffset needs MainError for PassiveImplementSteering)
+                    // Wait until the last moment to assign MainError (as CalcOffTrackErrorOffset needs MainError for PassiveImplementSteering)
                     if (TypeOfAux1 == GuidanceType.PassiveImplement)
                     {
                         // This is the error the next cycle's CalcOffTrackErrorOffset sees through
@@ -629,7 +629,7 @@ namespace ObroRix.Classes
         }
 
         /// <summary>
-        /// Under DynamIQSafe an IMU must be present on the implement or the tractor, depending on
+        /// Under DynamIQAuto an IMU must be present on the implement or the tractor, depending on
         /// the guidance mode; a DynamIQ communication problem fails in every mode.
         /// </summary>
         private bool validateImuConnection()

@@ -2641,7 +2641,7 @@ namespace ObroRix.Classes
 				int res = _controller.OrGrader2.Resolution;
 				int row = _controller.OrGrader2.ActiveRow;
 				int col = _controller.OrGrader2.ActiveColumn;
-				double orientation = _controller.OrGrader2.GridOrientation * 57.29577951308232;
+				double orientation = _controller.OrGrader2.GridOrientation * Constants.RAD2DEG;
 
 				GL.LineWidth(2f);				
 				GL.PushMatrix();
@@ -2681,7 +2681,7 @@ namespace ObroRix.Classes
             GL.LineWidth(1f);
 			GL.Color4(Color.Gray.R, Color.Gray.G, Color.Gray.B, (byte)100);
             GL.PushMatrix();
-            GL.Rotate(_controller.OrFields.FieldOrientation * 57.29577951308232, 0, 0, -1);
+            GL.Rotate(_controller.OrFields.FieldOrientation * Constants.RAD2DEG, 0, 0, -1);
             // The names are swapped here too: cos holds the sine and sin the cosine of the field
             // orientation. The pair rotates the look-at point into the rotated grid frame.
             double cos = Math.Sin(_controller.OrFields.FieldOrientation);
@@ -2723,7 +2723,7 @@ namespace ObroRix.Classes
 		private void DrawGridWalls(Vector3 location, int size)
 		{
 		    GL.PushMatrix();
-			GL.Rotate(_controller.OrFields.FieldOrientation * 57.29577951308232, 0, 0, -1);
+			GL.Rotate(_controller.OrFields.FieldOrientation * Constants.RAD2DEG, 0, 0, -1);
             double cos = Math.Sin(_controller.OrFields.FieldOrientation);
             double sin = Math.Cos(_controller.OrFields.FieldOrientation);
 
@@ -2918,7 +2918,7 @@ namespace ObroRix.Classes
 			raster.HIP1 = new PointF((float)_controller.OrRaster.Primary.HIP1.Global.X, (float)_controller.OrRaster.Primary.HIP1.Global.Y);
 			raster.HIP2 = new PointF((float)_controller.OrRaster.Primary.HIP2.Global.X, (float)_controller.OrRaster.Primary.HIP2.Global.Y);
 			raster.Origin = new PointF((float)_controller.OrRaster.Origin.X, (float)_controller.OrRaster.Origin.Y);
-			raster.Orientation = (float)(_controller.OrRaster.Orientation * 57.29577951308232);
+			raster.Orientation = (float)(_controller.OrRaster.Orientation * Constants.RAD2DEG);
 			raster.ActiveSwathOffset = _controller.OrRaster.ActiveSwathOffset;
 			raster.HasGuidancePattern = _controller.OrFields.ActiveOperation.Pattern.Enabled;
 			raster.Draw();
@@ -3230,7 +3230,7 @@ namespace ObroRix.Classes
         #region mouse control
         public void SetLaserMarker(Cartesian location, float orientation, float slope1, float slope2)
 		{
-            laserOrientation = (float)(orientation * 57.29577951308232);
+            laserOrientation = (float)(orientation * Constants.RAD2DEG);
             laserLocation.X = (float)location.X;
             laserLocation.Y = (float)location.Y;
 
@@ -3290,7 +3290,7 @@ namespace ObroRix.Classes
 		}
 		public void SetLaserMarker2(Cartesian location, float orientation, float slope)
 		{
-            laserOrientation = (float)(orientation * 57.29577951308232);
+            laserOrientation = (float)(orientation * Constants.RAD2DEG);
             laserLocation.X = (float)location.X;
             laserLocation.Y = (float)location.Y;
 

@@ -114,7 +114,7 @@ namespace ObroRix.Classes
         return;
       this.Primary.TCP.Global = this.getTCP((byte) 1);
       this.Secondary.TCP.Global = this.getTCP((byte) 2);
-      double skewRadians = (double) this.SkewAngle * 0.017453292519943295;
+      double skewRadians = (double) this.SkewAngle * Constants.DEG2RAD;
       this.skewTan = Math.Tan(skewRadians);
       this.flgInsideField = this.checkInsideFieldBoundary();
       this.updateMiniGisPlotDetection();
@@ -122,7 +122,7 @@ namespace ObroRix.Classes
       this.Secondary.TCP.Local = this.convertToRCS(this.Secondary.TCP.Global);
       // Heading relative to the reference line, wrapped into [0, 2π). Adding 2π before the modulo
       // keeps negative differences positive.
-      double relativeHeading = ((double) this.VehicleHeading - this.fieldAngle + 6.283185307179586) % 6.283185307179586;
+      double relativeHeading = ((double) this.VehicleHeading - this.fieldAngle + Constants.DOUBLE_PI) % Constants.DOUBLE_PI;
       this.ActiveSwathOffset = (float) this.convertToRCS(this._controller.OrFields.ActiveSwath[0]).X;
       switch (this.Mode)
       {
@@ -312,7 +312,7 @@ namespace ObroRix.Classes
               }
               points[index] = new PointF((float) this.gridFromFile[index].Global.X, (float) this.gridFromFile[index].Global.Y);
             }
-            this._controller.OrOpenGL.ImportGridFromFile(points, (float) ((double) this.Orientation * 57.29577951308232));
+            this._controller.OrOpenGL.ImportGridFromFile(points, (float) ((double) this.Orientation * Constants.RAD2DEG));
             this.LoadMiniGISAreaFeatures();
             // Backdating the refresh by 10 s forces a full sort on the first nearest-point search.
             this.timeOfLastRefresh = DateTime.Now.AddSeconds(-10.0);
@@ -1189,7 +1189,7 @@ namespace ObroRix.Classes
         input.TRC.RowNumber = input.NRC.RowNumber;
         // A relative heading between 90° and 270° means driving towards decreasing Y, so the line
         // number steps down.
-        if (heading < 1.5707963267948966 || heading > 4.71238898038469)
+        if (heading < Constants.PI_DIV2 || heading > Constants.THREE_PI_DIV2)
           input.TRC.LineNumber = input.NRC.LineNumber + 1;
         else
           input.TRC.LineNumber = input.NRC.LineNumber - 1;
@@ -1210,7 +1210,7 @@ namespace ObroRix.Classes
       {
         input.TRC = new RasterCoord();
         input.TRC.RowNumber = input.NRC.RowNumber;
-        if (heading < 1.5707963267948966 || heading > 4.71238898038469)
+        if (heading < Constants.PI_DIV2 || heading > Constants.THREE_PI_DIV2)
           input.TRC.LineNumber = input.NRC.LineNumber + 1;
         else
           input.TRC.LineNumber = input.NRC.LineNumber - 1;
@@ -1230,7 +1230,7 @@ namespace ObroRix.Classes
     {
       Cartesian lineHeading = CrsDefs.Transform(input.TCP.Local, new Cartesian(0.0, 1.0), 0.0f, (float) heading);
       double angle = CrsDefs.AngleBetweenLines(input.TCP.Local, lineHeading, input.TCP.Local, input.NRC.Local);
-      bool drivingBackward = !(heading < 1.5707963267948966) && !(heading > 4.71238898038469);
+      bool drivingBackward = !(heading < Constants.PI_DIV2) && !(heading > Constants.THREE_PI_DIV2);
       int direction = drivingBackward ? -1 : 1;
       int step = angle < IN_FRONT_THRESHOLD ? 0 : 1;
       input.TRC = new RasterCoord();
@@ -1284,7 +1284,7 @@ namespace ObroRix.Classes
       {
         input.TRC = new RasterCoord();
         input.TRC.RowNumber = input.NRC.RowNumber;
-        if (heading < 1.5707963267948966 || heading > 4.71238898038469)
+        if (heading < Constants.PI_DIV2 || heading > Constants.THREE_PI_DIV2)
           input.TRC.LineNumber = input.NRC.LineNumber + 1;
         else
           input.TRC.LineNumber = input.NRC.LineNumber - 1;

@@ -80,8 +80,8 @@ namespace ObroRix.Classes
 
         public void OnTaskStatusChanged()
         {
-            // A periodic save runs only when the task has left recording, i.e. on entering Standby
-            // or RecordingPaused, so files are never written while samples are being added.
+            // A periodic save runs only when the task has left recording, i.e. on entering Stopped
+            // or Pauzed, so files are never written while samples are being added.
             if (this.ActiveTask.Status == TaskStatus.Stopped || this.ActiveTask.Status == TaskStatus.Pauzed)
             {
                 // skipPeriodicSafe is set by a forced Save just before it calls Stop, so the
@@ -129,7 +129,7 @@ namespace ObroRix.Classes
             this.isOperating = operating;
             
             // The three checks run in this order on purpose. After Pauze the status is
-            // RecordingPaused but isOperating is false, so the Continue branch cannot fire in the
+            // Pauzed but isOperating is false, so the Continue branch cannot fire in the
             // same call. After Continue the status is Recording, so the Standby prompt does not
             // fire either.
             if (this.ActiveTask.Status == TaskStatus.Recording && !this.isOperating)

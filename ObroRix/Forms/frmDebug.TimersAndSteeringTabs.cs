@@ -467,7 +467,7 @@ namespace ObroRix.Forms
                     // ms, so loadLevel reads as a percentage of a 100 ms cycle. Example: 70 spins
                     // about 70 ms and sleeps 30 ms. A loadLevel above 100 makes the sleep argument
                     // negative. The loop exits only when loadTestOngoing is cleared.
-                    System.Threading.Thread.Sleep((int)(100 - this.loadLevel));
+                    System.Threading.Thread.Sleep(100 - this.loadLevel);
                     stopwatch.Reset();
                     stopwatch.Start();
                 }
@@ -582,8 +582,7 @@ namespace ObroRix.Forms
 
         private void numAntennaOffset_ValueChanged(object sender, EventArgs e)
         {
-            float val = (float)this.numAntennaOffset.Value;
-            this._controller.OrVehicles.myTractor.GpsHeading.L = val;
+            this._controller.OrVehicles.myTractor.GpsHeading.L = (float)this.numAntennaOffset.Value;
         }
 
         private void numPopulation_ValueChanged(object sender, EventArgs e)
@@ -613,7 +612,7 @@ namespace ObroRix.Forms
         private void numCrabAngle_ValueChanged(object sender, EventArgs e)
         {
             // Degrees are converted to radians. Example: 5 degrees becomes 0.0873 rad.
-            this._controller.OrVehicles.myTractor.DogWalkAngle = (float)(((float)this.numCrabAngle.Value) * 0.017453292519943295);
+            this._controller.OrVehicles.myTractor.DogWalkAngle = (float)(((float)this.numCrabAngle.Value) * Mivatix.Crs.Constants.DEG2RAD);
         }
 
         private void chk4WheelSteering_CheckedChanged(object sender, EventArgs e)
@@ -627,17 +626,17 @@ namespace ObroRix.Forms
         {
             // Radians are converted to degrees. The % 360 below keeps the sign, so negative
             // headings show as negative values and not as values from 0 to 359.
-            float num4 = (float)(this._controller.OrVehicles.myTractor.Yaw * 57.29577951308232);
-            float num = (float)(this._controller.OrVehicles.myTractor.HeadingStats.Mean * 57.29577951308232);
-            float num2 = (float)(this._controller.OrVehicles.myTractor.HeadingStats.Variance * 57.29577951308232);
-            float num5 = (float)(this._controller.OrVehicles.myRearImplement.Yaw * 57.29577951308232);
-            this.lblHeading.Text = string.Format("{0:F1}°", num4 % 360f);
-            this.lblImplementHeading.Text = string.Format("{0:F1}°", num5 % 360f);
+            float tractorHeading = (float)(this._controller.OrVehicles.myTractor.Yaw * MathUtil.rad2deg);
+            float meanHeading = (float)(this._controller.OrVehicles.myTractor.HeadingStats.Mean * MathUtil.rad2deg);
+            float headingVariance = (float)(this._controller.OrVehicles.myTractor.HeadingStats.Variance * MathUtil.rad2deg);
+            float implementHeading = (float)(this._controller.OrVehicles.myRearImplement.Yaw * MathUtil.rad2deg);
+            this.lblHeading.Text = string.Format("{0:F1}°", tractorHeading % 360f);
+            this.lblImplementHeading.Text = string.Format("{0:F1}°", implementHeading % 360f);
             this.lblVarHeight.Text = string.Format("Var. height: {0:F2}m", this._controller.OrVehicles.myTractor.VariableHeightOffset);
-            this.lblHeadingStats.Text = string.Format("gem. {0:F1} +/- {1:F4}", num % 360f, num2);
+            this.lblHeadingStats.Text = string.Format("gem. {0:F1} +/- {1:F4}", meanHeading % 360f, headingVariance);
             // Green means the heading spread is under 0.001 after being scaled by 57.3. The
             // variance is scaled like an angle, not by its square.
-            this.lblHeadingStats.BackColor = (num2 < 0.001) ? Color.YellowGreen : Color.Tomato;
+            this.lblHeadingStats.BackColor = (headingVariance < 0.001) ? Color.YellowGreen : Color.Tomato;
             // This writes back every tick. It fires numAntennaOffset_ValueChanged, and it
             // overwrites a value the user is typing.
             this.numAntennaOffset.Value = (decimal)this._controller.OrVehicles.myTractor.GpsHeading.L;
@@ -649,14 +648,14 @@ namespace ObroRix.Forms
 
         private void updateStatus_Tuning()
         {
-            float num = 0f;
-            float num2 = 0f;
+            float gain = 0f;
+            float gainAmplifier = 0f;
             // The wheel controller takes priority. The ibs fields are shown only when ws is null.
             // When both are null, the gain shows 0 x 0.
             if (this.ws != null)
             {
-                num = this.ws.PID.Gain;
-                num2 = this.ws.PID.Gain_Amplifier;
+                gain = this.ws.PID.Gain;
+                gainAmplifier = this.ws.PID.Gain_Amplifier;
                 float userGain = this.ws.WheelController.manifoldCfg.UserGain;
                 float desiredSensorValue = this.ws.WheelController.desiredSensorValue;
                 float actualSensorValue = this.ws.WheelController.actualSensorValue;
@@ -669,8 +668,8 @@ namespace ObroRix.Forms
             }
             else if (this.ibs != null)
             {
-                num = this.ibs.PID.Gain;
-                num2 = this.ibs.PID.Gain_Amplifier;
+                gain = this.ibs.PID.Gain;
+                gainAmplifier = this.ibs.PID.Gain_Amplifier;
                 this.lblDesiredWheel.Text = "N.A";
                 this.lblActualWheel.Text = "N.A";
                 this.lblSteerAction.Text = "N.A";
@@ -678,30 +677,30 @@ namespace ObroRix.Forms
                 this.lblMainRoll.Text = "N.A";
             }
             this.lblSpeed.Text = string.Format("{0:F2} m/s", this._controller.OrVehicles.Speed);
-            this.lblGain.Text = string.Format("{0:F2} x {1:F2} = {2:F2}", num, num2, num * num2);
+            this.lblGain.Text = string.Format("{0:F2} x {1:F2} = {2:F2}", gain, gainAmplifier, gain * gainAmplifier);
         }
 
         private void updateStatus_Track()
         {
-            float num = 0f;
-            float num2 = 0f;
-            float num3 = 0f;
+            float zf = 0f;
+            float gain = 0f;
+            float gainAmplifier = 0f;
             float dbgValve1Out = 0f;
             float dbgValve2Out = 0f;
             float dbgValveCenter = 0f;
             // When ts is null, all fields show zero and are not hidden.
             if (this.ts != null)
             {
-                num2 = this.ts.PID.Gain;
-                num3 = this.ts.PID.Gain_Amplifier;
-                num = this.ts.Settings.Zf;
+                gain = this.ts.PID.Gain;
+                gainAmplifier = this.ts.PID.Gain_Amplifier;
+                zf = this.ts.Settings.Zf;
                 dbgValve1Out = this.ts.dbgValve1Out;
                 dbgValve2Out = this.ts.dbgValve2Out;
                 dbgValveCenter = this.ts.dbgValveCenter;
             }
             this.lblTrackSpeed.Text = string.Format("{0:F2} m/s", this._controller.OrVehicles.Speed);
-            this.lblTrackGain.Text = string.Format("{0:F2} x {1:F2} = {2:F2}", num2, num3, num2 * num3);
-            this.lblTrackZf.Text = string.Format("{0:F0} %", num * 100f);
+            this.lblTrackGain.Text = string.Format("{0:F2} x {1:F2} = {2:F2}", gain, gainAmplifier, gain * gainAmplifier);
+            this.lblTrackZf.Text = string.Format("{0:F0} %", zf * 100f);
             this.lblTrackValve1.Text = string.Format("{0:F3} V ({1:F3} V)", dbgValve1Out, dbgValveCenter);
             this.lblTrackValve2.Text = string.Format("{0:F3} V ({1:F3} V)", dbgValve2Out, dbgValveCenter);
             this.lblTrackINSOffset.Text = string.Format("{0:F2} deg", this._controller.OrSettings.ActiveMachine.MainINS.Offset);
@@ -726,27 +725,27 @@ namespace ObroRix.Forms
 
         private void updateStatus_Disk()
         {
-            float num = 0f;
-            float num2 = 0f;
-            float num3 = 0f;
-            float num4 = 0f;
-            float num5 = 0f;
+            float userGain = 0f;
+            float desiredSensorValue = 0f;
+            float actualSensorValue = 0f;
+            float gain = 0f;
+            float gainAmplifier = 0f;
             ControllerType type = ControllerType.None;
             // Without a disk controller, the type shows None and the numbers show zero.
             if (this.ds != null)
             {
                 type = this.ds.PID.Settings.Type;
-                num4 = this.ds.PID.Gain;
-                num5 = this.ds.PID.Gain_Amplifier;
-                num = this.ds.WheelController.manifoldCfg.UserGain;
-                num2 = this.ds.WheelController.desiredSensorValue;
-                num3 = this.ds.WheelController.actualSensorValue;
+                gain = this.ds.PID.Gain;
+                gainAmplifier = this.ds.PID.Gain_Amplifier;
+                userGain = this.ds.WheelController.manifoldCfg.UserGain;
+                desiredSensorValue = this.ds.WheelController.desiredSensorValue;
+                actualSensorValue = this.ds.WheelController.actualSensorValue;
             }
             this.lblSpeed2.Text = string.Format("{0:F2} m/s", this._controller.OrVehicles.Speed);
-            this.lblDiskGain.Text = string.Format("{0:F2} x {1:F2} = {2:F2}", num4, num5, num4 * num5);
-            this.lblDiskZf.Text = string.Format("{0:F0} %", num * 100f);
-            this.lblDesiredDisk.Text = string.Format("{0:F2} V", num2);
-            this.lblActualDisk.Text = string.Format("{0:F2} V", num3);
+            this.lblDiskGain.Text = string.Format("{0:F2} x {1:F2} = {2:F2}", gain, gainAmplifier, gain * gainAmplifier);
+            this.lblDiskZf.Text = string.Format("{0:F0} %", userGain * 100f);
+            this.lblDesiredDisk.Text = string.Format("{0:F2} V", desiredSensorValue);
+            this.lblActualDisk.Text = string.Format("{0:F2} V", actualSensorValue);
             this.lblDiskINSOffset.Text = string.Format("{0:F2} deg", this._controller.OrSettings.ActiveMachine.AuxINS.Offset);
             this.lblDiskError.Text = string.Format("{0:F0} cm", this._controller.OrFields.OffTrackError2_Aux1 * 100f);
             this.lblAuxRoll.Text = string.Format("{0:F2}°", this._controller.OrDAC.AuxINS.fRollAngle);
@@ -780,16 +779,16 @@ namespace ObroRix.Forms
         {
             try
             {
-                float num = ((uint)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x15f, typeof(uint))) / 100000f;
+                float gain = ((uint)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x15f, typeof(uint))) / 100000f;
                 // Setting Value fires numDiskP_ValueChanged, which sends the value straight back
                 // to the controller. The same happens for I, D and dealer gain below.
-                this.numDiskP.Value = (decimal)num;
-                num = ((uint)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x160, typeof(uint))) / 100000f;
-                this.numDiskI.Value = (decimal)num;
-                num = ((uint)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x161, typeof(uint))) / 100000f;
-                this.numDiskD.Value = (decimal)num;
-                num = (float)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x167, typeof(float));
-                this.numDiskDealerGain.Value = (decimal)num;
+                this.numDiskP.Value = (decimal)gain;
+                gain = ((uint)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x160, typeof(uint))) / 100000f;
+                this.numDiskI.Value = (decimal)gain;
+                gain = ((uint)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x161, typeof(uint))) / 100000f;
+                this.numDiskD.Value = (decimal)gain;
+                gain = (float)this.dsc.myINC.QueryParameter(this.dsc.myINC.mySTU, 0x167, typeof(float));
+                this.numDiskDealerGain.Value = (decimal)gain;
             }
             catch (Exception exception)
             {
@@ -853,26 +852,26 @@ namespace ObroRix.Forms
 
         private void updateStatus_Ploeg()
         {
-            float analogInValues = 0f;
-            float num2 = 0f;
-            float num3 = 0f;
+            float firstValue = 0f;
+            float secondValue = 0f;
+            float result = 0f;
             // The combo index picks analog input 4, 6 or 7. Any other index, including -1 when
             // nothing is selected, leaves the value at 0.
             switch (this.cmbOne.SelectedIndex)
             {
                 case 0:
                     {
-                        analogInValues = this.AnalogInValues[4];
+                        firstValue = this.AnalogInValues[4];
                         break;
                     }
                 case 1:
                     {
-                        analogInValues = this.AnalogInValues[6];
+                        firstValue = this.AnalogInValues[6];
                         break;
                     }
                 case 2:
                     {
-                        analogInValues = this.AnalogInValues[7];
+                        firstValue = this.AnalogInValues[7];
                         break;
                     }
             }
@@ -880,17 +879,17 @@ namespace ObroRix.Forms
             {
                 case 0:
                     {
-                        num2 = this.AnalogInValues[4];
+                        secondValue = this.AnalogInValues[4];
                         break;
                     }
                 case 1:
                     {
-                        num2 = this.AnalogInValues[6];
+                        secondValue = this.AnalogInValues[6];
                         break;
                     }
                 case 2:
                     {
-                        num2 = this.AnalogInValues[7];
+                        secondValue = this.AnalogInValues[7];
                         break;
                     }
             }
@@ -899,19 +898,19 @@ namespace ObroRix.Forms
             {
                 case 0:
                     {
-                        num3 = analogInValues + num2;
+                        result = firstValue + secondValue;
                         break;
                     }
                 case 1:
                     {
-                        num3 = analogInValues - num2;
+                        result = firstValue - secondValue;
                         break;
                     }
             }
             this.lblAI4.Text = string.Format("{0:F3} V", this.AnalogInValues[4]);
             this.lblAI6.Text = string.Format("{0:F3} V", this.AnalogInValues[6]);
             this.lblAI7.Text = string.Format("{0:F3} V", this.AnalogInValues[7]);
-            this.lblResult.Text = string.Format("= {0:F3} V", num3);
+            this.lblResult.Text = string.Format("= {0:F3} V", result);
             if (this.ops != null)
             {
                 this.lblOpsDesired.Text = string.Format("{0:F2} m", this.ops.DesiredWidth);
@@ -944,9 +943,9 @@ namespace ObroRix.Forms
                     this.lblRearSteeringAngle.Text = string.Format("{0:F1} / {1:F1}", this.dxs.DesiredSteeringValueRear, this.dxs.EstimatedSteeringValueRear);
                     this.lblFrontLateralError.Text = string.Format("{0:F0}cm", this.dxs.FrontAxleError * 100f);
                     this.lblRearLateralError.Text = string.Format("{0:F0}cm", this.dxs.RearAxleError * 100f);
-                    this.label159.Text = string.Format("{0:F2}°", this._controller.OrVehicles.myTractor.Roll * 57.29577951308232);
-                    this.label160.Text = string.Format("{0:F2}°", this._controller.OrVehicles.myTractor.Pitch * 57.29577951308232);
-                    this.label161.Text = string.Format("{0:F2}°", this._controller.OrVehicles.myTractor.Yaw * 57.29577951308232);
+                    this.label159.Text = string.Format("{0:F2}°", this._controller.OrVehicles.myTractor.Roll * MathUtil.rad2deg);
+                    this.label160.Text = string.Format("{0:F2}°", this._controller.OrVehicles.myTractor.Pitch * MathUtil.rad2deg);
+                    this.label161.Text = string.Format("{0:F2}°", this._controller.OrVehicles.myTractor.Yaw * MathUtil.rad2deg);
                     this.label164.Text = string.Format("{0:F2}m", this._controller.OrVehicles.myTractor.Settings.Offsets.A);
                     this.label165.Text = string.Format("{0:F1}cm", this._controller.OrVehicles.myTractor.Settings.Offsets.D * 100f);
                     this.label166.Text = string.Format("{0:F2}m", this._controller.OrSettings.ActiveMachine.Implement.Offsets.A);

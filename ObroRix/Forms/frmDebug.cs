@@ -572,13 +572,13 @@ namespace ObroRix.Forms {
             if (_controller.OrNavigation.TypeOfMain == GuidanceType.WheelSteering) {
                 ws = (Mivatix.Nav.WheelSteering)_controller.OrNavigation.Main;
             }
-            // IsobusSteering and IsobusShortLength share one class, so both are cast to
+            // IsobusSteering and IsobusSteeringDrain share one class, so both are cast to
             // IsobusSteering.
             if (_controller.OrNavigation.TypeOfMain == GuidanceType.IsobusSteering
                 || _controller.OrNavigation.TypeOfMain == GuidanceType.IsobusSteeringDrain) {
                 ibs = (Mivatix.Nav.IsobusSteering)_controller.OrNavigation.Main;
             }
-            // TrackSteering and TracSteering are both handled as TrackSteering.
+            // TrackSteering and DrainSteering are both handled as TrackSteering.
             if (_controller.OrNavigation.TypeOfMain == GuidanceType.TrackSteering
                 || _controller.OrNavigation.TypeOfMain == GuidanceType.DrainSteering) {
                 ts = (Mivatix.Nav.TrackSteering)_controller.OrNavigation.Main;
@@ -590,7 +590,7 @@ namespace ObroRix.Forms {
                 // not by type.
                 ds = (Mivatix.Nav.WheelSteering)_controller.OrNavigation.Aux1;
             }
-            // SideShiftSteering and SpaSideShiftSteering share one class, so one field serves
+            // CenterShift and CenterShiftCan share one class, so one field serves
             // both.
             if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShift
                 || _controller.OrNavigation.TypeOfAux1 == GuidanceType.CenterShiftCan) {
@@ -605,7 +605,7 @@ namespace ObroRix.Forms {
             if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.PassiveImplement) {
                 pis = (Mivatix.Nav.PassiveImplementSteering)_controller.OrNavigation.Aux1;
             }
-            // Both OnlandPloeg variants are cast to OnlandPloughSteering.
+            // Both OnlandPlough variants are cast to OnlandPloughSteering.
             if (_controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPlough
                 || _controller.OrNavigation.TypeOfAux1 == GuidanceType.OnlandPloughCan) {
                 ops = (Mivatix.Nav.OnlandPloughSteering)_controller.OrNavigation.Aux1;

@@ -227,8 +227,8 @@ namespace ObroRix.UserControls {
 			// Ltt labels
 			lblTractorName.Text = appController.OrSettings.ActiveMachine.Tractor.Name;
 			// The implement label shows the machine's implement when auxiliary guidance is set,
-			// main guidance is HDS, EZG200 or RDS, or main guidance is IBS; otherwise the designer
-			// text is kept.
+			// main guidance is CenterShift, CenterShiftCan or HydraulicPlough, or main guidance is
+			// CanModulePlough; otherwise the designer text is kept.
 			if (!((appController.OrSettings.ActiveMachine.Guidance.Aux == GuidanceType.None) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.CenterShift) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.CenterShiftCan) && (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.HydraulicPlough)) || (appController.OrSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough)){
 				lblImplementName.Text = appController.OrSettings.ActiveMachine.Implement.Name; }
 		}

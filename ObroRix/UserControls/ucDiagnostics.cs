@@ -228,8 +228,8 @@ namespace ObroRix.UserControls
         private void lblCpuIndicator_Paint(object sender, PaintEventArgs e)
         {
             float posX;
-            float bscale1 = lblCpuIndicator.Height;
-            float width = bscale1 / 2;
+            float height = lblCpuIndicator.Height;
+            float width = height / 2;
             int count = (int)(lblCpuIndicator.Width / (width + 2));
             float scale = count / 100F;
             int max = (int)(scale * cpuUsage);
@@ -245,20 +245,20 @@ namespace ObroRix.UserControls
                     // index 27 are red, segments 20 to 26 are orange, and the rest are lime.
                     if (i >= count * 4 / 5)
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Red, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Red, posX, 0, width, height);
                     }
                     else if (i >= count * 3 / 5)
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Orange, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Orange, posX, 0, width, height);
                     }
                     else
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Lime, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Lime, posX, 0, width, height);
                     }
                 }
                 else
                 {
-                    e.Graphics.FillRectangle(System.Drawing.Brushes.Gray, posX, 0, width, bscale1);
+                    e.Graphics.FillRectangle(System.Drawing.Brushes.Gray, posX, 0, width, height);
                 }
                 i++;
             } while (posX < lblCpuIndicator.Width - 2 * width);
@@ -270,8 +270,8 @@ namespace ObroRix.UserControls
         private void lblMemoryIndicator_Paint(object sender, PaintEventArgs e)
         {
             float posX;
-            float bscale1 = lblMemoryIndicator.Height;
-            float width = bscale1 / 2;
+            float height = lblMemoryIndicator.Height;
+            float width = height / 2;
             int count = (int)(lblMemoryIndicator.Width / (width + 2));
             float scale = count / 100F;
             int max = (int)(scale * memUsage);
@@ -283,20 +283,20 @@ namespace ObroRix.UserControls
                 {
                     if (i >= count * 4 / 5)
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Red, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Red, posX, 0, width, height);
                     }
                     else if (i >= count * 3 / 5)
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Orange, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Orange, posX, 0, width, height);
                     }
                     else
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Lime, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Lime, posX, 0, width, height);
                     }
                 }
                 else
                 {
-                    e.Graphics.FillRectangle(System.Drawing.Brushes.Gray, posX, 0, width, bscale1);
+                    e.Graphics.FillRectangle(System.Drawing.Brushes.Gray, posX, 0, width, height);
                 }
                 i++;
             } while (posX < lblMemoryIndicator.Width - 2 * width);
@@ -308,8 +308,8 @@ namespace ObroRix.UserControls
         private void lblStorageIndicator_Paint(object sender, PaintEventArgs e)
         {
             float posX;
-            float bscale1 = lblStorageIndicator.Height;
-            float width = bscale1 / 2;
+            float height = lblStorageIndicator.Height;
+            float width = height / 2;
             int count = (int)(lblStorageIndicator.Width / (width + 2));
             float scale = count / 100F;
             int max = (int)(scale * diskUsage);
@@ -321,20 +321,20 @@ namespace ObroRix.UserControls
                 {
                     if (i >= count * 4 / 5)
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Red, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Red, posX, 0, width, height);
                     }
                     else if (i >= count * 3 / 5)
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Orange, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Orange, posX, 0, width, height);
                     }
                     else
                     {
-                        e.Graphics.FillRectangle(System.Drawing.Brushes.Lime, posX, 0, width, bscale1);
+                        e.Graphics.FillRectangle(System.Drawing.Brushes.Lime, posX, 0, width, height);
                     }
                 }
                 else
                 {
-                    e.Graphics.FillRectangle(System.Drawing.Brushes.Gray, posX, 0, width, bscale1);
+                    e.Graphics.FillRectangle(System.Drawing.Brushes.Gray, posX, 0, width, height);
                 }
                 i++;
             } while (posX < lblStorageIndicator.Width - 2 * width);

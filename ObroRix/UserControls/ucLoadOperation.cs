@@ -1007,7 +1007,7 @@ namespace ObroRix.UserControls
                     fields[selectedField].GuidanceLines[0] :
                     getReferenceLineCoordinates();
 				
-				// Guidance-line and BoundaryBuilder operations skip the distance check. For all
+				// Guidance-line and Curve operations skip the distance check. For all
 				// others, an offset beyond ±950 clears the operation, the reference line and the
 				// headlands, and the method returns before the headlands are rebuilt and
 				// MachineWidth is set.

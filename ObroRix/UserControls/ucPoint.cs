@@ -301,7 +301,7 @@ namespace ObroRix.UserControls
     #region UserControl Methods
     private void pnlTab2_Init()
     {
-      // The distance is stored in SmallMeter units and shown in SmallMeter or Foot, with 0
+      // The distance is stored in Meter units and shown in Meter or Foot, with 0
       // decimals.
       txtWarningDistance.Text = appController.DisplayNumericValue(
         appController.OrSettings.ActiveUser.PoiWarningDistance,

@@ -77,7 +77,7 @@ namespace ObroRix.UserControls {
 
 		private void setUiBasedOnMode() {
 			// Skew and offset are adjusted by hand or from the border only when the mode is not
-			// MultiTopFrame; in that mode all their controls are disabled.
+			// GridFromFile; in that mode all their controls are disabled.
 			bool flgGuidanceTilted = (appController.OrRaster.Mode != RasterMode.GridFromFile);
 			btnSkew.Enabled = flgGuidanceTilted;
 			btnSkew.BackColor = flgGuidanceTilted ? Color.FromName("Maroon") : Color.FromName("DimGray");
@@ -160,7 +160,7 @@ namespace ObroRix.UserControls {
 			RasterCoord nrc = (type == RasterEventType.Secondary) ? appController.OrRaster.Secondary.NRC : appController.OrRaster.Primary.NRC;
 			string strRow, strPlant;
 			
-			// In MultiTopFrame mode there is no row, and the line number is shown from 1.
+			// In GridFromFile mode there is no row, and the line number is shown from 1.
 			if (appController.OrRaster.Mode == RasterMode.GridFromFile) {
 				// Row = section and plant = line.
 				strRow = "-";

@@ -78,7 +78,7 @@ namespace ObroRix.UserControls
             //beeper volume control
             bool activeVolume = (appController.OrDAC.Board == BoardType.Viper4Plus ||
                                  appController.OrDAC.Board == BoardType.Viper4);
-            // Volume and the beeper test are available only on Viper4 and Viper5 boards.
+            // Volume and the beeper test are available only on Viper4 and Viper4Plus boards.
             btnVolumeDecr.Enabled = activeVolume;
             btnVolumeIncr.Enabled = activeVolume;
             btnTestAudio.Enabled = activeVolume;
@@ -92,7 +92,7 @@ namespace ObroRix.UserControls
             //OpenPort
             if (appController.OrDAC.Board == BoardType.Viper4)
             {
-                // This connection is opened for Viper5 boards only. It is closed again in the
+                // This connection is opened for Viper4 boards only. It is closed again in the
                 // Disposed handler under the same board check.
                 appController.OrDAC.ConnectFcc();
                 appController.OrDebug.Write("Open connection to Viper 4 micro-controller");

@@ -250,7 +250,7 @@ namespace ObroRix.UserControls
 		#region private void setObjectReferences()
 		private void setObjectReferences()
 		{
-			// For "Registered Events" on GuidanceType _tractorTyp and _implementTyp
+			// For "Registered Events" on GuidanceType tractorGuidance and implementGuidance
 			tractorGuidance = GuidanceType.None;
 			implementGuidance = GuidanceType.None;
 

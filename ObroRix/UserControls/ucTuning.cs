@@ -245,8 +245,8 @@ namespace ObroRix.UserControls
                 ActiveTabPage = 2;
             }
 
-            // By De Morgan this is true when Main is one of WheelBase, Visual, OnBoardCAN,
-            // DualAxleSteering or SemiOnBoardCAN, or is MIVATIX_IBS.
+            // By De Morgan this is true when Main is one of WheelSteering, TrackSteering,
+            // DrainSteering, DualAxleSteering or IsobusSteering, or is IsobusSteeringDrain.
             if (!((appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.WheelSteering) &&
                 (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.TrackSteering) &&
                 (appController.OrSettings.ActiveMachine.Guidance.Main != GuidanceType.DrainSteering) &&
@@ -269,8 +269,8 @@ namespace ObroRix.UserControls
                 ActiveTabPage = 2;
             }
 
-            // Enables the implement tab when Aux is one of RearImplement, Sprayer, AuxBoomLeft,
-            // AuxBoomRight or OnLand, or is Combine; the start page stays as it is.
+            // Enables the implement tab when Aux is one of CenterShift, CenterShiftCan, Disk,
+            // DiskCan or OnlandPlough, or is OnlandPloughCan; the start page stays as it is.
             if (!((appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.CenterShift) &&
                 (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.CenterShiftCan) &&
                 (appController.OrSettings.ActiveMachine.Guidance.Aux != GuidanceType.Disk) &&

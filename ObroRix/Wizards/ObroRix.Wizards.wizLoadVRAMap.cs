@@ -627,8 +627,8 @@ namespace ObroRix.Wizards
                 // The GPS position is in radians; multiplying by 180/pi gives degrees to match the
                 // shapefile extent.
                 Geodetic vehCenter = new Geodetic {
-                    Latitude = appController.OrGPS.Main.geoPos.lat * 57.29577951308232,
-                    Longitude = appController.OrGPS.Main.geoPos.lon * 57.29577951308232
+                    Latitude = appController.OrGPS.Main.geoPos.lat * Constants.RAD2DEG,
+                    Longitude = appController.OrGPS.Main.geoPos.lon * Constants.RAD2DEG
                 };
                 double distance = CrsDefs.Distance2D(vehCenter, geoCenter);
 

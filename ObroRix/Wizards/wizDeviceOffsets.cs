@@ -125,7 +125,7 @@ namespace ObroRix.Wizards
                 case DeviceType.Tractor:
                 case DeviceType.TrackedTractor:
                     {
-                        // For CenterAgBar and IsoBus, rows A, D and E are editable only when the
+                        // For either tractor type, rows A, D and E are editable only when the
                         // tractor is edited from settings.
                         bool visible = Type == EditingType.TractorFromSettings;
                         pnlA.Visible = visible;
@@ -267,8 +267,8 @@ namespace ObroRix.Wizards
             this.txtCf.ForeColor = Color.FromName("DarkGreen");
             // Cf may be negative (down to -10 m) only for a front implement. Otherwise its range
             // is 0..10 m.
-            float num = devSettings.IsFrontImplement ? -10 : 0;
-            devSettings.Offsets.Cf = appController.GetNumericValue(devSettings.Offsets.Cf, num, 10f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset Cf");
+            float minimum = devSettings.IsFrontImplement ? -10 : 0;
+            devSettings.Offsets.Cf = appController.GetNumericValue(devSettings.Offsets.Cf, minimum, 10f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset Cf");
             txtCf.Text = appController.DisplayNumericValue(devSettings.Offsets.Cf, LengthUnit.Meter, LengthUnit.Meter, 3);
             txtCf.SelectionStart = txtCf.Text.Length;
             txtCf.BackColor = Color.FromName("White");
@@ -293,14 +293,14 @@ namespace ObroRix.Wizards
             // D is rounded to 3 decimals, the same precision as the display, before the old value
             // is kept. This way the sign comparison below uses the value the user saw.
             this.devSettings.Offsets.D = (float)Math.Round((double)this.devSettings.Offsets.D, 3);
-            float num = this.devSettings.Offsets.D;
+            float previousD = this.devSettings.Offsets.D;
             devSettings.Offsets.D = appController.GetNumericValue(devSettings.Offsets.D, -5f, 5f, LengthUnit.Meter, LengthUnit.Meter, 3, "Offset D");
             txtD.Text = appController.DisplayNumericValue(devSettings.Offsets.D, LengthUnit.Meter, LengthUnit.Meter, 3);
             txtD.SelectionStart = txtD.Text.Length;
             // The top view depends on the side of D, so it is reloaded only when the sign changes.
             // Math.Sign(0) is 0, so a change from 0 to a positive value also reloads, even though
             // both give the same bitmap.
-            if (Math.Sign(num) != Math.Sign(this.devSettings.Offsets.D))
+            if (Math.Sign(previousD) != Math.Sign(this.devSettings.Offsets.D))
             {
                 this.SetTopviewBitmap();
             }
@@ -349,17 +349,17 @@ namespace ObroRix.Wizards
         }
 
         /// <summary>
-        /// CenterAgBar and IsoBus devices get both headland buttons and both distance fields
+        /// Tractors and tracked tractors get both headland buttons and both distance fields
         /// disabled, and the buttons turn grey instead of maroon.
         /// </summary>
         private void InitPage2()
         {
-            bool flag = this.devSettings.Type == DeviceType.Tractor || this.devSettings.Type == DeviceType.TrackedTractor;
-            btnHeadlandSignal.Enabled = !flag;
-            btnHeadlandCanSignal.Enabled = !flag;
-            txtOnHeadlandSignalOffset.Enabled = !flag;
-            txtOffHeadlandSignalOffset.Enabled = !flag;
-            btnHeadlandSignal.BackColor = (flag ? Color.FromName("DimGray") : Color.FromName("Maroon"));
+            bool isTractor = this.devSettings.Type == DeviceType.Tractor || this.devSettings.Type == DeviceType.TrackedTractor;
+            btnHeadlandSignal.Enabled = !isTractor;
+            btnHeadlandCanSignal.Enabled = !isTractor;
+            txtOnHeadlandSignalOffset.Enabled = !isTractor;
+            txtOffHeadlandSignalOffset.Enabled = !isTractor;
+            btnHeadlandSignal.BackColor = (isTractor ? Color.FromName("DimGray") : Color.FromName("Maroon"));
             btnHeadlandCanSignal.BackColor = btnHeadlandSignal.BackColor;
             // The button image shows the current state. The same image choice is repeated in the
             // click handler, so keep the two in step.
@@ -407,7 +407,7 @@ namespace ObroRix.Wizards
         /// <summary>
         /// Grey marks the help lines for offsets that page 1 does not offer for this device type.
         /// The choices mirror the switch in InitPage1, so keep the two in step. lblComment is shown
-        /// only for CenterAgBar and IsoBus.
+        /// only for tractors and tracked tractors.
         /// </summary>
         private void InitPage3()
         {
@@ -498,54 +498,46 @@ namespace ObroRix.Wizards
         /// </summary>
         private void SetLayout()
         {
-            int num = 44;
-            bool flag = this.pnlA.Visible;
-            if (flag)
+            int top = 44;
+            if (this.pnlA.Visible)
             {
-                this.pnlA.Top = num;
-                num += 44;
+                this.pnlA.Top = top;
+                top += 44;
             }
-            flag = this.pnlB.Visible;
-            if (flag)
+            if (this.pnlB.Visible)
             {
-                this.pnlB.Top = num;
-                num += 44;
+                this.pnlB.Top = top;
+                top += 44;
             }
-            flag = this.pnlCf.Visible;
-            if (flag)
+            if (this.pnlCf.Visible)
             {
-                this.pnlCf.Top = num;
-                num += 44;
+                this.pnlCf.Top = top;
+                top += 44;
             }
-            flag = this.pnlCr.Visible;
-            if (flag)
+            if (this.pnlCr.Visible)
             {
-                this.pnlCr.Top = num;
-                num += 44;
+                this.pnlCr.Top = top;
+                top += 44;
             }
-            flag = this.pnlD.Visible;
-            if (flag)
+            if (this.pnlD.Visible)
             {
-                this.pnlD.Top = num;
-                num += 44;
+                this.pnlD.Top = top;
+                top += 44;
             }
-            flag = this.pnlE.Visible;
-            if (flag)
+            if (this.pnlE.Visible)
             {
-                this.pnlE.Top = num;
-                num += 44;
+                this.pnlE.Top = top;
+                top += 44;
             }
-            flag = this.pnlL.Visible;
-            if (flag)
+            if (this.pnlL.Visible)
             {
-                this.pnlL.Top = num;
-                num += 44;
+                this.pnlL.Top = top;
+                top += 44;
             }
-            flag = this.pnlS.Visible;
-            if (flag)
+            if (this.pnlS.Visible)
             {
-                this.pnlS.Top = num;
-                num += 44;
+                this.pnlS.Top = top;
+                top += 44;
             }
         }
 
@@ -556,17 +548,16 @@ namespace ObroRix.Wizards
         /// </summary>
         private void SetTopviewBitmap()
         {
-            byte b = Convert.ToByte(this.devSettings.Offsets.D >= 0f);
-            int num = (int)((int)this.devSettings.Type << 4 | (int)b);
-            string resource = string.Format("vt{0:X3}.png", num);
+            byte side = Convert.ToByte(this.devSettings.Offsets.D >= 0f);
+            int bitmapNumber = (int)this.devSettings.Type << 4 | side;
+            string resource = string.Format("vt{0:X3}.png", bitmapNumber);
             // A missing bitmap falls back to question.png, so Image is never null when it is
             // measured below.
             this.pctTopview.Image = (Controller.GetResourceBitmap(resource) ?? Controller.GetResourceBitmap("question.png"));
             this.pctTopview2.Image = this.pctTopview.Image;
             // A 72 x 72 image is centred instead of stretched. Other sizes keep the SizeMode
             // already set.
-            bool flag = this.pctTopview.Image.Size.Equals(new Size(72, 72));
-            if (flag)
+            if (this.pctTopview.Image.Size.Equals(new Size(72, 72)))
             {
                 this.pctTopview.SizeMode = PictureBoxSizeMode.CenterImage;
                 this.pctTopview2.SizeMode = PictureBoxSizeMode.CenterImage;
@@ -580,8 +571,7 @@ namespace ObroRix.Wizards
             string resource = string.Format("vs{0:X2}.png", (byte)this.devSettings.Type);
             this.pctSideview.Image = (Controller.GetResourceBitmap(resource) ?? Controller.GetResourceBitmap("question.png"));
             this.pctSideview2.Image = this.pctSideview.Image;
-            bool flag = this.pctSideview.Image.Size.Equals(new Size(72, 72));
-            if (flag)
+            if (this.pctSideview.Image.Size.Equals(new Size(72, 72)))
             {
                 this.pctSideview.SizeMode = PictureBoxSizeMode.CenterImage;
                 this.pctSideview2.SizeMode = PictureBoxSizeMode.CenterImage;
@@ -635,20 +625,20 @@ namespace ObroRix.Wizards
         private void SetWindowSize()
         {
             Rectangle rectangle = Screen.GetBounds(this);
-            int num;
-            int num2;
+            int width;
+            int height;
             if (rectangle.Width > 1024)
             {
-                num = (this.appController.HighResDisplay ? 1024 : 800);
-                num2 = (this.appController.HighResDisplay ? 768 : 600);
+                width = (this.appController.HighResDisplay ? 1024 : 800);
+                height = (this.appController.HighResDisplay ? 768 : 600);
             }
             else
             {
-                num = rectangle.Width;
-                num2 = rectangle.Height;
+                width = rectangle.Width;
+                height = rectangle.Height;
             }
-            this.Width = num - 50;
-            this.Height = num2 - 50;
+            this.Width = width - 50;
+            this.Height = height - 50;
         }
 
         private void SetLabelCulture()
