@@ -91,30 +91,30 @@ namespace Mivatix.Nav
 		/// lies beyond both ends, as at an outer corner.
 		/// </summary>
 		private Cartesian calcProjection(Cartesian pos, ref int index) {
-			// Despite the name, indexPrev is the following point; the modulo wraps to 0 past the
+			// indexNext is the following point; the modulo wraps to 0 past the
 			// duplicated closing point. Example with Length 5: index 3 gives 0.
-			int indexPrev = (index+1) % (Swath.Length-1);
-			int indexPost = index-1;
+			int indexNext = (index+1) % (Swath.Length-1);
+			int indexPrev = index-1;
 			// Index 0 steps back to Length-2, skipping the closing duplicate of point 0.
-			if (indexPost < 0) indexPost = Swath.Length-2;
+			if (indexPrev < 0) indexPrev = Swath.Length-2;
 			
-			double t = CrsDefs.PointToLineProjection(Swath[index], Swath[indexPrev], pos);
-			double tneu = CrsDefs.PointToLineProjection(Swath[indexPost], Swath[index], pos);
+			double t = CrsDefs.PointToLineProjection(Swath[index], Swath[indexNext], pos);
+			double tneu = CrsDefs.PointToLineProjection(Swath[indexPrev], Swath[index], pos);
 			
 			
 						
-			if (t >=0 && t <= 1) return CrsDefs.PointToLineProjectionCoord(Swath[index], Swath[indexPrev], pos);
+			if (t >=0 && t <= 1) return CrsDefs.PointToLineProjectionCoord(Swath[index], Swath[indexNext], pos);
 			else if (t>1){
-				index = indexPrev;
+				index = indexNext;
 				return calcProjection(pos, ref index);
 			}
 			else if (tneu >= 0 && tneu <=1){
 				int store = index;
-				index = indexPost;
+				index = indexPrev;
 				return CrsDefs.PointToLineProjectionCoord(Swath[index], Swath[store], pos);
 			}
 			else if (tneu < 0){
-				index = indexPost;
+				index = indexPrev;
 				return calcProjection(pos, ref index);
 			}
 			else {
@@ -131,11 +131,11 @@ namespace Mivatix.Nav
 			int ix1 = index;
 			int ix2 = (index+1) % (Swath.Length-1);
 			
-			double aadx = Mivatix.Crs.CrsDefs.LineHeading(Swath[ix1], Swath[ix2]);		
+			double lineHeading = Mivatix.Crs.CrsDefs.LineHeading(Swath[ix1], Swath[ix2]);		
             
             // dh is not normalized, so the travel-direction test checks both |dh| < pi/2 and |dh|
             // > 3pi/2. Example: 350° minus 10° gives 340°, still counted as A-to-B.
-            double dh = aadx - Heading;     
+            double dh = lineHeading - Heading;     
             
             OffTrackHeading3 = dh;
             while (OffTrackHeading3 < -Math.PI) OffTrackHeading3 += 2*Math.PI;
@@ -145,13 +145,13 @@ namespace Mivatix.Nav
             if (OffTrackHeading3 < -Math.PI/2) OffTrackHeading3 = Math.PI+OffTrackHeading3;
             if (OffTrackHeading3 > Math.PI/2) OffTrackHeading3 -= Math.PI;
 			
-			double dag2distDrauf = Mivatix.Crs.CrsDefs.SignedDistanceToLineSegment(pos, Swath[ix1], Swath[ix2]);
+			double signedDistance = Mivatix.Crs.CrsDefs.SignedDistanceToLineSegment(pos, Swath[ix1], Swath[ix2]);
 			if (Math.Abs(dh) < Math.PI/2 || Math.Abs(dh) > 3*Math.PI/2) {
 				AtoB = true;
-				return dag2distDrauf;
+				return signedDistance;
 			} else {
 				AtoB = false;
-				return -dag2distDrauf;
+				return -signedDistance;
 			}
 		}
 		

@@ -122,9 +122,9 @@ namespace Mivatix.Nav
 				ix2 = index+1;
 			}
 			
-			double aadx = Mivatix.Crs.CrsDefs.LineHeading(Swath[ix1], Swath[ix2]);		
+			double lineHeading = Mivatix.Crs.CrsDefs.LineHeading(Swath[ix1], Swath[ix2]);		
             
-            double dh = aadx - Heading;     
+            double dh = lineHeading - Heading;     
             
             OffTrackHeading3 = dh;
             while (OffTrackHeading3 < -Math.PI) OffTrackHeading3 += 2*Math.PI;
@@ -132,15 +132,15 @@ namespace Mivatix.Nav
             if (OffTrackHeading3 < -Math.PI/2) OffTrackHeading3 = Math.PI+OffTrackHeading3;
             if (OffTrackHeading3 > Math.PI/2) OffTrackHeading3 -= Math.PI;
 			
-			double dag2distDrauf = Mivatix.Crs.CrsDefs.SignedDistanceToLineSegment(pos, Swath[ix1], Swath[ix2]);
+			double signedDistance = Mivatix.Crs.CrsDefs.SignedDistanceToLineSegment(pos, Swath[ix1], Swath[ix2]);
 			// dh is not normalized, so both |dh| < pi/2 and |dh| > 3pi/2 mean travel in curve
 			// direction.
 			if (Math.Abs(dh) < Math.PI/2 || Math.Abs(dh) > 3*Math.PI/2) {
 				AtoB = true;
-				return dag2distDrauf;
+				return signedDistance;
 			} else {
 				AtoB = false;
-				return -dag2distDrauf;
+				return -signedDistance;
 			}
 		}
 		

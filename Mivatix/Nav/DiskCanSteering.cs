@@ -38,7 +38,7 @@ namespace Mivatix.Nav
                 // the next Update.
                 initialized = true;
  
-                IbsMessage request_params = myINC.mySTU.RequestParameter(64255);
+                IbsMessage request_params = myINC.mySTU.RequestParameter((ushort)IbsEcu.SharedParameterId.ALL);
                 myINC.Send(request_params);
             }
 

@@ -54,7 +54,7 @@ namespace Mivatix.Nav
             if (UseCanModule && !flgRequestPrms)
             {
                 flgRequestPrms = true;
-                IbsMessage request_params = myINC.mySTU.RequestParameter(64255);
+                IbsMessage request_params = myINC.mySTU.RequestParameter((ushort)IbsEcu.SharedParameterId.ALL);
                 myINC.Send(request_params);
             }
 

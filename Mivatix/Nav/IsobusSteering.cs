@@ -62,9 +62,9 @@ namespace Mivatix.Nav
 
             // because of the designtesults of mivatix.tnc and ISO11783-7:
             // if K = 0m => FrontAxleSteeringAngle = steeringoffset = 32128 
-            // if steeringOffset then actuator tries to turn towards lock position: see V-330
-            // if K > 0m => FrontAxleSteeringAngle moves up towards 64255: see V-331
-            // if K < 0m => FrontAxleSteeringAngle moves down towards 0: see V-332
+            // if steeringOffset then actuator tries to turn towards lock position
+            // if K > 0m => FrontAxleSteeringAngle moves up towards 64255
+            // if K < 0m => FrontAxleSteeringAngle moves down towards 0
 
             switch (scuSettings.Type)
             {
@@ -106,14 +106,14 @@ namespace Mivatix.Nav
         {
             if (!this.Ready) return;
 
-            // On the first ready cycle only, if the unit type is still UNKNOWN, this asks the unit
-            // for parameter 64255. The request is sent once and is not repeated.
+            // On the first ready cycle only, and only for a MIVATIX steering unit, this asks the unit
+            // for all its parameters (ALL). The request is sent once and is not repeated.
             if (!this.initialized)
             {
                 this.initialized = true;
                 if (this.myTNC.StuType == IbsStuHardwareType.MIVATIX)
                 {
-                    myTNC.Send((myTNC.mySTU as IbsEcu).RequestParameter(64255));
+                    myTNC.Send(myTNC.mySTU.RequestParameter((ushort)IbsEcu.SharedParameterId.ALL));
                 }
             }
             
@@ -184,7 +184,7 @@ namespace Mivatix.Nav
                 this.myTNC.mySTU.CommandStatus = Mivatix.Eldavo.SteeringController.CurvatureCommandStatus.NotIntendedToSteer;
                 // Sending the zero-curvature value under OpControl keeps the bus supplied with a
                 // neutral command while auto steering is off.
-                this.myTNC.mySTU.DesiredCurvature = (ushort)this.steeringOffset;
+                this.myTNC.mySTU.DesiredCurvature = this.steeringOffset;
                 this.myTNC.mySTU.FrontAxleSteeringAngle = (float)this.steeringOffset;
             }
         }

@@ -39,7 +39,7 @@ namespace Mivatix.Nav
             if (!initialized)
             {
                 initialized = true;
-                IbsMessage request = myINC.mySTU.RequestParameter(64255);
+                IbsMessage request = myINC.mySTU.RequestParameter((ushort)IbsEcu.SharedParameterId.ALL);
                 myINC.Send(request);
 
             }

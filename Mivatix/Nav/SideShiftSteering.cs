@@ -187,7 +187,7 @@ namespace Mivatix.Nav
 			if(UseCanModule && !flgRequestPrms)
 			{
 				flgRequestPrms = true;
-				var msg = myINC.mySTU.RequestParameter(64255);
+				var msg = myINC.mySTU.RequestParameter((ushort)IbsEcu.SharedParameterId.ALL);
 				myINC.Send(msg);
 			}
 

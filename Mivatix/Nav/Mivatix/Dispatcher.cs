@@ -54,7 +54,7 @@ namespace Mivatix
             //Input error is flag to indicate whether lateralError and headingError are valid
             OkayStatus TrackingErrorStatus { set; }
 
-            //True indicates heading of vehicle is away from guidance line, false indicates heading of vehicle is towards guidance line
+            //True when the vehicle heading points from A towards B along the guidance line, false when from B towards A
             bool AtoB { set; }
 
             //Returns true if PID has good settings, local position valid, AtoB is valid, and SafeMode is disengaged
