@@ -545,7 +545,7 @@ namespace Mivatix.Gps
                     Int16 Len;
                     // The block id is read little-endian from bytes 4 and 5. Byte 6 and 7 hold the
                     // total block length, and bytes 2 and 3 hold the CRC.
-                    Septentrio.SBFid sbfId = (Septentrio.SBFid)(Int16)(BitConverter.ToInt16(rxBuffer, i + 4));
+                    Septentrio.SBFid sbfId = (Septentrio.SBFid)BitConverter.ToInt16(rxBuffer, i + 4);
 
                     // Workaround of an AsteRx bug: BlockId is 15bits with bits 14 and 15 of the second byte set to 0
                     // instead of the revion number

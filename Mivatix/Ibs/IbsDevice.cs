@@ -280,7 +280,7 @@ namespace Mivatix.Ibs
         {
             // Every unit that receives the request answers with an Address Claimed message, which
             // fills BusDevices and finds partners.
-            SendRequestForSourceAddress(); // stap 4
+            SendRequestForSourceAddress();
         }
 
         /// <summary>
@@ -290,7 +290,7 @@ namespace Mivatix.Ibs
         public void HandleLoginMessage(IbsMessage message)
         {
             // Received Request for Address Claimed
-            if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == 0xEA00) // stap 7
+            if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == (uint)PGN.ADDRESS_REQUEST)
             {
                 myIsoBus.WriteStatusUpdate(
                     Label,
@@ -300,7 +300,7 @@ namespace Mivatix.Ibs
                 // is still pending.
                 if (Status == IbsDeviceStatus.Online)
                 {
-                    SendAddressClaimed(); // stap 8
+                    SendAddressClaimed();
                 }
                 else if (Status == IbsDeviceStatus.Offline)
                 {
@@ -308,7 +308,7 @@ namespace Mivatix.Ibs
                 }
             }
             // Recieved Address Claimed message
-            else if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == 0xEE00) // stap 9
+            else if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == (uint)PGN.ADDRESS_CLAIMED)
             {
                 IbsNAME tmpName = new IbsNAME();
                 // The 8 data bytes hold the sender's 64-bit NAME in the byte order BitConverter
@@ -343,7 +343,7 @@ namespace Mivatix.Ibs
                 }
             }
             // Recieved Command Address message
-            else if ((message.ParameterGroupNumber.ToUInt32() & 0xFFFF) == 0xFED8)
+            else if ((message.ParameterGroupNumber.ToUInt32() & 0xFFFF) == (uint)PGN.COMMANDED_ADDRESS)
             {
             }
         }

@@ -117,7 +117,7 @@ namespace Mivatix.Ibs
             get
             {
                 // Priority must stay in 0..7. A larger value would spill above bit 28.
-                return ((uint)(byte)Priority << 26) | (ParameterGroupNumber.ToUInt32() << 8) | ((byte)SourceAddress);
+                return ((uint)(byte)Priority << 26) | (ParameterGroupNumber.ToUInt32() << 8) | SourceAddress;
             }
 
             // Bit 25 is masked out, so a group number read back never has more than 17 bits. Each

@@ -57,9 +57,9 @@ namespace Mivatix.Ibs
             // Requests (0xEA), address claims (0xEE) and 0xFED8 messages skip the address checks
             // below. Every other message needs a valid source address and a destination other than
             // 254.
-            if (((CANFrameHeader & 0xFF00) != 0xEA00) &&
-                ((CANFrameHeader & 0xFF00) != 0xEE00) &&
-                ((CANFrameHeader & 0xFFFF) != 0xFED8))
+            if (((CANFrameHeader & 0xFF00) != (uint)PGN.ADDRESS_REQUEST) &&
+                ((CANFrameHeader & 0xFF00) != (uint)PGN.ADDRESS_CLAIMED) &&
+                ((CANFrameHeader & 0xFFFF) != (uint)PGN.COMMANDED_ADDRESS))
             {
                 if (message.SourceAddress >= 254) //Invalid source address
                 {
@@ -129,8 +129,8 @@ namespace Mivatix.Ibs
 
             // Transport-protocol frames (0xEC connection management, 0xEB data transfer) are seen
             // by OnFrameHandler but are not passed on to devices.
-            if (((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == 0xEC00) || //Multipacket communication
-                ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == 0xEB00)) // Or multipack data transmission
+            if (((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == (uint)PGN.TP_CM) || //Multipacket communication
+                ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == (uint)PGN.TP_DT)) // Or multipack data transmission
             {
             }
             else
@@ -148,7 +148,7 @@ namespace Mivatix.Ibs
             //Ignore null address from list
             if(message.SourceAddress == 0 || message.SourceAddress == 0xFF) return;
 
-            if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == 0xEE00)
+            if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == (uint)PGN.ADDRESS_CLAIMED)
             {
                 //Claim address
                 IbsNAME BusDeviceName = new IbsNAME();
@@ -200,8 +200,8 @@ namespace Mivatix.Ibs
                 }
 
             }
-            else if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == 0xEA00 ||  //login
-                     (message.ParameterGroupNumber.ToUInt32() & 0xFFFF) == 0xFED8) //alive
+            else if ((message.ParameterGroupNumber.ToUInt32() & 0xFF00) == (uint)PGN.ADDRESS_REQUEST ||  //login
+                     (message.ParameterGroupNumber.ToUInt32() & 0xFFFF) == (uint)PGN.COMMANDED_ADDRESS) //alive
             {
                 for (int i = 0; i < devicesCopy.Length; i++)
                 {
