@@ -189,7 +189,7 @@ namespace Mivatix.Eldavo
       public IbsMessage ToIbsMessage(byte sa, byte da)
       {
         var msg = new IbsMessage
-                    {DLC = 3, SourceAddress = sa, Data = new byte[3], Priority = (IbsPriority) 0x06};
+                    {DLC = 3, SourceAddress = sa, Data = new byte[3], Priority = IbsPriority.VeryLow};
         msg.ParameterGroupNumber = new IbsParameterGroupNumber {PDU_Format = 0xEF, PDU_Specific = da};
 
         msg.Data[0] = (byte) CommandByteId.MsgMask;
@@ -405,7 +405,7 @@ namespace Mivatix.Eldavo
       public IbsMessage ToIbsMessage(byte sa, byte da)
       {
         var msg = new IbsMessage {DLC = 2, SourceAddress = sa, Data = new byte[2]};
-        msg.Priority = (IbsPriority) 0x06;
+        msg.Priority = IbsPriority.VeryLow;
         msg.ParameterGroupNumber = new IbsParameterGroupNumber {PDU_Format = 0xEF, PDU_Specific = da};
 
         msg.Data[0] = (byte) CommandByteId.Reset;
@@ -424,7 +424,7 @@ namespace Mivatix.Eldavo
       public IbsMessage ToIbsMessage(byte sa, byte da)
       {
         var msg = new IbsMessage {DLC = 4, SourceAddress = sa, Data = new byte[4]};
-        msg.Priority = (IbsPriority) 0x06;
+        msg.Priority = IbsPriority.VeryLow;
         msg.ParameterGroupNumber = new IbsParameterGroupNumber {PDU_Format = 0xEF, PDU_Specific = da};
 
         msg.Data[0] = (byte) CommandByteId.Calibration;

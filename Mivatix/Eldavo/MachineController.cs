@@ -88,7 +88,7 @@ namespace Mivatix.Eldavo
                 {
                     autoSteerButtonStatus = value;
 
-                    // Raised only on the change into Active; a release back to inactive raises no
+                    // Raised only on the change into Down; a release back to Default raises no
                     // event.
                     if (AutoSteerButtonStatus == ButtonStatus.Down && AutoSteerButtonPressed != null)
                         AutoSteerButtonPressed(this, EventArgs.Empty);

@@ -35,7 +35,7 @@ using Mivatix.Common;
             SourceAddress = 0x1C;
             IbsNAME name = new IbsNAME
             {
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 IndustryGroup = IG.GLOBAL,
                 DeviceClass = DC.NON_SPECIFIC,
                 IdentityNumber = identityNumber,
@@ -78,7 +78,7 @@ using Mivatix.Common;
             IbsNAME imuNAME = new IbsNAME
             {
                 SelfConfigurableAddress = true,
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 IndustryGroup = IG.GLOBAL,
                 DeviceClass = DC.NON_SPECIFIC,
                 Function = 45,
@@ -98,7 +98,7 @@ using Mivatix.Common;
             // The mask makes every listed field, including the self-configurable bit, an exact
             // match, so only a device with this same NAME is accepted as the IMU.
             myIMU = new DynamIQ(imuNAME, imuMask) { Label = "IMU-0" };
-            AddPartner((IbsPartnerDevice)myIMU);
+            AddPartner(myIMU);
             myIsoBus.WriteStatusUpdate(Label, "DynamIQ partner initialized");
         }
 
@@ -111,7 +111,7 @@ using Mivatix.Common;
 
             IbsNAME stuNAME = new IbsNAME
             {
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 IndustryGroup = IG.GLOBAL,
                 DeviceClass = DC.NON_SPECIFIC,
                 Function = 16,
@@ -142,7 +142,7 @@ using Mivatix.Common;
             };
 
             mySTU = new SteeringController(stuNAME, stuMask, StuType) { Label = "STU-0" };
-            AddPartner((IbsPartnerDevice)mySTU);
+            AddPartner(mySTU);
             myIsoBus.WriteStatusUpdate(Label, "Steering Controller partner initialized");
         }
 
@@ -158,7 +158,7 @@ using Mivatix.Common;
             {
                 IndustryGroup = IG.GLOBAL,
                 DeviceClass = DC.NON_SPECIFIC,
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 Function = 0x42,    // 66 Guidance IO
                 FunctionInstance = 0
             };
@@ -171,7 +171,7 @@ using Mivatix.Common;
             };
 
             myIOC = new IOController(iocNAME, iocMask) { Label = "IOC-0" };
-            AddPartner((IbsPartnerDevice)myIOC);
+            AddPartner(myIOC);
             myIsoBus.WriteStatusUpdate(Label, "IO Controller partner initialized");
         }
 
@@ -186,7 +186,7 @@ using Mivatix.Common;
             {
                 IndustryGroup = IG.GLOBAL,
                 DeviceClass = DC.NON_SPECIFIC,
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 Function = 0x42,    // 66 Guidance IO
                 FunctionInstance = 2
             };
@@ -203,7 +203,7 @@ using Mivatix.Common;
             };
 
             myIOC2 = new IOController(ioc2NAME, iocMask) { Label = "IOC-2" };
-            AddPartner((IbsPartnerDevice)myIOC2);
+            AddPartner(myIOC2);
             myIsoBus.WriteStatusUpdate(Label, "IO Controller partner initialized");
         }
 
@@ -261,7 +261,7 @@ using Mivatix.Common;
                     return;
             }
 
-            AddPartner((IbsPartnerDevice)myMCU);
+            AddPartner(myMCU);
             myIsoBus.WriteStatusUpdate(Label, "Machine Controller partner initialized");
         }
 

@@ -523,7 +523,7 @@ namespace Mivatix.Eldavo
             {
                 // Address 0xFE means the controller has not claimed an address, so it never
                 // reports ready.
-                if (SourceAddress == 0xFE)
+                if (SourceAddress == SOURCE_ADDRESS_NULL)
                     return false;
                 if (IsSideShiftController)
                     return true;
@@ -580,7 +580,7 @@ namespace Mivatix.Eldavo
                 {
                     // If the parameter is missing or can't be converted, the fallback value below
                     // is returned instead of throwing.
-                    var val = Convert.ToByte(GetParameterValue(342));
+                    var val = Convert.ToByte(GetParameterValue((ushort)ParameterId.StuType));
                     return (IbsStuApplicationType)val;
                 }
                 catch (Exception)
@@ -596,7 +596,7 @@ namespace Mivatix.Eldavo
             {
                 try
                 {
-                    var val = Convert.ToByte(GetParameterValue(341));
+                    var val = Convert.ToByte(GetParameterValue((ushort)ParameterId.ValveSteeringType));
                     return (IbsActuatorType)val;
                 }
                 catch (Exception)
@@ -673,7 +673,7 @@ namespace Mivatix.Eldavo
             {
                 try
                 {
-                    var rate = Convert.ToSingle(GetParameterValue(329));
+                    var rate = Convert.ToSingle(GetParameterValue((ushort)ParameterId.SteerInput1AdcFactor));
                     // The ADC rate is scaled by parameter 329. Any failure yields 0.
                     return rate*msgMeasResults.CurrentAdcRate;
                 }
@@ -698,7 +698,7 @@ namespace Mivatix.Eldavo
             {
                 try
                 {
-                    var val = Convert.ToByte(GetParameterValue(336));
+                    var val = Convert.ToByte(GetParameterValue((ushort)ParameterId.SteerDetectionType));
                     return (SteerDetectionSensorType)val;
                 }
                 catch (Exception)
@@ -907,7 +907,7 @@ namespace Mivatix.Eldavo
             {
                 try
                 {
-                    var val = Convert.ToByte(GetParameterValue(385));
+                    var val = Convert.ToByte(GetParameterValue((ushort)ParameterId.WheelSteeringType));
                     return (WheelSteeringType)val;
                 }
                 catch (Exception)
@@ -1256,7 +1256,7 @@ namespace Mivatix.Eldavo
                     msg.Priority = IbsPriority.VeryLow;
                     msg.ParameterGroupNumber = new IbsParameterGroupNumber()
                     {
-                        PDU_Format = 0xAD,
+                        PDU_Format = MSG_GUIDANCE_COMMAND,
                         PDU_Specific = da
                     };
                     msg.Data = new Byte[msg.DLC];
@@ -2528,7 +2528,7 @@ namespace Mivatix.Eldavo
 
         }
 
-        // TCNA-87018: Global Switch Status (SGC Message)
+        // Global Switch Status (SGC Message)
 		public struct GlobalSwitchStatus
 		{
 			private MechanicalSystemLockoutType mechanicalSystemLockoutType;
@@ -2861,7 +2861,7 @@ namespace Mivatix.Eldavo
             NotAvailable = 0x03
         }
         
-        //TCNA-87018: Global Switch Status (SGC Message)
+        // Global Switch Status (SGC Message)
 		public enum MechanicalSystemLockoutType {
 
 			NotActive = 0x00,

@@ -24,8 +24,8 @@ namespace Mivatix.Eldavo
         private bool hasIOC2;
         private IbsStuHardwareType stuType;
         private IbsMachineControllerType mcuType;
-        private bool sti = false;
-        private bool mapw = false;
+        private bool sendImplementTrackingState = false;
+        private bool monitorActuatorPower = false;
         private bool imuReady = false;
         private bool stuReady = false;
         private bool mcuReady = false;
@@ -340,8 +340,8 @@ namespace Mivatix.Eldavo
             {
                 try
                 {
-                    mySTU.GetParameterValue((UInt16)342);
-                    mySTU.GetParameterValue((UInt16)336);
+                    mySTU.GetParameterValue((UInt16)SteeringController.ParameterId.StuType);
+                    mySTU.GetParameterValue((UInt16)SteeringController.ParameterId.SteerDetectionType);
                     flgRequestStuPrmsComplete = true;
                 }
                 catch (Exception)
@@ -519,11 +519,11 @@ namespace Mivatix.Eldavo
         {
             get
             {
-                return sti;
+                return sendImplementTrackingState;
             }
             set
             {
-                sti = value;
+                sendImplementTrackingState = value;
             }
         }
 
@@ -531,11 +531,11 @@ namespace Mivatix.Eldavo
         {
             get
             {
-                return mapw;
+                return monitorActuatorPower;
             }
             set
             {
-                mapw = value;
+                monitorActuatorPower = value;
             }
         }
 

@@ -45,7 +45,7 @@ namespace Mivatix.Eldavo
             {
                 case IbsStuHardwareType.AmazonePantera:
                     TempName.SelfConfigurableAddress = true;
-                    TempName.ManufacturerCode = (MC)317;
+                    TempName.ManufacturerCode = MC.NAVTRONICS;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.TRACTOR;
                     break;
@@ -53,7 +53,7 @@ namespace Mivatix.Eldavo
                 // unit.
                 case IbsStuHardwareType.MfAutoGuideIntegrated:
                     TempName.SelfConfigurableAddress = true;
-                    TempName.ManufacturerCode = (MC)116;
+                    TempName.ManufacturerCode = MC.BEELINE;
                     TempName.IndustryGroup = IG.GLOBAL;
                     TempName.DeviceClass = DC.NON_SPECIFIC;
                     break;
@@ -62,27 +62,27 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.MfAutoGuide:
                     SourceAddress = 30;
                     TempName.SelfConfigurableAddress = false;
-                    TempName.ManufacturerCode = (MC)317;
+                    TempName.ManufacturerCode = MC.NAVTRONICS;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.TRACTOR;
                     break;
                 case IbsStuHardwareType.MfSmartTouchTablet:
                     SourceAddress = 171;
                     TempName.SelfConfigurableAddress = false;
-                    TempName.ManufacturerCode = (MC)317;
+                    TempName.ManufacturerCode = MC.NAVTRONICS;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.TRACTOR;
                     break;
                 case IbsStuHardwareType.DeutzFahrAgrosky:
                     SourceAddress = 44;
                     TempName.SelfConfigurableAddress = false;
-                    TempName.ManufacturerCode = (MC)102;
+                    TempName.ManufacturerCode = MC.WELVEDEX;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.TRACTOR;
                     break;
                 case IbsStuHardwareType.DeutzFahrAgroskyPved:
                     TempName.SelfConfigurableAddress = true;
-                    TempName.ManufacturerCode = (MC)116;
+                    TempName.ManufacturerCode = MC.BEELINE;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.NON_SPECIFIC;
                     break;                    
@@ -92,7 +92,7 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.ClaasXerionAtpReady:
                 case IbsStuHardwareType.JcbFastrac:
                     TempName.SelfConfigurableAddress = false;
-                    TempName.ManufacturerCode = (MC)317;
+                    TempName.ManufacturerCode = MC.NAVTRONICS;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.TRACTOR;
                     break;
@@ -100,7 +100,7 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.FendtVarioGuideIntegrated:
                     SourceAddress = 44;
                     TempName.SelfConfigurableAddress = false;
-                    TempName.ManufacturerCode = (MC)317;
+                    TempName.ManufacturerCode = MC.NAVTRONICS;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.TRACTOR;
                     break;
@@ -109,7 +109,7 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.SauerDanfossPved:
                     SourceAddress = 170;
                     TempName.SelfConfigurableAddress = true;
-                    TempName.ManufacturerCode = (MC)317;
+                    TempName.ManufacturerCode = MC.NAVTRONICS;
                     TempName.IndustryGroup = IG.AGRICULTURE;
                     TempName.DeviceClass = DC.TRACTOR;
                     break;
@@ -176,7 +176,7 @@ namespace Mivatix.Eldavo
             IbsNAME TempName = new IbsNAME
             {
                 SelfConfigurableAddress = true,
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 IndustryGroup = IG.AGRICULTURE,
                 DeviceClass = DC.TRACTOR,
                 Function = 45,
@@ -236,7 +236,7 @@ namespace Mivatix.Eldavo
             switch (StuType)
             {
                 case IbsStuHardwareType.AmazonePantera:
-                    TempName.ManufacturerCode = (MC)102;
+                    TempName.ManufacturerCode = MC.WELVEDEX;
                     TempName.Function = 134;
                     TempName.FunctionInstance = 0;
                     TempName.EcuInstance = 0;
@@ -247,12 +247,12 @@ namespace Mivatix.Eldavo
                     TempMask.SelfConfigurableAddress = 0;
                     break;
                 case IbsStuHardwareType.MfAutoGuideIntegrated:
-                    TempName.ManufacturerCode = (MC)8;
+                    TempName.ManufacturerCode = MC.CAT;
                     TempName.Function = 134;
                     TempName.SelfConfigurableAddress = false;
                     break;
                 case IbsStuHardwareType.ClaasAtpReady:
-                    TempName.ManufacturerCode = (MC)57;
+                    TempName.ManufacturerCode = MC.SAUER_DANFOSS;
                     TempName.Function = 16;
                     TempName.IndustryGroup = IG.GLOBAL;
                     TempName.EcuInstance = 1;
@@ -263,14 +263,14 @@ namespace Mivatix.Eldavo
                 case IbsStuHardwareType.ChallengerMtCDseries:
                 case IbsStuHardwareType.ClaasXerionAtpReady:
                 case IbsStuHardwareType.MfAutoGuide:
-                    TempName.ManufacturerCode = (MC)57;
+                    TempName.ManufacturerCode = MC.SAUER_DANFOSS;
                     TempName.Function = 16;
                     TempName.FunctionInstance = 0;
                     TempName.EcuInstance = 0;
                     TempName.SelfConfigurableAddress = false;
                     break;
                 case IbsStuHardwareType.MfSmartTouchTablet:
-                    TempName.ManufacturerCode = (MC)57;
+                    TempName.ManufacturerCode = MC.SAUER_DANFOSS;
                     TempName.Function = 16;
                     TempName.EcuInstance = 1;
                     TempName.SelfConfigurableAddress = false;
@@ -279,14 +279,14 @@ namespace Mivatix.Eldavo
                 // LegacyAutoPilot also registers the expected partner at fixed address 19 on the
                 // bus device list.
                 case IbsStuHardwareType.DeutzFahrAgroskyPved:
-                    TempName.ManufacturerCode = (MC)57;
+                    TempName.ManufacturerCode = MC.SAUER_DANFOSS;
                     TempName.Function = 16;
                     TempName.DeviceClass = DC.TRACTOR;
                     TempName.SelfConfigurableAddress = false;
                     myIsoBus.BusDevices.Add(new IbsDeviceBase(TempName, 19));
                     break;
                 case IbsStuHardwareType.SauerDanfossPved:
-                    TempName.ManufacturerCode = (MC)57;
+                    TempName.ManufacturerCode = MC.SAUER_DANFOSS;
                     TempName.Function = 16;
                     TempName.IndustryGroup = IG.GLOBAL;
                     TempName.FunctionInstance = 0;
@@ -295,7 +295,7 @@ namespace Mivatix.Eldavo
                     TempMask.EcuInstance = MaskAll;
                     break;
                 case IbsStuHardwareType.ChallengerMtBseries:
-                    TempName.ManufacturerCode = (MC)821;
+                    TempName.ManufacturerCode = MC.THORSEN_TEKNIK;
                     TempName.Function = 16;
                     TempName.DeviceClass = DC.TRACTOR;
                     TempName.SelfConfigurableAddress = false;
@@ -303,7 +303,7 @@ namespace Mivatix.Eldavo
                 // Any other type, including VarioGuide and VarioTask, falls back to this NAME and
                 // is pre-registered at address 240.
                 default:
-                    TempName.ManufacturerCode  = (MC)57;
+                    TempName.ManufacturerCode  = MC.SAUER_DANFOSS;
                     TempName.Function = 16;
                     TempName.DeviceClass = DC.TRACTOR;
                     TempName.SelfConfigurableAddress = false;
@@ -414,7 +414,7 @@ namespace Mivatix.Eldavo
             {
                 IndustryGroup = IG.AGRICULTURE,
                 DeviceClass = DC.AUX_UNIT,
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 Function = 66,
                 FunctionInstance = 0
             };
@@ -451,7 +451,7 @@ namespace Mivatix.Eldavo
             {
                 IndustryGroup = IG.AGRICULTURE,
                 DeviceClass = DC.AUX_UNIT,
-                ManufacturerCode = (MC)317,
+                ManufacturerCode = MC.NAVTRONICS,
                 Function = 66,
                 FunctionInstance = 2
             };
