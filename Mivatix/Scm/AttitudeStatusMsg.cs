@@ -14,7 +14,7 @@ namespace Mivatix.Scm
         public byte[] Write(ScmMessageIds id)
         {
             int index = 0;
-            // 5 header bytes + 16 payload = 22.
+            // 5 header bytes + 16 payload + 1 checksum byte = 22.
             var buffer = new byte[22];
             var bytes = System.BitConverter.GetBytes(Constants.MSG_SYNC);
             System.Array.Reverse(bytes);
@@ -24,20 +24,20 @@ namespace Mivatix.Scm
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 2);
             index += 2;
-            buffer[index++] = (byte)DATA_LENGTH;
-            bytes = System.BitConverter.GetBytes((float)Roll);
+            buffer[index++] = DATA_LENGTH;
+            bytes = System.BitConverter.GetBytes(Roll);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)Pitch);
+            bytes = System.BitConverter.GetBytes(Pitch);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)Yaw);
+            bytes = System.BitConverter.GetBytes(Yaw);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)Speed);
+            bytes = System.BitConverter.GetBytes(Speed);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             return buffer;

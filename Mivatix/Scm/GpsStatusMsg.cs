@@ -17,7 +17,7 @@ namespace Mivatix.Scm
         public byte[] Write(ScmMessageIds id)
         {
             int index = 0;
-            // 5 header bytes + 18 payload = 24.
+            // 5 header bytes + 18 payload + 1 checksum byte = 24.
             var buffer = new byte[24];
             var bytes = System.BitConverter.GetBytes(Constants.MSG_SYNC);
             System.Array.Reverse(bytes);
@@ -28,19 +28,19 @@ namespace Mivatix.Scm
             System.Array.Copy(bytes, 0, buffer, index, 2);
             index += 2;
             buffer[index++] = DATA_LENGTH;
-            bytes = System.BitConverter.GetBytes((float)Latitude);
+            bytes = System.BitConverter.GetBytes(Latitude);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)Longitude);
+            bytes = System.BitConverter.GetBytes(Longitude);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)Altitude);
+            bytes = System.BitConverter.GetBytes(Altitude);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)Speed);
+            bytes = System.BitConverter.GetBytes(Speed);
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;

@@ -23,7 +23,7 @@ namespace Mivatix.Scm
         public byte[] Write(ScmMessageIds id)
         {
             int index = 0;
-            // 5 header bytes + 4 payload (flags, swath high, swath low, second flags) = 10.
+            // 5 header bytes + 4 payload (flags, swath high, swath low, second flags) + 1 checksum = 10.
             var buffer = new byte[10];
             var bytes = System.BitConverter.GetBytes(Constants.MSG_SYNC);
             System.Array.Reverse(bytes);   //Message Sync

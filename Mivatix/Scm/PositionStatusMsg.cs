@@ -7,7 +7,7 @@ namespace Mivatix.Scm
     public struct PositionStatusMsg
     {
         /// <summary>
-        /// Payload only. Buffer size is 5 header bytes + 24 = 30.
+        /// Payload only. Buffer size is 5 header bytes + 24 + 1 checksum byte = 30.
         /// </summary>
         public const byte DATA_LENGTH = 24;
         public float AntennaX;
@@ -20,7 +20,7 @@ namespace Mivatix.Scm
         public byte[] Write(ScmMessageIds id)
         {
             int index = 0;
-            // 2 sync + 2 id + 1 length + 24 payload = 30 bytes.
+            // 2 sync + 2 id + 1 length + 24 payload + 1 checksum = 30 bytes.
             var buffer = new byte[30];
             var bytes = System.BitConverter.GetBytes(Constants.MSG_SYNC);
             // BitConverter gives host order (little-endian on the usual platforms), so each field
@@ -34,27 +34,27 @@ namespace Mivatix.Scm
             index += 2;
             // The length byte counts only the payload, not the 5 header bytes.
             buffer[index++] = DATA_LENGTH;
-            bytes = System.BitConverter.GetBytes((float)AntennaX);  //AntennaX
+            bytes = System.BitConverter.GetBytes(AntennaX);  //AntennaX
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)AntennaY);  //AntennaY
+            bytes = System.BitConverter.GetBytes(AntennaY);  //AntennaY
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)AntennaZ);  //AntennaZ
+            bytes = System.BitConverter.GetBytes(AntennaZ);  //AntennaZ
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)NavPointX);  //NavPointX
+            bytes = System.BitConverter.GetBytes(NavPointX);  //NavPointX
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)NavPointY);  //NavPointY
+            bytes = System.BitConverter.GetBytes(NavPointY);  //NavPointY
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             index += 4;
-            bytes = System.BitConverter.GetBytes((float)NavPointZ);  //NavPointZ
+            bytes = System.BitConverter.GetBytes(NavPointZ);  //NavPointZ
             System.Array.Reverse(bytes);
             System.Array.Copy(bytes, 0, buffer, index, 4);
             return buffer;

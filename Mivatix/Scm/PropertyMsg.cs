@@ -69,13 +69,13 @@ namespace Mivatix.Scm
             System.Array.Copy(bytes, 0, buffer, index, 2);
             index += 2;
             // Payload length = 4 + value length. For example, a Float gives 8.
-            buffer[index++] = (byte)((byte)DATA_OVERHEAD + valueLength);    //Data Length
+            buffer[index++] = (byte)(DATA_OVERHEAD + valueLength);    //Data Length
             bytes = System.BitConverter.GetBytes((short)Id); //convert ID to bytes
             System.Array.Reverse(bytes);    //Flip for message order
             System.Array.Copy(bytes, 0, buffer, index, 2);  //Write to array to be sent
             index += 2;
             buffer[index++] = (byte)Type;   //Property Type
-            buffer[index++] = (byte)valueLength;    //Property Value length
+            buffer[index++] = valueLength;    //Property Value length
             switch (this.Type)
             {
                 case ScmPropertyType.UnsignedByte:

@@ -18,7 +18,7 @@ namespace Mivatix.Scm
         public byte[] Write(ScmMessageIds id)
         {
             int index = 0;
-            // 5 header bytes + 1 flag byte + 2 distance bytes = 11.
+            // 5 header bytes + 5 payload (1 flag byte, 2 distance bytes, 2 unused) + 1 checksum = 11.
             var buffer = new byte[11];
             var bytes = System.BitConverter.GetBytes(Constants.MSG_SYNC);
             System.Array.Reverse(bytes);

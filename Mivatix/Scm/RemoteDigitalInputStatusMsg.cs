@@ -37,10 +37,10 @@ namespace Mivatix.Scm
             index += 2;
             buffer[index++] = DATA_LENGTH;
             // Only MainSwitch and AuxSwitch are encoded. All other bits are sent as zero.
-            byte decode = (byte)0x0000;
-            if (MainSwitch) decode |= (byte)0x01;
-            if (AuxSwitch) decode |= (byte)0x02;
-            buffer[index] = decode;
+            byte status = (byte)0x0000;
+            if (MainSwitch) status |= (byte)0x01;
+            if (AuxSwitch) status |= (byte)0x02;
+            buffer[index] = status;
             return buffer;
         }
 
