@@ -566,7 +566,7 @@ namespace Mivatix.Scu
          Array.Copy(BitConverter.GetBytes(Convert.ToInt16(this.CRPOffset.Y / BoomConfiguration.SCALE)), 0, message[0].Data, 1, 2);
          Array.Copy(BitConverter.GetBytes(Convert.ToInt16(this.CRPOffset.X / BoomConfiguration.SCALE)), 0, message[0].Data, 3, 2);
          message[0].Data[5]                      = this.NumberOfSections;
-         message[0].Data[6]                      = (Byte)this.ConfigurationKey; 
+         message[0].Data[6]                      = this.ConfigurationKey; 
          message[0].Data[7]                      = 0;
 
          // Hitch configuration part2

@@ -510,14 +510,14 @@ namespace Mivatix.Scu {
 
 		private static int[] DetermineCell(PointF pos) {
 
-			// Cells are 128 units wide, because the shift by 7 divides by 128. The cast truncates
-			// toward zero, so -50 and +50 both land in rank 0. The offset of 31 for negative and
-			// 32 for positive separates them: X=-50 gives cell 31 and X=50 gives cell 32. Far
+			// Cells are 128 units wide, because the shift by 7 divides by 128. The shift rounds
+			// down, so -50 lands in rank -1 and +50 in rank 0. With the offset of 31 for negative
+			// and 32 for positive, X=-50 gives cell 30 and X=50 gives cell 32. Far
 			// negative values give a negative index, which the range check below maps to -1.
-			int x = ((int)pos.X >> 7); // determine cell x rank
+			int x = ((int)pos.X >> PolygonGenerator.DIM_CELL); // determine cell x rank
 			x += pos.X < 0 ? 31 : 32; // take sign into account
 
-			int y = ((int)pos.Y >> 7); // determine cell y rank
+			int y = ((int)pos.Y >> PolygonGenerator.DIM_CELL); // determine cell y rank
 			y += pos.Y < 0 ? 31 : 32; // take sign into account
 
 			int[] cell = new[] { x, y };

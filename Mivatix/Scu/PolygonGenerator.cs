@@ -713,16 +713,16 @@ namespace Mivatix.Scu {
 			Geometry.BoundingBox(ref bboxMin, ref bboxMax, leftPoints);
 
 			// Shifting by 7 gives cells of 128 units (2^DIM_CELL). Adding 32 centres the grid on
-			// the origin, and 31 is used for negative values to make up for truncation towards
-			// zero. For example, X = -10 gives 0 + 31 = cell 31, and X = 200 gives 1 + 32 = cell
+			// the origin; negative values get 31 instead, although the shift already rounds them
+			// down. For example, X = -10 gives -1 + 31 = cell 30, and X = 200 gives 1 + 32 = cell
 			// 33.
-			int x1Cell = ((int)bboxMin.X >> 7);
+			int x1Cell = ((int)bboxMin.X >> DIM_CELL);
 			x1Cell += (bboxMin.X < 0 ? 31 : 32);
-			int y1Cell = ((int)bboxMin.Y >> 7);
+			int y1Cell = ((int)bboxMin.Y >> DIM_CELL);
 			y1Cell += (bboxMin.Y < 0 ? 31 : 32);
-			int x2Cell = ((int)bboxMax.X >> 7);
+			int x2Cell = ((int)bboxMax.X >> DIM_CELL);
 			x2Cell += (bboxMax.X < 0 ? 31 : 32);
-			int y2Cell = ((int)bboxMax.Y >> 7);
+			int y2Cell = ((int)bboxMax.Y >> DIM_CELL);
 			y2Cell += (bboxMax.Y < 0 ? 31 : 32);
 
 			// True when the box overlaps the grid at all. Cell indices are then clamped to 0..63.

@@ -6,7 +6,7 @@ namespace Mivatix.Scu
     /// Main switch status of a sprayer without a main switch (Selvodex): on while section control
     /// is active, whatever the sprayer reports.
     /// </summary>
-    private bool SetMainSwitchStatus()
+    private bool SelvodexMainSwitchStatus()
     {
       return Active;
     }

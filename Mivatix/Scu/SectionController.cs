@@ -171,7 +171,7 @@ namespace Mivatix.Scu
 
         if (IsSelvodexSprayer) // Selvodex has no Master Switch therefore it is always ON
         {
-          MainSwitchStatus = SetMainSwitchStatus();
+          MainSwitchStatus = SelvodexMainSwitchStatus();
         }
         // prevMainSwitchStatus is updated only when commands are enabled, so this edge is detected
         // against the last state that was sent.
@@ -660,7 +660,7 @@ namespace Mivatix.Scu
       // create NAME for Trimble Sprayer Control
       IbsNAME name = new IbsNAME
         {
-          ManufacturerCode = MC.TRIMBLE,  // MC 317
+          ManufacturerCode = MC.TRIMBLE,  // MC 69
           IndustryGroup = IG.AGRICULTURE,  // IG 2
           DeviceClass = DC.SPRAYER,  // DC 6
           DeviceClassInstance = 0x00,
@@ -969,9 +969,9 @@ namespace Mivatix.Scu
 
     private void OnPartnerConnection(object sender, EventArgs e)
     {
-      IbsPartnerDevice self = (IbsPartnerDevice)sender;
+      IbsPartnerDevice partner = (IbsPartnerDevice)sender;
       // Matching is by NAME function only, and only the first match sets the sprayer ready.
-      if (!IsSprayerReady && Sprayer != null && self.NAME.Function == Sprayer.NAME.Function)
+      if (!IsSprayerReady && Sprayer != null && partner.NAME.Function == Sprayer.NAME.Function)
       {
         IsSprayerReady = true;
         // as soon the partner is determined, we request the sprayer version (Actuator box only)
@@ -1036,7 +1036,7 @@ namespace Mivatix.Scu
     private void SectionCommand(int TOW)
     {
       // - Section commands are sent upon change or periodically (every 1000 ms)
-      if (Sprayer.SourceAddress == 0xFE || !Sprayer.Boom.Validated)
+      if (Sprayer.SourceAddress == SOURCE_ADDRESS_NULL || !Sprayer.Boom.Validated)
         return;
       bool periodic = false;
       // TOW values are in milliseconds, so 1000 gives at least one command message per second even
@@ -1086,7 +1086,7 @@ namespace Mivatix.Scu
     private void SectionOpMode(int TOW)
     {
       // - Operating mode are requested periodically (every 1000 ms)
-      if (Sprayer.SourceAddress == 0xFE || !Sprayer.Boom.Validated)
+      if (Sprayer.SourceAddress == SOURCE_ADDRESS_NULL || !Sprayer.Boom.Validated)
         return;
       if (TOW - opmodeUpdateTOW >= OPMODE_UPDATE_INTERVAL)
         opmodeUpdateTOW = TOW;
@@ -1097,7 +1097,7 @@ namespace Mivatix.Scu
 
     private void StatusInformation(object sender, EventArgs e)
     {
-      if (Sprayer.SourceAddress != 0xFE && Sprayer.Boom.Validated)
+      if (Sprayer.SourceAddress != SOURCE_ADDRESS_NULL && Sprayer.Boom.Validated)
       {
         myIsoBus.Send(Sprayer.StatusInformation(SourceAddress, Active,
           MainSwitchStatus, UntreatedArea * 0.0001f)); // convert m² to ha
@@ -1112,7 +1112,7 @@ namespace Mivatix.Scu
 
     private void GuidanceSystemInformation(object sender, EventArgs e)
     {
-      if (Sprayer.SourceAddress == 0xFE)
+      if (Sprayer.SourceAddress == SOURCE_ADDRESS_NULL)
         return;
       myIsoBus.Send(Sprayer.GuidanceSystemInformation(SourceAddress,
           GpsBasedSpeed, GpsMode, AutoSteerStatus, IsSprayerSwath));
@@ -1262,16 +1262,16 @@ namespace Mivatix.Scu
       if (interval.TotalMinutes < PERIODIC_SAFE_INTERVAL)
         return;
       // abort periodic safe when a section is active.
-      bool sectionActive = true;
+      bool allSectionsOff = true;
       foreach (var section in Boom.Sections)
       {
         if (section.Status == OnOffStatus.ON)
         {
-          sectionActive = false;
+          allSectionsOff = false;
           break;
         }
       }
-      if (sectionActive)
+      if (allSectionsOff)
       {
         myIsoBus.WriteStatusUpdate(Label, "Periodic save to " + overlapDataFile);
         SavePolygonData(overlapDataFile, overlapDataCrs, true);

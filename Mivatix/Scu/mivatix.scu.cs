@@ -142,7 +142,7 @@ namespace Mivatix.Scu
             }
 
             // The left track follows the start point of the outermost active section and the right
-            // track follows the end point of the innermost active one. The two tracks always get
+            // track follows the end point of the outermost active one. The two tracks always get
             // the same number of points.
             FieldBoundaryRecord.LeftPoints.Add(scu.Boom.Sections[FieldBoundaryRecord.StartSection].SSP);
             FieldBoundaryRecord.RightPoints.Add(scu.Boom.Sections[FieldBoundaryRecord.EndSection].SEP);
