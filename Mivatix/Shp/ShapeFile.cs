@@ -52,7 +52,7 @@ namespace Mivatix.Shp
             IndexFile.Record[] recsIndex = new IndexFile.Record[Polygons.Count];
             for (i = 0;i < Polygons.Count;i++)
             {
-                Polygon p = (Polygon)Polygons[i];
+                Polygon p = Polygons[i];
                 if (i == 0) box = (double[])p.Box.Clone();
 
                 // Determine file bounding box.
@@ -127,7 +127,7 @@ namespace Mivatix.Shp
             IndexFile.Record[] recsIndex = new IndexFile.Record[Polylines.Count];
             for (i = 0;i < Polylines.Count;i++)
             {
-                Polyline p = (Polyline)Polylines[i];
+                Polyline p = Polylines[i];
                 if (i == 0) box = (double[])p.Box.Clone();
 
                 // Determine file bounding box.
@@ -198,7 +198,7 @@ namespace Mivatix.Shp
             IndexFile.Record[] recsIndex = new IndexFile.Record[Points.Count];
             for (i = 0;i < Points.Count;i++)
             {
-                Point p = (Point)Points[i];
+                Point p = Points[i];
                 // The first point seeds both min and max so the starting zeros never enter the
                 // box.
                 if (i == 0)
@@ -279,7 +279,7 @@ namespace Mivatix.Shp
             if (pl > 0) box.Init();
             for (i = 0; i < pl; i++)
             {
-                PointM p = (PointM)PointMs[i];
+                PointM p = PointMs[i];
 
 
                 // Determine file bounding box.
@@ -360,7 +360,7 @@ namespace Mivatix.Shp
             if (pl > 0) box.Init();
             for (i = 0; i < pl; i++)
             {
-                PointZ p = (PointZ)PointZs[i];
+                PointZ p = PointZs[i];
 
 
                 // Determine file bounding box.
@@ -430,10 +430,10 @@ namespace Mivatix.Shp
         {
             int size = 0;
 
-            BinaryReader bw = new BinaryReader(File.OpenRead(file));
+            BinaryReader reader = new BinaryReader(File.OpenRead(file));
             byte[] headerBytes = new byte[SIZE_HEADER];
             // Read may return fewer bytes than asked; count, not 100, is added to size.
-            int count = bw.Read(headerBytes, 0, SIZE_HEADER); // Read 100 bytes to a byte array.            
+            int count = reader.Read(headerBytes, 0, SIZE_HEADER); // Read 100 bytes to a byte array.            
             FileHeader = new Header();
             FileHeader.Parse(headerBytes);
             size += count;
@@ -461,7 +461,7 @@ namespace Mivatix.Shp
             while (size < fi.Length)
             {
 
-                count = bw.Read(headerBytes, 0, 8); // Record header is 8 bytes.
+                count = reader.Read(headerBytes, 0, 8); // Record header is 8 bytes.
                 size += count;
                 r.Read(headerBytes);
                 // A negative or oversized length ends loading with a message and keeps the records
@@ -473,7 +473,7 @@ namespace Mivatix.Shp
                 }
                 // Content length is in 16-bit words, hence the doubling to bytes.
                 r.Content = new byte[r.ContentLength * 2];
-                count = bw.Read(r.Content, 0, r.ContentLength * 2);
+                count = reader.Read(r.Content, 0, r.ContentLength * 2);
                 size += count;
                 // A record's own type decides where it goes, so mixed-type files fill several
                 // lists.
@@ -531,7 +531,7 @@ namespace Mivatix.Shp
                 }
             }
 
-            bw.Close();
+            reader.Close();
         }
     }
 }
