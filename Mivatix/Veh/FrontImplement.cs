@@ -52,23 +52,23 @@ namespace Mivatix.Veh
 
 		public void Update()
 		{
-			Cartesian cosPitchAxis = new Cartesian();
+			Cartesian offset = new Cartesian();
 			// Axis vectors are built from the tractor's current roll, pitch and yaw. myTractor
 			// must be set before Update.
 			Cartesian cosRollAxis = new Cartesian(Math.Cos(myTractor.Roll), 0, Math.Sin(myTractor.Roll));
-			Cartesian cosYawAxis = new Cartesian(0, Math.Cos(myTractor.Pitch), Math.Sin(myTractor.Pitch));
+			Cartesian cosPitchAxis = new Cartesian(0, Math.Cos(myTractor.Pitch), Math.Sin(myTractor.Pitch));
 			Cartesian cosVehAxis = new Cartesian(Math.Sin(myTractor.Yaw), Math.Cos(myTractor.Yaw), 0);
 
 			CRP = myTractor.FrontCRP;
 
 			// Tool offset from the tractor front reference point. Z is the tool's B offset
 			// relative to the tractor's own B, so equal heights give zero vertical offset.
-			cosPitchAxis.X = settings.Offsets.D;
-			cosPitchAxis.Y = settings.Offsets.Cf;
-			cosPitchAxis.Z = settings.Offsets.B - myTractor.Settings.Offsets.B;
+			offset.X = settings.Offsets.D;
+			offset.Y = settings.Offsets.Cf;
+			offset.Z = settings.Offsets.B - myTractor.Settings.Offsets.B;
 
 			// DRP is CRP plus the offset rotated by roll, pitch and yaw.
-			DRP = CrsDefs.VectorTransformRPY(CRP, cosPitchAxis, cosRollAxis, cosYawAxis, cosVehAxis);
+			DRP = CrsDefs.VectorTransformRPY(CRP, offset, cosRollAxis, cosPitchAxis, cosVehAxis);
 		}
 	}
 }

@@ -74,7 +74,7 @@ namespace Mivatix.Veh
 			}
 
 			// The prediction uses the last filtered position plus velocity times dt; a dt of zero
-			// after initialization would divide by zero at line 691.
+			// after initialization would divide by zero below.
 			Cartesian estimatedPos = prevPosition + motionVector * dt;
 
 			if (PvtFilterEnabled)

@@ -16,10 +16,10 @@ namespace Mivatix.Veh
         const float DOUBLE_PI = 6.2831855f;
 
         // 72 deg
-        const double PI4 = 1.2566370614359172;
+        const double MAX_COURSE_CHANGE = 1.2566370614359172;
 
         // 90 deg
-        const double PI9 = Math.PI / 2.0;
+        const double MAX_COURSE_DEVIATION = Math.PI / 2.0;
 
         /// <summary>
         /// Raised with null event args after each toggle.
@@ -149,7 +149,7 @@ namespace Mivatix.Veh
 
                             // A course change of more than 72° between samples 0.4 m apart is
                             // taken as a change of travel direction.
-                            if (Math.Abs(heading - prevHeading) > PI4)
+                            if (Math.Abs(heading - prevHeading) > MAX_COURSE_CHANGE)
                             {
                                 Reverse = !Reverse;
                                 if (ReverseStatusChanged != null)
@@ -181,7 +181,7 @@ namespace Mivatix.Veh
                 }
                 else
                 {			
-                    double diffX, diffY, length, maimHeading, auxHeading;
+                    double diffX, diffY, length, mainHeading, auxHeading;
 
                     // main Heading calculation start
                     diffX = main.X - prevSample.X;
@@ -190,10 +190,10 @@ namespace Mivatix.Veh
 
                     if (length > SAMPLE_DISTANCE)
                     {
-                        maimHeading = Math.Atan2(diffX, diffY);
+                        mainHeading = Math.Atan2(diffX, diffY);
 
-                        if (maimHeading < 0)
-                            maimHeading += 2 * Math.PI;
+                        if (mainHeading < 0)
+                            mainHeading += 2 * Math.PI;
 
                         // main Heading calculation end
 
@@ -212,13 +212,13 @@ namespace Mivatix.Veh
                         // While reversing, the expected course is opposite the baseline, hence the
                         // added π. auxHeading can then exceed 2π, so only the course is shifted to
                         // unwrap.
-                        if (maimHeading - auxHeading > 1.5 * Math.PI)
-                            maimHeading -= DOUBLE_PI;
-                        if (auxHeading - maimHeading > 1.5 * Math.PI)
-                            maimHeading += DOUBLE_PI;
+                        if (mainHeading - auxHeading > 1.5 * Math.PI)
+                            mainHeading -= DOUBLE_PI;
+                        if (auxHeading - mainHeading > 1.5 * Math.PI)
+                            mainHeading += DOUBLE_PI;
 
                         // Travel more than 90° off the expected direction toggles the state.
-                        if (Math.Abs(maimHeading - auxHeading) > PI9)
+                        if (Math.Abs(mainHeading - auxHeading) > MAX_COURSE_DEVIATION)
                         {
                             Reverse = !Reverse;
 
