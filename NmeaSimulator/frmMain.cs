@@ -622,7 +622,7 @@ namespace NmeaSimulator
 
             // The simulated clock advances by exactly one INTERVAL per tick, whatever the real
             // delay of the timer.
-            activeTime += 100;
+            activeTime += INTERVAL;
         }
 
         /// <summary>
