@@ -107,7 +107,7 @@ namespace ObroRix.Configurator.Classes
             }
             else
             {
-                // A value of 25 gives G 63, B 192; at 50 it is G 127, B 128.
+                // A value of 25 gives G 127, B 128; at 50 it is G 255, B 0.
                 f = 0.02f * val;
                 R = 0;
                 G = ((int)(f * 255));

@@ -212,7 +212,7 @@ namespace ObroRix.Configurator.Forms
             cmbCSMA.EndUpdate();
             cmbCSMA.SelectedIndex = 1;
 
-            // Index 0 maps to Narrow and index 1 to Wide in cmbBandwidth_SelectedIndexChanged.
+            // Index 0 maps to kHz12_5 and index 1 to kHz25_0 in cmbBandwidth_SelectedIndexChanged.
             cmbBandwidth.BeginUpdate();
             cmbBandwidth.Items.Add("12.5");
             cmbBandwidth.Items.Add("25.0");
@@ -419,7 +419,7 @@ namespace ObroRix.Configurator.Forms
             // The control holds MHz with 5 decimals, stepping 0.0125 (125 scaled by 10^-4). The
             // modem value is in Hz, so 430.0125 becomes 430012500. The 430..470 MHz range keeps
             // this inside Int32.
-            int freq = (int)((decimal)numFreq.Value * 1000000);
+            int freq = (int)(numFreq.Value * 1000000);
             myADL.Frequency = freq;
         }
         #endregion

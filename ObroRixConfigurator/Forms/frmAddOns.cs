@@ -472,7 +472,7 @@ namespace ObroRix.Configurator.Forms
             appController.orSettings.ActiveMachine.ExtEvents.Grayhill.IsActive = chkGrayhill.Checked;
 
             // This message is informational only and does not stop the save.
-            if (appController.orSettings.ActiveMachine.ExtEvents.AI3High != ExtEventType.None || appController.orSettings.ActiveMachine.ExtEvents.AI3Low != 0)
+            if (appController.orSettings.ActiveMachine.ExtEvents.AI3High != ExtEventType.None || appController.orSettings.ActiveMachine.ExtEvents.AI3Low != ExtEventType.None)
             {
                 string msgTitle = Controller.GetResourceString("lblInformation");
                 string msg = Controller.GetResourceString("msgUseOfAnalogInput3");
@@ -490,7 +490,7 @@ namespace ObroRix.Configurator.Forms
             if (!appController.orSettings.ActiveMachine.SCM.IsActive) return;
 
             appController.orSettings.ActiveMachine.SCM.Port = (string)cmbSCMPort.SelectedValue;
-            appController.orSettings.ActiveMachine.SCM.Baudrate = int.Parse((string)cmbSCMBaudrate.Text);
+            appController.orSettings.ActiveMachine.SCM.Baudrate = int.Parse(cmbSCMBaudrate.Text);
             appController.orSettings.ActiveMachine.SCM.DiagnosticLogging = chkScmDiagnosticLogging.Checked;
 
             // Each checkbox adds a distinct bit once, so adding works like a bitwise OR. All five
@@ -529,8 +529,7 @@ namespace ObroRix.Configurator.Forms
             // "," still yields ",".
             if (String.IsNullOrEmpty(appController.orSettings.ActiveMachine.VRA.DbfFilter))
             {
-                string s5 = Controller.GetResourceString("msgInvalidSearchFilter") + " (VRA)";
-                throw new Exception(s5);
+                throw new Exception(Controller.GetResourceString("msgInvalidSearchFilter") + " (VRA)");
             }
 
             // The normalised filter is written back so the operator sees what was stored.

@@ -317,11 +317,11 @@ namespace ObroRix.Configurator.Forms
 			// Filter variables
 			bool Pos = false;
 			bool AI = false;
-			bool Att = false;
+			bool Time = false;
 			bool AttMain = false;
 			bool CtrlOut = false;
-			bool Sensor = false;
-			bool Veypos = false;
+			bool SysInfo = false;
+			bool GpsInfo = false;
 			bool ProcInfo = false;
 			bool ImuSensors = false;
 
@@ -334,20 +334,20 @@ namespace ObroRix.Configurator.Forms
 					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.ProcInfo);
 					ProcInfo = true;
 				}
-				if (!Sensor)	// Always
+				if (!SysInfo)	// Always
 				{
 					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.SysInfo);
-					Sensor = true;
+					SysInfo = true;
 				}
-				if (!Veypos)	// Always
+				if (!GpsInfo)	// Always
 				{
 					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.GpsInfo);
-					Veypos = true;
+					GpsInfo = true;
 				}
-				if (!Att)		// Always
+				if (!Time)		// Always
 				{
 					tChecker.ConvertToAscii(inputFile, BinTrace.EpochId.Time);
-					Att = true;
+					Time = true;
 				}
 				if ((chkSbfPos.Checked) && (!Pos))
 				{

@@ -504,7 +504,7 @@ namespace ObroRix.Configurator.Forms
             txtSim1PinCode.Text    = sim1orSetting.PinCode;
             txtSim1Password.Text = sim1orSetting.Password;
 
-            // Country Unknown is how storeSimCardSettingsToXml marks a user-defined provider. It
+            // Country UserDefined is how storeSimCardSettingsToXml marks a user-defined provider. It
             // is shown here with the checkbox ticked so the APN fields are editable.
             if (sim1orSetting.Country != CountryCode.UserDefined)
             {
@@ -614,7 +614,7 @@ namespace ObroRix.Configurator.Forms
 
             if (chkSim1UserDefinedProvider.Checked)
             {
-                // A user-defined provider is stored as Unknown with an empty provider name.
+                // A user-defined provider is stored as UserDefined with an empty provider name.
                 // displaySimCardSettings relies on this pair to restore the checkbox.
                 sim1.Country        = CountryCode.UserDefined;
                 sim1.MobileProvider = "";

@@ -34,24 +34,24 @@ namespace ObroRix.Configurator.Forms
         {
             // Lowercasing makes the prefix test and the later comparison with lowercased file
             // contents case-insensitive, so "TSK-0420-4199" matches "tsk-0420-4199".
-            string srcStartChar = txtSearchEntry.Text.ToLower();
+            string searchText = txtSearchEntry.Text.ToLower();
 
             // This text stays on screen when the prefix is not recognised, after the message box
             // is shown.
             string result = "No search result!";
 
             // The prefix picks both the expected length and the KML element that is searched.
-            if (srcStartChar.StartsWith("tsk"))
+            if (searchText.StartsWith("tsk"))
             {
-                result = LookupTask(srcStartChar);
+                result = LookupTask(searchText);
             }
-            else if (srcStartChar.StartsWith("cov"))
+            else if (searchText.StartsWith("cov"))
             {
-                result = LookupCoverage(srcStartChar);
+                result = LookupCoverage(searchText);
             }
-            else if (srcStartChar.StartsWith("overlap"))
+            else if (searchText.StartsWith("overlap"))
             {
-                result = LookupOverlap(srcStartChar);
+                result = LookupOverlap(searchText);
             }
             else
             {
@@ -86,11 +86,11 @@ namespace ObroRix.Configurator.Forms
                 document.Load(file.FullName);
                 // The XPath has no namespace prefix, so it only matches KML files whose elements
                 // carry no default namespace.
-                var coverageLabel = document.SelectSingleNode("kml/Document/Folder[name='overlap']/snippet");
+                var overlapLabel = document.SelectSingleNode("kml/Document/Folder[name='overlap']/snippet");
 
-                if (coverageLabel != null)
+                if (overlapLabel != null)
                 {
-                    string labelText = coverageLabel.InnerText.ToLower();
+                    string labelText = overlapLabel.InnerText.ToLower();
                     // The whole snippet must equal the input; extra whitespace around the snippet
                     // text prevents a match.
                     if (labelText.Equals(fileName))

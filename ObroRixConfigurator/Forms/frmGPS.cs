@@ -799,7 +799,7 @@ namespace ObroRix.Configurator.Forms
 		private void cmbAntenneConfig_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			// The indices must match the order the items are added in AddCmbAntenneConfigItems.
-			// For AsteRx2e, "Multi-Antenna" is index 1 and maps to HeadingDualAntenna. An index
+			// For AsteRx2e, "Multi-Antenna" is index 1 and maps to HeadingDF. An index
 			// outside 0 to 3 leaves the previous value.
 			switch (cmbAntenneConfig.SelectedIndex)
 			{
@@ -812,7 +812,7 @@ namespace ObroRix.Configurator.Forms
 
 		private void cmbDiCo_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			// The indices must match AddCmbDiCoItems. LegacyE lists only two entries, so RTCM30
+			// The indices must match AddCmbDiCoItems. LegacyE lists only two entries, so RTCMv3
 			// cannot be selected for it.
 			switch (cmbDiCo.SelectedIndex)
 			{

@@ -77,11 +77,11 @@ namespace ObroRix.Configurator.Forms
 
             switch (instance)
             {
-                case 0:
+                case (int)InsInfoController.instanseName.main:
                     this.ins = this.appController.OrDAC.MainINS;
                     this.caption = "Main INS Info Window";
                     break;
-                case 1:
+                case (int)InsInfoController.instanseName.aux:
                     this.ins = this.appController.OrDAC.AuxINS;
                     this.caption = "Aux INS Info Window";
                     break;

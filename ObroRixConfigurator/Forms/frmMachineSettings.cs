@@ -157,9 +157,9 @@ namespace ObroRix.Configurator.Forms
                 ucOnlandPlough1.Location = new System.Drawing.Point(0, ucPlough1.Bottom);
                 ucOnlandPlough1.Size = new System.Drawing.Size(tpPloeg.Width, ucOnlandPlough1.Height);
                 
-                // ucPlough1 is shown only for a Main type of tePlough.
+                // ucPlough1 is shown only for a Main type of HydraulicPlough or CanModulePlough.
                 ucPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.HydraulicPlough || appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.CanModulePlough);
-                // ucOnlandPlough1 is shown only for an Aux type of teOnlandPlough.
+                // ucOnlandPlough1 is shown only for an Aux type of OnlandPlough or OnlandPloughCan.
                 ucOnlandPlough1.Visible = (appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPlough || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.OnlandPloughCan);
             }
         }
@@ -365,8 +365,8 @@ namespace ObroRix.Configurator.Forms
         /// </summary>
         public void cmbGuidance2Type_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The disk control group in the control tab shows for an Aux type of teDisc, or for a
-            // Main type of teVariableRateControl.
+            // The disk control group in the control tab shows for an Aux type of Disk or DiskCan, or
+            // for a Main type of DualAxleSteering.
             ucControl1.grpDiskControl.Visible = appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.Disk || appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.DiskCan ||
                                                     appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering;
         }

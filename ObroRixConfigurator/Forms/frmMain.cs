@@ -318,10 +318,9 @@ namespace ObroRix.Configurator.Forms
         // This method deletes all messages from the status window.
         private void MenuItem18_Click(object sender, EventArgs e)
         {
-            StringWriter s = new StringWriter();
             // Clearing works by assigning a new, empty StringWriter; the previous writer's text is
             // not emptied in place.
-            controller.StatusMessage = s;
+            controller.StatusMessage = new StringWriter();
         }
 
         // This method shows the status window.

@@ -179,13 +179,13 @@ namespace ObroRix.Configurator.Forms
             DateTime dt = myNMEArcv.UTC.ToLocalTime();
             lblDate.Text = dt.ToShortDateString();
             lblTime.Text = dt.ToString("HH:mm:ss.ff");
-            // Latitude, longitude and heading come in radians and 57.29577951308232 is 180/π. For
+            // Latitude, longitude and heading come in radians and MathUtil.rad2deg is 180/π. For
             // example, 0.8 rad × 57.2958 = 45.8366°.
-            lblLatitude.Text = string.Format("{0:F7}", myNMEArcv.Main.geoPos.lat * 57.29577951308232);
-            lblLongitude.Text = string.Format("{0:F7}", myNMEArcv.Main.geoPos.lon * 57.29577951308232);
+            lblLatitude.Text = string.Format("{0:F7}", myNMEArcv.Main.geoPos.lat * MathUtil.rad2deg);
+            lblLongitude.Text = string.Format("{0:F7}", myNMEArcv.Main.geoPos.lon * MathUtil.rad2deg);
             lblAltitude.Text = string.Format("{0:F3}", myNMEArcv.Main.geoPos.alt);
             lblSpeed.Text = string.Format("{0:F2} m/s", myNMEArcv.Speed);
-            lblHeading.Text = string.Format("{0:F2} deg", myNMEArcv.Heading_Main * 57.29577951308232);
+            lblHeading.Text = string.Format("{0:F2} deg", myNMEArcv.Heading_Main * MathUtil.rad2deg);
             lblSats.Text = string.Format("{0} GPS + {1} GLONASS + {2} SBAS", myNMEArcv.Sats_Main.gpsUsed, myNMEArcv.Sats_Main.gloUsed, myNMEArcv.Sats_Main.sbasUsed);
             lblDOP.Text = string.Format("PDOP:{0:F1} - HDOP:{1:F1} - VDOP:{2:F1}", myNMEArcv.DOP[0], myNMEArcv.DOP[1], myNMEArcv.DOP[2]);
             // The "D" format prints the mode as its underlying number, not its enum name.
@@ -351,7 +351,7 @@ namespace ObroRix.Configurator.Forms
                 i++;
 
                 // The port is closed every pass, including the one that succeeded. After the
-                // rebaud at 1198 the old rate no longer matches, so the setup block reopens at
+                // rebaud above the old rate no longer matches, so the setup block reopens at
                 // 115200.
                 p.Close();
 
@@ -436,7 +436,7 @@ namespace ObroRix.Configurator.Forms
 
             serialPorts = new Dictionary<string, string>();
 
-            // On x86 the ports are sorted by name and COM1 is added when none are found, so the
+            // On Windows the ports are sorted by name and COM1 is added when none are found, so the
             // port combo is never empty. Other platforms get a fixed map from device path to
             // display name.
             if (MivatixEnvironment.RunningPlatform == MivatixEnvironment.Platform.Windows)

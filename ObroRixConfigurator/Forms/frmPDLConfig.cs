@@ -405,14 +405,14 @@ namespace ObroRix.Configurator.Forms
 			// A COM name opens the device frmGPS maps it to; a name it does not map is opened as is.
 			foreach (var port in frmGPS.SerialPorts()) if (port.Value == cmbConnectionPort.Text) portName = port.Key;
 			// Safe to parse because the combo is a DropDownList filled with numbers only.
-			int buadrate = int.Parse(cmbConnectionBaudrate.Text);
+			int baudrate = int.Parse(cmbConnectionBaudrate.Text);
 			
 			//toggle connect
 			if (PDL.IsConnected) 
 				PDL.Disconnect();						
 			else 
-				if(portName != "" & buadrate != 0) 
-				PDL.Connect(portName, buadrate); //attempt connection
+				if(portName != "" & baudrate != 0) 
+				PDL.Connect(portName, baudrate); //attempt connection
 			
 			//set ui
 			if (PDL.IsConnected) 

@@ -317,8 +317,8 @@ namespace ObroRix.Configurator.Forms
 
         private void pctSatel_Paint(object sender, PaintEventArgs e)
         {
-            // The "blue" brush is actually lime, and it draws the data LED.
-            var brushBlue = new SolidBrush(Color.Lime);
+            // The lime brush draws the data LED.
+            var brushLime = new SolidBrush(Color.Lime);
             var brushRed = new SolidBrush(Color.Red);
 
             // Draw main image
@@ -327,7 +327,7 @@ namespace ObroRix.Configurator.Forms
             // Draw leds
             if (this.flgDataReceived)
             {
-                e.Graphics.FillEllipse(brushBlue, 70, 164, 4, 4);
+                e.Graphics.FillEllipse(brushLime, 70, 164, 4, 4);
             }
             else
             {
@@ -336,7 +336,7 @@ namespace ObroRix.Configurator.Forms
             }
 
             // Free memory
-            brushBlue.Dispose();
+            brushLime.Dispose();
             brushRed.Dispose();
         }
 

@@ -561,16 +561,16 @@ namespace ObroRix.Configurator.Forms
             // Each data block is one bit. For example, attitude (main) plus vehicle positions
             // (main) is 1 + 4 = 5, and all ten blocks give 1023.
             int binLogMessages = appController.orSettings.ActiveSystem.BinLogMessages;
-            this.chkProcInfo.Checked = ((binLogMessages & 128) == 128);
-            this.chkAnalogIn.Checked = ((binLogMessages & 64) == 64);
-            this.chkAttitudeMain.Checked = ((binLogMessages & 1) == 1);
-            this.chkAttitudeAux.Checked = ((binLogMessages & 2) == 2);
-            this.chkImuSensorsMain.Checked = ((binLogMessages & 256) == 256);
-            this.chkImuSensorsAux.Checked = ((binLogMessages & 512) == 512);
-            this.chkVehPosMain.Checked = ((binLogMessages & 4) == 4);
-            this.chkVehPosAux.Checked = ((binLogMessages & 8) == 8);
-            this.chkCtrlOutMain.Checked = ((binLogMessages & 16) == 16);
-            this.chkCtrlOutAux.Checked = ((binLogMessages & 32) == 32);
+            this.chkProcInfo.Checked = ((binLogMessages & (int)BinTrace.Category.ProcInfo) == (int)BinTrace.Category.ProcInfo);
+            this.chkAnalogIn.Checked = ((binLogMessages & (int)BinTrace.Category.AnalogIn) == (int)BinTrace.Category.AnalogIn);
+            this.chkAttitudeMain.Checked = ((binLogMessages & (int)BinTrace.Category.AttitudeMain) == (int)BinTrace.Category.AttitudeMain);
+            this.chkAttitudeAux.Checked = ((binLogMessages & (int)BinTrace.Category.AttitudeAux1) == (int)BinTrace.Category.AttitudeAux1);
+            this.chkImuSensorsMain.Checked = ((binLogMessages & (int)BinTrace.Category.ImuSensorsMain) == (int)BinTrace.Category.ImuSensorsMain);
+            this.chkImuSensorsAux.Checked = ((binLogMessages & (int)BinTrace.Category.ImuSensorsAux1) == (int)BinTrace.Category.ImuSensorsAux1);
+            this.chkVehPosMain.Checked = ((binLogMessages & (int)BinTrace.Category.PosMain) == (int)BinTrace.Category.PosMain);
+            this.chkVehPosAux.Checked = ((binLogMessages & (int)BinTrace.Category.PosAux1) == (int)BinTrace.Category.PosAux1);
+            this.chkCtrlOutMain.Checked = ((binLogMessages & (int)BinTrace.Category.CtrlOutMain) == (int)BinTrace.Category.CtrlOutMain);
+            this.chkCtrlOutAux.Checked = ((binLogMessages & (int)BinTrace.Category.CtrlOutAux1) == (int)BinTrace.Category.CtrlOutAux1);
         }
 
         /// <summary>
@@ -683,7 +683,7 @@ namespace ObroRix.Configurator.Forms
             // GPS and Radio settings
             appController.orSettings.ActiveSystem.Gps.BaselineWarning = (int)this.numBaselineWarning.Value;
             // Combo index 0 is "5" (Hz). Any other index, including -1, stores 10.
-            appController.orSettings.ActiveSystem.Gps.PvtUpdateRate = (this.cmbPvtUpdateRate.SelectedIndex == 0) ? (int)5 : (int)10;
+            appController.orSettings.ActiveSystem.Gps.PvtUpdateRate = (this.cmbPvtUpdateRate.SelectedIndex == 0) ? 5 : 10;
             appController.orSettings.ActiveSystem.Gps.LogToFile = this.chkGpsLog.Checked;
             appController.orSettings.ActiveSystem.Gps.DiagnosticLogging = this.chkGpsDiagnosticLogging.Checked;
             appController.orSettings.ActiveSystem.Gps.PvtModeFilter = chkPvtModeFilter.Checked;
@@ -808,7 +808,7 @@ namespace ObroRix.Configurator.Forms
             appController.orSettings.ActiveSystem.Gps.Ntrip.Network1.Username = this.txtUsername1.Text;
             appController.orSettings.ActiveSystem.Gps.Ntrip.Network1.Password = this.txtPassword1.Text;
 
-            // EM stands for "no country". Index 0 is the "-" entry, which has no CountryCode.
+            // Undefined stands for "no country". Index 0 is the "-" entry, which has no CountryCode.
             appController.orSettings.ActiveSystem.Gps.Ntrip.Network1.Country = CountryCode.Undefined;
             if (this.cmbNtripCountry1.SelectedIndex > 0)
             {
@@ -844,16 +844,16 @@ namespace ObroRix.Configurator.Forms
             appController.orSettings.ActiveSystem.BinLogMessages = 0;
             if (appController.orSettings.ActiveSystem.BinLog)
             {
-                if (chkProcInfo.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 128;
-                if (chkAnalogIn.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 64;
-                if (chkAttitudeMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 1;
-                if (chkAttitudeAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 2;
-                if (chkImuSensorsMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 256;
-                if (chkImuSensorsAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 512;
-                if (chkVehPosMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 4;
-                if (chkVehPosAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 8;
-                if (chkCtrlOutMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 16;
-                if (chkCtrlOutAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += 32;
+                if (chkProcInfo.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.ProcInfo;
+                if (chkAnalogIn.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.AnalogIn;
+                if (chkAttitudeMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.AttitudeMain;
+                if (chkAttitudeAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.AttitudeAux1;
+                if (chkImuSensorsMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.ImuSensorsMain;
+                if (chkImuSensorsAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.ImuSensorsAux1;
+                if (chkVehPosMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.PosMain;
+                if (chkVehPosAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.PosAux1;
+                if (chkCtrlOutMain.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.CtrlOutMain;
+                if (chkCtrlOutAux.Checked) appController.orSettings.ActiveSystem.BinLogMessages += (int)BinTrace.Category.CtrlOutAux1;
             }
 
             // Saving is refused when logging is on with an empty mask (0), since nothing would be
@@ -1666,7 +1666,7 @@ namespace ObroRix.Configurator.Forms
 
             bool validSerialNumber = true;
 
-            // Accepted formats. BCT takes exactly 9 characters with the first '-' at index 2, and
+            // Accepted formats. CC_PILOT_XM takes exactly 9 characters with the first '-' at index 2, and
             // characters 1 and 3..8 must parse as integers, for example "A1-123456".
             if ((BoardType)cmbDasBoard.SelectedValue == BoardType.CC_PILOT_XM)
             {
@@ -1801,7 +1801,7 @@ namespace ObroRix.Configurator.Forms
         /// <param name="e">Event arguments.</param>
         private void cmbNtripCountry1_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // EM asks GetCasters for the full list. Replacing the DataSource raises the caster
+            // Undefined asks GetCasters for the full list. Replacing the DataSource raises the caster
             // handler, which resets the name, address, port and stream fields.
             CountryCode theCountry = CountryCode.Undefined;  // If not selected, return the whole list
             if (this.cmbNtripCountry1.SelectedIndex > 0)

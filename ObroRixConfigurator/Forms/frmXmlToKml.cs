@@ -433,11 +433,11 @@ namespace ObroRix.Configurator.Forms
         static geCoordinates convertToKmlCoordinate(Geodetic placemark)
         {
             var coord = new geCoordinates(new geAngle90(0), new geAngle180(0), 0);
-            var o1 = placemark.ToRadians();
+            var radians = placemark.ToRadians();
             // Radians to degrees, for example 0.91 × 180/π ≈ 52.14.
-            coord.Latitude.Value = o1[0] * (180 / Math.PI);
-            coord.Longitude.Value = o1[1] * (180 / Math.PI);
-            coord.Altitude = (float) o1[2];
+            coord.Latitude.Value = radians[0] * (180 / Math.PI);
+            coord.Longitude.Value = radians[1] * (180 / Math.PI);
+            coord.Altitude = (float) radians[2];
             return coord;
         }
 
