@@ -15,7 +15,7 @@ namespace ObroRix.Configurator.Components
         const int intDivision = 2; //---> Snelheid
 
         private readonly Thread oThread;
-        private readonly ThreadStart otter;
+        private readonly ThreadStart threadStart;
 
         private bool done;
         private int mMinimum;
@@ -40,8 +40,8 @@ namespace ObroRix.Configurator.Components
             Channels = 1;
             RefreshingTime = 1000;
             // The sampling thread starts in the constructor and runs until Dispose sets done.
-            otter = MyThreadProc;
-            oThread = new Thread(otter);
+            threadStart = MyThreadProc;
+            oThread = new Thread(threadStart);
             SetStyle(ControlStyles.ResizeRedraw, true);
             SetStyle(ControlStyles.UserPaint, true);
             SetStyle(ControlStyles.AllPaintingInWmPaint, true);
@@ -389,8 +389,7 @@ namespace ObroRix.Configurator.Components
         {
             get
             {
-                Size sz = new Size(200, 100);
-                return sz;
+                return new Size(200, 100);
             }
         }
     }

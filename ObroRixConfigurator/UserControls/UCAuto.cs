@@ -300,7 +300,7 @@ namespace ObroRix.Configurator.UserControls
 		private void numWheelScale_ValueChanged(object sender, System.EventArgs e)
 		{
 			// The percent from the box becomes a factor, e.g. 100 -> 1.0.
-			steering.WheelController.sensorCfg.Scale = (float)(float)numWheelScale.Value/100.0f;
+			steering.WheelController.sensorCfg.Scale = (float)numWheelScale.Value/100.0f;
 		}
 		
 		private void btnAutoSteer_Click(object sender, System.EventArgs e)
@@ -328,7 +328,7 @@ namespace ObroRix.Configurator.UserControls
 		
 		private void numValve1LeftMax_ValueChanged(object sender, System.EventArgs e)
 		{
-			steering.WheelController.manifoldCfg.MaxLeft = (float)(float)numValve1LeftMax.Value;
+			steering.WheelController.manifoldCfg.MaxLeft = (float)numValve1LeftMax.Value;
 		}
 
 		/// <summary>
@@ -338,19 +338,19 @@ namespace ObroRix.Configurator.UserControls
 		{
 			if( !allowCtrlOutput )
 				return;
-			steering.WheelController.manifoldCfg.MinLeft = (float)(float)numValve1LeftMin.Value;
+			steering.WheelController.manifoldCfg.MinLeft = (float)numValve1LeftMin.Value;
 		}
 
 		private void numValve1RightMax_ValueChanged(object sender, System.EventArgs e)
 		{
-			steering.WheelController.manifoldCfg.MaxRight = (float)(float)numValve1RightMax.Value;
+			steering.WheelController.manifoldCfg.MaxRight = (float)numValve1RightMax.Value;
 		}
 
 		private void numValve1RightMin_ValueChanged(object sender, System.EventArgs e)
 		{
 			if( !allowCtrlOutput )
 				return;
-			steering.WheelController.manifoldCfg.MinRight = (float)(float)numValve1RightMin.Value;
+			steering.WheelController.manifoldCfg.MinRight = (float)numValve1RightMin.Value;
 		}
 
 		private void numValve1Zf_ValueChanged(object sender, System.EventArgs e)
@@ -385,7 +385,7 @@ namespace ObroRix.Configurator.UserControls
 			var valueDiff = (sensorValue - prevSensorValue);
 			var valueChange = valueDiff/secondsDiffWheel;
 
-			var stwr = appController.OrDAC.ADRate(steering.WheelController.inputChannel);
+			var dacRate = appController.OrDAC.ADRate(steering.WheelController.inputChannel);
 
 			// Previous values are updated only after both differences have been taken.
 			prevStopwatchValue = stopwatchValue;
@@ -394,7 +394,7 @@ namespace ObroRix.Configurator.UserControls
 			cTracker1.Value2 = (int)(sensorValue * 100);
 			lblAI_Wiel.Text	 = string.Format("{0:F2} V", sensorValue);
 			lblAI_WielRate.Text = string.Format("{0:F2} V/sec", Math.Abs(valueChange));
-			lblAI_WielRate2.Text = string.Format("{0:F2} V/sec", Math.Abs(stwr));
+			lblAI_WielRate2.Text = string.Format("{0:F2} V/sec", Math.Abs(dacRate));
 			// Volts times 20 fills the progress bar, whose range is left at the default 0..100.
 			// For example, 5 V -> 100 and 2.5 V -> 50; a reading above 5 V or below 0 V is held at the ends.
 			pgbAI_Wiel.Value = Math.Max(pgbAI_Wiel.Minimum, Math.Min(pgbAI_Wiel.Maximum, Convert.ToInt32(sensorValue*20)));

@@ -109,7 +109,7 @@ namespace ObroRix.Configurator.UserControls
             this.appController.SetControlLabel(this.lblGuidanceMAIN, this.toolTip1);
             this.appController.SetControlLabel(this.lblGuidanceAUX, this.toolTip1);
             // Several guidance types share one guidance index and differ only by system index. For
-            // example, Auto and CanAuto both use index 1, with system index 0 and 1. These pairs
+            // example, WheelSteering and IsobusSteering both use index 1, with system index 0 and 1. These pairs
             // must match the index-to-type tables in cmbGuidance1Type_SelectedIndexChanged, or a
             // reload would change the stored type.
             switch (this.appController.orSettings.ActiveMachine.Guidance.Main)
@@ -275,7 +275,7 @@ namespace ObroRix.Configurator.UserControls
                 valid |= this.appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering;
                 // This AND has to stay after the OR lines above. Fixed-frame compensation passes
                 // only when the guidance type is in the list and the auxiliary steering is also
-                // Manual. If an OR line were placed after it, a guidance type could pass while an
+                // None. If an OR line were placed after it, a guidance type could pass while an
                 // auxiliary system is set.
                 valid &= this.appController.orSettings.ActiveMachine.Guidance.Aux == GuidanceType.None;
             }
@@ -306,7 +306,7 @@ namespace ObroRix.Configurator.UserControls
         }
 
         /// <summary>
-        /// Steering Assist on the main side together with the Plough auxiliary type is the only
+        /// Steering Assist on the main side together with the PassiveImplement auxiliary type is the only
         /// pair this check rejects.
         /// </summary>
         private void ValidateSteeringCombo()
@@ -371,15 +371,15 @@ namespace ObroRix.Configurator.UserControls
             }
             catch (Exception ex)
             {
-                string str = Controller.GetResourceString("lblErrorMessage");
-                string str2 = String.Format(
+                string errorCaption = Controller.GetResourceString("lblErrorMessage");
+                string messageText = String.Format(
                     Controller.GetResourceString("msgErrorOnTabPage"), 
                     Controller.GetResourceString("lblGeneral").ToUpper()
                 );
-                string str3 = Controller.GetResourceString("msgGoToStatusWindow");
-                string str5 = $"{str2}\r\n{str3}";
-                this.appController.StatusMessage.WriteLine($"{str}: {ex.Message}");
-                MessageBox.Show(str5, str, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                string additionalText = Controller.GetResourceString("msgGoToStatusWindow");
+                string messageBoxText = $"{messageText}\r\n{additionalText}";
+                this.appController.StatusMessage.WriteLine($"{errorCaption}: {ex.Message}");
+                MessageBox.Show(messageBoxText, errorCaption, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 result = false;
             }
             // Reloads the combos from the stored settings after a successful or failed check.
@@ -389,8 +389,8 @@ namespace ObroRix.Configurator.UserControls
 
         /// <summary>
         /// Rebuilds the main guidance list for the chosen system type, then selects item 1. That
-        /// selection raises cmbGuidance1Type_SelectedIndexChanged, which stores the matching Auto
-        /// or CanAuto type. Both lists have seven entries, so indexes 0 to 6 stay valid after a
+        /// selection raises cmbGuidance1Type_SelectedIndexChanged, which stores the matching WheelSteering
+        /// or IsobusSteering type. Both lists have seven entries, so indexes 0 to 6 stay valid after a
         /// switch.
         /// </summary>
         private void cmbSystem1Type_SelectedIndexChanged(object sender, EventArgs e)
@@ -423,7 +423,7 @@ namespace ObroRix.Configurator.UserControls
         }
 
         /// <summary>
-        /// Rebuilds the auxiliary list and selects "None", which stores Manual through the
+        /// Rebuilds the auxiliary list and selects "None", which stores None through the
         /// auxiliary handler. The conventional list has five entries and the CAN list has four, so
         /// index 4 exists only for a conventional system.
         /// </summary>
@@ -532,7 +532,7 @@ namespace ObroRix.Configurator.UserControls
                 }
             }
             // Types that force the auxiliary side off set cmbSystem2Type to 0. That assignment
-            // rebuilds the auxiliary list and, through the auxiliary handler, stores Manual. The
+            // rebuilds the auxiliary list and, through the auxiliary handler, stores None. The
             // explicit guidance and attitude resets that follow take effect only when the index
             // actually changes.
             switch (this.appController.orSettings.ActiveMachine.Guidance.Main)
@@ -581,7 +581,7 @@ namespace ObroRix.Configurator.UserControls
                 case GuidanceType.DrainDigger:
                 case GuidanceType.DrainDiggerCan:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.Tractor;
-                    // Grader and CanTrack lock the main attitude to index 0 and disable the
+                    // DrainDigger and DrainDiggerCan lock the main attitude to index 0 and disable the
                     // auxiliary row.
                     this.cmbAttitude1Type.SelectedIndex = 0;
                     this.cmbAttitude1Type.Enabled = false;
@@ -646,8 +646,8 @@ namespace ObroRix.Configurator.UserControls
 
         /// <summary>
         /// Turns the auxiliary index into a GuidanceType according to the auxiliary system type.
-        /// Index 1 stores PassiveDiskSeeder on a conventional system and SideShiftPassive on CAN.
-        /// Out-of-range indexes, including -1 while a list is being rebuilt, fall back to Manual.
+        /// Index 1 stores Disk on a conventional system and DiskCan on CAN.
+        /// Out-of-range indexes, including -1 while a list is being rebuilt, fall back to None.
         /// </summary>
         private void cmbGuidance2Type_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -736,7 +736,7 @@ namespace ObroRix.Configurator.UserControls
             }
             this.appController.cmbGuidance2Type_SelectedIndexChanged(sender, e);
             // The main check depends on the auxiliary type as well (fixed-frame compensation
-            // requires Manual), so it is rerun here too.
+            // requires None), so it is rerun here too.
             this.ValidateMainAdt();
             this.ValidateAuxAdt();
             this.ValidateSteeringCombo();

@@ -71,7 +71,7 @@ namespace ObroRix.Configurator.UserControls
             appController.orSettings.ActiveMachine.AuxHeading.SetDefaults();
             appController.StatusMessage.WriteLine("Default values for heading (aux)");
 
-            // Only the Fusion attitude mode keeps the default for UseDynamIQHeading.
+            // Only the DynamIQAuto attitude mode keeps the default for UseDynamIQHeading.
             if (appController.orSettings.ActiveMachine.Guidance.MainAtt != AttitudeDeterminationType.DynamIQAuto)
             {
                 appController.orSettings.ActiveMachine.MainHeading.UseDynamIQHeading = false;
@@ -161,7 +161,7 @@ namespace ObroRix.Configurator.UserControls
                 return;
 
             grpFixedFrame.Enabled = (appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.FixedFrame);
-            // Drift compensation is only offered for IBG and RDG guidance; a disabled box is also
+            // Drift compensation is only offered for IsobusSteering and WheelSteering guidance; a disabled box is also
             // cleared, so the false value gets saved.
             chkEnableDriftComp.Enabled = appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.IsobusSteering || 
                                          appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.WheelSteering;
@@ -169,7 +169,7 @@ namespace ObroRix.Configurator.UserControls
             if (!chkEnableDriftComp.Enabled)
                 chkEnableDriftComp.Checked = false;
 
-            // With IBG_HDT and Fusion, only aux pitch compensation is offered, whatever the aux
+            // With DualAxleSteering and DynamIQAuto, only aux pitch compensation is offered, whatever the aux
             // attitude mode is.
             if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering && appController.orSettings.ActiveMachine.Guidance.MainAtt == AttitudeDeterminationType.DynamIQAuto)
             {

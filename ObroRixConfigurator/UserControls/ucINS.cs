@@ -292,7 +292,7 @@ namespace ObroRix.Configurator.UserControls
 			// The tab is expected inside a child of the main MDI window. Argument 0 selects the
 			// main sensor and 1 the aux sensor.
 			if (ParentForm != null)
-				((Forms.frmMain)ParentForm.MdiParent).OpenInsInfoWindow(0);
+				((Forms.frmMain)ParentForm.MdiParent).OpenInsInfoWindow((int)InsInfoController.instanseName.main);
 		}
 		private System.Windows.Forms.Panel pnlMainIns;
 		private System.Windows.Forms.Panel pnlAuxIns;
@@ -303,7 +303,7 @@ namespace ObroRix.Configurator.UserControls
 		private void btnShowAuxInsInfo_Click(object sender, System.EventArgs e)
 		{
 			if (ParentForm != null)
-				((Forms.frmMain)ParentForm.MdiParent).OpenInsInfoWindow(1);
+				((Forms.frmMain)ParentForm.MdiParent).OpenInsInfoWindow((int)InsInfoController.instanseName.aux);
 		}
 		
 		void cmbINSmain_InclinoType_SelectedIndexChanged(object sender, System.EventArgs e)

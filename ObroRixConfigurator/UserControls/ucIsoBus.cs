@@ -103,9 +103,9 @@ namespace ObroRix.Configurator.UserControls {
 					return false;
 				}
 				
-                // Coordinated and Tramline modes force a fixed steering controller, and any mode
-                // other than Machine clears it to None. This runs after the two checks, so those
-                // checks only apply in Machine mode, and the forced value is what gets saved
+                // DualAxleSteering and IsobusSteeringDrain force a fixed steering controller, and any
+                // mode other than IsobusSteering clears it to None. This runs after the two checks, so
+                // those checks only apply in IsobusSteering mode, and the forced value is what gets saved
                 // below.
                 if (appController.orSettings.ActiveMachine.Guidance.Main == GuidanceType.DualAxleSteering)
 				    cmbSteeringControllerType.SelectedValue = IbsStuHardwareType.MultiToolTrac;

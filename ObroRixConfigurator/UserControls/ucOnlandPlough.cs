@@ -85,7 +85,7 @@ namespace ObroRix.Configurator.UserControls
 
         /// <summary>
         /// Item order must follow the SteeringType values, because the selected index is cast
-        /// straight to SteeringType and back: index 0 is DIGITAL, 1 ANALOG_ON_OFF, 2 ANALOG.
+        /// straight to SteeringType and back: index 0 is Digital, 1 OnOff, 2 Prop.
         /// </summary>
         void InitCombos()
         {
@@ -179,7 +179,7 @@ namespace ObroRix.Configurator.UserControls
         /// <summary>
         /// Returns false only when a sensor is enabled but its calibration is invalid; in that case
         /// nothing is stored. A conversion failure is rethrown instead of returning false. When the
-        /// auxiliary output is neither SIDESHIFT nor SIDESHIFT_CAN, nothing is written and true is
+        /// auxiliary output is neither OnlandPlough nor OnlandPloughCan, nothing is written and true is
         /// returned.
         /// </summary>
         public bool ValidateOnlandPloughSettings()

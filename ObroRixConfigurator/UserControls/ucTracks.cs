@@ -194,8 +194,8 @@ namespace ObroRix.Configurator.UserControls
                 }
 
                 bool singleOutput = this.appController.orSettings.ActiveMachine.Track.SingleOutput;
-                // Inverted swaps which computed value goes to AO_1; with SingleOutput only AO_1 is
-                // written and AO_2 keeps its previous level.
+                // Inverted swaps which computed value goes to VALVE1; with SingleOutput only VALVE1 is
+                // written and VALVE2 keeps its previous level.
                 if (this.appController.orSettings.ActiveMachine.Track.Inverted)
                 {
                     appController.OrDAC.AOut(Mivatix.Das.AO.VALVE1, trackOutput2);
@@ -216,7 +216,7 @@ namespace ObroRix.Configurator.UserControls
             {
                 if (chkTrackSwitch.Checked)
                 {
-                    // The controller is unlocked first, then DO_4 is set to signal the unlocked
+                    // The controller is unlocked first, then STLEFT is set to signal the unlocked
                     // state; the disabled checkbox only mirrors that output.
                     appController.OrDAC.Unlock();
                     appController.OrDAC.DOut(Mivatix.Das.DO.STLEFT, true); // set digital out for Unlocked
@@ -290,7 +290,7 @@ namespace ObroRix.Configurator.UserControls
         private void tmrUpdate_Tick(object sender, EventArgs e)
         {
             // Mirrors the controller lock state. When the controller locks while the switch is on,
-            // the switch is cleared, which also clears DO_4 through its handler.
+            // the switch is cleared, which also clears STLEFT through its handler.
             chkTrackUnLocked.Checked = !appController.OrDAC.IsLocked;
             if (appController.OrDAC.IsLocked && chkTrackSwitch.Checked)
             {

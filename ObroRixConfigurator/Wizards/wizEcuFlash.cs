@@ -311,7 +311,7 @@ namespace ObroRix.Configurator.Wizards
 
                 case DiagnosticServiceController.FlashMode.Failed:
                     PreventClosing = false;
-                    // The timer stops only on a final result. DETECTEMPTY and other modes keep
+                    // The timer stops only on a final result. Idle and other modes keep
                     // polling.
                     tmrFlashStatusUpdate.Enabled = false;
                     pgbFlashProgress.Value = 100;
@@ -452,7 +452,7 @@ namespace ObroRix.Configurator.Wizards
             flashFileParser = new SrecParser(selectedFirmwareFile, 8u);
             // Any non-zero parse result counts as an invalid file, and the next button stays
             // disabled.
-            if ((int)flashFileParser.Parse() != 0)
+            if (flashFileParser.Parse() != SrecParser.SrecParserErrorType.NoError)
             {
                 lblFileStatus.Text = statusLabels[(int)Status.FILE_NOK];
                 pctFileStatus.Image = Resources.warning_16;
