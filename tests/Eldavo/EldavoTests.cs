@@ -29,7 +29,7 @@ namespace Tests.Eldavo
             try
             {
                 IbsNetworkManagement stuNet = Join(canStu), tncNet = Join(canTnc);
-                var stu = new IbsDevice(new IbsNAME { ManufacturerCode = (MC)317, IndustryGroup = IG.GLOBAL, Function = 16, IdentityNumber = 7 }, 0x20, stuNet);
+                var stu = new IbsDevice(new IbsNAME { ManufacturerCode = MC.NAVTRONICS, IndustryGroup = IG.GLOBAL, Function = 16, IdentityNumber = 7 }, 0x20, stuNet);
                 var tnc = new ObroRixNavigation(IbsStuHardwareType.OEM, 1, tncNet);
                 Thread.Sleep(700); // the managers subscribe to received frames after 500 ms
                 tnc.Connect();
