@@ -28,7 +28,7 @@ public class EcuTests
             Thread.Sleep(700); // the manager subscribes to received frames after 500 ms
             Assert.True(SpinWait.SpinUntil(() => ecu.Online, 5000));
             dsc.Connect();
-            Assert.True(SpinWait.SpinUntil(() => dsc.Online && dsc.BootloaderDevice != null, 5000)); // its partners are set up once it is online
+            Assert.True(SpinWait.SpinUntil(() => dsc.Online && dsc.BootloaderDevice != null && dsc.Partners.Contains(dsc.BootloaderDevice), 5000)); // its partners are set up once it is online
             test(ecu, dsc, net);
             net.Dispose();
         }
