@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Collections;
 using System.Collections.Generic;
-using System.Runtime.InteropServices;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using Mivatix.Cov;
@@ -36,12 +35,7 @@ namespace Mivatix.Gfx
             }
             public void DrawAsSurface()
             {
-                GL.EnableClientState(ArrayCap.VertexArray);
-                GCHandle pin = GCHandle.Alloc(vertices, GCHandleType.Pinned);
-                GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
-                GL.DrawArrays(PrimitiveType.TriangleStrip, 0, vertices.Length);
-                pin.Free();
-                GL.DisableClientState(ArrayCap.VertexArray);
+                VertexArray.Draw(PrimitiveType.TriangleStrip, vertices, vertices.Length);
             }
         }
 
@@ -243,14 +237,9 @@ namespace Mivatix.Gfx
                 {
                     setColor(currLane[0].a2b);
 
-                    GL.EnableClientState(ArrayCap.VertexArray);
-                    GCHandle pin = GCHandle.Alloc(quadVertices, GCHandleType.Pinned);
-                    GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
                     // Only the filled pairs are drawn: quadPosPtr + 2 vertices cover samples
                     // 0..currPosPtr.
-                    GL.DrawArrays(PrimitiveType.TriangleStrip, 0, quadPosPtr + 2);
-                    pin.Free();
-                    GL.DisableClientState(ArrayCap.VertexArray);
+                    VertexArray.Draw(PrimitiveType.TriangleStrip, quadVertices, quadPosPtr + 2);
                 }
 
                 // Draw finished lanes

@@ -1,5 +1,4 @@
 using System;
-using System.Runtime.InteropServices;
 using OpenTK;
 using OpenTK.Graphics.OpenGL;
 using System.Drawing;
@@ -166,14 +165,9 @@ namespace Mivatix.Gfx
 			}			
 			else {
 				if (currPosPtr > 0) {
-					GL.EnableClientState(ArrayCap.VertexArray);
-					GCHandle pin = GCHandle.Alloc(quadVertices, GCHandleType.Pinned);
-					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
 					// Two vertices per point up to and including the tail gives quadPosPtr + 2
 					// vertices; with currPosPtr = 3 that is 8.
-					GL.DrawArrays(BeginMode.QuadStrip, 0, quadPosPtr+2);
-					pin.Free();
-					GL.DisableClientState(ArrayCap.VertexArray); 
+					VertexArray.Draw(PrimitiveType.QuadStrip, quadVertices, quadPosPtr+2);
 				}
 				if (finishedLanes != null) {
 					for (int i = 0; i < finishedLanes.Length; i++) {
@@ -328,12 +322,7 @@ namespace Mivatix.Gfx
 				GL.End();
 			}
 			public void DrawAsSurface() {
-				GL.EnableClientState(ArrayCap.VertexArray);
-				GCHandle pin = GCHandle.Alloc(vertices, GCHandleType.Pinned);
-				GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
-				GL.DrawArrays(BeginMode.QuadStrip, 0, vertices.Length);
-				pin.Free();
-				GL.DisableClientState(ArrayCap.VertexArray);
+				VertexArray.Draw(PrimitiveType.QuadStrip, vertices, vertices.Length);
 			}
 		}
 	}

@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Linq;
-using System.Runtime.InteropServices;
 using OpenTK.Graphics.OpenGL;
 
 using Math = System.Math;
@@ -177,20 +176,7 @@ namespace Mivatix.Gfx
             if (Points == null || Points.Length < 2)
                 return;
 
-            GL.EnableClientState(ArrayCap.VertexArray);
-            // The managed array is pinned while GL reads it. DrawArrays reads it before returning, so
-            // no buffer is kept.
-            GCHandle handle = GCHandle.Alloc(Points, GCHandleType.Pinned);
-            try
-            {
-                GL.VertexPointer(2, VertexPointerType.Float, 0, handle.AddrOfPinnedObject());
-                GL.DrawArrays(PrimitiveType.LineStrip, 0, Points.Length);
-            }
-            finally
-            {
-                handle.Free();
-            }
-            GL.DisableClientState(ArrayCap.VertexArray);
+            VertexArray.Draw(PrimitiveType.LineStrip, Points, Points.Length);
         }
 
         private void drawPoints()

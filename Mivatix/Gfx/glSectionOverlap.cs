@@ -1,5 +1,4 @@
 using System.Drawing;
-using System.Runtime.InteropServices;
 using OpenTK.Graphics.OpenGL;
 using OpenTK;
 using Mivatix.Common;
@@ -74,12 +73,7 @@ namespace Mivatix.Gfx
             else
                 GL.Color4(treatedColor.R, treatedColor.G, treatedColor.B, Alpha);
 
-            GL.EnableClientState(ArrayCap.VertexArray);
-            GCHandle pin = GCHandle.Alloc(vertices, GCHandleType.Pinned);
-            GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
-            GL.DrawArrays(PrimitiveType.TriangleStrip, 0, NumPoints);
-            pin.Free();
-            GL.DisableClientState(ArrayCap.VertexArray);
+            VertexArray.Draw(PrimitiveType.TriangleStrip, vertices, NumPoints);
         }
     }
 }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Runtime.InteropServices;
 using OpenTK;
 using OpenTK.Graphics;
 using OpenTK.Graphics.OpenGL;
@@ -2692,32 +2691,22 @@ namespace ObroRix.Classes
             // Truncating to whole units keeps grid lines fixed in the field while the view moves,
             // instead of sliding along with the vehicle.
             GL.Translate((int)x, (int)y, 0);
-			GL.EnableClientState(ArrayCap.VertexArray);
-            int count;
-            GCHandle pin;
+            PointF[] grid;
 			// Any size other than 40 or 100 falls back to the 50 grid.
 			switch (size)
 			{
 				case GRIDSIZE_40:
-                    count = gridSize40.Length;
-					pin = GCHandle.Alloc(gridSize40, GCHandleType.Pinned);
-					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
+					grid = gridSize40;
 					break;
 				case GRIDSIZE_100:
-                    count = gridSize100.Length;
-					pin = GCHandle.Alloc(gridSize100, GCHandleType.Pinned);
-					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
+					grid = gridSize100;
 					break;
 				default:
-                    count = gridSize50.Length;
-					pin = GCHandle.Alloc(gridSize50, GCHandleType.Pinned);
-					GL.VertexPointer(2, VertexPointerType.Float, 0, pin.AddrOfPinnedObject());
+					grid = gridSize50;
 					break;
 			}
-            // count is the number of points, which is twice the number of segments drawn.
-            GL.DrawArrays(PrimitiveType.Lines, 0, count);
-            pin.Free();
-			GL.DisableClientState(ArrayCap.VertexArray);
+            // The count is the number of points, which is twice the number of segments drawn.
+            VertexArray.Draw(PrimitiveType.Lines, grid, grid.Length);
             GL.PopMatrix();
 		}
 		private void DrawGridWalls(Vector3 location, int size)
