@@ -59,6 +59,7 @@ namespace CanBus
             }
             catch (SocketException) { }
             catch (ObjectDisposedException) { }
+            catch (InvalidOperationException) { } // Stop came before the loop's first accept
         }
 
         void Serve(Socket client)
