@@ -235,9 +235,9 @@ namespace Mivatix.Das
 			DOPARM doParm = default(DOPARM);
 			doParm.sChan = 0;
 			// Only the bit for this channel is masked, so writing one output leaves the other bits
-			// of port 0 as they are.
+			// of port 0 as they are; the value is shifted to that bit, so 1 sets it as 255 does.
 			doParm.sMask = (short)(1 << (byte)Channel);
-			doParm.sData = Value;
+			doParm.sData = (short)(Value << (byte)Channel);
 			short sRet = axDigitalOutput(sDev, out doParm);
 			if (sRet != 0)
 				Console.WriteLine(string.Format("axDigitalOutput error: {0}", sRet));

@@ -32,5 +32,16 @@ namespace Tests.Das
                 das.Stop();
             }
         }
+
+        // The board's own DigitalOut takes 1 for on (DasController passes 255).
+        [Fact]
+        public void Ax10410DigitalOutSetsTheChannelForOne()
+        {
+            string state = Path.GetTempFileName();
+            Environment.SetEnvironmentVariable("AXDRV_STATE", state);
+            new Ax10410().DigitalOut(DO.UNLOCK, 1);
+            string line = File.ReadAllLines(state).First(l => l.StartsWith("DO "));
+            Assert.Equal(4, int.Parse(line.Substring(3)) & 4);
+        }
     }
 }
