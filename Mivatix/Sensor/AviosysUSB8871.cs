@@ -73,9 +73,8 @@ namespace Mivatix.Sensor
                     // Needs a second field of at least five characters; "+23.5" becomes "23.5".
                     val = data_array[1].Remove(5).Replace("+","");
                     float _temperature;
-                    // AllowDecimalPoint without a sign style means negative readings fail to
-                    // parse.
-                    success = float.TryParse(val, NumberStyles.AllowDecimalPoint, CultureInfo.InvariantCulture, out _temperature);
+                    // The leading sign is allowed, so "-03.5" gives -3.5.
+                    success = float.TryParse(val, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign, CultureInfo.InvariantCulture, out _temperature);
                     if (success)
                         Temperature = _temperature;
                     if (!success)

@@ -17,6 +17,8 @@ namespace Tests.Sensor
             sensor.Receive("45%,+23.5C");
             Assert.Equal(45, sensor.Humidity);
             Assert.Equal(23.5f, sensor.Temperature);
+            sensor.Receive("40%,-03.50C");
+            Assert.Equal(-3.5f, sensor.Temperature);
         }
     }
 }
