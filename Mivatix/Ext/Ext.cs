@@ -398,18 +398,16 @@ namespace Mivatix.Ext
                 //find packet stop bits
                 for (int i = startIndex; i < buffer.Length; i++)
                 {
-                    if (buffer[i] == EOT)
+                    // A DLE escapes the byte after it, which is skipped with it, so a stuffed
+                    // DLE before the EOT (e.g. a checksum of 0x10) does not hide the EOT.
+                    if (buffer[i] == DLE) i++;
+                    else if (buffer[i] == EOT)
                     {
-                        // The same DLE check as for STX. The search starts at the STX index, so
-                        // the byte before a matching EOT is always inside the frame.
-                        if (i > 0 && buffer[i - 1] != DLE)
-                        {
-                            messageComplete = true;
+                        messageComplete = true;
 
-                            //message stop byte found
-                            stopIndex = i;
-                            break;
-                        }
+                        //message stop byte found
+                        stopIndex = i;
+                        break;
                     }
                 }
             }
@@ -569,15 +567,12 @@ namespace Mivatix.Ext
         {
             List<byte> msg = new List<byte>();
 
-            // This skips the first and last bytes, the STX and EOT framing, and drops every DLE.
-            // Each escape DLE goes, and so does any data byte equal to DLE, so a stuffed DLE pair
-            // becomes no DLE at all rather than one.
+            // This skips the first and last bytes, the STX and EOT framing, and drops each escape
+            // DLE but keeps the byte it escapes, so a stuffed DLE pair becomes one DLE.
             for (int i = 1; i < message.Length - 1; i++)
             {
-                if (message[i] != DLE)
-                {
-                    msg.Add(message[i]);
-                }
+                if (message[i] == DLE) i++;
+                msg.Add(message[i]);
             }
 
             message = msg.ToArray();
