@@ -291,11 +291,15 @@ namespace Mivatix.Nav
 				contourIndex = indexA;
 				indexA = (contourIndex == 0) ? Coordinates.Length-2 : contourIndex - 1;
 				weightingFactor1 = CrsDefs.PointToLineProjection(Coordinates[indexA], Coordinates[contourIndex], pos);
+				indexB = (contourIndex + 1) % (Coordinates.Length - 1);
+				weightingFactor2 = CrsDefs.PointToLineProjection(Coordinates[contourIndex], Coordinates[indexB], pos);
 			}
 			while (weightingFactor2 > 1) {
 				contourIndex = indexB;
 				indexB = (contourIndex + 1) % (Coordinates.Length - 1);
 				weightingFactor2 = CrsDefs.PointToLineProjection(Coordinates[contourIndex], Coordinates[indexB], pos);
+				indexA = (contourIndex == 0) ? Coordinates.Length-2 : contourIndex - 1;
+				weightingFactor1 = CrsDefs.PointToLineProjection(Coordinates[indexA], Coordinates[contourIndex], pos);
 			}
 
 

@@ -59,6 +59,23 @@ namespace Tests.Nav
             Assert.Equal(0, contour.OffTrackError);
         }
 
+        // A closed 10 m square (north, east, south, west). The look-ahead point walks past the next
+        // segment at a corner, or back past the previous one when driving against the contour; its
+        // foot point lies on the segment it walked to.
+        [Fact]
+        public void ContourGuidanceOldProjectsTheLookAheadOntoTheSegmentItWalkedTo()
+        {
+            var g = new ContourGuidance_old(new Cartesian()) { Coordinates = new[] { new Cartesian(0, 0), new Cartesian(0, 10), new Cartesian(10, 10), new Cartesian(10, 0), new Cartesian(0, 0) } };
+            g.Update(new Cartesian(9, 9.5), (float)(Math.PI / 2), 0);
+            Assert.Equal(10, g.VehicleNavPosProjection.X, 4);
+            Assert.Equal(9.5, g.VehicleNavPosProjection.Y, 4);
+
+            g.TranslationDistance = 15;
+            g.Update(new Cartesian(2, 9), (float)Math.PI, 0);
+            Assert.Equal(2, g.VehicleNavPosProjection.X, 4);
+            Assert.Equal(0, g.VehicleNavPosProjection.Y, 4);
+        }
+
         static ControllerSettings Sets()
         {
             var s = new ControllerSettings();
