@@ -600,9 +600,9 @@ namespace Mivatix.Reg
 
 			FindNearestPartFieldIndex();
 
-			// NearestPartFieldIndex can point at a field whose path is still null or empty, and
-			// the indexing below relies on it having samples.
-			if (DepthControl.Enabled && NearestPartFieldIndex != -1)
+			// NearestPartFieldIndex can point at a field whose path is still null or empty (before
+			// its Start or first sample); such a field gives no stored sample.
+			if (DepthControl.Enabled && NearestPartFieldIndex != -1 && PartFields[NearestPartFieldIndex].TravelledPath != null && PartFields[NearestPartFieldIndex].TravelledPath.Count > 0)
 			{
 				int index = PartFields[NearestPartFieldIndex].UpdateVehicleToSampleDistance(sample);
 				PartFieldSample item = PartFields[NearestPartFieldIndex].TravelledPath[index];

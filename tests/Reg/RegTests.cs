@@ -43,7 +43,8 @@ namespace Tests.Reg
             }
         }
 
-        // Saved in German, read back in English; the samples keep their place, time and status.
+        // Saved in German, read back in English; the samples keep their place, time and status. Depth control
+        // takes the nearest recorded sample, and none before the first one is recorded.
         [Fact]
         public void TaskSavesItsSamplesAndLoadsBack()
         {
@@ -54,6 +55,7 @@ namespace Tests.Reg
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 var task = new Task { Mode = TaskMode.AutoSave, WorkWidth = 6.5f };
                 task.Create("20200517143015", "Spraying", new List<PartFieldProperty> { new PartFieldProperty { Name = "Crop" } });
+                task.DepthControl.Enabled = true;
                 var t0 = new DateTime(2020, 5, 17, 14, 30, 15);
                 for (int i = 0; i < 4; i++)
                 {
@@ -63,6 +65,7 @@ namespace Tests.Reg
                     if (i == 0) task.Start();
                 }
                 Assert.Equal(TaskStatus.Recording, task.Status);
+                Assert.Equal(30, task.DepthControl.XYZ.Y);
                 task.Stop();
                 task.Save(root);
 
