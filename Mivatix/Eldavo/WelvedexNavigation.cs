@@ -142,7 +142,7 @@ namespace Mivatix.Eldavo
 
             // Only Claas (including Xerion, which reuses claasMcu) and CNH controllers take
             // eavesdropped traffic; other machine controller types ignore it.
-            if (McuType == IbsMachineControllerType.ClaasAtpReady)
+            if (McuType == IbsMachineControllerType.ClaasAtpReady || McuType == IbsMachineControllerType.ClaasXerionAtpReady)
                 claasMcu.Parse(message);
 
             if (McuType == IbsMachineControllerType.CaseNewHollandSteyr)

@@ -65,6 +65,34 @@ namespace Tests.Eldavo
             }
         }
 
+        // A Xerion machine controller, pre-registered at 0xD2, sends remote engage (button held) to 0x1C; the
+        // navigation controller of a PVED valve sits at 170 and eavesdrops it as it does for the other Claas.
+        [Fact]
+        public void WelvedexNavigationParsesTheXerionRemoteEngageItEavesdrops()
+        {
+            var bus = new VirtualCanBus(29536);
+            bus.Start();
+            MivatixSocketCan canMcu = new MivatixSocketCan(), canTnc = new MivatixSocketCan();
+            try
+            {
+                IbsNetworkManagement mcuNet = Join(canMcu), tncNet = Join(canTnc);
+                var tnc = new WelvedexNavigation(IbsStuHardwareType.SauerDanfossPved, 1, tncNet) { McuType = IbsMachineControllerType.ClaasXerionAtpReady };
+                tnc.Connect();
+                Assert.True(SpinWait.SpinUntil(() => tnc.IsMcuReady, 5000));
+                var engage = new IbsMessage { Identifier = 0x18EF1CD2, DLC = 8, Data = new byte[] { 4, 0, 0, 0, 0, 0, 0, 0 } };
+                // sent until parsed: the manager subscribes to received frames 500 ms after its construction
+                Assert.True(SpinWait.SpinUntil(() => { mcuNet.Send(engage); Thread.Sleep(50); return tnc.myMCU.AutoSteerButtonStatus == ButtonStatus.Down; }, 5000));
+                mcuNet.Dispose();
+                tncNet.Dispose();
+            }
+            finally
+            {
+                canMcu.Terminate();
+                canTnc.Terminate();
+                bus.Stop();
+            }
+        }
+
         // Fendt's link variant: the valve status frame that follows the operator's engage (hydraulics leaving 0,
         // turning) engages autosteer; the first frame after the start, reporting not activated (-1), does not.
         [Fact]
