@@ -403,7 +403,9 @@ namespace Mivatix.Crs
             double latitude = this.gWGS84.Latitude * Constants.DEG2RAD;
             double longitude = this.gWGS84.Longitude * Constants.DEG2RAD;
 
-            // Make sure W returns negative values
+            // Make sure S and W return negative values
+            if (this.gWGS84.LatitudeHemisphere == 'S')
+                latitude = -latitude;
             if (this.gWGS84.LongitudeHemisphere == 'W')
             {
                 longitude = -longitude;

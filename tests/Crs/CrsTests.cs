@@ -22,13 +22,15 @@ namespace Tests.Crs
             Assert.Equal(463000, rd.Y, 0);
         }
 
-        [Fact]
-        public void UtmAndBack()
+        [Theory]
+        [InlineData(52.5, 5.25, 31)]
+        [InlineData(-33.9, 18.4, 34)]
+        public void UtmAndBack(double lat, double lon, int zone)
         {
-            Cartesian utm = new CoordinateConverter(CoordinateType.UTM).Convert(Deg(52.5, 5.25, 0));
-            double[] back = CoordinateConverter.UTMToLatLon(utm.X, utm.Y, 31).ToDegrees();
-            Assert.Equal(52.5, back[0], 6);
-            Assert.Equal(5.25, back[1], 6);
+            Cartesian utm = new CoordinateConverter(CoordinateType.UTM).Convert(Deg(lat, lon, 0));
+            double[] back = CoordinateConverter.UTMToLatLon(utm.X, utm.Y, zone).ToDegrees();
+            Assert.Equal(lat, back[0], 6);
+            Assert.Equal(lon, back[1], 6);
         }
 
         [Fact]
