@@ -126,6 +126,8 @@ namespace Mivatix.Ibs
 			int TimeSlot = 0;
 			// Takes the lowest free slot. When all 32 are in use, the loop runs off the end and
 			// the check below throws.
+			// The timer callbacks run on pool threads: slots change only under the array's lock.
+			lock (DelayedEvents)
 			for (; TimeSlot < NUMBER_OF_TIMESLOTS; TimeSlot++)
 			{
 				if (DelayedEvents[TimeSlot].TimeSlotInUse == false)
@@ -159,6 +161,7 @@ namespace Mivatix.Ibs
 
 		public void Remove(EventHandler EventHandler)
 		{
+			lock (DelayedEvents)
 			for (int TimeSlot = 0; TimeSlot < NUMBER_OF_TIMESLOTS; TimeSlot++)
 			{
 				// Only the first matching slot is freed. A handler added twice needs two calls to
@@ -174,6 +177,7 @@ namespace Mivatix.Ibs
 
 		public void Reset(EventHandler EventHandler)
 		{
+			lock (DelayedEvents)
 			for (int TimeSlot = 0; TimeSlot < NUMBER_OF_TIMESLOTS; TimeSlot++)
 			{
 				if ((DelayedEvents[TimeSlot].TimeSlotInUse) && (DelayedEvents[TimeSlot].Handler.Equals(EventHandler)))
@@ -197,31 +201,32 @@ namespace Mivatix.Ibs
 
 			for (int i = 0; i < NUMBER_OF_TIMESLOTS; i++)
 			{
-				if (DelayedEvents[i].TimeSlotInUse)
+				IbsEventParameters evt = DelayedEvents[i];
+
+				// Pre-increment, then modulo. The event fires on every TotalTicks-th tick. The slot
+				// changes under the lock Add and Remove take.
+				lock (DelayedEvents)
 				{
-					IbsEventParameters evt = DelayedEvents[i];
+					if (!evt.TimeSlotInUse || ++evt.TickCounter % evt.TotalTicks != 0)
+						continue;
 
-					// Pre-increment, then modulo. The event fires on every TotalTicks-th tick.
-					if (++evt.TickCounter % evt.TotalTicks == 0)
+					if (evt.Mode == TimerMode.OneShot)
 					{
-						if (evt.Mode == TimerMode.OneShot)
-						{
-							evt.TimeSlotInUse = false;
-							AvailableTimeSlots += 1;
-						}
-						else
-						{
-							// For a repeating event, TickCounter equals TotalTicks here, so the
-							// period stays the same and counting restarts.
-							evt.TotalTicks = evt.TickCounter;
-							evt.TickCounter = 0;
-						}
-
-						// The handler runs after the slot is updated, so it can call Add or Remove
-						// for its own slot.
-						if (evt.Handler != null) evt.Handler(this, evt.Args);
+						evt.TimeSlotInUse = false;
+						AvailableTimeSlots += 1;
+					}
+					else
+					{
+						// For a repeating event, TickCounter equals TotalTicks here, so the
+						// period stays the same and counting restarts.
+						evt.TotalTicks = evt.TickCounter;
+						evt.TickCounter = 0;
 					}
 				}
+
+				// The handler runs after the slot is updated and outside the lock, so it can call
+				// Add or Remove for its own slot.
+				if (evt.Handler != null) evt.Handler(this, evt.Args);
 			}
 		}
 
@@ -241,27 +246,27 @@ namespace Mivatix.Ibs
 				//Multimediatimer not suported. Use default timer.
 				for (int i = 0; i < NUMBER_OF_TIMESLOTS; i++)
 				{
-					if (DelayedEvents[i].TimeSlotInUse)
+					IbsEventParameters evt = DelayedEvents[i];
+
+					lock (DelayedEvents)
 					{
-						IbsEventParameters evt = DelayedEvents[i];
+						if (!evt.TimeSlotInUse || ++evt.TickCounter % evt.TotalTicks != 0)
+							continue;
 
-						if (++evt.TickCounter % evt.TotalTicks == 0)
+						if (evt.Mode == TimerMode.OneShot)
 						{
-							if (evt.Mode == TimerMode.OneShot)
-							{
-								evt.TimeSlotInUse = false;
-								AvailableTimeSlots += 1;
-							}
-							else
-							{
-								evt.TotalTicks = evt.TickCounter;
-								evt.TickCounter = 0;
-							}
-
-							if (evt.Handler != null)
-								evt.Handler(this, evt.Args);
+							evt.TimeSlotInUse = false;
+							AvailableTimeSlots += 1;
+						}
+						else
+						{
+							evt.TotalTicks = evt.TickCounter;
+							evt.TickCounter = 0;
 						}
 					}
+
+					if (evt.Handler != null)
+						evt.Handler(this, evt.Args);
 				}
 			}
 		}

@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using CanBus;
 using Mivatix.Can;
@@ -41,6 +42,25 @@ public class IbsTests
         finally
         {
             bus.Stop();
+        }
+    }
+
+    // Slots taken and given back from several threads while the trigger's own timer frees the
+    // one-shot ones (no synchronizing object, as IbsNetworkManagement makes it): all 32 end free.
+    [Fact]
+    public void SlotsAddedAndRemovedFromSeveralThreadsAreAllFreeAgain()
+    {
+        using (IbsEventTrigger trigger = new IbsEventTrigger(false, 1))
+        {
+            EventHandler handler = (s, e) => { };
+            Exception error = null;
+            Thread[] threads = new Thread[8];
+            for (int t = 0; t < threads.Length; t++)
+                (threads[t] = new Thread(() => { try { for (int i = 0; i < 20000; i++) { trigger.Add(0, handler); trigger.Remove(handler); } } catch (Exception e) { error = e; } })).Start();
+            foreach (Thread t in threads) Assert.True(t.Join(30000));
+            Assert.Null(error);
+            SpinWait.SpinUntil(() => trigger.AvailableTimeSlots == 32, 2000);
+            Assert.Equal(32, trigger.AvailableTimeSlots);
         }
     }
 }
