@@ -98,9 +98,9 @@ namespace Mivatix.Ibs
 		public void Add(uint DelayTime, EventHandler EventHandler, EventArgs Args, TimerMode Mode)
 		{
 			// Delays are measured in ticks of whichever timer drives the slots: 50 ms for the
-			// multimedia timer, otherwise the interval given to the first constructor (100 ms in
-			// the second).
-			int TickSize = SupportsMultiMediaTimer ? multimediaTimerInterval : defaultTimerInterval;
+			// multimedia timer (from its start, before its first tick sets SupportsMultiMediaTimer),
+			// otherwise the interval given to the first constructor (100 ms in the second).
+			int TickSize = mmediaTimer != null ? multimediaTimerInterval : defaultTimerInterval;
 			
 			IbsEventParameters Event = new IbsEventParameters
 			{
