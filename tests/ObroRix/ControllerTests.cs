@@ -321,6 +321,34 @@ namespace Tests.ObroRix
             }
         }
 
+        // The user's remote-support calls while the client's polling thread asks for the status on
+        // the same connection: every call is answered and the polling follows the session.
+        [Fact]
+        public void RemoteSupportCallsWhileTheClientPollsAreAllAnswered()
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 9090);
+            listener.Start();
+            new Thread(() => IceService.Program.Serve(listener, new IceService.IceHandler())) { IsBackground = true }.Start();
+            try
+            {
+                var icc = new Mivatix.Ice.IceController();
+                var failures = new List<string>();
+                icc.OnDiagnosticMessageReceived += (failure, message) => { if (failure) lock (failures) failures.Add(message); };
+                Assert.True(icc.Connect());
+                foreach (var state in new[] { eRemoteSupportState.SUPPORT_ACTIVE, eRemoteSupportState.NO_SUPPORT_VNC_STOPPED, eRemoteSupportState.SUPPORT_ACTIVE })
+                {
+                    if (state == eRemoteSupportState.SUPPORT_ACTIVE) icc.RequestRemoteSupport(800, 480); else icc.StopRemoteSupport();
+                    Assert.True(SpinWait.SpinUntil(() => { icc.GetRemoteFiles(); return icc.State == state; }, 5000));
+                }
+                Assert.Empty(failures);
+                icc.Disconnect();
+            }
+            finally
+            {
+                listener.Stop();
+            }
+        }
+
         [Fact]
         public void AnUnknownResourceStringIsItsKey()
         {

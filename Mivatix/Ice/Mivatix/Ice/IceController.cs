@@ -87,7 +87,8 @@ namespace Mivatix.Ice
 			{
 				try
 				{
-					int ret = client.requestRemoteSupport(width, height);
+					int ret;
+					lock (client) ret = client.requestRemoteSupport(width, height);
 					if (OnDiagnosticMessageReceived != null)
 					    OnDiagnosticMessageReceived(false, string.Format("icc.requestRemoteSupport({0}, {1}) = {2}", width, height, ret));
 				}
@@ -109,7 +110,8 @@ namespace Mivatix.Ice
 			{
 				try
 				{
-					int ret = client.stopRemoteSupport();
+					int ret;
+					lock (client) ret = client.stopRemoteSupport();
 					if (OnDiagnosticMessageReceived != null)
 					    OnDiagnosticMessageReceived(false, string.Format("icc.stopRemoteSupport() = {0}", ret));
 				}
@@ -173,7 +175,8 @@ namespace Mivatix.Ice
 			{
 				try
 				{
-					stFileTransferStatus status = client.FT_GetStatus(fileId);
+					stFileTransferStatus status;
+					lock (client) status = client.FT_GetStatus(fileId);
 					if (OnDiagnosticMessageReceived != null)
 					    OnDiagnosticMessageReceived(false, string.Format("icc.FT_GetStatus({0}) = {1}%, err:{2}, sts:{3}", fileId, status.PercentTransfered, status.Error, status.Status));
 				}
@@ -195,7 +198,8 @@ namespace Mivatix.Ice
 			{
 				try
 				{
-					List<stFileInfo> files = client.FT_GetRemoteFileList();
+					List<stFileInfo> files;
+					lock (client) files = client.FT_GetRemoteFileList();
 					if (OnDiagnosticMessageReceived != null)
 						OnDiagnosticMessageReceived(false, string.Format("icc.FT_GetRemoteFileList() = {0}", files.Count));
 				}
@@ -240,13 +244,14 @@ namespace Mivatix.Ice
                     }
                 }
 
-				int ret = client.FT_UploadFile(fi);
+				int ret;
+				lock (client) ret = client.FT_UploadFile(fi);
 
 				if(OnDiagnosticMessageReceived != null)
 					OnDiagnosticMessageReceived(false, string.Format("FT_UploadFile() = {0}", ret));
 				
                 // A return of 0 acknowledges the transfer as accepted; any other value cancels it.
-                client.FT_Ack(fi.Id, ret == 0 ? eFTAckType.COMPLETE : eFTAckType.CANCEL);
+                lock (client) client.FT_Ack(fi.Id, ret == 0 ? eFTAckType.COMPLETE : eFTAckType.CANCEL);
 
 				if(OnDiagnosticMessageReceived != null)
 					OnDiagnosticMessageReceived(false, string.Format("FT_Ack() = {0}", ret));
@@ -273,9 +278,9 @@ namespace Mivatix.Ice
 				try
 				{
 					// Polling shares the same client and transport with calls made from other
-					// threads, with no locking between them.
-					serviceStatus = client.status(0);
-					remoteSupportStatus = client.remoteSupportStatus();
+					// threads: each call takes the client's lock, as theirs do.
+					lock (client) serviceStatus = client.status(0);
+					lock (client) remoteSupportStatus = client.remoteSupportStatus();
 					System.Threading.Thread.Sleep(1000);
 
 				}
