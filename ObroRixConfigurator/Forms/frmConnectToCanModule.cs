@@ -200,7 +200,7 @@ namespace ObroRix.Configurator.Forms
                 step2 = true;
                 success2 = appController.OrCAN.myTNC.Online;
 
-                pctStep2.Image = success2 ? Resources.check : Resources.delete;
+                BeginInvoke((MethodInvoker)(() => pctStep2.Image = success2 ? Resources.check : Resources.delete));
 
                 //
                 // (5) check implement navigation module
@@ -208,7 +208,7 @@ namespace ObroRix.Configurator.Forms
                 step3 = true;
                 success3 = appController.OrCAN.myINC.Online;
 
-                pctStep3.Image = success3 ? Resources.check : Resources.delete;
+                BeginInvoke((MethodInvoker)(() => pctStep3.Image = success3 ? Resources.check : Resources.delete));
 
                 //
                 // (6) check section control module
@@ -216,15 +216,15 @@ namespace ObroRix.Configurator.Forms
                 step4 = true;
                 success4 = appController.OrCAN.mySCU.Online;
 
-                pctStep4.Image = success4 ? Resources.check : Resources.delete;
+                BeginInvoke((MethodInvoker)(() => pctStep4.Image = success4 ? Resources.check : Resources.delete));
             }
             else
             {
                 // Without CAN hardware nothing further can be checked, so the later steps are
                 // marked failed directly instead of through the step flags.
-                pctStep2.Image = Resources.delete;
-                pctStep3.Image = Resources.delete;
-                pctStep4.Image = Resources.delete;
+                BeginInvoke((MethodInvoker)(() => pctStep2.Image = Resources.delete));
+                BeginInvoke((MethodInvoker)(() => pctStep3.Image = Resources.delete));
+                BeginInvoke((MethodInvoker)(() => pctStep4.Image = Resources.delete));
             }
 
             done = true;
@@ -307,20 +307,20 @@ namespace ObroRix.Configurator.Forms
                     }
                     else
                     {
-                        pctStep4.Image = Resources.delete;
+                        BeginInvoke((MethodInvoker)(() => pctStep4.Image = Resources.delete));
                     }
                 }
                 else
                 {
-                    pctStep3.Image = Resources.delete;
-                    pctStep4.Image = Resources.delete;
+                    BeginInvoke((MethodInvoker)(() => pctStep3.Image = Resources.delete));
+                    BeginInvoke((MethodInvoker)(() => pctStep4.Image = Resources.delete));
                 }
             }
             else
             {
-                pctStep2.Image = Resources.delete;
-                pctStep3.Image = Resources.delete;
-                pctStep4.Image = Resources.delete;
+                BeginInvoke((MethodInvoker)(() => pctStep2.Image = Resources.delete));
+                BeginInvoke((MethodInvoker)(() => pctStep3.Image = Resources.delete));
+                BeginInvoke((MethodInvoker)(() => pctStep4.Image = Resources.delete));
             }
             done = true;
         }

@@ -275,6 +275,23 @@ public class ConfiguratorTests
             bus.Stop();
         }
     }
+
+    // A CAN check whose hardware does not start marks the later steps failed: their pictures change on the UI thread only.
+    [Fact]
+    public void CanCheckWithoutHardwareMarksTheStepsOnTheUiThread()
+    {
+        var c = NewController();
+        c.OrCAN = new CanController2(c);
+        int ui = System.Threading.Thread.CurrentThread.ManagedThreadId, otherThread = 0;
+        using (var f = new frmConnectToCanModule(c, frmConnectToCanModule.CanFunction.Scan))
+        {
+            foreach (string step in new[] { "pctStep2", "pctStep3", "pctStep4" })
+                f.Controls.Find(step, true)[0].Invalidated += (s, e) => { if (System.Threading.Thread.CurrentThread.ManagedThreadId != ui) otherThread++; };
+            f.ShowDialog(); // closes itself once the scan is done
+            Assert.True((bool)typeof(frmConnectToCanModule).GetField("done", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
+        }
+        Assert.Equal(0, otherThread);
+    }
 }
 
 // Started without -m: the machine chosen in the selector finishes the start.
