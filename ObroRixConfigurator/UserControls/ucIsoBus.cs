@@ -351,11 +351,11 @@ namespace ObroRix.Configurator.UserControls {
 		}
 
 		/// <summary>
-		/// Switching LFI either way resets the section controller to None. With LFI on, the combo
-		/// stays locked at None, so both are never saved together.
+		/// Switching LFI on resets the section controller to None, and the combo stays locked
+		/// there, so both are never saved together. Switching it off only unlocks the combo.
 		/// </summary>
 		private void chkLFI_CheckedChanged(object sender, EventArgs e) {
-			cmbSectionControllerType.SelectedValue = IbsSectionControllerType.None;
+			if (chkLFI.Checked) cmbSectionControllerType.SelectedValue = IbsSectionControllerType.None;
 			cmbSectionControllerType.Enabled = !chkLFI.Checked;
 		}
 

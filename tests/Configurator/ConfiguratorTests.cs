@@ -292,6 +292,26 @@ public class ConfiguratorTests
         }
         Assert.Equal(0, otherThread);
     }
+
+    // A language change reloads the ISOBUS page: the unsaved LFI tick goes, the stored section controller stays.
+    [Fact]
+    public void IsoBusReloadKeepsTheStoredSectionController()
+    {
+        var c = NewController();
+        c.orSettings.ActiveUser = new UserSettings();
+        c.orSettings.ActiveMachine.IsoBus.SectionCtrl.Type = IbsSectionControllerType.SelvodexCondor;
+        using (var f = new Form())
+        using (var uc = new ucIsoBus())
+        {
+            f.Controls.Add(uc);
+            uc.LoadSettings(c);
+            ((CheckBox)uc.Controls.Find("chkLFI", true)[0]).Checked = true;
+            c.ChangeLanguage(Language.en);
+            Assert.Equal(IbsSectionControllerType.SelvodexCondor, ((ComboBox)uc.Controls.Find("cmbSectionControllerType", true)[0]).SelectedValue);
+            Assert.True(uc.ValidateIsobusSettings());
+            Assert.Equal(IbsSectionControllerType.SelvodexCondor, c.orSettings.ActiveMachine.IsoBus.SectionCtrl.Type);
+        }
+    }
 }
 
 // Started without -m: the machine chosen in the selector finishes the start.
