@@ -41,7 +41,7 @@ namespace ObroRix.Configurator.UserControls
 			if (appController != null) {
 				// The steering object works on the active machine's side-shift settings. Most
 				// handlers write into them immediately, and the numeric fields without handlers
-				// are copied only in ValidateSideShiftSettings.
+				// are copied in ValidateSideShiftSettings and when the sensor is unchecked.
 				steering = new SideShiftSteering( appController.orSettings.ActiveMachine.Sideshift, appController.OrDAC );
 				
 				SetLabels();
@@ -296,9 +296,13 @@ namespace ObroRix.Configurator.UserControls
 			if (! chkSS_HasSensor.Checked) {
 				// Unchecking raises the auto-centre handler, which clears HasAutoCenter and
 				// disables its button and margin. SetLabels then reloads every field from the
-				// settings.
+				// settings, so the fields without a handler of their own are stored first.
 				chkSS_HasAutoCenter.Checked = false;
 				
+				steering.Settings.MinInputError = Convert.ToSingle( numSS_RangeMin.Value ) / 100.0f;
+				steering.Settings.MaxInputError = Convert.ToSingle( numSS_RangeMax.Value ) / 100.0f;
+				steering.Settings.SampleDistance = Convert.ToSingle( numSS_SampleAfstand.Value ) / 100.0f;
+				steering.Settings.PulseLength = Convert.ToInt32( numSS_PulseLengte.Value );
 				SetLabels();
 			}
 		}

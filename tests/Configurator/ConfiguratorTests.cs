@@ -312,6 +312,26 @@ public class ConfiguratorTests
             Assert.Equal(IbsSectionControllerType.SelvodexCondor, c.orSettings.ActiveMachine.IsoBus.SectionCtrl.Type);
         }
     }
+
+    // Unticking the side-shift sensor reloads the page; the error range and pulse length typed before it stay.
+    [Fact]
+    public void SideShiftSensorUntickKeepsTheEditedFields()
+    {
+        var c = NewController();
+        c.OrDAC = new DasController(c.orSettings.ActiveSystem.DasBoard);
+        c.orSettings.ActiveMachine.Sideshift.HasSensor = true;
+        using (var uc = new ucSideShift())
+        {
+            uc.LoadSettings(c);
+            var max = (NumericUpDown)uc.Controls.Find("numSS_RangeMax", true)[0];
+            var pulse = (NumericUpDown)uc.Controls.Find("numSS_PulseLengte", true)[0];
+            max.Value = 70;
+            pulse.Value = 500;
+            ((CheckBox)uc.Controls.Find("chkSS_HasSensor", true)[0]).Checked = false;
+            Assert.Equal(70m, max.Value);
+            Assert.Equal(500m, pulse.Value);
+        }
+    }
 }
 
 // Started without -m: the machine chosen in the selector finishes the start.
