@@ -496,12 +496,15 @@ namespace Mivatix.Gps
                     System.Array.Copy(rxBuffer, tmp, startIndex);
                     serialPort.Read(tmp, startIndex, available);
                     // rxBuffer is replaced only after a successful read, so a failed read leaves
-                    // the old data intact.
+                    // the old data intact; the unread bytes wait for the next pass, which logs
+                    // and parses them.
                     rxBuffer = tmp;
                 }
                 catch (Exception ex)
                 {
                     WriteDebugInfo("Failed to read from serial port: " + ex.Message);
+                    _isParsing = false;
+                    return;
                 }
 
                 if (_isLogging)

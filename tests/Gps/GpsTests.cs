@@ -93,6 +93,36 @@ namespace Tests.Gps
             }
         }
 
+        // A read that fails (here it times out: the pty waits for more bytes than have come) while the
+        // SBF log is on leaves the bytes for the next Update, which reads and parses them.
+        [Fact]
+        public void UpdateTakesTheDataAfterAFailedReadWithTheSbfLogOn()
+        {
+            string oldRoot = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", Path.Combine(Path.GetTempPath(), "gps_" + Guid.NewGuid().ToString("N")));
+            var socat = PtyPair(96);
+            var gps = new Mivatix.Gps.NmeaSimulator { Port = "/dev/ttyUSB96" };
+            try
+            {
+                gps.Connect();
+                gps.IsLogging = true;
+                Process.Start("stty", "-F /dev/ttyUSB96 min 255 time 0").WaitForExit();
+                Send(97, new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode());
+                for (int i = 0; i < 100 && gps.BytesReceived == 0; i++) { Thread.Sleep(20); gps.Update(); }
+                Process.Start("stty", "-F /dev/ttyUSB96 min 1").WaitForExit();
+                for (int i = 0; i < 100 && gps.Main.geoPos.lat == 0; i++) { Thread.Sleep(20); gps.Update(); }
+
+                Assert.Equal(51.5 * Math.PI / 180, gps.Main.geoPos.lat, 9);
+            }
+            finally
+            {
+                gps.IsLogging = false;
+                gps.Dispose();
+                Stop(socat);
+                Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            }
+        }
+
         // PVT.WNc is documented as a week count mod 1024: such a count dates the fix in the current era.
         [Fact]
         public void PvtDateOfAWeekCountTakenMod1024LiesInTheCurrentEra()
