@@ -92,6 +92,7 @@ namespace Mivatix.Gps
         // add a custom command to the command stack
         public void Send(string command)
         {
+            lock (commandStack)
             commandStack.Add(command);
         }
 
@@ -283,6 +284,7 @@ namespace Mivatix.Gps
             transmitTimer.Stop();
             
             WriteDebugInfo("Disable message stream");
+            lock (commandStack)
             DisableMessages();
 
             try
@@ -377,8 +379,12 @@ namespace Mivatix.Gps
         /// </summary>
         private void flushCommandStack()
         {
-            string[] cArr = commandStack.ToArray();
-            commandStack.Clear();
+            string[] cArr;
+            lock (commandStack)
+            {
+                cArr = commandStack.ToArray();
+                commandStack.Clear();
+            }
 
             for (int i = 0; i < cArr.Length; i++)
             {
@@ -415,6 +421,8 @@ namespace Mivatix.Gps
                 if (ConnectionLost != null) ConnectionLost();
             }
 
+            // The list is locked: callers queue commands and Disconnect flushes it on their own threads.
+            lock (commandStack)
             if (commandStack.Count > 0)
             {
                 string cmd = commandStack[0];
@@ -575,6 +583,7 @@ namespace Mivatix.Gps
             // if the receiver is connected...
             if (serialPort.IsOpen)
             {
+                lock (commandStack)
                 EnableMessages();
             }
         }
