@@ -485,15 +485,12 @@ namespace Mivatix.Gps
 
                 //Convert tod to time of day
 
-                int diff = (DateTime.Now.Hour - DateTime.UtcNow.Hour);
-
-                // tod is in milliseconds: 3723456 splits into 456 ms, 3 s, 2 min and 1 h, plus the
-                // local-minus-UTC hour difference.
+                // tod is in milliseconds: 3723456 splits into 456 ms, 3 s, 2 min and 1 h.
                 int iMilliseconds = sRcvTime.tod % 1000;
                 Int64 iSeconds = Convert.ToInt64((sRcvTime.tod - iMilliseconds) / 1000);
                 int iMinutes = Convert.ToInt32((iSeconds - (iSeconds % 60)) / (int)60);
                 iSeconds = iSeconds % 60;
-                int iHours = Convert.ToInt32(diff + ((iMinutes - (iMinutes % 60)) / 60));
+                int iHours = Convert.ToInt32((iMinutes - (iMinutes % 60)) / 60);
                 iMinutes = iMinutes % 60;
 
                 _result = _result.AddHours((double)iHours);

@@ -39,6 +39,24 @@ namespace Tests.Gps
             }
         }
 
+        static void Send(int n, byte[] bytes)
+        {
+            using (var end = new FileStream($"/dev/ttyUSB{n}", FileMode.Open, FileAccess.Write))
+                end.Write(bytes, 0, bytes.Length);
+        }
+
+        // A Topcon frame as LegacyE reads it: the two id bytes, the body length in three bytes,
+        // the body and a checksum byte.
+        static byte[] TpsFrame(string id, byte[] body)
+        {
+            var frame = new byte[5 + body.Length + 1];
+            frame[0] = (byte)id[0];
+            frame[1] = (byte)id[1];
+            frame[4] = (byte)(body.Length + 1);
+            body.CopyTo(frame, 5);
+            return frame;
+        }
+
         [Fact]
         public void NmeaSimulatorDecodesPositionSpeedFixModeAndTimeFromItsPort()
         {
@@ -120,6 +138,33 @@ namespace Tests.Gps
                 gps.Dispose();
                 Stop(socat);
                 Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            }
+        }
+
+        // The receiver's time of day is taken as UTC (NTRIP's GGA, the configurator's UTC label), also on
+        // a computer in another zone.
+        [Fact]
+        public void LegacyETakesUtcFromItsFrames()
+        {
+            string oldTz = Environment.GetEnvironmentVariable("TZ");
+            Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
+            TimeZoneInfo.ClearCachedData();
+            var socat = PtyPair(98);
+            var gps = new LegacyE { Port = "/dev/ttyUSB98" };
+            try
+            {
+                gps.Connect();
+                Send(99, TpsFrame("~~", BitConverter.GetBytes(((12 * 60 + 34) * 60 + 56) * 1000 + 789)));
+                for (int i = 0; i < 100 && gps.BytesReceived < 10; i++) { Thread.Sleep(20); gps.Update(); }
+
+                Assert.Equal(new DateTime(1, 1, 1, 12, 34, 56, 789), gps.UTC);
+            }
+            finally
+            {
+                gps.Dispose();
+                Stop(socat);
+                Environment.SetEnvironmentVariable("TZ", oldTz);
+                TimeZoneInfo.ClearCachedData();
             }
         }
 
