@@ -235,6 +235,11 @@ namespace Mivatix.Gps
                                 sGeoPosition.Parse(Msg);
                             }
                             break;
+                        case TPSid.VG:
+                            {
+                                sGeoVelocity.Parse(Msg);
+                            }
+                            break;
                         case TPSid.PS:
                             {
                                 sPosStat.Parse(Msg);

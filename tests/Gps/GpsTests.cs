@@ -142,9 +142,9 @@ namespace Tests.Gps
         }
 
         // The receiver's time of day is taken as UTC (NTRIP's GGA, the configurator's UTC label), also on
-        // a computer in another zone.
+        // a computer in another zone; the VG frames that EnableMessages asks for give the velocity.
         [Fact]
-        public void LegacyETakesUtcFromItsFrames()
+        public void LegacyETakesUtcAndVelocityFromItsFrames()
         {
             string oldTz = Environment.GetEnvironmentVariable("TZ");
             Environment.SetEnvironmentVariable("TZ", "Asia/Tokyo");
@@ -154,10 +154,16 @@ namespace Tests.Gps
             try
             {
                 gps.Connect();
+                var velocity = new byte[17];
+                BitConverter.GetBytes(1.5f).CopyTo(velocity, 0);
+                BitConverter.GetBytes(-2.5f).CopyTo(velocity, 4);
                 Send(99, TpsFrame("~~", BitConverter.GetBytes(((12 * 60 + 34) * 60 + 56) * 1000 + 789)));
-                for (int i = 0; i < 100 && gps.BytesReceived < 10; i++) { Thread.Sleep(20); gps.Update(); }
+                Send(99, TpsFrame("VG", velocity));
+                for (int i = 0; i < 100 && gps.BytesReceived < 33; i++) { Thread.Sleep(20); gps.Update(); }
 
                 Assert.Equal(new DateTime(1, 1, 1, 12, 34, 56, 789), gps.UTC);
+                Assert.Equal(1.5f, gps.Main.geoVel.Vn);
+                Assert.Equal(-2.5f, gps.Main.geoVel.Ve);
             }
             finally
             {
