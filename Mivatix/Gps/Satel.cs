@@ -160,7 +160,8 @@ namespace Mivatix.Gps
                             case SL_Identifier.Freq:
                                 // A frequency reply is taken as the 10 bytes before the tag plus
                                 // the 3 tag bytes, 13 bytes in all. A tag fewer than 10 bytes into
-                                // the buffer gives a negative start and is rejected by the catch.
+                                // the buffer gives a negative start: that cut reply is dropped
+                                // up to its tag's end and not taken.
                                 startIndex = i - 10;
                                 subLength = 13;
                                 break;
@@ -168,8 +169,9 @@ namespace Mivatix.Gps
                             case SL_Identifier.FStr:
                                 // A minus sign four bytes before the tag means a shorter value
                                 // field, so 7 bytes are taken from i-4. Otherwise 8 bytes are
-                                // taken from i-5.
-                                if (rxBuffer[i - 4] == '-')
+                                // taken from i-5, a negative start for a reply cut by the buffer
+                                // start, which is dropped like a cut frequency reply.
+                                if (i >= 4 && rxBuffer[i - 4] == '-')
                                 {
                                     startIndex = i - 4;
                                     subLength = 7;
@@ -209,12 +211,12 @@ namespace Mivatix.Gps
                         {
                             case SL_Identifier.Freq:
                                 cntFreqId++;
-                                frequency = encoder.GetString(sub);
+                                if (startIndex >= 0) frequency = encoder.GetString(sub);
                                 break;
 
                             case SL_Identifier.FStr:
                                 cntFStrId++;
-                                FieldStrength = encoder.GetString(sub);
+                                if (startIndex >= 0) FieldStrength = encoder.GetString(sub);
                                 break;
                         }
 

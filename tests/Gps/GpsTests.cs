@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Net;
 using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using Mivatix.Common;
 using Mivatix.Gps;
@@ -172,6 +173,22 @@ namespace Tests.Gps
                 Environment.SetEnvironmentVariable("TZ", oldTz);
                 TimeZoneInfo.ClearCachedData();
             }
+        }
+
+        // A buffer that begins within a reply (ClearBuffer while the modem answers) drops the cut reply
+        // and still takes the whole ones after it.
+        [Fact]
+        public void SatelDropsRepliesCutByTheBufferStartAndTakesTheNext()
+        {
+            var satel = new Satel();
+            satel.ClearBuffer();
+            satel.Parse(Encoding.ASCII.GetBytes("0 dBm\r\n12500 MHz\r\n"));
+            Assert.Null(satel.FieldStrength);
+            Assert.Null(satel.Frequency);
+
+            satel.Parse(Encoding.ASCII.GetBytes("-97 dBm\r\n438.12500 MHz\r\n"));
+            Assert.Equal("-97 dBm", satel.FieldStrength);
+            Assert.Equal("438.12500 MHz", satel.Frequency);
         }
 
         // PVT.WNc is documented as a week count mod 1024: such a count dates the fix in the current era.
