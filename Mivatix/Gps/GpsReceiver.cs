@@ -41,7 +41,7 @@ namespace Mivatix.Gps
 
 
         protected ExtSerialPort serialPort = null;
-        protected List<string> commandStack;
+        protected CommandList commandStack;
         protected ASCIIEncoding encoding;
         protected SbfTrace sbfLog = null;       // used for logging Rx pakket
         protected byte[] rxBuffer;              // used for storing and parsing Rx data
@@ -92,7 +92,6 @@ namespace Mivatix.Gps
         // add a custom command to the command stack
         public void Send(string command)
         {
-            lock (commandStack)
             commandStack.Add(command);
         }
 
@@ -103,7 +102,7 @@ namespace Mivatix.Gps
         protected GpsReceiver()
         {
             encoding = new ASCIIEncoding();            
-            commandStack = new List<string>();
+            commandStack = new CommandList();
 
             Baudrate = 115200;
             Parity = Parity.None;
@@ -284,7 +283,6 @@ namespace Mivatix.Gps
             transmitTimer.Stop();
             
             WriteDebugInfo("Disable message stream");
-            lock (commandStack)
             DisableMessages();
 
             try
@@ -583,7 +581,6 @@ namespace Mivatix.Gps
             // if the receiver is connected...
             if (serialPort.IsOpen)
             {
-                lock (commandStack)
                 EnableMessages();
             }
         }
@@ -780,6 +777,13 @@ namespace Mivatix.Gps
         public abstract LBandInfo LBAS { get; }        
 
         #endregion
+
+        // The commands the receivers queue (here and in their Setup methods) while the timer sends
+        // them from a pool thread: each Add takes the list's lock, as the timer and the flush do.
+        protected class CommandList : List<string>
+        {
+            public new void Add(string command) { lock (this) base.Add(command); }
+        }
 
     }
 }
