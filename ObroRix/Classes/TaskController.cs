@@ -30,6 +30,9 @@ namespace ObroRix.Classes
         private bool skipPeriodicSafe = false;
         private DateTime prevPeriodicSafe = DateTime.Now;
         private readonly BackgroundWorker periodicSafeWorker = null;
+        // Held while the periodic save writes the active task and wherever the task's samples,
+        // part fields or ActiveTask itself change, so the save never sees them half changed.
+        public readonly object SyncRoot = new object();
 
         public TaskController(Controller controller)
         {
@@ -134,11 +137,11 @@ namespace ObroRix.Classes
             // fire either.
             if (this.ActiveTask.Status == TaskStatus.Recording && !this.isOperating)
             {
-                this.ActiveTask.Pauze();
+                lock (SyncRoot) { this.ActiveTask.Pauze(); }
             }
             if (this.ActiveTask.Status == TaskStatus.Pauzed && this.isOperating )
             {
-                this.ActiveTask.Continue();
+                lock (SyncRoot) { this.ActiveTask.Continue(); }
             }
             if (this.ActiveTask.Status == TaskStatus.Stopped && this.isOperating)
             {
@@ -169,7 +172,7 @@ namespace ObroRix.Classes
             ps.XYZ = appController.OrRaster.Primary.NRC.Global;
             // LLA is always derived from the same XYZ so the two positions in a sample agree.
             ps.LLA = appController.OrCrs.InverseTangentPlane(ps.XYZ);
-            this.ActiveTask.StoreSample(ps);
+            lock (SyncRoot) { this.ActiveTask.StoreSample(ps); }
         }
 
         public void Update()
@@ -240,72 +243,75 @@ namespace ObroRix.Classes
             ps.LLA = appController.OrCrs.InverseTangentPlane(ps.XYZ);
 
 
-            ActiveTask.Update(ps);
+            lock (SyncRoot) { ActiveTask.Update(ps); }
         }
 
         public void Save(bool forced)
         {
-            // With no active task nothing is saved, and the register file is left untouched.
-            if (ActiveTask == null) return;
-
-            // Don't save empty tasks
-            if (ActiveTask.TotalLength > 0)
+            lock (SyncRoot)
             {
-                // stop the task
-                if (ActiveTask.Status != TaskStatus.Stopped)
+                // With no active task nothing is saved, and the register file is left untouched.
+                if (ActiveTask == null) return;
+
+                // Don't save empty tasks
+                if (ActiveTask.TotalLength > 0)
                 {
-                    // A forced save stops a running or paused task without asking. A normal save
-                    // refuses and returns while recording is in progress. That early return leaves
-                    // ActiveTask set and skips the property save below.
-                    if (forced)
+                    // stop the task
+                    if (ActiveTask.Status != TaskStatus.Stopped)
                     {
-                        // This must be set before Stop, because Stop raises the status change that
-                        // would otherwise start a periodic save of the same task.
-                        this.skipPeriodicSafe = true;
-                        ActiveTask.Stop();
-                    }
-                    else // (ActiveTask.Status != TaskStatus.Stopped)
-                    {
-                        appController.ShowMessageBox("msgRecordingInProgress", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                        return;
-                    }
-                }//end: if (ActiveTask.Status != TaskStatus.Stopped)
+                        // A forced save stops a running or paused task without asking. A normal save
+                        // refuses and returns while recording is in progress. That early return leaves
+                        // ActiveTask set and skips the property save below.
+                        if (forced)
+                        {
+                            // This must be set before Stop, because Stop raises the status change that
+                            // would otherwise start a periodic save of the same task.
+                            this.skipPeriodicSafe = true;
+                            ActiveTask.Stop();
+                        }
+                        else // (ActiveTask.Status != TaskStatus.Stopped)
+                        {
+                            appController.ShowMessageBox("msgRecordingInProgress", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                            return;
+                        }
+                    }//end: if (ActiveTask.Status != TaskStatus.Stopped)
 
-                // save the task
-                ActiveTask.Save(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Registrations));
-                // The field file's task entry is updated only after the task files are written, so
-                // the entry's updated time matches a saved task.
-                UpdateKmlFile();
-            }
-            else // (ActiveTask.TotalLength > 0)
-            {
-                // An empty task produces no files. A forced save skips the message, but both paths
-                // still store properties and close the task below.
-                if (!forced)
-                    appController.ShowMessageBox("msgNothingToSave", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-            }
-
-            // Property lists and defaults go to the register file even when the task was empty.
-            // The file is written only if it could be loaded or recovered.
-            var doc = new XmlDocument();
-            //save the parameter registration file if it was loaded correctly
-            if (loadRegisterFile(doc) && ActiveTask.PropertyItems != null)
-            {
-                //register properties in the *.xml
-                for (int i = 0; i < ActiveTask.PropertyItems.Count; i++)
-                {
-                    updatePartFieldProperty(doc, ActiveTask.PropertyItems[i]);
+                    // save the task
+                    ActiveTask.Save(MivatixEnvironment.GetFolderPath(MivatixEnvironment.DataFolder.Registrations));
+                    // The field file's task entry is updated only after the task files are written, so
+                    // the entry's updated time matches a saved task.
+                    UpdateKmlFile();
                 }
-                // DefaultPropertyList must be non-null here. It is filled by Load.
-                SaveDefaults(doc, ActiveTask);
-                //the 'true' will save a backup file
-                saveRegisterFile(doc, true);
-            }
+                else // (ActiveTask.TotalLength > 0)
+                {
+                    // An empty task produces no files. A forced save skips the message, but both paths
+                    // still store properties and close the task below.
+                    if (!forced)
+                        appController.ShowMessageBox("msgNothingToSave", null, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                }
 
-            // The handler is detached before the task is dropped, so a later status change on the
-            // old task cannot start a periodic save.
-            ActiveTask.TaskStatusChanged -= new Task.TaskStatusChangedHandler(OnTaskStatusChanged);
-            ActiveTask = null;
+                // Property lists and defaults go to the register file even when the task was empty.
+                // The file is written only if it could be loaded or recovered.
+                var doc = new XmlDocument();
+                //save the parameter registration file if it was loaded correctly
+                if (loadRegisterFile(doc) && ActiveTask.PropertyItems != null)
+                {
+                    //register properties in the *.xml
+                    for (int i = 0; i < ActiveTask.PropertyItems.Count; i++)
+                    {
+                        updatePartFieldProperty(doc, ActiveTask.PropertyItems[i]);
+                    }
+                    // DefaultPropertyList must be non-null here. It is filled by Load.
+                    SaveDefaults(doc, ActiveTask);
+                    //the 'true' will save a backup file
+                    saveRegisterFile(doc, true);
+                }
+
+                // The handler is detached before the task is dropped, so a later status change on the
+                // old task cannot start a periodic save.
+                ActiveTask.TaskStatusChanged -= new Task.TaskStatusChangedHandler(OnTaskStatusChanged);
+                ActiveTask = null;
+            }
         }
 
         public void PeriodicSave()
@@ -729,10 +735,10 @@ namespace ObroRix.Classes
         /// <param name="e"></param>
         private void periodicSafeWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This runs on the worker thread, so PeriodicSave also uses ActiveTask there. The
-            // hourglass is shown for the duration.
+            // This runs on the worker thread, so PeriodicSave also uses ActiveTask there, under
+            // SyncRoot. The hourglass is shown for the duration.
             appController.OrOpenGL.Hourglass = true;
-            PeriodicSave();
+            lock (SyncRoot) { PeriodicSave(); }
             appController.OrOpenGL.Hourglass = false;
         }
 

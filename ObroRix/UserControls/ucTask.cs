@@ -56,15 +56,18 @@ namespace ObroRix.UserControls
         {
             Task task = appController.OrTask.ActiveTask;
             if (task == null) return;
-            if (task.Status == TaskStatus.Stopped) task.Start();
-            else if (task.Status == TaskStatus.Recording) task.Pauze();
-            else if (task.Status == TaskStatus.Pauzed) task.Continue();
+            lock (appController.OrTask.SyncRoot)
+            {
+                if (task.Status == TaskStatus.Stopped) task.Start();
+                else if (task.Status == TaskStatus.Recording) task.Pauze();
+                else if (task.Status == TaskStatus.Pauzed) task.Continue();
+            }
             updateStatus();
         }
 
         private void btnStop_Click(object sender, EventArgs e)
         {
-            if (appController.OrTask.ActiveTask != null) appController.OrTask.ActiveTask.Stop();
+            lock (appController.OrTask.SyncRoot) { if (appController.OrTask.ActiveTask != null) appController.OrTask.ActiveTask.Stop(); }
             updateStatus();
         }
 

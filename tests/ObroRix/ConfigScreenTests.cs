@@ -99,6 +99,51 @@ namespace Tests.ObroRix
             Assert.Single(task.PartFields[0].TravelledPath);
         }
 
+        // TaskController: a task pauses and its periodic save starts on the worker; a forced save on
+        // another thread (ucTask's new task) waits for it, so the worker writes the task it started
+        // with. The field file is a pipe here, which holds the worker in its task entry until the
+        // forced save has ended or waits.
+        [Fact]
+        public void AForcedSaveWaitsForThePeriodicSaveOfThePausedTask()
+        {
+            var field = new Mivatix.Field.FieldObject();
+            field.Load(sample);
+            controller.OrFields.ActiveField = field;
+            var task = new Mivatix.Reg.Task();
+            task.Create("TSK-0101-0002", "Paused", new List<Mivatix.Reg.PartFieldProperty>());
+            task.Mode = TaskMode.AutoSave;
+            task.TaskStatusChanged += controller.OrTask.OnTaskStatusChanged;
+            controller.OrTask.ActiveTask = task;
+            controller.OrTask.DefaultPropertyList = new List<string>();
+            DateTime t = DateTime.UtcNow;
+            Func<double, int, Mivatix.Reg.PartFieldSample> at = (x, s) => new Mivatix.Reg.PartFieldSample { TimeStamp = t.AddSeconds(s), XYZ = new Cartesian(x, 0, 0), GpsMode = SolutionType.RTK_Fixed, RowNumber = 1 };
+            task.Update(at(0, 0));
+            task.Start();
+            task.Update(at(0, 0));
+            task.Update(at(10, 3));
+
+            string kml = File.ReadAllText(sample);
+            File.Delete(sample);
+            Process.Start("mkfifo", sample).WaitForExit();
+            typeof(TaskController).GetField("prevPeriodicSafe", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(controller.OrTask, DateTime.MinValue);
+            task.Pauze();
+            // the pipe's writer: another process (Mono refuses a writer while its own reader shares only reading)
+            var writer = Process.Start(new ProcessStartInfo("sh", "-c \"exec 3>$0; echo open; exec cat >&3\" " + sample) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            Assert.True(writer.StandardOutput.ReadLineAsync().Wait(10000));    // the worker reads the field file
+            File.Delete(sample);
+            File.WriteAllText(sample, kml);
+            var save = new Thread(() => controller.OrTask.Save(true));
+            save.Start();
+            save.Join(2000);    // ended, or waiting for the worker
+            writer.StandardInput.Write(kml);
+            writer.StandardInput.Close();
+            Assert.True(save.Join(10000));
+            var worker = (System.ComponentModel.BackgroundWorker)typeof(TaskController).GetField("periodicSafeWorker", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(controller.OrTask);
+            for (int i = 0; i < 200 && worker.IsBusy; i++) { Application.DoEvents(); Thread.Sleep(50); }    // its end comes through this thread's messages
+            Assert.Equal(1, controller.OrTask.cntPeriodicSafes);
+            Assert.Null(controller.OrTask.ActiveTask);
+        }
+
         // ucVRA's map button (wizLoadShapefile): the maps in Data/VRA whose table has a numeric
         // field the DBF filter names are listed, and the chosen one gives its ratings.
         [Fact]
