@@ -102,7 +102,7 @@ namespace Mivatix.Can.Resources.Lawicel
                     frameType = 0x80;
                     break;
                 case Mivatix.Can.FrameType.STANDARD:
-                    frameType = 0x80;
+                    frameType = 0x00;
                     break;
                 default:
                     frameType = 0x80;
