@@ -289,7 +289,7 @@ namespace Mivatix.Can.Resources.Lawicel
                         string[] strlist = VersionInfo.ToString().Split(new char[] { ';' });
                         if (strlist.Length >= 4)
                         {
-                            return new Version(Convert.ToInt16(strlist[2]), Convert.ToInt16(strlist[3], 0));
+                            return new Version(Convert.ToInt16(strlist[2]), Convert.ToInt16(strlist[3]));
                         }
                         else
                         {
