@@ -382,6 +382,7 @@ namespace Mivatix.Can.Resources.Lawicel
                             //      to zero relative to the time, where the hardware is initialized.
                             canFrame.TimeStamp = DateTime.Now - StartTime;
                             canFrame.ID = CANMsg.id;
+                            canFrame.Type = (CANMsg.flags & 0x80) != 0 ? Mivatix.Can.CanMsgType.Extended : Mivatix.Can.CanMsgType.Standard;
                             canFrame.DLC = CANMsg.len;
                             // Data is always unpacked to 8 bytes, whatever DLC says.
                             canFrame.Data = BitConverter.GetBytes(CANMsg.data);
