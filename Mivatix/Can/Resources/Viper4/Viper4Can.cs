@@ -224,9 +224,10 @@ namespace Mivatix.Can.Resources.Viper4
             else
                 this.receivedBits += Constants.HEADERSIZE_STD + (uint)message.Data.Length * 8;
 
-            // Type is not set here, so received frames always carry the default Standard type.
+            // Type comes from the message's extended-identifier flag.
             CanFrame Frame = new CanFrame()
             {
+                Type = (message.Flags & BeMessage.MessageFlags.MSG_EXT) != 0 ? CanMsgType.Extended : CanMsgType.Standard,
                 ID = message.Id,
                 Data = message.Data,
                 Direction = DirectionType.Rx,
