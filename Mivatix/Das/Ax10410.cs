@@ -384,9 +384,8 @@ namespace Mivatix.Das
 				}
 				catch (Exception ex)
 				{
-					// Rethrowing here ends the loop and leaves the exception unhandled on this
-					// thread.
-					throw new Exception(ex.Message);
+					// A failed poll is reported and the next one is tried, as the output writes do.
+					Console.WriteLine(string.Format("DMAStatus() exception: {0}", ex.Message));
 				}
 				// Status is polled every 50 ms, so a buffer that fills faster than that can be
 				// skipped, and the switch count then drops.
