@@ -497,9 +497,6 @@ namespace Mivatix.Das
 				catch (Exception e)
 				{
 					WriteDebugTrace(string.Format("ControlThread() exception: {0}", e.Message));
-					// Rethrowing on a background thread ends that thread, and on .NET 4.5 an
-					// unhandled exception ends the process.
-					throw new Exception(e.Message);
 				}
 
 				Thread.Sleep(50);
@@ -522,7 +519,6 @@ namespace Mivatix.Das
 				catch (Exception e)
 				{
 					WriteDebugTrace(string.Format("BeeperThread() exception: {0}", e.Message));
-					throw new Exception(e.Message);
 				}
 
 				// The beeper steps one bit every 100 ms, so beeper patterns run at half the rate

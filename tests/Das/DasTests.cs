@@ -26,6 +26,21 @@ namespace Tests.Das
                 Assert.Equal(0f, das.AD(AI.GYRO));
                 das.DOut(DO.UNLOCK, true);
                 Assert.Contains("DO 4", File.ReadAllLines(state));
+
+                // A pass that throws (here the first press handler) is logged and the thread goes
+                // on: the later release still arrives.
+                int pressed = 0, released = 0;
+                das.UseEventChannel2 = true;
+                das.AnalogInPressed += (s, ch, v) => { if (pressed++ == 0) throw new InvalidOperationException(); };
+                das.AnalogInReleased += (s, ch, v) => released++;
+                Thread.Sleep(200);
+                File.WriteAllText(state, "AI 0 0 0.5 0 0 0 0 0\n");
+                for (int i = 0; i < 40 && pressed < 2; i++)
+                    Thread.Sleep(50);
+                File.WriteAllText(state, "AI 0 0 3.25 0 0 0 0 0\n");
+                for (int i = 0; i < 40 && released == 0; i++)
+                    Thread.Sleep(50);
+                Assert.Equal(1, released);
             }
             finally
             {
