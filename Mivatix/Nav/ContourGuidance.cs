@@ -349,10 +349,11 @@ namespace Mivatix.Nav
 			double headingBA = Mivatix.Crs.CrsDefs.LineHeading(vehPosAfterIns, vehNavPos);
 			
 			// Travel direction is taken from vehicle to look-ahead point, not from a passed
-			// heading; more than 90° apart flips the error sign.
+			// heading; more than 90° apart flips the error sign. deltaHeading is not normalized,
+			// so |deltaHeading| above 3pi/2 is again less than 90° apart.
 			double deltaHeading = heading1 - headingBA; 	// Routine-Heading - NavOrt-Heading
 			double distCPtoLineseg = Mivatix.Crs.CrsDefs.SignedDistanceToLineSegment(vehPosAfterIns, Coordinates[ix1], Coordinates[ix2]);
-			if (Math.Abs(deltaHeading) > Math.PI/2) {
+			if (Math.Abs(deltaHeading) > Math.PI/2 && Math.Abs(deltaHeading) < 3*Math.PI/2) {
 				return -distCPtoLineseg;
 			} else {
 				return distCPtoLineseg;

@@ -76,6 +76,16 @@ namespace Tests.Nav
             Assert.Equal(0, g.VehicleNavPosProjection.Y, 4);
         }
 
+        // The same square; 1 m east of its north-going west side is right of travel heading north.
+        [Fact]
+        public void ContourGuidanceOldGivesTheOffTrackErrorRightOfTravel()
+        {
+            var g = new ContourGuidance_old(new Cartesian()) { Coordinates = new[] { new Cartesian(0, 0), new Cartesian(0, 10), new Cartesian(10, 10), new Cartesian(10, 0), new Cartesian(0, 0) } };
+            // Heading just west of north (near 2 pi) against the side's heading 0.
+            g.Update(new Cartesian(1, 5), -0.01f, 0);
+            Assert.Equal(1, g.OffTrackError, 2);
+        }
+
         static ControllerSettings Sets()
         {
             var s = new ControllerSettings();
