@@ -234,7 +234,8 @@ namespace Mivatix.Nav
 			vehPosAfterIns.Y = (sinYaw*cosRoll*antOffset.X) + (cosYaw*antOffset.Y) - (sinYaw*sinRoll*antOffset.Z) + vehPosBeforeIns.Y;
 			vehPosAfterIns.Z = (sinRoll*antOffset.X) + (0) + (cosRoll*antOffset.Z) + vehPosBeforeIns.Z;
 			
-			vehPosAfterIns.X += usrOffsetX;							// user-offset
+			vehPosAfterIns.X += cosYaw*usrOffsetX;					// user-offset, sideways like antOffset.X
+			vehPosAfterIns.Y += sinYaw*usrOffsetX;
 			
 			// Berechnung des NavPos der Konturfahrung; Translation in der Ebene (ohne z-Anteil)
 			vehNavPos.X = vehPosAfterIns.X - (sinYaw*translationDistance);

@@ -84,6 +84,12 @@ namespace Tests.Nav
             // Heading just west of north (near 2 pi) against the side's heading 0.
             g.Update(new Cartesian(1, 5), -0.01f, 0);
             Assert.Equal(1, g.OffTrackError, 2);
+
+            // A 1 m center offset lies right of travel: west when driving south on the same side.
+            g.CenterOffset = 1;
+            g.Update(new Cartesian(0, 5), (float)Math.PI, 0);
+            Assert.Equal(-1, g.VehiclePosAfterIns.X, 4);
+            Assert.Equal(1, g.OffTrackError, 4);
         }
 
         static ControllerSettings Sets()
