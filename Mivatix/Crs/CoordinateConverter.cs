@@ -534,8 +534,9 @@ namespace Mivatix.Crs
         private static Cartesian GeodeticToCartesian(Geodetic input, double A, double f)
         {
             Cartesian result = new Cartesian();
-            double lat = input.Latitude * Constants.DEG2RAD;
-            double lon = input.Longitude * Constants.DEG2RAD;
+            // Make sure S and W give negative angles
+            double lat = (input.LatitudeHemisphere == 'S' ? -input.Latitude : input.Latitude) * Constants.DEG2RAD;
+            double lon = (input.LongitudeHemisphere == 'W' ? -input.Longitude : input.Longitude) * Constants.DEG2RAD;
             double h = input.Height;
 
             // convert A and f into floating notation  (semi - major)

@@ -34,6 +34,15 @@ namespace Tests.Crs
         }
 
         [Fact]
+        public void Wgs84CartesianSouthWest()
+        {
+            Cartesian p = new CoordinateConverter(CoordinateType.WGS84).Convert(Deg(-33.9, -18.4, 0));
+            Assert.Equal(5028523.786, p.X, 2);
+            Assert.Equal(-1672767.222, p.Y, 2);
+            Assert.Equal(-3537245.348, p.Z, 2);
+        }
+
+        [Fact]
         public void TangentPlaneAndBack()
         {
             var crs = new CoordinateConverter(CoordinateType.LTP);
