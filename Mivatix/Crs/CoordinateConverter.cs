@@ -331,11 +331,11 @@ namespace Mivatix.Crs
             // Calculate zone
             Geodetic datum = Potsdam;
             // The zone is computed only while iGKZone is 0, so the first point fixes the zone for
-            // every later call on this instance; each zone is 3 degrees wide, e.g. longitude 7.4
-            // gives intLon 7, zone 1 + 6/3 = 3.
-            int intLon = (int)Math.Floor(datum.Longitude);
+            // every later call on this instance; each zone is 3 degrees wide around a central
+            // meridian at a multiple of 3 degrees, e.g. longitude 7.4 gives intLon 8, zone 6/3 = 2.
+            int intLon = (int)Math.Floor(datum.Longitude + 1.5);
             if (this.iGKZone == 0)
-                this.iGKZone = 1 + (intLon - intLon % 3) / 3;
+                this.iGKZone = (intLon - intLon % 3) / 3;
             double LC = this.iGKZone * 3.0;
             // The zone number is prefixed to the easting, e.g. zone 3 gives a false easting of
             // 3,500,000 m and a central meridian of 9 degrees.

@@ -43,6 +43,16 @@ namespace Tests.Crs
         }
 
         [Fact]
+        public void GaussKruegerNearestZone()
+        {
+            // 7.4 E lies nearer the 6 degree meridian (zone 2) than the 9 degree one (zone 3)
+            Cartesian gk = new CoordinateConverter(CoordinateType.DE_GK).Convert(Deg(50, 7.4, 0));
+            var reference = new WGS84_in_GK(50, 7.4, 0, "Automatische Ermittlung", "Deutschland Potsdamm 2001");
+            Assert.Equal(reference.Rechtswert, gk.X, tolerance: 2);
+            Assert.Equal(reference.Hochwert, gk.Y, tolerance: 2);
+        }
+
+        [Fact]
         public void TangentPlaneAndBack()
         {
             var crs = new CoordinateConverter(CoordinateType.LTP);
