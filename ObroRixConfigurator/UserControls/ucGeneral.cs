@@ -537,6 +537,12 @@ namespace ObroRix.Configurator.UserControls
             // actually changes.
             switch (this.appController.orSettings.ActiveMachine.Guidance.Main)
             {
+                case GuidanceType.SteeringAssist:
+                    this.cmbAttitude1Type.Enabled = true;
+                    this.cmbSystem2Type.Enabled = true;
+                    this.cmbGuidance2Type.Enabled = true;
+                    break;
+
                 case GuidanceType.WheelSteering:
                 case GuidanceType.IsobusSteering:
                     this.appController.orSettings.ActiveMachine.Tractor.Type = DeviceType.Tractor;

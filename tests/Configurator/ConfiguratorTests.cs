@@ -106,6 +106,25 @@ public class ConfiguratorTests
         }
     }
 
+    // Main guidance Drainage locks the auxiliary and compensation boxes; Steering Assist chosen next unlocks them.
+    [Fact]
+    public void SteeringAssistAfterDrainageUnlocksTheAuxiliaryAndCompensationBoxes()
+    {
+        var c = NewController();
+        c.orSettings.ActiveUser = new UserSettings();
+        c.OrDAC = new Mivatix.Das.DasController(c.orSettings.ActiveSystem.DasBoard);
+        c.orSettings.ActiveMachine.Guidance.Main = GuidanceType.WheelSteering;
+        using (var f = new frmMachineSettings(c))
+        {
+            var guidance = (ComboBox)f.Controls.Find("cmbGuidance1Type", true)[0];
+            guidance.SelectedIndex = 6;
+            guidance.SelectedIndex = 0;
+            Assert.Equal(GuidanceType.SteeringAssist, c.orSettings.ActiveMachine.Guidance.Main);
+            foreach (string box in new[] { "cmbAttitude1Type", "cmbSystem2Type", "cmbGuidance2Type" })
+                Assert.True(f.Controls.Find(box, true)[0].Enabled, box);
+        }
+    }
+
     // External signals ticked in the Add-ons form make the machine's external events active, as
     // ObroRix reads them.
     [Fact]
