@@ -276,7 +276,7 @@ namespace ObroRix.Configurator.Wizards
             {
                 selectedFirmwareFile = fileDialog.FileName;
                 txtFlashFileName.Text = Path.GetFileName(selectedFirmwareFile);
-                // The result of this check is the only thing that enables Next on the file page.
+                // The result of this check, here and on entering the page, enables Next on the file page.
                 EnableNextButton = ValidateFirmwareFile();
             }
             else
@@ -640,7 +640,7 @@ namespace ObroRix.Configurator.Wizards
         private void DoWorkPage4()
         {
             // Pre-check if something was selected before
-            ValidateFirmwareFile();
+            EnableNextButton = ValidateFirmwareFile();
             EnablePreviousButton = true;
         }
 

@@ -12,6 +12,7 @@ using ObroRix.Configurator;
 using ObroRix.Configurator.Classes;
 using ObroRix.Configurator.Forms;
 using ObroRix.Configurator.UserControls;
+using ObroRix.Configurator.Wizards;
 using Xunit;
 
 public class ConfiguratorTests
@@ -310,6 +311,26 @@ public class ConfiguratorTests
             Assert.True((bool)typeof(frmConnectToCanModule).GetField("done", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f));
         }
         Assert.Equal(0, otherThread);
+    }
+
+    // The device update wizard, back on the file page (device chosen again) with a valid file chosen before: Next is on.
+    [Fact]
+    public void FlashWizardFilePageEnablesNextForTheFileChosenBefore()
+    {
+        string file = Path.GetTempFileName();
+        File.WriteAllLines(file, new[] { "S00600004844521B", "S11310010102030405060708090A0B0C0D0E0F1066", "S9030000FC" });
+        var c = NewController();
+        c.OrCAN = new CanController2(c);
+        using (var wiz = new wizEcuFlash(c))
+        {
+            typeof(wizEcuFlash).GetField("selectedFirmwareFile", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(wiz, file);
+            FieldInfo ecu = typeof(wizEcuFlash).GetField("selectedEcuType", BindingFlags.NonPublic | BindingFlags.Instance);
+            ecu.SetValue(wiz, Enum.Parse(ecu.FieldType, "EMPTY"));
+            Assert.False(wiz.EnableNextButton);
+            wiz.ActivePage = 4; // what the device buttons of page 3 do
+            Assert.True(wiz.EnableNextButton);
+        }
+        File.Delete(file);
     }
 
     // A language change reloads the ISOBUS page: the unsaved LFI tick goes, the stored section controller stays.
