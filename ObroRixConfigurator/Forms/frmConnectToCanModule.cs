@@ -35,7 +35,8 @@ namespace ObroRix.Configurator.Forms
         private readonly BackgroundWorker worker;
         /// <summary>
         /// Written by the background worker and read by the timer on the UI thread; done must be
-        /// set last in every LookFor method so the final status is in place before OK is enabled.
+        /// set last in every LookFor method so the final status is in place before OK is enabled
+        /// (worker_RunWorkerCompleted sets it for a check that threw).
         /// </summary>
         private bool done;
         private bool step1;
@@ -73,6 +74,7 @@ namespace ObroRix.Configurator.Forms
             worker = new BackgroundWorker();
 
             worker.DoWork += worker_DoWork;
+            worker.RunWorkerCompleted += worker_RunWorkerCompleted;
         }
 
         private void frmConnectToCanModule_Load(object sender, System.EventArgs e)
@@ -144,6 +146,19 @@ namespace ObroRix.Configurator.Forms
                 default:
                     LookForNothing();
                     break;
+            }
+        }
+
+        /// <summary>
+        /// A check that threw never reached its done = true: its error is shown, then the form may
+        /// be closed; the steps it did not reach keep their gears.
+        /// </summary>
+        private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                MessageBox.Show(this, e.Error.Message, Controller.GetResourceString("lblErrorMessage"), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                done = true;
             }
         }
 

@@ -313,6 +313,43 @@ public class ConfiguratorTests
         Assert.Equal(0, otherThread);
     }
 
+    // A scan that throws (a damaged boomconfig.xml makes the section controller's start fail) shows
+    // the error and finishes: the form closes.
+    [Fact]
+    public void CanCheckThatThrowsShowsTheErrorAndFinishes()
+    {
+        string old = Environment.GetEnvironmentVariable("MIVATIX_ROOT");
+        Environment.SetEnvironmentVariable("MIVATIX_ROOT", Path.Combine(Path.GetTempPath(), "cfgtest" + Guid.NewGuid().ToString("N")));
+        string common = MivatixEnvironment.GetFolderPath(MivatixEnvironment.SpecialFolder.CommonApplicationData);
+        Directory.CreateDirectory(common);
+        File.WriteAllText(Path.Combine(common, "boomconfig.xml"), "<Boom>");
+        var bus = new VirtualCanBus(29536);
+        bus.Start();
+        var c = NewController();
+        c.orSettings.ActiveSystem.CanHardware = CanManufacturer.SocketCAN;
+        c.OrCAN = new CanController2(c);
+        string shown = null;
+        try
+        {
+            using (var f = new frmConnectToCanModule(c, frmConnectToCanModule.CanFunction.Scan))
+            using (var closer = new Timer { Interval = 200 })
+            {
+                closer.Tick += (s, e) => { foreach (Form m in Application.OpenForms.Cast<Form>().ToArray()) if (m != f) { shown = m.Text; m.Close(); } };
+                closer.Start();
+                f.Show();
+                for (int i = 0; i < 500 && f.Visible; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                Assert.False(f.Visible);
+            }
+            Assert.Equal(Controller.GetResourceString("lblErrorMessage"), shown);
+        }
+        finally
+        {
+            c.OrCAN.Terminate();
+            bus.Stop();
+            Environment.SetEnvironmentVariable("MIVATIX_ROOT", old);
+        }
+    }
+
     // The device update wizard, back on the file page (device chosen again) with a valid file chosen before: Next is on.
     [Fact]
     public void FlashWizardFilePageEnablesNextForTheFileChosenBefore()
