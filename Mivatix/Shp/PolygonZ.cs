@@ -23,9 +23,10 @@ namespace Mivatix.Shp {
             NumParts = System.BitConverter.ToInt32(data, 36);
             NumPoints = System.BitConverter.ToInt32(data, 40);
 
-            // The check uses 16 bytes per point, which is the stride Read uses below.
+            // X/Y pairs take 16 bytes per point, then come the 16-byte Z range and 8 bytes of Z
+            // per point, as in PolylineZ.
             if (NumParts < 0 || NumPoints < 0 ||
-                44L + 4L * NumParts + 16L * NumPoints > data.Length)
+                60L + 4L * NumParts + 24L * NumPoints > data.Length)
                 throw new ArgumentException("Record is shorter than its part and point counts require.", "data");
 
             Parts = new int[NumParts];
@@ -35,15 +36,16 @@ namespace Mivatix.Shp {
             }
             byte[] ptBytes = new byte[16];
             for (int i = 0; i < NumPoints; ++i) {
-                // Read takes only 16 bytes per point here, so Z is not loaded from the record.
+                // Read takes X and Y from the 16 bytes; Z follows the X/Y block and its Z range.
                 Array.Copy(data, 44 + 4 * NumParts + 16 * i, ptBytes, 0, 16);
                 Points[i].Read(ptBytes);
+                Points[i].Z = System.BitConverter.ToDouble(data, 60 + 4 * NumParts + 16 * NumPoints + 8 * i);
             }
         }
 
         public byte[] Write() {
             int i;
-            // 16 bytes per point: the record is written as a plain Polygon (X, Y), as Read reads it.
+            // 16 bytes per point: the record is written as a plain Polygon (X, Y), without Z.
             int rawData_size = 44 + 4 * NumParts + 16 * NumPoints;
             byte[] rawData = new byte[rawData_size];
 

@@ -54,6 +54,18 @@ namespace Tests.Shp
         }
 
         [Fact]
+        public void PolygonZRecordReadsItsZValues()
+        {
+            // A PolygonZ record has the PolylineZ layout: X/Y pairs, then the Z range and one Z per point.
+            var pts = new[] { new PointZ(0, 0, 10.5, 0), new PointZ(1, 0, 11, 0), new PointZ(1, 1, 12.25, 0), new PointZ(0, 0, 10.5, 0) };
+            byte[] rec = new PolylineZ { Box = new double[] { 0, 0, 1, 1 }, NumParts = 1, NumPoints = 4, Parts = new[] { 0 }, Points = pts }.Write();
+            BitConverter.GetBytes((int)ShapeType.PolygonZ).CopyTo(rec, 0);
+            var g = new PolygonZ();
+            g.Read(rec);
+            Assert.Equal(pts, g.Points);
+        }
+
+        [Fact]
         public void AWholeNumberBeyondInt32ReadsBackAsItsValue()
         {
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString())).FullName;
