@@ -48,9 +48,10 @@ namespace Mivatix.Cov
             // Set up logging to file
             string logPath = MivatixEnvironment.GetFolderPath(MivatixEnvironment.DiagnosticFolder.Debug);
             logPath = Path.Combine(logPath, "cov.log");
-            // The log is opened in append mode and flushed after every line, so it holds messages
-            // from every manager instance.
-            logFile = new StreamWriter(logPath, true);
+            // The log is opened in append mode and flushed after every line; it is shared for
+            // writing, so a manager still alive (its writer is never closed) does not stop a later
+            // one from opening it.
+            logFile = new StreamWriter(new FileStream(logPath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite));
             logFile.AutoFlush = true;
 
             WriteLogMessage("***");

@@ -42,15 +42,13 @@ namespace Tests.Cov
             Environment.SetEnvironmentVariable("MIVATIX_ROOT", root);
             try
             {
+                var other = new CoverageManager(); // a manager still alive shares cov.log with the next ones
                 var crs = new CoordinateConverter(CoordinateType.LTP);
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
                 DateTime created;
                 string id;
                 CovSample[] recorded = Record(crs, out id, out created);
                 Assert.Equal(3, recorded.Length);
-                // The manager keeps its cov.log open until it is collected, as when the program ends.
-                GC.Collect();
-                GC.WaitForPendingFinalizers();
                 Thread.Sleep(1100); // a creation time not read back would become the load time
 
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -59,6 +57,7 @@ namespace Tests.Cov
                 Func<CovSample, object> key = s => Tuple.Create(s.TimeStamp, s.LLA.ToDegrees()[0], Math.Round(s.LLA.ToDegrees()[1], 9), s.Heading, s.Speed, s.WorkWidth, s.GpsMode, s.OperationMode);
                 Assert.Equal(recorded.Select(key), back.Select(key));
                 Assert.Equal(created.ToString("s"), load.Created.ToString("s"));
+                GC.KeepAlive(other);
             }
             finally
             {
