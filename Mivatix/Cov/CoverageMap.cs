@@ -485,8 +485,9 @@ namespace Mivatix.Cov
                 b.Y = mapSize.Height - b.Y;
 
                 // The value goes through Byte before the enum cast. A type missing from the table
-                // throws KeyNotFoundException.
-                brush.Color = gpsColorTable[(SolutionType)(Byte)a.EnumValue];
+                // (dead reckoning, StarFire, OmniSTAR, ...) takes the Unknown colour.
+                Color modeColor;
+                brush.Color = gpsColorTable.TryGetValue((SolutionType)(Byte)a.EnumValue, out modeColor) ? modeColor : gpsColorTable[SolutionType.Unknown];
                 gfx.FillRectangle(brush, b.X, b.Y, (Single)MarkerSize, (Single)MarkerSize);
             }
 

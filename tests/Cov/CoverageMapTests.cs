@@ -19,6 +19,11 @@ namespace Tests.Cov
             using (Graphics g = Graphics.FromImage(bmp)) map.Draw(g);
             // the middle sample lies at the centre of the map
             Assert.Equal(Color.Lime.ToArgb(), bmp.GetPixel(102, 102).ToArgb());
+            // by GPS mode: a dead-reckoning sample (GGA quality 6) has no colour of its own
+            track[1].EnumValue = (int)SolutionType.DeadReckoning;
+            map.UpdateCoverageData(track, CoverageType.GPSMode);
+            using (Graphics g = Graphics.FromImage(bmp)) map.Draw(g);
+            Assert.Equal(Color.DarkGray.ToArgb(), bmp.GetPixel(102, 102).ToArgb());
         }
     }
 }
