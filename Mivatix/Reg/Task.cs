@@ -716,9 +716,9 @@ namespace Mivatix.Reg
 			if (latestSample.RowNumber == PartFields[NearestPartFieldIndex].TravelledPath[0].RowNumber)
 			{
 				double refHeading = CrsDefs.LineHeading(latestSample.XYZ, PartFields[NearestPartFieldIndex].TravelledPath[0].XYZ);
-				// Wraps the heading difference into roughly -π to π before comparing its size;
-				// with C# % a negative left side can still give a result below -π.
-				headFirst = (vehicleHeading - refHeading + Math.PI) % (2 * Math.PI) - Math.PI;
+				// Wraps the heading difference into [-π, π) before comparing its size; adding 3π
+				// keeps the left side of the C# % positive for differences above -2π.
+				headFirst = (vehicleHeading - refHeading + 3 * Math.PI) % (2 * Math.PI) - Math.PI;
 			}
 
 			// current heading of vehicle to the tangent line of the end of the path
@@ -726,7 +726,7 @@ namespace Mivatix.Reg
 			if (latestSample.RowNumber == PartFields[NearestPartFieldIndex].TravelledPath[sampleCount - 1].RowNumber)
 			{
 				double refHeading = CrsDefs.LineHeading(latestSample.XYZ, PartFields[NearestPartFieldIndex].TravelledPath[sampleCount - 1].XYZ);
-				headLast = (vehicleHeading - refHeading + Math.PI) % (2 * Math.PI) - Math.PI;
+				headLast = (vehicleHeading - refHeading + 3 * Math.PI) % (2 * Math.PI) - Math.PI;
 			}
 
 			// 2000000 marks "no distance"; if neither end qualifies NaN is returned.

@@ -67,6 +67,10 @@ namespace Tests.Reg
                 Assert.Equal(TaskStatus.Recording, task.Status);
                 Assert.Equal(30, task.DepthControl.XYZ.Y);
                 task.Stop();
+                // Heading 0.01 rad, 0.5 m east of the path and 20 m short of it: the path's start lies just west of
+                // north (6.27 rad), which is in line with the vehicle.
+                task.Update(new PartFieldSample { TimeStamp = t0.AddSeconds(20), GpsMode = SolutionType.Rtk, XYZ = new Cartesian(0.5, -20) });
+                Assert.Equal(30.004, task.GetFrontalDistanceToPartField(0.01f), 3);
                 task.Save(root);
 
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
