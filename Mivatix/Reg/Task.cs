@@ -197,8 +197,9 @@ namespace Mivatix.Reg
 			if (!LoadBin(folder, id)) return false;
 
 			// The new part field gets the next index after the loaded ones and copies property
-			// values from the first loaded field, so at least one PartField must have been read
-			// from the XML.
+			// values from the first loaded field, so a task whose XML holds no PartField (saved
+			// before any recording) is refused.
+			if (PartFields.Count == 0) return false;
 			int idx = PartFields.Count;
 
 			PartFields.Add(new PartField(idx, PartFields[0].PropertyValues));

@@ -93,5 +93,24 @@ namespace Tests.Reg
                 if (Directory.Exists(root)) Directory.Delete(root, true);
             }
         }
+
+        // A task saved before any recording holds no part field and is refused.
+        [Fact]
+        public void TaskWithAnEmptyPartFieldSavesAgainAndAnEmptyTaskIsRefused()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "task_" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                var task = new Task { Mode = TaskMode.AutoSave };
+                task.Create("20200517150000", "Rolling", new List<PartFieldProperty>());
+                string folder = Path.Combine(root, task.Created.Year.ToString());
+                task.Save(root);
+                Assert.False(new Task().Load(folder, task.ID, false));
+            }
+            finally
+            {
+                if (Directory.Exists(root)) Directory.Delete(root, true);
+            }
+        }
     }
 }
