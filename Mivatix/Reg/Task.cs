@@ -306,6 +306,9 @@ namespace Mivatix.Reg
 				{
 					PartField item = new PartField();
 					item.Load((XmlElement)partFieldNodes[n]);
+					// Only started fields are saved, so each gets a path, empty until LoadBin
+					// adds its samples; a null path would end SaveXml and SaveBin at this field.
+					item.TravelledPath = new List<PartFieldSample>();
 					PartFields.Add(item);
 				}
 			}

@@ -94,7 +94,9 @@ namespace Tests.Reg
             }
         }
 
-        // A task saved before any recording holds no part field and is refused.
+        // A part field started and stopped before its first sample is loaded back with an empty path, so saving the
+        // loaded task again keeps the fields after it. A task saved before any recording holds no part field and
+        // is refused.
         [Fact]
         public void TaskWithAnEmptyPartFieldSavesAgainAndAnEmptyTaskIsRefused()
         {
@@ -106,6 +108,23 @@ namespace Tests.Reg
                 string folder = Path.Combine(root, task.Created.Year.ToString());
                 task.Save(root);
                 Assert.False(new Task().Load(folder, task.ID, false));
+
+                var t0 = new DateTime(2020, 5, 17, 15, 0, 0);
+                task.Update(new PartFieldSample { TimeStamp = t0, GpsMode = SolutionType.Rtk });
+                task.Start();
+                task.Stop();
+                task.Start();
+                for (int i = 1; i < 4; i++)
+                    task.Update(new PartFieldSample { TimeStamp = t0.AddSeconds(3 * i), GpsMode = SolutionType.Rtk, OperationMode = 1, XYZ = new Cartesian(0, 10 * i) });
+                task.Stop();
+                task.Save(root);
+
+                var back = new Task();
+                Assert.True(back.Load(folder, task.ID, false));
+                back.Save(root);
+                back = new Task();
+                Assert.True(back.Load(folder, task.ID, false));
+                Assert.Equal(3, back.PartFields[1].TravelledPath.Count);
             }
             finally
             {
