@@ -553,7 +553,7 @@ namespace Mivatix.Reg
 						switch (i)
 						{
 							case 0	: { appendString = pf.ID.ToString("000#"); appendString = appendString.PadRight(fieldLength, ' '); break; } // N
-							case 1	: { appendString = s.TimeStamp.ToString("yyyyMMdd"); appendString = appendString.PadRight(fieldLength, ' '); break; } // N
+							case 1	: { appendString = s.TimeStamp.ToString("yyyyMMdd", CultureInfo.InvariantCulture); appendString = appendString.PadRight(fieldLength, ' '); break; } // N
 							case 2	: { appendString = s.TimeStamp.ToString("HHmmss.f"); appendString = appendString.PadRight(fieldLength, ' '); break; } // F
 							case 3	: { appendString = s.NrSV.ToString("0#"); appendString = appendString.PadRight(fieldLength, ' '); break; } // N
 							case 4	: { appendString = ((byte)s.GpsMode).ToString("d"); appendString = appendString.PadRight(fieldLength, ' '); break; } // N
@@ -562,9 +562,9 @@ namespace Mivatix.Reg
 							// Negative row numbers use one fewer digit so the minus sign still
 							// fits: -5 gives "-005", four characters.
 							case 7	: { appendString = (s.RowNumber >= 0 ? s.RowNumber.ToString("000#") : s.RowNumber.ToString("00#")); appendString = appendString.PadRight(fieldLength, ' '); break; } // N
-							case 8	: { appendString = s.Rating.ToString("0000#.00"); appendString = appendString.PadRight(fieldLength, ' '); break; } // F
-							case 9	: { appendString = s.Var1.ToString("0000#.00"); appendString = appendString.PadRight(fieldLength, ' '); break; } // F
-							case 10	: { appendString = s.Var2.ToString("0000#.00"); appendString = appendString.PadRight(fieldLength, ' '); break; } // F
+							case 8	: { appendString = s.Rating.ToString("0000#.00", CultureInfo.InvariantCulture); appendString = appendString.PadRight(fieldLength, ' '); break; } // F
+							case 9	: { appendString = s.Var1.ToString("0000#.00", CultureInfo.InvariantCulture); appendString = appendString.PadRight(fieldLength, ' '); break; } // F
+							case 10	: { appendString = s.Var2.ToString("0000#.00", CultureInfo.InvariantCulture); appendString = appendString.PadRight(fieldLength, ' '); break; } // F
 							case 11	: { appendString = ((byte)s.Status).ToString("d"); appendString = appendString.PadRight(fieldLength, ' '); break; } // N
 							default	: { appendString = ""; break; }
 						}

@@ -86,6 +86,18 @@ namespace Tests.Reg
                 Assert.Equal(1.5f, path[0].Rating);
                 Assert.Equal(52.1001, path[0].LLA.ToDegrees()[0], 6);
                 Assert.Equal(TaskStatus.Stopped, back.Status);
+
+                // Saved again under a Buddhist-year calendar and under "/" as decimal point, it still reads back.
+                foreach (string name in new[] { "th-TH", "fa-IR" })
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+                    back.Save(root);
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                    var again = new Task();
+                    Assert.True(again.Load(Path.Combine(root, task.Created.Year.ToString()), task.ID, false));
+                    Assert.Equal(t0.AddSeconds(3), again.PartFields[0].TravelledPath[0].TimeStamp);
+                    Assert.Equal(1.5f, again.PartFields[0].TravelledPath[0].Rating);
+                }
             }
             finally
             {
