@@ -489,7 +489,6 @@ namespace Mivatix.Gps
             if (available > 0)
             {
                 lastDataReceived = DateTime.Now;
-                BytesReceived += available;
 
                 // resize the receive buffer
                 int startIndex = rxBuffer.Length;
@@ -500,7 +499,12 @@ namespace Mivatix.Gps
                 try
                 {
                     System.Array.Copy(rxBuffer, tmp, startIndex);
-                    serialPort.Read(tmp, startIndex, available);
+                    // Read may return fewer bytes than BytesToRead gave; only those are kept and
+                    // counted, the rest wait for the next pass.
+                    int read = serialPort.Read(tmp, startIndex, available);
+                    Array.Resize(ref tmp, startIndex + read);
+                    totalBytesRead -= available - read;
+                    available = read;
                     // rxBuffer is replaced only after a successful read, so a failed read leaves
                     // the old data intact; the unread bytes wait for the next pass, which logs
                     // and parses them.
@@ -512,6 +516,7 @@ namespace Mivatix.Gps
                     _isParsing = false;
                     return;
                 }
+                BytesReceived += available;
 
                 if (_isLogging)
                 {

@@ -113,7 +113,7 @@ namespace Tests.Gps
         }
 
         // A read that fails (here it times out: the pty waits for more bytes than have come) while the
-        // SBF log is on leaves the bytes for the next Update, which reads and parses them.
+        // SBF log is on leaves the bytes for the next Update, which reads, parses and counts them.
         [Fact]
         public void UpdateTakesTheDataAfterAFailedReadWithTheSbfLogOn()
         {
@@ -126,12 +126,14 @@ namespace Tests.Gps
                 gps.Connect();
                 gps.IsLogging = true;
                 Process.Start("stty", "-F /dev/ttyUSB96 min 255 time 0").WaitForExit();
-                Send(97, new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode());
+                string sentence = new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode();
+                Send(97, sentence);
                 for (int i = 0; i < 100 && gps.BytesReceived == 0; i++) { Thread.Sleep(20); gps.Update(); }
                 Process.Start("stty", "-F /dev/ttyUSB96 min 1").WaitForExit();
                 for (int i = 0; i < 100 && gps.Main.geoPos.lat == 0; i++) { Thread.Sleep(20); gps.Update(); }
 
                 Assert.Equal(51.5 * Math.PI / 180, gps.Main.geoPos.lat, 9);
+                Assert.Equal(sentence.Length, gps.BytesReceived);
             }
             finally
             {
@@ -139,6 +141,33 @@ namespace Tests.Gps
                 gps.Dispose();
                 Stop(socat);
                 Environment.SetEnvironmentVariable("MIVATIX_ROOT", oldRoot);
+            }
+        }
+
+        // A read that returns fewer bytes than BytesToRead gave (here a line-wise pty: one sentence a
+        // read) appends and counts only the bytes read; the rest come with the next Update.
+        [Fact]
+        public void UpdateTakesOnlyTheBytesAShortReadReturns()
+        {
+            var socat = PtyPair(94);
+            var gps = new Mivatix.Gps.NmeaSimulator { Port = "/dev/ttyUSB94" };
+            try
+            {
+                gps.Connect();
+                Process.Start("stty", "-F /dev/ttyUSB94 icanon").WaitForExit();
+                string sentences = new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 51.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode()
+                    + new GPGGA { SatelliteTime = DateTime.UtcNow, Latitude = 52.5, Longitude = 4.25, Altitude = 12.5, Mode = SolutionType.Autonomous }.Encode();
+                Send(95, sentences);
+                for (int i = 0; i < 100 && gps.Main.geoPos.lat < 52 * Math.PI / 180; i++) { Thread.Sleep(20); gps.Update(); }
+
+                Assert.Equal(52.5 * Math.PI / 180, gps.Main.geoPos.lat, 9);
+                Assert.Equal(sentences.Length, gps.BytesReceived);
+                Assert.Equal(0, gps.BytesInBuffer);
+            }
+            finally
+            {
+                gps.Dispose();
+                Stop(socat);
             }
         }
 
