@@ -418,7 +418,9 @@ namespace Mivatix.Gps
                 // front of the new bytes.
                 Byte[] tmp = new Byte[oldSize + numBytes];
                 Array.Copy(RxBuffer, 0, tmp, 0, oldSize);
-                serialConn.Read(tmp, oldSize, numBytes);             
+                // Read may return fewer bytes than BytesToRead gave; only those are kept.
+                numBytes = serialConn.Read(tmp, oldSize, numBytes);
+                Array.Resize(ref tmp, oldSize + numBytes);
                 RxBuffer = tmp;
                 nBytesReceived += numBytes;
                 Parse();

@@ -306,6 +306,13 @@ namespace Tests.Gps
 
                 Assert.True(SpinWait.SpinUntil(() => settings > 0, 3000));
                 Assert.Equal(5, pdl.Channel);
+
+                // A read that returns fewer bytes than BytesToRead gave (a line-wise pty cuts the
+                // read after the channel byte 10) keeps the cut reply for the next read.
+                Process.Start("stty", "-F /dev/ttyUSB80 icanon").WaitForExit();
+                using (var end = new FileStream("/dev/ttyUSB81", FileMode.Open, FileAccess.Write))
+                    end.Write(new byte[] { 1, 131, 0, 124, 1, 132, 10, 113, 10 }, 0, 9); // get channel: 10
+                Assert.True(SpinWait.SpinUntil(() => pdl.Channel == 10, 3000));
             }
             finally
             {
