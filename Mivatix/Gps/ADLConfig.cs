@@ -427,7 +427,9 @@ namespace Mivatix.Gps
                 int length = RxBuffer.Length;
                 byte[] buffer = new byte[length + num];
                 Array.Copy(RxBuffer, 0, buffer, 0, length);
-                serialConn.Read(buffer, length, num);
+                // Read may return fewer bytes than BytesToRead gave; only those are kept.
+                num = serialConn.Read(buffer, length, num);
+                Array.Resize(ref buffer, length + num);
                 RxBuffer = buffer;
                 nBytesReceived += num;
                 Parse();

@@ -321,6 +321,29 @@ namespace Tests.Gps
             }
         }
 
+        // The ADL modem's read that returns fewer bytes than BytesToRead gave (a line-wise pty cuts it
+        // after the channel byte 10) keeps the cut reply for the next read.
+        [Fact]
+        public void AdlModemTakesAChannelReplyCutByAShortRead()
+        {
+            var socat = PtyPair(80);
+            var adl = new ADLConfig(null);
+            try
+            {
+                adl.Connect("/dev/ttyUSB80", 19200);
+                Process.Start("stty", "-F /dev/ttyUSB80 icanon").WaitForExit();
+                using (var end = new FileStream("/dev/ttyUSB81", FileMode.Open, FileAccess.Write))
+                    end.Write(new byte[] { 1, 0x84, 10, 113, 10 }, 0, 5); // get channel: 10
+
+                Assert.True(SpinWait.SpinUntil(() => adl.Channel == 10, 3000));
+            }
+            finally
+            {
+                adl.Dispose();
+                Stop(socat);
+            }
+        }
+
         [Fact]
         public void NmeaDecoderRejectsABadChecksum()
         {
