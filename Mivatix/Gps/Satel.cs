@@ -111,7 +111,8 @@ namespace Mivatix.Gps
                 return;
 
             byte[] receivedBytes = new byte[numberOfBytes];
-            serialPort.Read(receivedBytes, 0, numberOfBytes);
+            // Read may return fewer bytes than BytesToRead gave; only those are parsed.
+            Array.Resize(ref receivedBytes, serialPort.Read(receivedBytes, 0, numberOfBytes));
 
             try
             {
