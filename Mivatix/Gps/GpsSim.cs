@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Mivatix.Common;
 using System.Timers;
@@ -137,9 +138,9 @@ namespace Mivatix.Gps
             // errors below.
             string[] lineComponents = fileContents[simPtr++].Split(';');
 
-            // Fields are separated by ';'. Longitude comes before latitude, and angles are in
-            // degrees converted to radians. Any other line, including blank ones, is INVALID and
-            // skipped.
+            // Fields are separated by ';' and numbers have a decimal point, whatever the computer's
+            // culture. Longitude comes before latitude, and angles are in degrees converted to
+            // radians. Any other line, including blank ones, is INVALID and skipped.
             switch (lineComponents[0].ToUpper())
             {
                 case "BASE":
@@ -147,15 +148,15 @@ namespace Mivatix.Gps
                         throw (new Exception(string.Format("Invalid BASE rule on line {0}.", simPtr)));
 
                     simBaseInfo.BaseID = Int16.Parse(lineComponents[1]);
-                    simBaseInfo.BaseLLA.lon = double.Parse(lineComponents[2]) * DEG2RAD;
-                    simBaseInfo.BaseLLA.lat = double.Parse(lineComponents[3]) * DEG2RAD;
-                    simBaseInfo.BaseLLA.alt = double.Parse(lineComponents[4]);
+                    simBaseInfo.BaseLLA.lon = double.Parse(lineComponents[2], CultureInfo.InvariantCulture) * DEG2RAD;
+                    simBaseInfo.BaseLLA.lat = double.Parse(lineComponents[3], CultureInfo.InvariantCulture) * DEG2RAD;
+                    simBaseInfo.BaseLLA.alt = double.Parse(lineComponents[4], CultureInfo.InvariantCulture);
                     return RuleType.BASE;
                 case "SPEED":
                     if (lineComponents.Length != 2)
                         throw (new Exception(string.Format("Invalid SPEED rule on line {0}.", simPtr)));
 
-                    simSpeed = float.Parse(lineComponents[1]);
+                    simSpeed = float.Parse(lineComponents[1], CultureInfo.InvariantCulture);
                     // Speed is clamped to 1..20 km/h.
                     simSpeed = Math.Max(simSpeed, 1f);
                     simSpeed = Math.Min(simSpeed, 20f);
@@ -164,9 +165,9 @@ namespace Mivatix.Gps
                     if (lineComponents.Length != 4)
                         throw (new Exception(string.Format("Invalid COORD rule on line {0}.", simPtr)));
 
-                    goalCoord.lon = double.Parse(lineComponents[1]) * DEG2RAD;
-                    goalCoord.lat = double.Parse(lineComponents[2]) * DEG2RAD;
-                    goalCoord.alt = double.Parse(lineComponents[3]);
+                    goalCoord.lon = double.Parse(lineComponents[1], CultureInfo.InvariantCulture) * DEG2RAD;
+                    goalCoord.lat = double.Parse(lineComponents[2], CultureInfo.InvariantCulture) * DEG2RAD;
+                    goalCoord.alt = double.Parse(lineComponents[3], CultureInfo.InvariantCulture);
                     return RuleType.COORD;
             }
 

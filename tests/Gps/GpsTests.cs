@@ -171,6 +171,31 @@ namespace Tests.Gps
             }
         }
 
+        // A route file's numbers have a decimal point, also on a computer whose culture writes a comma.
+        [Fact]
+        public void GpsSimReadsTheRouteFileWithDecimalPointsUnderACommaCulture()
+        {
+            var oldCulture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "BASE;1;4.25;51.5;12.5\nCOORD;4.5;52.25;10.5\n"); // one COORD: no route runs
+                var sim = new GpsSim(file);
+
+                Assert.Equal(51.5 * Math.PI / 180, sim.Base.BaseLLA.lat, 9);
+                Assert.Equal(4.25 * Math.PI / 180, sim.Base.BaseLLA.lon, 9);
+                Assert.Equal(12.5, sim.Base.BaseLLA.alt, 9);
+                Assert.Equal(52.25 * Math.PI / 180, sim.Main.geoPos.lat, 9);
+                Assert.Equal(4.5 * Math.PI / 180, sim.Main.geoPos.lon, 9);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = oldCulture;
+                File.Delete(file);
+            }
+        }
+
         // The receiver's time of day is taken as UTC (NTRIP's GGA, the configurator's UTC label), also on
         // a computer in another zone; the VG frames that EnableMessages asks for give the velocity.
         [Fact]
