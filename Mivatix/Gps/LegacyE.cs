@@ -127,7 +127,7 @@ namespace Mivatix.Gps
             commandStack.Add("set,/par/raw/corr/ca/code,mpnew");
             commandStack.Add("set,/par/raw/corr/ca/carrier,mpnew");
             commandStack.Add("set,/par/raw/clp/loops,on");
-            commandStack.Add("set,parameter /par/raw/clp2/loop,on");
+            commandStack.Add("set,/par/raw/clp2/loop,on");
 
         }
 

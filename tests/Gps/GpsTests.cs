@@ -229,6 +229,27 @@ namespace Tests.Gps
             }
         }
 
+        // LegacyE with the commands it has queued in view.
+        class QueuingLegacyE : LegacyE { public string[] Queued { get { return commandStack.ToArray(); } } }
+
+        // Each rover setting is queued in the receiver's "set,<parameter>,<value>" form.
+        [Fact]
+        public void LegacyESetupAsRoverQueuesWellFormedSetCommands()
+        {
+            var gps = new QueuingLegacyE();
+            try
+            {
+                gps.SetupAsRover(DiffCorrType.CMR, ChannelConfiguration.DualFreq, "C", 10, false, false, true, false, false, false);
+
+                Assert.Contains("set,/par/raw/clp2/loop,on", gps.Queued);
+                Assert.All(gps.Queued, command => Assert.DoesNotContain(" ", command));
+            }
+            finally
+            {
+                gps.Dispose();
+            }
+        }
+
         // A buffer that begins within a reply (ClearBuffer while the modem answers) drops the cut reply
         // and still takes the whole ones after it.
         [Fact]
