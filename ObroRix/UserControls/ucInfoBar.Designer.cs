@@ -105,7 +105,7 @@ namespace ObroRix.UserControls
                           this.controller.OrVehicles.myTractor.Settings.Offsets.F;
                 int k = Math.Sign(value - v);
                 float err1 = (float)(Math.Floor(Math.Abs(value - v) * 100.0F));
-                err1 = k * (err1 / 100.0F + v);
+                err1 = k * err1 / 100.0F + v;
 
                 float mainOut;
                 string mainText;
@@ -151,7 +151,7 @@ namespace ObroRix.UserControls
                 float v = this.controller.OrVehicles.myRearImplement.Settings.Offsets.F;
                 int k = Math.Sign(value - v);
                 float err1 = (float)(Math.Floor(Math.Abs(value - v) * 100.0F));
-                err1 = k * (err1 / 100.0F + v);
+                err1 = k * err1 / 100.0F + v;
 
                 float auxOut;
                 string auxText;

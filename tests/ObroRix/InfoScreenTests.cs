@@ -74,6 +74,24 @@ public class InfoScreenTests
             Assert.Equal("2.00 KB/s", ((Label)page.Controls.Find("lblDataRate", true)[0]).Text);
         }
     }
+
+    // The info bar shows the off-track error cut to whole centimetres towards the offset F it is
+    // measured from; an error below the offset keeps its own sign and size.
+    [Fact]
+    public void InfoBarShowsTheOffTrackErrorsAroundTheirOffsets()
+    {
+        Controller c = new Controller { OrSettings = new SettingsController { ActiveMachine = new MachineSettings(), ActiveSystem = new SystemSettings(), ActiveUser = new UserSettings() } };
+        c.OrVehicles = new VehicleController(c.OrSettings.ActiveMachine);
+        c.OrVehicles.myTractor.Settings.Offsets.F = 0.5f;
+        c.OrVehicles.myRearImplement.Settings.Offsets.F = 0.5f;
+        using (ucInfoBar bar = new ucInfoBar { Controller = c })
+        {
+            bar.ErrorMain = 0.25f;
+            bar.ErrorAux = 0.25f;
+            Assert.Equal("25 cm", ((Label)bar.Controls.Find("lblMainError", true)[0]).Text);
+            Assert.Equal("25 cm", ((Label)bar.Controls.Find("lblAuxError", true)[0]).Text);
+        }
+    }
 }
 
 /// <summary>
