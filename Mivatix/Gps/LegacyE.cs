@@ -63,10 +63,10 @@ namespace Mivatix.Gps
                 case ResetType.Soft:
                     break;
                 case ResetType.StoredPosition:
-                    commandStack.Add("/par/pos/filt/reset,on");
+                    commandStack.Add("set,/par/pos/filt/reset,on");
                     break;
                 case ResetType.RTK:
-                    commandStack.Add("/par/pos/pd/reset,on");
+                    commandStack.Add("set,/par/pos/pd/reset,on");
                     break;
                 case ResetType.Attitude:
                     break;

@@ -242,6 +242,10 @@ namespace Tests.Gps
                 gps.SetupAsRover(DiffCorrType.CMR, ChannelConfiguration.DualFreq, "C", 10, false, false, true, false, false, false);
 
                 Assert.Contains("set,/par/raw/clp2/loop,on", gps.Queued);
+                gps.Reset(ResetType.StoredPosition);
+                gps.Reset(ResetType.RTK);
+                Assert.Contains("set,/par/pos/filt/reset,on", gps.Queued);
+                Assert.Contains("set,/par/pos/pd/reset,on", gps.Queued);
                 Assert.All(gps.Queued, command => Assert.DoesNotContain(" ", command));
             }
             finally
