@@ -103,15 +103,18 @@ namespace Mivatix.Shp {
 
         /// <summary>
         /// Tests each edge against every later edge that is not its direct neighbour; the edge from
-        /// the last point back to the first is not tested.
+        /// the last point back to the first is not tested, nor the step from one ring in Parts to the
+        /// next, which is no edge.
         /// </summary>
         public bool IsSelfintersecting {
             get {
                 Point[] PT = new Point[4];
                 for (int i = 0; i < NumPoints - 1; ++i) {
+                    if (Array.IndexOf(Parts, i + 1) > 0) continue;
                     PT[0] = Points[i];
                     PT[1] = Points[i + 1];
                     for (int j = i + 2; j < NumPoints - 1; ++j) {
+                        if (Array.IndexOf(Parts, j + 1) > 0) continue;
                         PT[2] = Points[j];
                         PT[3] = Points[j + 1];
 

@@ -106,9 +106,11 @@ namespace Mivatix.Shp {
             get {
                 PointZ[] PT = new PointZ[4];
                 for (int i = 0; i < NumPoints - 1; ++i) {
+                    if (Array.IndexOf(Parts, i + 1) > 0) continue;
                     PT[0] = Points[i];
                     PT[1] = Points[i + 1];
                     for (int j = i + 2; j < NumPoints - 1; ++j) {
+                        if (Array.IndexOf(Parts, j + 1) > 0) continue;
                         PT[2] = Points[j];
                         PT[3] = Points[j + 1];
 
