@@ -153,7 +153,7 @@ namespace Mivatix.Gps
         /// <param name="Mode"></param>
         public override void ChangeOperationMode(PositionFixMode Mode)
         {
-            // Only GPS_only and LBAND change anything. Any other mode is ignored and FixMode is
+            // Only SBAS (GPS only) and OMNISTAR (L-band) change anything. Any other mode is ignored and FixMode is
             // kept.
             if (Mode == PositionFixMode.SBAS)
             {
