@@ -153,8 +153,8 @@ namespace Mivatix.Gps
         /// <param name="Mode"></param>
         public override void ChangeOperationMode(PositionFixMode Mode)
         {
-            // Only SBAS (GPS only) and OMNISTAR (L-band) change anything. Any other mode is ignored and FixMode is
-            // kept.
+            // Only SBAS (GPS only) and OMNISTAR (L-band) change anything. Any other mode is ignored
+            // and FixMode is kept.
             if (Mode == PositionFixMode.SBAS)
             {
                 commandStack.Add("assignlband idle");

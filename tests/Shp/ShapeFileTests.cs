@@ -70,11 +70,11 @@ namespace Tests.Shp
         {
             // The step from the outer ring's last point (0,5) to the hole's first (8,5) is no edge.
             Point[] outer = P(0, 5, 0, 10, 10, 10, 10, 0, 0, 0, 0, 5);
-            var holed = new Polygon { NumParts = 2, NumPoints = 11, Parts = new[] { 0, 6 }, Points = outer.Concat(P(8, 5, 8, 2, 2, 2, 2, 8, 8, 8)).ToArray() };
-            var crossed = new Polygon { NumParts = 2, NumPoints = 11, Parts = new[] { 0, 6 }, Points = outer.Concat(P(8, 5, 8, 2, 12, 2, 12, 8, 8, 8)).ToArray() };
+            var holed = new Polygon { NumParts = 2, NumPoints = 12, Parts = new[] { 0, 6 }, Points = outer.Concat(P(8, 5, 8, 2, 2, 2, 2, 8, 8, 8, 8, 5)).ToArray() };
+            var crossed = new Polygon { NumParts = 2, NumPoints = 12, Parts = new[] { 0, 6 }, Points = outer.Concat(P(8, 5, 8, 2, 12, 2, 12, 8, 8, 8, 8, 5)).ToArray() };
             Assert.False(holed.IsSelfintersecting);
             Assert.True(crossed.IsSelfintersecting);
-            var holedZ = new PolygonZ { NumParts = 2, NumPoints = 11, Parts = holed.Parts, Points = holed.Points.Select(p => new PointZ(p.X, p.Y, 0, 0)).ToArray() };
+            var holedZ = new PolygonZ { NumParts = 2, NumPoints = 12, Parts = holed.Parts, Points = holed.Points.Select(p => new PointZ(p.X, p.Y, 0, 0)).ToArray() };
             Assert.False(holedZ.IsSelfintersecting);
         }
 
